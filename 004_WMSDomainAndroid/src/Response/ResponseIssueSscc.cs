@@ -1,0 +1,8 @@
+namespace WMS.Domain.Android.Response
+{
+    public class ResponseIssueSscc
+    {
+        public bool boolval;
+        public int idDocumentPosition;
+    }
+}

@@ -1,0 +1,8 @@
+using DevExpress.XtraEditors;
+
+namespace WMS.Manager.Documents
+{
+    public partial class Picking : XtraForm
+    {
+    }
+}
