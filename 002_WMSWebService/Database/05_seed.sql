@@ -1,0 +1,98 @@
+-- The least data that a first Manager login and the lookup lists need. No licence count, key or
+-- hash is seeded.
+
+-- Document types (WMS.Domain.Enumerators.EnumDocumentType). An issue leaves from a location, a
+-- receipt arrives at one, a move or transfer needs both.
+INSERT INTO document_type (id, description, customer_required, location_from_required, location_to_required) VALUES
+    (1, 'ISSUE', false, true, false),
+    (2, 'RECEIVE', false, false, true),
+    (3, 'WAREHOUSE_MOVE', false, true, true),
+    (4, 'WAREHOUSE_INVENTORY', false, true, false),
+    (5, 'STOCK_TRANSFER', false, true, true),
+    (6, 'RECEIVE_FROM_PRODUCTION', false, false, true),
+    (7, 'WEIGHING_SCALE', false, false, false),
+    (11, 'ISSUE_PICKING', false, true, false),
+    (12, 'RECEIVE_PICKING', false, false, true),
+    (13, 'WAREHOUSE_MOVE_PICKING', false, true, true),
+    (15, 'STOCK_TRANSFER_PICKING', false, true, true),
+    (16, 'ISSUE_PICKING_BATCH', false, true, false),
+    (17, 'RECEIVE_PICKING_BATCH', false, false, true),
+    (18, 'CARGO_LIST_PICKING', false, true, false),
+    (19, 'SHIPPING_LIST_PICKING', false, true, false),
+    (20, 'ISSUE_PICKING_WORK_ORDER', false, true, false),
+    (21, 'RECEIVE_PICKING_WORK_ORDER', false, false, true),
+    (30, 'PICKING_ORDER', false, false, false),
+    (31, 'PICKING_ORDER_ISSUE', false, false, false),
+    (32, 'PICKING_ORDER_RECEIVE', false, false, false),
+    (33, 'PICKING_ORDER_WAREHOUSE_MOVE', false, false, false),
+    (34, 'PICKING_WORK_ORDER_ISSUE', false, false, false),
+    (35, 'PICKING_WORK_ORDER_RECEIVE', false, false, false),
+    (36, 'PICKING_WORK_ORDER', false, false, false),
+    (50, 'SIMPLE_PRODUCTION_MATERIAL_CUTTING', false, true, true),
+    (60, 'PROOF_OF_DELIVERY', false, false, false),
+    (70, 'ROUTING_STRATEGY', false, false, false),
+    (80, 'PICKING_SEARCH', false, false, false),
+    (90, 'SIGNATURE', false, false, false),
+    (100, 'REFUND', false, false, true);
+
+-- Statuses (WMS.Domain.Enumerators.EnumStatus).
+INSERT INTO status (id, name) VALUES
+    (101, 'ACTIVE_DOCUMENT'), (105, 'IN_MAKING_DOCUMENT'), (108, 'REJECTED_DOCUMENT'),
+    (109, 'CLOSED_DOCUMENT'), (110, 'HISTORY_DOCUMENT'), (112, 'ONHOLD_DOCUMENT'),
+    (201, 'ACTIVE_POSITION'), (202, 'LOCKED_POSITION'),
+    (301, 'ACTIVE_STOCK'), (302, 'LOCKED_STOCK'), (309, 'INACTIVE_STOCK'),
+    (401, 'ACTIVE_BARCODE'), (409, 'INACTIVE_BARCODE'),
+    (501, 'ACTIVE_CUSTOMER'), (509, 'INACTIVE_CUSTOMER'),
+    (601, 'ENABLED_ERP_DOCUMENT'), (602, 'DISABLED_ERP_DOCUMENT'),
+    (701, 'ACTIVE_PRODUCT'), (702, 'INACTIVE_PRODUCT'),
+    (801, 'ACTIVE_LOCATION'), (809, 'INACTIVE_LOCATION'),
+    (901, 'UNPROCESSED_LOG_EVENT'), (909, 'PROCESSED_LOG_EVENT'),
+    (1001, 'POD_PACKAGES_ON_TRUCK'), (1002, 'POD_ROUTE_PREPARED'),
+    (1008, 'POD_UNSIGNED_AND_UNDELIVERED'), (1009, 'POD_SIGNED_AND_FULLY_DELIVERED'),
+    (1010, 'POD_SIGNED_AND_PARTIALLY_DELIVERED'), (1011, 'POD_SIGNED_AND_UNDELIVERED'),
+    (1101, 'ACTIVE_ROUTE_PLAN'), (1102, 'PREPARED_ROUTE_PLAN'), (1105, 'IN_MAKING_ROUTE_PLAN'),
+    (1109, 'CLOSED_ROUTE_PLAN'),
+    (1201, 'ACTIVE_DELIVERY_METHOD'), (1209, 'INACTIVE_DELIVERY_METHOD'),
+    (1301, 'SSCC_ACTIVE'), (1309, 'SSCC_INACTIVE');
+
+-- Location types (WMS.Domain.Enumerators.EnumLocationType).
+INSERT INTO location_type (id, description) VALUES (1, 'COMMON_LOCATION'), (2, 'FLOOR_LOCATION');
+
+-- Event types (WMS.Domain.Enumerators.EnumEventType).
+INSERT INTO event_type (id, name) VALUES
+    (1, 'SYSTEM_EXCEPTION'), (2, 'BUSSINESS_LOGIC_EXCEPTION'), (3, 'AUDIT'), (4, 'SQL_EXCEPTION'),
+    (5, 'TRANSFER_IN'), (6, 'TRANSFER_OUT'), (7, 'INCOMPLETE_PICKING_DOCUMENT'), (9, 'UPGRADE_MESSAGE'),
+    (10, 'PRINT_PDF_REPORT'), (11, 'INVENTORY_CREATE_DOCUMENT'), (12, 'INVENTORY_LOCK_DOCUMENT'),
+    (13, 'INVENTORY_UNLOCK_DOCUMENT'), (14, 'INVENTORY_SEND_TO_ERP'),
+    (15, 'INVENTORY_TRANSFER_INVENTORY_TO_STOCK'), (16, 'INVENTORY_START_NEXT_CYCLE'),
+    (17, 'INVENTORY_NEXT_TIME_SEND_AS_A_NEW_DOCUMENT'), (18, 'INVENTORY_MERGE_INVENTORIES'),
+    (19, 'INVENTORY_UNMERGE_INVENTORIES'), (20, 'INVENTORY_SET_DEFAULT_LOCATION'),
+    (21, 'INVENTORY_ERP_ERROR'), (22, 'INVENTORY_UPDATE_INVENTORY_HEAD');
+
+-- The worker groups that DbCommWorker.GetWorkerGroups creates on demand, and the first worker.
+INSERT INTO worker_group (id, name) VALUES (1, 'Admin'), (2, 'Moderator'), (3, 'Other');
+INSERT INTO worker (id, full_name, pin, id_worker_group, is_disabled) VALUES (1, 'Admin', '1234', 1, 0);
+
+-- One warehouse: a root location (level 1 of the location tree), its own root.
+SELECT leoss_get_tid(1);
+INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root, idt)
+VALUES (1, '/1/', 'W1', 'Warehouse', 'W1', 1, 801, false, 1, 1);
+
+-- The routing row: web-service user admin, password admin (the Manager sends the lowercase hex MD5
+-- of the password), leading to this database (create.sh sets dbname).
+INSERT INTO masterroutingdb.routingtable (username, passwordhash, connectionstring)
+VALUES ('admin', '21232f297a57a5a743894a0e4a801fc3', 'Server=127.0.0.1;Database=' || :'dbname' || ';Uid=postgres;Pwd=postgres');
+
+-- Rows above carry explicit ids: move each identity past them.
+DO $$
+DECLARE
+    t record;
+BEGIN
+    FOR t IN SELECT table_schema, table_name, column_name FROM information_schema.columns
+             WHERE is_identity = 'YES' AND table_schema IN ('public', 'masterroutingdb') LOOP
+        EXECUTE format('SELECT setval(pg_get_serial_sequence(%L, %L), GREATEST(COALESCE((SELECT MAX(%I) FROM %I.%I), 0), 1), (SELECT MAX(%I) FROM %I.%I) IS NOT NULL)',
+                       t.table_schema || '.' || t.table_name, t.column_name,
+                       t.column_name, t.table_schema, t.table_name, t.column_name, t.table_schema, t.table_name);
+    END LOOP;
+END
+$$;
