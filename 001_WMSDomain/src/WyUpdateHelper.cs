@@ -3,7 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Text;
 using WMS.Domain.Exceptions;
-using WMS.Domain.Utils;
+//using WMS.Domain.Utils;
 
 namespace WMS.Domain
 {

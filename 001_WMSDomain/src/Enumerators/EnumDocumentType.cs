@@ -55,6 +55,41 @@ namespace WMS.Domain.Enumerators {
 
         SIGNATURE                               = 90,
 
-        REFUND                                  = 100
+        REFUND                                  = 100,
+
+        /// <summary>
+        /// Further names the Manager and the web service use. Each stands for the type it is set
+        /// to and carries that type's number.
+        /// </summary>
+        Receive                                 = RECEIVE,
+        Delivery                                = RECEIVE,
+        WarehouseMove                           = WAREHOUSE_MOVE,
+        WAREHOUSE_DOCUMENT                      = WAREHOUSE_MOVE,
+        ProformaInvoice                         = ISSUE,
+        PickingIssue                            = ISSUE_PICKING,
+        PICKING                                 = ISSUE_PICKING,
+        COMPACT_ISSUE                           = ISSUE_PICKING,
+        WHOLESALE_ISSUE                         = ISSUE_PICKING_BATCH,
+        RECEIPT                                 = RECEIVE_PICKING,
+        CORRECTIVE_RECEIPT                      = RECEIVE_PICKING_BATCH,
+        CargoList                               = CARGO_LIST_PICKING,
+        RECEIVING_CARGO_LIST                    = CARGO_LIST_PICKING,
+        PickingList                             = CARGO_LIST_PICKING,
+        FRDocument                              = CARGO_LIST_PICKING,
+        ShippingList                            = SHIPPING_LIST_PICKING,
+        SHIPPING_CARGO_LIST                     = SHIPPING_LIST_PICKING,
+        GOODS_RECIEVED_NOTE                     = SHIPPING_LIST_PICKING,
+        IRDocument                              = SHIPPING_LIST_PICKING,
+        STORNACIJA_ZALOGE                       = PICKING_ORDER_ISSUE,
+        RAZLAGA_ZALOGE                          = PICKING_ORDER_RECEIVE,
+        VRACILO_ZALOGE                          = PICKING_ORDER_WAREHOUSE_MOVE,
+        SimpleProduction                        = SIMPLE_PRODUCTION_MATERIAL_CUTTING,
+        GOODS_TAKEOVER_DOCUMENT                 = PROOF_OF_DELIVERY,
+
+        /// <summary>
+        /// Issue kinds of their own, numbered apart from every type above.
+        /// </summary>
+        IZD_ISSUE_FROM_WAREHOUSE_BY_N2_VALUE            = 110,
+        IZD_ISSUE_FROM_WAREHOUSE_BY_NIVELACIJA_VALUE    = 111
     }
 }

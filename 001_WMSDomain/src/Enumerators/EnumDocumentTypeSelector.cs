@@ -28,6 +28,27 @@ namespace WMS.Domain.Enumerators
         public const int CARGO_LIST = 9;
         public const int SHIPPING_LIST = 10;
 
+        /// <summary>
+        /// Further names in use: ALL_DOCUMENTS is ALL, and the work order selectors are the
+        /// values getSelector gives for types 20 and 21.
+        /// </summary>
+        public const int ALL_DOCUMENTS = ALL;
+        public const int WORK_ORDER_ISSUE = ISSUE_PICKING_WORK_ORDER;
+        public const int WORK_ORDER_RECEIVE = RECEIVE_PICKING_WORK_ORDER;
+
+        /// <summary>
+        /// The selector values getSelector returns for the document groups, under the names its
+        /// callers switch on.
+        /// </summary>
+        public static class DocTypeSelectorValue
+        {
+            public const int DOCUMENTS_ISSUE = ISSUE;
+            public const int DOCUMENTS_RECEIVE = RECEIVE;
+            public const int DOCUMENTS_WAREHOUSE_MOVE = WAREHOUSE_MOVE;
+            public const int DOCUMENTS_WORK_ORDER_ISSUE = ISSUE_PICKING_WORK_ORDER;
+            public const int DOCUMENTS_WORK_ORDER_RECEIVE = RECEIVE_PICKING_WORK_ORDER;
+        }
+
         public static readonly List<int> DOCUMENT_TYPES_RECEIVE = new List<int>()
                 { 2, 12, 17, 21 };
 
@@ -48,6 +69,12 @@ namespace WMS.Domain.Enumerators
 
         public static readonly List<int> DOCUMENT_TYPES_SHIPPING_LIST = new List<int>()
                 { 19 };
+
+        /// <summary>
+        /// Picking list documents: the cargo list type 18.
+        /// </summary>
+        public static readonly List<int> DOCUMENT_TYPES_PICKING_LIST_ID = new List<int>()
+                { 18 };
 
         public static readonly List<int> DOCUMENT_TYPES_RECEIVE_FROM_PRODUCTION = new List<int>()
                 { 6 };

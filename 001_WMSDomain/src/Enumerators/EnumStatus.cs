@@ -71,5 +71,27 @@ namespace WMS.Domain.Enumerators {
         /// </summary>
         public const int SSCC_ACTIVE = 1301;
         public const int SSCC_INACTIVE = 1309;
+
+        /// <summary>
+        /// Further names the web service uses. Each is the code it is set to; the two phases are
+        /// the numbers of EnumInventoryPhase.
+        /// </summary>
+        public const int ACTIVE = SSCC_ACTIVE;
+        public const int FREE = SSCC_ACTIVE;
+        public const int PRODUCT_ACTIVE = ACTIVE_PRODUCT;
+        public const int INVENTORY_POSITION_STATUS_ACTIVE = ACTIVE_POSITION;
+        public const int UnClosedDoc = ACTIVE_DOCUMENT;
+        public const int NotClosedDoc = IN_MAKING_DOCUMENT;
+        public const int INVENTARISATION_PHASE_1 = EnumInventoryPhase.PHASE_1;
+        public const int INVENTARISATION_PHASE_2 = EnumInventoryPhase.PHASE_2;
+
+        /// <summary>
+        /// Document head codes under short names.
+        /// </summary>
+        public static class Document {
+            public const int ACTIVE = ACTIVE_DOCUMENT;
+            public const int CLOSED = CLOSED_DOCUMENT;
+            public const int REJECTED = REJECTED_DOCUMENT;
+        }
     }
 }

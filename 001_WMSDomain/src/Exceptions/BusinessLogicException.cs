@@ -11,5 +11,13 @@ namespace WMS.Domain.Exceptions
             : base(messageCode, detail)
         {
         }
+
+        /// <summary>
+        /// Error code alone, with no inner exception.
+        /// </summary>
+        public BusinessLogicException(string messageCode)
+            : base(messageCode)
+        {
+        }
     }
 }

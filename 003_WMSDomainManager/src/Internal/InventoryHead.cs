@@ -9,6 +9,15 @@ namespace WMS.Domain.Manager.Internal
     /// </summary>
     public class InventoryHead
     {
+        /// <summary>
+        /// Values of id_status for an open (unlocked) and a closed (locked) count.
+        /// </summary>
+        public enum Status
+        {
+            Open = 101,
+            Closed = 109
+        }
+
         private int id;
         private string wms_head_number;
         private string erp_head_number;

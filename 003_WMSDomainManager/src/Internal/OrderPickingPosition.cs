@@ -45,6 +45,15 @@ namespace WMS.Domain.Manager.Internal
             get { return _id; }
             set { _id = value; }
         }
+        /// <summary>
+        /// The same value as Id, under the name PickingPosition uses; not written to JSON twice.
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public int Id_picking_position
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
         public int Id_picking_head
         {
             get { return _id_picking_head; }

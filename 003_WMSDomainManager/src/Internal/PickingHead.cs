@@ -668,6 +668,17 @@ namespace WMS.Domain.Manager.Internal
             }
         }
 
+        /// <summary>
+        /// Lower-case names of Custom_field_2, Custom_field_date_1 and Custom_field_date_2, used by
+        /// the order screen; not written to JSON twice.
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public string custom_field_2 { get => _custom_field_2; set => _custom_field_2 = value; }
+        [Newtonsoft.Json.JsonIgnore]
+        public DateTime? custom_field_1_date { get => _custom_field_date_1; set => _custom_field_date_1 = value; }
+        [Newtonsoft.Json.JsonIgnore]
+        public DateTime? custom_field_2_date { get => _custom_field_date_2; set => _custom_field_date_2 = value; }
+
         private string _importFileName;
         public string importFileName
         {

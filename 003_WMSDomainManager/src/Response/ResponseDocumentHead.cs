@@ -12,6 +12,7 @@ namespace WMS.Domain.Manager.Response
         public string document_wms_head;
         public string erp_head_number;
         public string customer_name;
+        public WMS.Domain.Manager.Internal.Customer customer_receiver;
         /// <summary>
         /// Customer and location ids are nullable, while document_erp_setting_id, has_positions and
         /// id_status read 0 when unset.

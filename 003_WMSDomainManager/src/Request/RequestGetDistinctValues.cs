@@ -1,0 +1,10 @@
+namespace WMS.Domain.Manager.Request
+{
+    /// <summary>
+    /// Request for the distinct values of a column.
+    /// </summary>
+    public class RequestGetDistinctValues
+    {
+
+    }
+}

@@ -1,0 +1,11 @@
+namespace WMS.Domain.Android.Response
+{
+    /// <summary>
+    /// One printer.
+    /// </summary>
+    public class ResponsePrinter
+    {
+        public int id;
+        public string name;
+    }
+}
