@@ -761,7 +761,46 @@ namespace WMS.Domain {
             MONDIAL = 22,
             FAN_COURIER = 23,
             METAKOCKA = 24,
-            INPOST = 25
+            INPOST = 25,
+
+            /// <summary>
+            /// Further names the web service's label code switches on. Each carrier above keeps
+            /// its number; the GLS accounts and the carriers sent through GLS that have no entry
+            /// above are numbered from 26, and EXTERN is 0, which no carrier row has.
+            /// </summary>
+            GLS = GLS_SLOVENIJA,
+            GLS_slo = GLS_SLOVENIJA,
+            GlsPoland = GLS_POLAND,
+            GLS_POLJSKA = GLS_POLAND,
+            GlsAustria = GLS_AUSTRIA,
+            GLS_AVSTRIJA = GLS_AUSTRIA,
+            GlsSpain = GLS_SPAIN,
+            GLS_SPANIJA = GLS_SPAIN,
+            MyGls = MYGLS,
+            GLS_MARKETPLACE = MYGLS,
+            PostaSlovenije = POSTA_SLOVENIJA,
+            POSTA_SLOVENIJE = POSTA_SLOVENIJA,
+            PostaSlovenije_MojPaket = POSTA_SLOVENIJA_MOJPAKET,
+            MOJ_PAKET_POSTA_SLOVENIJE = POSTA_SLOVENIJA_MOJPAKET,
+            PPLCZ = PPL_CZ,
+            InternaDostava = INTERNA_DOSTAVA,
+            Melnenia = MELNENIA,
+            Asendia = ASENDIA,
+            Mondial = MONDIAL,
+            FAN = FAN_COURIER,
+            FANCOURIER = FAN_COURIER,
+            Metakocka = METAKOCKA,
+            GLS_upo = 26,
+            GLS_gdcup = 27,
+            GLS_UPO_IKEA = 28,
+            GLS_gdcup_IKEA = 29,
+            GLS_upo_WOO = 30,
+            DPD_SLO_GLS = 31,
+            TNT_GLS = 32,
+            MELNENIA_GLS = 33,
+            MONDIAL_GLS = 34,
+            ASENDIA_GLS = 35,
+            EXTERN = 0
         }
         #endregion
 
@@ -780,7 +819,19 @@ namespace WMS.Domain {
         public enum CARGO_ERP_ORDER_LINK_TYPE {
             FIFO,
             FIX_ORDER,
-            FIX_ORDER_WITH_POSITION
+            FIX_ORDER_WITH_POSITION,
+
+            /// <summary>
+            /// Further names in use. A picking head without its own link type reads 0, which is
+            /// FIFO and so also READ_FROM_SETTINGS; linking to a specific order position is
+            /// FIX_ORDER_WITH_POSITION.
+            /// </summary>
+            READ_FROM_SETTINGS = FIFO,
+            CARGO_LIST_UNIT_LINKED_WITH_FIFO_ORDER = FIFO,
+            NO_MATCH_OVERSIP_CONTROL = FIX_ORDER,
+            FIXED_ORDER_POSITION = FIX_ORDER_WITH_POSITION,
+            LINK_POSITION = FIX_ORDER_WITH_POSITION,
+            CARGO_LIST_UNIT_LINKED_WITH_SPECIFIC_ORDER_POSITION = FIX_ORDER_WITH_POSITION
         }
         #endregion
 
@@ -932,7 +983,15 @@ namespace WMS.Domain {
         public enum ALLOW_LOCATION_USAGE_TYPE {
             COMMISSION,
             SILOS,
-            COMMISSION_AND_SILOS
+            COMMISSION_AND_SILOS,
+
+            /// <summary>
+            /// Names for the same three values: issues are usage type 1 (commission), material
+            /// handling usage type 2 (silos).
+            /// </summary>
+            STORAGE_SUBJECT_TO_MARKING_AND_ISSUES = COMMISSION,
+            STORAGE_SUBJECT_TO_MARKING_AND_MATERIAL_HANDLING = SILOS,
+            STORAGE_SUBJECT_TO_MARKING_AND_ISSUES_AND_MATERIAL_HANDLING = COMMISSION_AND_SILOS
         }
         #endregion
 
@@ -1265,7 +1324,12 @@ namespace WMS.Domain {
         #region ROW_SELECTION_MODE
         public enum ROW_SELECTION_MODE {
             MULTIPLE,
-            SINGLE
+            SINGLE,
+            MultipleRow = MULTIPLE,
+            MULTIPLE_ROWS = MULTIPLE,
+            SingleRow = SINGLE,
+            SINGLE_ROW = SINGLE,
+            SINGLE_ROW_SELECTION = SINGLE
         }
         #endregion
 
@@ -1317,7 +1381,8 @@ namespace WMS.Domain {
             LAST = 1,
             FIRST = 2,
             NEXT = 3,
-            PREVIOUS = 4
+            PREVIOUS = 4,
+            PREVIEW = PREVIOUS
         }
         #endregion
 
@@ -1599,7 +1664,8 @@ namespace WMS.Domain {
             PROOF_OF_DELIVERY,
             DOCUMENT,
             INVENTORY,
-            LABEL
+            LABEL,
+            document = DOCUMENT
         }
         #endregion
 
@@ -1632,6 +1698,11 @@ namespace WMS.Domain {
             /// </summary>
             /// <example>569	Lestev 3331</example>
             public const int O = 5;  // NonStockComponent
+            /// <summary>
+            /// The serial-tracked kinds: SN is S, LOT_AND_SERIAL is E.
+            /// </summary>
+            public const int SN = S;
+            public const int LOT_AND_SERIAL = E;
         }
 
         /// <summary>
@@ -1803,7 +1874,35 @@ namespace WMS.Domain {
             STANDARD = 0,
             ENTERPRISE = 1,
             ANDROID = 10,
-            MANAGER = 20
+            MANAGER = 20,
+            /// <summary>
+            /// Environment licences: test is 0 and production 1, so they share the numbers of
+            /// STANDARD and ENTERPRISE. TERMINAL counts handheld terminals and follows the spacing
+            /// of the other ids.
+            /// </summary>
+            TEST = STANDARD,
+            PRODUCTION = ENTERPRISE,
+            TERMINAL = 30
+        }
+        #endregion
+
+        #region DOCUMENT_TYPE
+        /// <summary>
+        /// Document type ids by the names the Manager's document screens use. The first five are
+        /// types of EnumDocumentType; the other five have no type there and are numbered apart
+        /// from it, from 120.
+        /// </summary>
+        public static class DOCUMENT_TYPE {
+            public const int ISSUE = (int)Enumerators.EnumDocumentType.ISSUE;
+            public const int KOMISIONSKI_DOKUMENT_IZDAJE_IZ_SKLADISCA = (int)Enumerators.EnumDocumentType.ISSUE_PICKING;
+            public const int RECEIPT = (int)Enumerators.EnumDocumentType.RECEIVE;
+            public const int PRODUCTION_RECEIPT = (int)Enumerators.EnumDocumentType.RECEIVE_FROM_PRODUCTION;
+            public const int ISKANJE_NAROCIL = (int)Enumerators.EnumDocumentType.PICKING_SEARCH;
+            public const int INVENTORY_INPUT = 120;
+            public const int INVENTORY_OUTPUT = 121;
+            public const int PRODUCTION_ISSUE = 122;
+            public const int PRODUCTION_COMPLIANCE = 123;
+            public const int STATUS_CHANGE = 124;
         }
         #endregion
     }

@@ -161,6 +161,10 @@ namespace WMS.Domain.Enumerators
         public static string LOCATION_SETTING_PREVENTS_DIFFERENT_LOTS_FOR_PRODUCT = "BLX_140";
         public static string PRODUCT_DEFAULT_ZONE_MERGE_FAILED = "BLX_141";
         public static string PRODUCT_DEFAULT_ZONE_DELETE_FAILED = "BLX_142";
+        /// <summary>
+        /// Logged when a picking head is closed with less than all of its amounts confirmed.
+        /// </summary>
+        public static string PICKING_HEAD_NOT_WHOLE_CONFIRMED = "BLX_143";
 
 
         /**

@@ -9,7 +9,7 @@ namespace WMS.Domain.Android.Response
     {
         public int affectedRows;
         public decimal? detail_amount;
-        public decimal detail_expected_amount;
+        public decimal? detail_expected_amount;
         public int id;
         public int id_inventory_position;
         public int? id_location;

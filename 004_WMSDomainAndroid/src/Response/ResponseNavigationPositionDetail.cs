@@ -9,7 +9,7 @@ namespace WMS.Domain.Android.Response
     public class ResponseNavigationPositionDetail
     {
         public decimal? detail_amount;
-        public decimal detail_expected_amount;
+        public decimal? detail_expected_amount;
         public bool dueDateAcceptable;
         public int? id;
         public int id_serial;

@@ -7,7 +7,7 @@ namespace WMS.Domain.Android.Response
     /// </summary>
     public class ResponseNavigationPositionDetailList
     {
-        public int document_position_sum_all_locations;
+        public decimal document_position_sum_all_locations;
         public int id_document_position;
         public List<ResponseNavigationPositionDetail> responseNavigationPositionDetailList;
     }
