@@ -186,7 +186,7 @@ namespace WMS.WebService
                         if (result.mobile_device_setting != null)
                             socket = result.mobile_device_setting.OutputSocketIp;
                         else
-                            socket = getGeneralSetting((int)Domain.Manager.Manager.GeneralSettings.DefaultSocket);
+                            socket = getGeneralSetting(Domain.Manager.Manager.GeneralSettings.DefaultSocket.ToString());
 
                         if (string.IsNullOrEmpty(socket))
                             return;
@@ -244,9 +244,9 @@ namespace WMS.WebService
             {
                 new AuthHeader(header);
                 ResponseCloseCompletedPickingDocuments resultCloseCompletedDocuments = DocumentHeadMethods.CloseCompletedPickingDocuments(Convert.ToInt32(worker_id), Convert.ToInt32(document_erp_setting_id), header.user_id, header.connectionString);
-                if (CommonFunctions.GetDocumentSetting(connectionString: header.connectionString, idDocumentErpSetting: Convert.ToInt32(document_erp_setting_id), settingId: 1007)?.Int_value != 1)
+                if (CommonFunctions.GetDocumentSetting(null, connectionString: header.connectionString, id_document_erp_setting: Convert.ToInt32(document_erp_setting_id), id_setting_type: 1007)?.Int_value != 1)
                 {
-                    if (CommonFunctions.GetDocumentSetting(connectionString: header.connectionString, idDocumentErpSetting: Convert.ToInt32(document_erp_setting_id), settingId: 1049)?.Int_value != 1)
+                    if (CommonFunctions.GetDocumentSetting(null, connectionString: header.connectionString, id_document_erp_setting: Convert.ToInt32(document_erp_setting_id), id_setting_type: 1049)?.Int_value != 1)
                     {
                         Log.Verbose("CloseCompletedPickingDocuments -> tik pred klicem za exportDocument");
 

@@ -4,12 +4,12 @@ using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.Interfaces;
-using WMS.WebService.Model.ReceiveAppErrorLog;
-using WMS.WebService.Model.Shared;
-using WMS.WebService.ServiceUtil;
-using WMS.WebService.SharedModel;
+//using WMS.WebService.Model.ReceiveAppErrorLog;
+//using WMS.WebService.Model.Shared;
+//using WMS.WebService.ServiceUtil;
+//using WMS.WebService.SharedModel;
 using WMS.WebService.SupportClasses;
-using WMS.WebService.WebServiceClasses;
+//using WMS.WebService.WebServiceClasses;
 
 namespace WMS.WebService
 {

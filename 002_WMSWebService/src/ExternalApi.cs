@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using WMS.Domain;
 using WMS.Domain.Android.Response;
+using WMS.WebService.Android;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.Interfaces;
 using WMS.WebService.Komunikator;

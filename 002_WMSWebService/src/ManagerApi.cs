@@ -19,8 +19,8 @@ using System.Threading.Tasks;
 using System.Web;
 using WMS.Domain;
 using WMS.Domain.Android;
-using WMS.Domain.Android.Base;
-using WMS.Domain.Android.License;
+//using WMS.Domain.Android.Base;
+//using WMS.Domain.Android.License;
 using WMS.Domain.Android.Response;
 using WMS.Domain.Manager.Response;
 using WMS.Domain.Manager.Internal;
@@ -34,6 +34,10 @@ using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.SupportClasses;
 using static WMS.Domain.Manager.Internal.Document;
 using static WMS.WebService.SupportClasses.CommonFunctions;
+using ResponseLocationList = WMS.Domain.Manager.Response.ResponseLocationList;
+using ResponsePackageType = WMS.Domain.Manager.Response.ResponsePackageType;
+using ResponseStockOverviewList = WMS.Domain.Manager.Response.ResponseStockOverviewList;
+using Worker = WMS.Domain.Manager.Internal.Worker;
 
 namespace WMS.WebService
 {

@@ -85,39 +85,39 @@ namespace WMS.WebService
                         {
                             return DocumentSettingMethods.GetDocuments(header.connectionString, null, searchText, showOnlyPickingOrders); ;
                         }
-                    case (int)EnumDocumentTypeSelector.DOCUMENT_TYPES_RECEIVE:
+                    case EnumDocumentTypeSelector.RECEIVE:
                         {
                             return DocumentSettingMethods.GetDocuments(header.connectionString, EnumDocumentTypeSelector.DOCUMENT_TYPES_RECEIVE, searchText, showOnlyPickingOrders); ;
                         }
-                    case (int)EnumDocumentTypeSelector.DOCUMENT_TYPES_ISSUE:
+                    case EnumDocumentTypeSelector.ISSUE:
                         {
                             return DocumentSettingMethods.GetDocuments(header.connectionString, EnumDocumentTypeSelector.DOCUMENT_TYPES_ISSUE, searchText, showOnlyPickingOrders);
                         }
-                    case (int)EnumDocumentTypeSelector.DOCUMENT_TYPES_WAREHOUSE_MOVE:
+                    case EnumDocumentTypeSelector.WAREHOUSE_MOVE:
                         {
                             return DocumentSettingMethods.GetDocuments(header.connectionString, EnumDocumentTypeSelector.DOCUMENT_TYPES_WAREHOUSE_MOVE, searchText, showOnlyPickingOrders);
                         }
-                    case (int)EnumDocumentTypeSelector.DOCUMENT_TYPES_WAREHOUSE_INVENTORY:
+                    case EnumDocumentTypeSelector.WAREHOUSE_INVENTORY:
                         {
                             return DocumentSettingMethods.GetDocuments(header.connectionString, EnumDocumentTypeSelector.DOCUMENT_TYPES_WAREHOUSE_INVENTORY, searchText, showOnlyPickingOrders);
                         }
-                    case (int)EnumDocumentTypeSelector.DOCUMENT_TYPES_STOCK_TRANSFER:
+                    case EnumDocumentTypeSelector.STOCK_TRANSFER:
                         {
                             return DocumentSettingMethods.GetDocuments(header.connectionString, EnumDocumentTypeSelector.DOCUMENT_TYPES_STOCK_TRANSFER, searchText, showOnlyPickingOrders);
                         }
-                    case (int)EnumDocumentTypeSelector.DOCUMENT_TYPES_CARGO_LIST:
+                    case EnumDocumentTypeSelector.CARGO_LIST:
                         {
                             return DocumentSettingMethods.GetDocuments(header.connectionString, EnumDocumentTypeSelector.DOCUMENT_TYPES_CARGO_LIST, searchText, showOnlyPickingOrders);
                         }
-                    case (int)EnumDocumentTypeSelector.DOCUMENT_TYPES_SHIPPING_LIST:
+                    case EnumDocumentTypeSelector.SHIPPING_LIST:
                         {
                             return DocumentSettingMethods.GetDocuments(header.connectionString, EnumDocumentTypeSelector.DOCUMENT_TYPES_SHIPPING_LIST, searchText, showOnlyPickingOrders);
                         }
-                    case (int)EnumDocumentTypeSelector.DOCUMENT_TYPES_RECEIVE_FROM_PRODUCTION:
+                    case EnumDocumentTypeSelector.RECEIVE_FROM_PRODUCTION:
                         {
                             return DocumentSettingMethods.GetDocuments(header.connectionString, EnumDocumentTypeSelector.DOCUMENT_TYPES_RECEIVE_FROM_PRODUCTION, searchText, showOnlyPickingOrders);
                         }
-                    case (int)EnumDocumentTypeSelector.DOCUMENT_TYPES_PICKING_ORDERS:
+                    case EnumDocumentTypeSelector.PICKING_ORDER:
                         {
                             return DocumentSettingMethods.GetDocuments(header.connectionString, EnumDocumentTypeSelector.DOCUMENT_TYPES_PICKING_ORDERS, searchText, showOnlyPickingOrders);
                         }

@@ -10,6 +10,7 @@ using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.Interfaces;
 using System.ComponentModel;
 using WMS.Domain.Manager.Internal;
+using DocumentHeadMethods = WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
 
 namespace WMS.WebService
 {

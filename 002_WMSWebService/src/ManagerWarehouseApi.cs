@@ -39,6 +39,30 @@ namespace WMS.WebService
 		/// before any call.
 		/// </summary>
 		public AuthHeaderDomain header = new AuthHeaderDomain();
+
+		public Stock GetFullStock(string id)
+		{
+			try
+			{
+				new AuthHeader(header);
+				using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(header.connectionString))
+				using (System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand("SELECT stock.id, location.id location_id, location.code, location.name, location.barcode FROM stock LEFT JOIN location ON location.id = stock.id_location WHERE stock.id = @id", conn))
+				{
+					conn.Open();
+					command.Parameters.AddWithValue("@id", Convert.ToInt32(id));
+					using (System.Data.SqlClient.SqlDataReader reader = command.ExecuteReader())
+					{
+						if (!reader.Read()) return null;
+						return new Stock { Stock_id = DbCommHelper.GetIntFromReader(reader, "id"), Location = new Location { location_id = DbCommHelper.GetIntFromReader(reader, "location_id"), code = DbCommHelper.GetStringFromReader(reader, "code"), name = DbCommHelper.GetStringFromReader(reader, "name"), barcode = DbCommHelper.GetStringFromReader(reader, "barcode") } };
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				CommonFunctions.LogException(ex, "ManagerWarehouseApi->GetFullStock", header, ShowAllMessages);
+				throw ex;
+			}
+		}
 		// GET STOCK LIST FROM VIEW FILTERED
 
 

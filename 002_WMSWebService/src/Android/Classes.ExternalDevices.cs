@@ -14,10 +14,10 @@ using WMS.Domain.Android.Response;
 using WMS.Domain.Exceptions;
 using WMS.Domain.Enumerators;
 using WMS.WebService.Android.BusinessLogic;
-using WMS.Domain.Constants;
+//using WMS.Domain.Constants;
 using WMS.WebService.Android.DatabaseClasses;
 using WMS.WebService.SupportClasses;
-using WMS.WebService.SupportClasses.Enumerators;
+//using WMS.WebService.SupportClasses.Enumerators;
 
 namespace WMS.WebService.Android
 {

@@ -9,6 +9,7 @@ using WMS.Domain.Android.Response;
 using WMS.Domain.Manager.Internal;
 using Request = WMS.Domain.Android.Request;
 using Response = WMS.Domain.Android.Response;
+using Worker = WMS.Domain.Android.Worker;
 
 namespace WMS.WebService.Interfaces
 {

@@ -1,4 +1,4 @@
-using Welvador.WMS;
+//using Welvador.WMS;
 using Newtonsoft.Json;
 using Serilog;
 using System;
@@ -19,7 +19,7 @@ using WMS.WebService.SupportClasses;
 using System.Threading;
 using WMS.Domain.Android.Response;
 using System.Xml;
-using WMS.WebService.Manager.Classes;
+//using WMS.WebService.Manager.Classes;
 using WMS.Domain.Manager.Internal;
 
 namespace WMS.WebService.Komunikator
@@ -1080,7 +1080,7 @@ namespace WMS.WebService.Komunikator
 			}
 		}
 
-		public bool insertToTransferOut(SqlCommand command, byte[] docXml, int? idDocumentHead)
+		public bool insertToTransferOut(SqlCommand command, byte[] docXml, int? idDocumentHead = null)
 		{
 			// A new Random is created on every call. Two calls in the same tick can therefore pick
 			// the same back-off delay.

@@ -53,7 +53,7 @@ namespace WMS.WebService.Komunikator
     /// <summary>
     /// position_expected_amount is nullable decimal, so a missing amount stays distinct from zero.
     /// </summary>
-    public class PickingPosition
+    public partial class PickingPosition
     {
         public int position_id { get; set; }
         public string product_code { get; set; }

@@ -16,7 +16,7 @@ using WMS.Domain;
 using WMS.Domain.Android.Internal;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
@@ -27,7 +27,7 @@ using WMS.WebService.Manager.DatabaseClasses;
 
 namespace WMS.WebService.SupportClasses
 {
-    public static class CommonFunctions
+    public static partial class CommonFunctions
     {
         #region ENUM
 
@@ -804,7 +804,7 @@ namespace WMS.WebService.SupportClasses
         /// false for a non-positive head id, for a failed insert, which is only logged, or when
         /// both arguments are null.
         /// </summary>
-        public static bool InventoryHeadLog(string connectionString, SqlCommand command, int idInventoryHead, int idEventType, int idWorker, string message, int? customerMessage)
+        public static bool InventoryHeadLog(string connectionString, SqlCommand command, int idInventoryHead, int idEventType, int idWorker, string message, int? customerMessage = null)
         {
             if (idInventoryHead <= 0)
             {

@@ -81,5 +81,14 @@ namespace WMS.Domain.Manager.Internal
         public List<DocumentNote> documentNoteList { get; set; }
         public string document_description { get; set; }
         public int? id_customer_payer { get; set; }
+        public string signature_warehouse_worker { get; set; }
+        public string signature_warehouse_worker_text { get; set; }
+        public DateTime? signature_warehouse_worker_date { get; set; }
+        public string signature_delivery_worker { get; set; }
+        public string signature_delivery_worker_text { get; set; }
+        public DateTime? signature_delivery_worker_date { get; set; }
+        public string signature_customer { get; set; }
+        public string signature_customer_text { get; set; }
+        public DateTime? signature_customer_date { get; set; }
     }
 }

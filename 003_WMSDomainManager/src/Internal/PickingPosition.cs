@@ -8,6 +8,7 @@ namespace WMS.Domain.Manager.Internal
     /// </summary>
     public class PickingPosition
     {
+        public UnitOfMeasure selectedUnitOfMeasureConstructor { get; set; }
         public string Erp_document_number { get; set; }
         public int? Erp_position_number { get; set; }
         public int Id_picking_head { get; set; }

@@ -17,7 +17,7 @@ namespace WMS.Domain.Manager.Request
         public int? customer_payer_id { get; set; }
         public int? id_delivery_method { get; set; }
         public int? number_of_packages { get; set; }
-        public int id_status { get; set; }
+        public int? id_status { get; set; }
         public int? id_device_licence { get; set; }
         public int? print_wms { get; set; }
         public int? print_erp { get; set; }

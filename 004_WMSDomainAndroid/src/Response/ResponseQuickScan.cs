@@ -19,5 +19,23 @@ namespace WMS.Domain.Android.Response
         public bool RequireSerialDueDateExpiredConfirmation;
         public bool RequireSerialLot;
         public List<RequestSsccData> SsccList;
+        public RequestQuickScan Request;
+        public ResponseProduct Product;
+
+        public ResponseQuickScan()
+        {
+        }
+
+        /// <summary>
+        /// A response that asks the device for more data: it carries the request back with the
+        /// product that was found, so that the device can resend it with the value filled in.
+        /// </summary>
+        public ResponseQuickScan(bool requestAdditionalData, RequestQuickScan request, ResponseProduct product)
+        {
+            RequestAdditionalData = requestAdditionalData;
+            DocumentHeadId = request.DocumentHeadId;
+            Request = request;
+            Product = product;
+        }
     }
 }

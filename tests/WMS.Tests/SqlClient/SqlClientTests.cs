@@ -1,7 +1,3 @@
-// The web service's own SQL, run through the SqlClient stand-in on PostgreSQL. Needs the test
-// project to reference 002 as <ProjectReference ... Aliases="global,webservice" /> (the stand-in's
-// System.Data.SqlClient types would otherwise clash with System.Data's) and WEBSERVICE defined.
-#if WEBSERVICE
 extern alias webservice;
 using System;
 using System.Collections.Generic;
@@ -119,4 +115,3 @@ namespace WMS.Tests.SqlClient
         }
     }
 }
-#endif

@@ -16,11 +16,11 @@ using System.Data;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Response;
-using WMS.Domain.Enumerators.Erp;
-using ErpManager = WMS.WebService.Manager.ManagerMethods;
+//using WMS.Domain.Enumerators.Erp;
+//using ErpManager = WMS.WebService.Manager.ManagerMethods;
 using System.Web;
 using WMS.WebService.Manager;
-using WMS.Domain.Response.Manager.Internal;
+//using WMS.Domain.Response.Manager.Internal;
 
 namespace WMS.WebService.Android.BusinessLogic
 {
@@ -143,7 +143,7 @@ namespace WMS.WebService.Android.BusinessLogic
                                 // still closed below.
                                 if (percentsComplete[i] != 100)
                                 {
-                                    LogWriter.WriteLog(7, String.Format("Količine se ujemajo {0}% pri ERP dokumentu: {1}, WMS dokumentu: {2} ", percentsComplete[i], erpHeads[i], wmsDocNums[i]), (int)EnumErrorMsg.PICKING_HEAD_NOT_WHOLE_CONFIRMED, command);
+                                    LogWriter.WriteLog(7, String.Format("Količine se ujemajo {0}% pri ERP dokumentu: {1}, WMS dokumentu: {2} ", percentsComplete[i], erpHeads[i], wmsDocNums[i]), EnumErrorMsg.PICKING_HEAD_NOT_WHOLE_CONFIRMED, command);
                                 }
                                 // The LEFT JOINs can return rows with a null picking head id.
                                 // Those rows are only logged and skipped.

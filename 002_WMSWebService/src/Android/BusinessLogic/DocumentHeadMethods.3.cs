@@ -9,6 +9,8 @@ namespace WMS.WebService.Android.BusinessLogic
     using WMS.WebService.Manager;
     using WMS.WebService.Manager.DatabaseClasses;
     using WMS.WebService.SupportClasses;
+    using ResponseDocumentHead = WMS.Domain.Android.Response.ResponseDocumentHead;
+    using ResponseGeneralSettingHidden = WMS.Domain.Manager.Response.ResponseGeneralSettingHidden;
 
     public partial class DocumentHeadMethods
     {

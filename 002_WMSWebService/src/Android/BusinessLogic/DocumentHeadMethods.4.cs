@@ -4,14 +4,17 @@ using System.Data.SqlClient;
 using WMS.Domain;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Enum;
+//using WMS.Domain.Enum;
 using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
-using WMS.Domain.Responses;
+//using WMS.Domain.Responses;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.SupportClasses;
+using ResponseGeneralSettingHidden = WMS.Domain.Manager.Response.ResponseGeneralSettingHidden;
+using ResponseLocation = WMS.Domain.Android.Response.ResponseLocation;
+using WMS.Domain.Enumerators;
 
 namespace WMS.WebService.Android.BusinessLogic {
     public partial class DocumentHeadMethods {

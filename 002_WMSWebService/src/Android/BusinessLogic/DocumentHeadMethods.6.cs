@@ -13,6 +13,7 @@ using WMS.Domain.Exceptions;
 using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.WebService.SupportClasses;
+using Worker = WMS.Domain.Android.Worker;
 
 namespace WMS.WebService.Android.BusinessLogic
 {

@@ -7,20 +7,22 @@ using System.Threading.Tasks;
 using WMS.WebService.SupportClasses;
 using System.Data.SqlClient;
 using WMS.Domain.Response;
-using WMS.Domain.Android.DataModel;
+//using WMS.Domain.Android.DataModel;
 using WMS.WebService.Android.DatabaseClasses;
 using WMS.WebService.Manager.DatabaseClasses;
-using WMS.WebService.BusinessLogic.DatabaseClasses;
-using WMS.Domain.Enums;
+//using WMS.WebService.BusinessLogic.DatabaseClasses;
+//using WMS.Domain.Enums;
 using WMS.Domain.Android;
-using WMS.WebService.Android.WebService;
-using WMS.WebService.BusinessLogic;
+//using WMS.WebService.Android.WebService;
+//using WMS.WebService.BusinessLogic;
 using WMS.Domain.Manager.Internal;
 using WMS.WebService.Android.BusinessLogic;
-using WMS.WebService.DatabaseClasses;
-using WMS.WebService.Android.DataAccess;
+//using WMS.WebService.DatabaseClasses;
+//using WMS.WebService.Android.DataAccess;
 using WMS.Domain.Android.Request;
-using WMS.Domain.Android.WebService;
+//using WMS.Domain.Android.WebService;
+using ResponseDocumentHead = WMS.Domain.Android.Response.ResponseDocumentHead;
+using ResponseDocumentPositionDetail = WMS.Domain.Android.Response.ResponseDocumentPositionDetail;
 
 namespace WMS.WebService.Android.BusinessLogic
 {

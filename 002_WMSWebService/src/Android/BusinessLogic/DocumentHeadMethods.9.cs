@@ -11,9 +11,9 @@ using System.ServiceModel.Security;
 using WMS.Domain.Android.Response;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
-using WMS.Domain.Helpers;
+//using WMS.Domain.Helpers;
 using WMS.WebService.Android.DatabaseClasses;
-using WMS.WebService.Android.ObjectClasses;
+//using WMS.WebService.Android.ObjectClasses;
 using WMS.WebService.SupportClasses;
 using static WMS.WebService.Android.BusinessLogic.DocumentHeadMethods.DatabaseAccess;
 

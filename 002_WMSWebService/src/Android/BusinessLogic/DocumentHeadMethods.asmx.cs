@@ -11,13 +11,13 @@ using System.Web.Services;
 using System.Web.UI;
 using System.Xml.Serialization;
 using WMS.Domain.Enumerators;
-using WMS.WebService.Android.AndroidHub;
+//using WMS.WebService.Android.AndroidHub;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
-using WMS.WebService.ExceptionClasses;
+//using WMS.WebService.ExceptionClasses;
 using WMS.WebService.SupportClasses;
 using WMS.WebService.Android.DatabaseClasses;
-using WMS.WebService.Android.SupportClasses;
+//using WMS.WebService.Android.SupportClasses;
 using Serilog;
 using WMS.WebService.Android.BusinessLogic;
 using System.Linq;
@@ -275,6 +275,7 @@ namespace WMS.WebService.Android.BusinessLogic
                 return -1;
             }
 
+#if false // closeDocument and confirmPickingHead are built from DocumentHeadMethods.11.cs
             /// <summary>
             /// Closes the document by setting its status to closed, stamped with the transaction.
             /// The scheduled wave is updated before the type check. For picking list types, the
@@ -335,6 +336,7 @@ namespace WMS.WebService.Android.BusinessLogic
 
                 return true;
             }
+#endif
 
 
             /// <summary>

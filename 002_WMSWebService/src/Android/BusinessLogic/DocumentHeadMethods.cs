@@ -5,11 +5,11 @@ using System.Data.SqlClient;
 using WMS.Domain.Android;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Document;
+//using WMS.Domain.Document;
 using WMS.Domain.Enumerators;
-using WMS.Domain.Static;
+//using WMS.Domain.Static;
 using WMS.WebService.Android.DatabaseClasses;
-using WMS.WebService.Repositories;
+//using WMS.WebService.Repositories;
 using WMS.WebService.SupportClasses;
 
 namespace WMS.WebService.Android.BusinessLogic

@@ -19,6 +19,15 @@ using WMS.Domain;
 using WMS.Domain.Manager.Response;
 using WMS.Domain.Manager.Internal;
 using System.Diagnostics;
+using DocumentSetting = WMS.Domain.Manager.Internal.DocumentSetting;
+using ResponseDocumentPositionDetail = WMS.Domain.Android.Response.ResponseDocumentPositionDetail;
+using ResponseDocumentPositionDetailList = WMS.Domain.Android.Response.ResponseDocumentPositionDetailList;
+using ResponseGeneralSettingHidden = WMS.Domain.Manager.Response.ResponseGeneralSettingHidden;
+using ResponseLocation = WMS.Domain.Android.Response.ResponseLocation;
+using ResponseLocationList = WMS.Domain.Android.Response.ResponseLocationList;
+using ResponseProduct = WMS.Domain.Android.Response.ResponseProduct;
+using ResponseProductList = WMS.Domain.Android.Response.ResponseProductList;
+using ResponseSscc = WMS.Domain.Android.Response.ResponseSscc;
 
 namespace WMS.WebService.Android.BusinessLogic
 {

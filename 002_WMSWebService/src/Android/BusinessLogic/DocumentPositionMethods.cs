@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using WMS.Domain.Android.Query;
+//using WMS.Domain.Android.Query;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.WebService.Android.DatabaseClasses;
 using Serilog;
 using WMS.WebService.SupportClasses;

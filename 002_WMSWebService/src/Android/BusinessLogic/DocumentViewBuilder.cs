@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using WMS.Domain;
 using WMS.Domain.Android.Internal;
-using WMS.WebService.Model;
+//using WMS.WebService.Model;
 
 namespace WMS.WebService.Android.BusinessLogic
 {

@@ -3,7 +3,7 @@ using WMS.Domain.Android.Request;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Entities;
+//using WMS.Domain.Entities;
 using System;
 using WMS.WebService.SupportClasses;
 using WMS.Domain.Exceptions;

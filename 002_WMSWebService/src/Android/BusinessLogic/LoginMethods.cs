@@ -3,16 +3,16 @@ using Serilog;
 using System;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using WMS.WebService.Helper;
+//using WMS.WebService.Helper;
 using WMS.WebService.Manager.DatabaseClasses;
-using WMS.WebService.Manager.ServiceDataContracts;
+//using WMS.WebService.Manager.ServiceDataContracts;
 using WMS.WebService.SupportClasses;
-using WMS.WebService.Connectors.DataContracts.ERP;
+//using WMS.WebService.Connectors.DataContracts.ERP;
 using System.IO;
 using System.Text;
 using System.Threading.Tasks;
 using WMS.WebService.External;
-using WMS.WebService.Excel;
+//using WMS.WebService.Excel;
 using System.Globalization;
 using WMS.Domain.Manager.Internal;
 using System.Xml;
@@ -20,11 +20,12 @@ using System.Xml.Serialization;
 using WMS.WebService.Komunikator;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Android;
-using WMS.Domain.Android.RequestEntities;
+//using WMS.Domain.Android.RequestEntities;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
 using WMS.Domain.Exceptions;
-using WMS.Domain.Android.Enumerators;
+//using WMS.Domain.Android.Enumerators;
+using Worker = WMS.Domain.Android.Worker;
 
 namespace WMS.WebService.Android.BusinessLogic
 {
@@ -77,7 +78,7 @@ namespace WMS.WebService.Android.BusinessLogic
 
             return company_id;
         }
-        public static string getGeneralSetting(string setting, string connectionString, SqlCommand command)
+        public static string getGeneralSetting(string setting, string connectionString, SqlCommand command = null)
         {
             string value = "";
             try
@@ -908,7 +909,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     {
                         command.Parameters.Clear();
 
-                        string byteString = Convert.ToBase64String(imageProofOfDelivery.image);
+                        string byteString = Convert.ToBase64String((byte[])(Array)imageProofOfDelivery.image);
                         byte[] imageBytes = Convert.FromBase64String(byteString);
 
                         sqlCon.Open();

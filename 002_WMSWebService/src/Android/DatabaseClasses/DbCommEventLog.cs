@@ -8,6 +8,16 @@ namespace WMS.WebService.Android.DatabaseClasses
 {
     public class DbCommEventLog
     {
+        /// <summary>
+        /// Transfer log codes for a plain message and for an error, numbered like the export's
+        /// codes (Constants.EventCode: EXPORT_OUT_INFO_1, EXPORT_OUT_ERROR_8).
+        /// </summary>
+        public static class Level
+        {
+            public const int Info = 1;
+            public const int Error = 8;
+        }
+
         public static void WriteToLog(string source, Exception exception, AuthHeaderDomain authData)
         {
             try

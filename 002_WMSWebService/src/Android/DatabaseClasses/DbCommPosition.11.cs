@@ -6,7 +6,7 @@ using WMS.Domain.Android.Internal;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
 using WMS.WebService.Android.DatabaseClasses;
-using WMS.WebService.Resources.Resources;
+//using WMS.WebService.Resources.Resources;
 using WMS.WebService.SupportClasses;
 
 namespace WMS.WebService.Android.DatabaseClasses

@@ -5,13 +5,13 @@ using System.Data.SqlClient;
 using WMS.Domain.Android.Internal;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Data.DatabaseClasses.Base;
+//using WMS.Domain.Data.DatabaseClasses.Base;
 using WMS.Domain.Exceptions;
-using WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
-using WMS.WebService.Android.BusinessLogic.LabelMethods;
+using static WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
+//using WMS.WebService.Android.BusinessLogic.LabelMethods;
 using WMS.WebService.SupportClasses;
 using WMS.Domain.Enumerators;
-using WMS.WebService.Android.BusinessLogic.DocumentPositionMethods;
+using static WMS.WebService.Android.BusinessLogic.DocumentPositionMethods;
 using System.Linq;
 
 namespace WMS.WebService.Android.DatabaseClasses

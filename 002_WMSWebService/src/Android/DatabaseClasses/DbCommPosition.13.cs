@@ -11,14 +11,17 @@ using WMS.Domain.Android.Response;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
 using WMS.Domain.Android;
-using WMS.WebService.Utils;
-using WMS.WebService.Android.AdoClasses;
+//using WMS.WebService.Utils;
+//using WMS.WebService.Android.AdoClasses;
 using System.Data.SqlClient;
 using WMS.Domain;
 using WMS.WebService.Android.DatabaseClasses;
 using WMS.Domain.Manager.Response;
-using WMS.Domain.Manager.Info;
+//using WMS.Domain.Manager.Info;
 using Serilog;
+using RequestDocumentPositionDetailIds = WMS.Domain.Android.Request.RequestDocumentPositionDetailIds;
+using ResponseDocumentPositionDetail = WMS.Domain.Android.Response.ResponseDocumentPositionDetail;
+using ResponseGeneralSettingHidden = WMS.Domain.Manager.Response.ResponseGeneralSettingHidden;
 
 namespace WMS.WebService.Android.DatabaseClasses
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Web;
 using System.Data.SqlClient;
 using System.Data;
-using WMS.Domain.WebService;
+//using WMS.Domain.WebService;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
 using WMS.Domain.Exceptions;
@@ -12,7 +12,7 @@ using WMS.Domain.Enumerators;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.Domain;
 using WMS.WebService.SupportClasses;
-using WMS.Domain.DatabaseEnums;
+//using WMS.Domain.DatabaseEnums;
 using Newtonsoft.Json;
 using WMS.Domain.Android;
 
@@ -166,7 +166,7 @@ namespace WMS.WebService.Android.DatabaseClasses
         /// <summary>
         /// Za poziciju koja je predana, vraca podatke iz daljnjih relacija (proizvod)
         /// </summary>
-        internal ResponseDocumentPositionDetail getDocumentPositionDetail(SqlCommand command, int document_position_detail_id, int? id_location_of_detail, decimal? detail_expected_amount)
+        internal ResponseDocumentPositionDetail getDocumentPositionDetail(SqlCommand command, int document_position_detail_id, int? id_location_of_detail = null, decimal? detail_expected_amount = null)
         {
             ResponseDocumentPositionDetail item = new ResponseDocumentPositionDetail();
 

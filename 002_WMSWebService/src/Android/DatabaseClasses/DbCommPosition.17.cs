@@ -8,7 +8,7 @@ using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
-using WMS.WebService.Android.Classes;
+//using WMS.WebService.Android.Classes;
 
 namespace WMS.WebService.Android.DatabaseClasses
 {

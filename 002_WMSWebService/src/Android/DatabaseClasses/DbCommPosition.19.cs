@@ -9,7 +9,7 @@ using WMS.Domain.Android.Internal;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
 using WMS.WebService.Android.BusinessLogic;
-using WMS.WebService.Android.DatabaseClasses.WMS.WebService.Android.DatabaseClasses;
+//using WMS.WebService.Android.DatabaseClasses.WMS.WebService.Android.DatabaseClasses;
 using WMS.WebService.SupportClasses;
 using IssuePickingNormalizerMod = WMS.WebService.Android.BusinessLogic.IssuePickingNormalizer;
 using StockToOrderAlocatorMod = WMS.WebService.Android.BusinessLogic.StockToOrderAlocator;
@@ -305,16 +305,16 @@ namespace WMS.WebService.Android.DatabaseClasses
                 throw new BusinessLogicException(EnumErrorMsg.NAVIGATE_POSITION_ERROR_NO_NAVIGATED_LOCATION, null);
         }
 
-        public List<global::WMS.Domain.Android.Internal.DocumentPositionViewLine> getPickingPositionsIssueRefactored(SqlCommand command, int? product_id, int id_document_head, EnumDocumentType docType, DateTime? package_date)
+        public List<global::WMS.Domain.Android.Internal.DocumentPositionViewLine> getPickingPositionsIssueRefactored(SqlCommand command, int? product_id, int id_document_head, EnumDocumentType docType, DateTime? package_date = null)
         {
             // The sort mode comes from document setting 1111. A missing setting or a null
             // Int_value converts to 0.
             int issueSortMode = Convert.ToInt32(CommonFunctions.GetDocumentSetting(command,
-                    doc_setting_code: null,
-                    generalSettingEnum: null,
-                    docheadId: Convert.ToInt32(id_document_head),
-                    generalSetting: false, 
-                    general_setting_enum: 1111)?.Int_value);
+                    connectionString: null,
+                    id_document_erp_setting: null,
+                    id_document_head: Convert.ToInt32(id_document_head),
+                    inventory: false, 
+                    id_setting_type: 1111)?.Int_value);
 
             DbDocument document = DbDocument.Load(command, id_document_head);
 
@@ -341,11 +341,11 @@ namespace WMS.WebService.Android.DatabaseClasses
 
                     DocumentPositionViewLine line =
                         DocumentViewBuilderMod.BuildLine(request,
-                            matched: null,
-                            dodMatched: null,
-                            unbinded: null,
-                            onDocumentPicks: onDocPicks,
-                            capped_hard_reservation: null);
+                            alloc: null,
+                            productCode: null,
+                            productName: null,
+                            onDocPicks: onDocPicks,
+                            productIdsWithReservationCap: null);
 
                     foreach (DocumentPositionViewLine rowSegment in DocumentViewBuilderMod.SplitByPickLocation(line))
                         result.Add(rowSegment);

@@ -8,11 +8,11 @@ using System.Linq;
 using System.Web.Hosting;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Constants;
+//using WMS.Domain.Constants;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.Window;
+//using WMS.Domain.Window;
 using WMS.WebService.SupportClasses;
 
 namespace WMS.WebService.Android.DatabaseClasses

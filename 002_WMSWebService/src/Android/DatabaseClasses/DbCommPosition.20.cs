@@ -9,6 +9,7 @@ using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.SupportClasses;
+using ResponseGeneralSettingHidden = WMS.Domain.Manager.Response.ResponseGeneralSettingHidden;
 
 namespace WMS.WebService.Android.DatabaseClasses
 {
@@ -20,7 +21,7 @@ namespace WMS.WebService.Android.DatabaseClasses
         /// allocation to locations, merge of issued lines, final merge and sorting. All queries
         /// share one command, so parameters are cleared before each one.
         /// </summary>
-        public List<ResponseDocumentPosition> getPickingPositionsIssue(SqlCommand command, int? product_id, int id_document_head, bool merge_by_product, DateTime? package_date)
+        public List<ResponseDocumentPosition> getPickingPositionsIssue(SqlCommand command, int? product_id, int id_document_head, bool merge_by_product = false, DateTime? package_date = null)
         {
             var responseDocumentPositionsList = new List<ResponseDocumentPosition>();
 
@@ -49,7 +50,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             string minSerialDueDateProductLengthProperty = "due_date_expiration_length_issue";
 
-            ResponseDocumentSetting pickingOrderSetting = CommonFunctions.GetDocumentSetting(
+            WMS.Domain.Response.ResponseDocumentSetting pickingOrderSetting = CommonFunctions.GetDocumentSetting(
                 command,
                 null,
                 null,
@@ -62,7 +63,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             // weight.
             var pickingOrder = pickingOrderSetting?.Int_value ?? 0;
 
-            ResponseDocumentSetting allowedLocationUsageTypeSetting = CommonFunctions.GetDocumentSetting(
+            WMS.Domain.Response.ResponseDocumentSetting allowedLocationUsageTypeSetting = CommonFunctions.GetDocumentSetting(
                 command,
                 null,
                 null,
@@ -75,7 +76,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             // keep their navigation.
             var allowedLocationUsageType = allowedLocationUsageTypeSetting?.Int_value ?? 2;
 
-            ResponseDocumentSetting onlyReservationOrders = CommonFunctions.GetDocumentSetting(
+            WMS.Domain.Response.ResponseDocumentSetting onlyReservationOrders = CommonFunctions.GetDocumentSetting(
                 command,
                 null,
                 null,
@@ -1056,26 +1057,26 @@ namespace WMS.WebService.Android.DatabaseClasses
             
             // The sums per product and picking position are worked out once and cached. Only rows
             // that have a picking head are counted.
-            Dictionary<SupportClasses.Tuple<int, int>, decimal> dictOrdersExpectedAmountPositionSums = new Dictionary<SupportClasses.Tuple<int, int>, decimal>();
-            Dictionary<SupportClasses.Tuple<int, int>, decimal> dictOrdersRealisedAmountPositionSums = new Dictionary<SupportClasses.Tuple<int, int>, decimal>();
+            Dictionary<System.Tuple<int, int>, decimal> dictOrdersExpectedAmountPositionSums = new Dictionary<System.Tuple<int, int>, decimal>();
+            Dictionary<System.Tuple<int, int>, decimal> dictOrdersRealisedAmountPositionSums = new Dictionary<System.Tuple<int, int>, decimal>();
 
             foreach (DataRow row in dtResultsExploded.Rows)
             {
                 if (row.Table.Columns.Contains("orders_product_sum_expected_amount") && row["id_product"] != DBNull.Value && row["id_picking_position"] != DBNull.Value)
                 {                   
-                    if(dictOrdersExpectedAmountPositionSums.ContainsKey(new SupportClasses.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"])))
+                    if(dictOrdersExpectedAmountPositionSums.ContainsKey(new System.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"])))
                     {
-                        row["orders_product_sum_expected_amount"] = dictOrdersExpectedAmountPositionSums[new SupportClasses.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"])];
-                        row["orders_product_sum_realised_amount"] = dictOrdersRealisedAmountPositionSums[new SupportClasses.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"])];
+                        row["orders_product_sum_expected_amount"] = dictOrdersExpectedAmountPositionSums[new System.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"])];
+                        row["orders_product_sum_realised_amount"] = dictOrdersRealisedAmountPositionSums[new System.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"])];
                     }
                     else
                     {
                         var productAmountExpectedSum = dtResultsExploded.AsEnumerable().Sum(r => r.Field<int>("id_product").Equals((int)row["id_product"]) && r["id_picking_position"] != DBNull.Value && r.Field<int>("id_picking_position").Equals((int)row["id_picking_position"]) && r["id_picking_head"] != DBNull.Value && r.Field<decimal?>("expected_amount") != null ? r.Field<decimal?>("expected_amount") : 0);
-                        dictOrdersExpectedAmountPositionSums.Add(new SupportClasses.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"]), Convert.ToDecimal(productAmountExpectedSum));
-                        row["orders_product_sum_expected_amount"] = dictOrdersExpectedAmountPositionSums[new SupportClasses.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"])];
+                        dictOrdersExpectedAmountPositionSums.Add(new System.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"]), Convert.ToDecimal(productAmountExpectedSum));
+                        row["orders_product_sum_expected_amount"] = dictOrdersExpectedAmountPositionSums[new System.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"])];
                         var productAmountSum = dtResultsExploded.AsEnumerable().Sum(r => r.Field<int>("id_product").Equals((int)row["id_product"]) && r["id_picking_position"] != DBNull.Value && r.Field<int>("id_picking_position").Equals((int)row["id_picking_position"]) && r["id_picking_head"] != DBNull.Value && r.Field<decimal?>("position_sum_amount") != null ? r.Field<decimal?>("position_sum_amount") : 0);
-                        dictOrdersRealisedAmountPositionSums.Add(new SupportClasses.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"]), Convert.ToDecimal(productAmountSum));
-                        row["orders_product_sum_realised_amount"] = dictOrdersRealisedAmountPositionSums[new SupportClasses.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"])];
+                        dictOrdersRealisedAmountPositionSums.Add(new System.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"]), Convert.ToDecimal(productAmountSum));
+                        row["orders_product_sum_realised_amount"] = dictOrdersRealisedAmountPositionSums[new System.Tuple<int, int>((int)row["id_product"], (int)row["id_picking_position"])];
                     }
                 }
 

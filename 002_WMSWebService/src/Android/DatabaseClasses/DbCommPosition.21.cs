@@ -6,14 +6,14 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Enums;
-using WMS.Domain.Enums.Android;
+//using WMS.Domain.Enums;
+//using WMS.Domain.Enums.Android;
 
 namespace WMS.WebService.Android.DatabaseClasses
 {
     using WMS.WebService.SupportClasses;
 
-    public class DbCommPosition
+    public partial class DbCommPosition
     {
 
         /// <summary>

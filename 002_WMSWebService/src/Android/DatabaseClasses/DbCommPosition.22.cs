@@ -9,7 +9,7 @@ using WMS.Domain.Android.Response;
 using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.WebService.Android.BusinessLogic;
-using WMS.WebService.ChangeLogManagement;
+//using WMS.WebService.ChangeLogManagement;
 using WMS.WebService.SupportClasses;
 
 namespace WMS.WebService.Android.DatabaseClasses
@@ -209,7 +209,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     if (position.navigated_location_weight == null) position.navigated_location_weight = Int32.MaxValue;
 
                     //Get best location to navigate for for specified doc.type
-                    this.GetBestNavigationLocation(row, position, id_documentHeadType);
+                    GetBestNavigationLocation(row, position, id_documentHeadType);
 
                     //RECEIVE PRODUCT TO COMISIONAL SCHEMA -> id_location_navigated must have a value
                     if (position.id_location_navigated == null && id_documentHeadType != 13) position.id_location_navigated = -1;

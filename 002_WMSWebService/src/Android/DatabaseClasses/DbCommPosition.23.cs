@@ -4,18 +4,18 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using WMS.Domain.Android.Internal;
-using WMS.Domain.Android.Io.Domain;
+//using WMS.Domain.Android.Io.Domain;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
 using WMS.Domain.Exceptions;
-using WMS.Domain.Extensions;
+//using WMS.Domain.Extensions;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Manager.Internal;
-using WMS.WebService.Api;
-using WMS.WebService.Database;
+//using WMS.WebService.Api;
+//using WMS.WebService.Database;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.SupportClasses;
-using static WMS.WebService.Api.DocumentEnumerations;
+//using static WMS.WebService.Api.DocumentEnumerations;
 
 namespace WMS.WebService.Android.DatabaseClasses
 {
@@ -285,7 +285,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             return positions;
         }
         #endregion
-        public List<ResponseDocumentPosition> getPickingPositionListIssue(SqlCommand command, int? product_id, int id_document_head, EnumDocumentType docType, bool merge_by_product, DateTime? package_date)
+        public List<ResponseDocumentPosition> getPickingPositionListIssue(SqlCommand command, int? product_id, int id_document_head, EnumDocumentType docType, bool merge_by_product = false, DateTime? package_date = null)
         {
             return getPickingPositionsIssue(command, product_id, id_document_head, merge_by_product, package_date);
         }
@@ -434,7 +434,7 @@ namespace WMS.WebService.Android.DatabaseClasses
         /// When id_picking_position is -1, id_document_position must be set, because the cast to
         /// int throws on null.
         /// </summary>
-        public ResponseNavigationPositionDetailList getPlaceholderDocumentPositionIdIssue(SqlCommand command, RequestPickingPositionPlaceholder placeholderInfo, bool automaticConfirm)
+        public ResponseNavigationPositionDetailList getPlaceholderDocumentPositionIdIssue(SqlCommand command, RequestPickingPositionPlaceholder placeholderInfo, bool automaticConfirm = false)
         {
             ResponseNavigationPositionDetailList positionDetails = new ResponseNavigationPositionDetailList();
             // nejde o PP co neexistuje jako pozice, v takovem pripade na to kaslu a posilam rovnou -1
@@ -507,7 +507,7 @@ namespace WMS.WebService.Android.DatabaseClasses
         /// <summary>
         /// This works like getPlaceholderDocumentPositionIdIssue, but returns a view line.
         /// </summary>
-        public DocumentPositionViewLine getPlaceholderDocumentPositionIdIssueRefactored(SqlCommand command, RequestPickingPositionPlaceholder placeholderInfo, bool automaticConfirm)
+        public DocumentPositionViewLine getPlaceholderDocumentPositionIdIssueRefactored(SqlCommand command, RequestPickingPositionPlaceholder placeholderInfo, bool automaticConfirm = false)
         {
             DocumentPositionViewLine documentPositionViewLine = new DocumentPositionViewLine();
             // nejde o PP co neexistuje jako pozice, v takovem pripade na to kaslu a posilam rovnou -1

@@ -12,8 +12,21 @@ namespace WMS.WebService.Android.DatabaseClasses
     {
         internal delegate void JobProgressCallback(int processed, int total);
 
+        /// <summary>
+        /// A line counts as delegated when any of its picks is delegated. Null Picks count as none.
+        /// </summary>
+        internal static bool IsDelegatedLinePositionView(global::WMS.Domain.Android.Internal.DocumentPositionViewLine line)
+        {
+            return line.Picks != null && line.Picks.Any(p => p.Is_Delegated);
+        }
+
         private sealed partial class it
         {
+            internal static readonly it dmh = new it();
+            internal static Func<global::WMS.Domain.Android.Internal.DocumentPositionViewLine, decimal> dno;
+            internal static Func<global::WMS.Domain.Android.Internal.DocumentPositionViewLine, decimal> dnp;
+            internal static Func<global::WMS.Domain.Android.Internal.DocumentPositionViewLine, bool> dnq;
+
             internal bool dsr(global::WMS.Domain.Android.Internal.DocumentPositionViewLine line)
             {
                 // Open means the line is tied to a picking head or has bookkeeping type 1, and its
@@ -44,33 +57,33 @@ namespace WMS.WebService.Android.DatabaseClasses
             internal int dtd(global::WMS.Domain.Android.Internal.DocumentPositionViewLine l) { return l.Id_Order_Position.Value; }
             internal decimal dte(global::WMS.Domain.Android.Internal.DocumentPositionViewLine x) { return Math.Abs(x.Qty_Ordered_Normalized); }
             internal decimal dtf(global::WMS.Domain.Android.Internal.DocumentPositionViewLine x) { return Math.Abs(x.Qty_Already_OnDoc); }
-            internal bool dtg(global::WMS.Domain.Android.Internal.DocumentPositionViewLine x) { return DbCommPosition.qd(x); }
+            internal bool dtg(global::WMS.Domain.Android.Internal.DocumentPositionViewLine x) { return DbCommPosition.IsDelegatedLinePositionView(x); }
             /// <summary>
             /// Remaining = Ordered - Already. It goes negative when more is on the document than
             /// ordered. Example: 8 ordered, 10 already gives -2.
             /// </summary>
-            internal ae<int, bool, bool, decimal> dth(ad<int, decimal, decimal, bool, bool> x) { return new ae<int, bool, bool, decimal>(x.Id_Order_Position, x.HasPreferredLocation, x.HasDelegatedDetails, x.Ordered - x.Already); }
-            internal bool dti(ae<int, bool, bool, decimal> x) { return !x.HasDelegatedDetails; }
-            internal bool dtj(ae<int, bool, bool, decimal> x) { return x.HasPreferredLocation; }
-            internal decimal dtk(ae<int, bool, bool, decimal> x) { return x.Remaining; }
-            internal int dtl(ae<int, bool, bool, decimal> x) { return x.Id_Order_Position; }
-            internal int? dtm(ae<int, bool, bool, decimal> x) { return x.Id_Order_Position; }
-            internal bool dtn(ae<int, bool, bool, decimal> x) { return !x.HasDelegatedDetails; }
+            internal (int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) dth((int Id_Order_Position, decimal Ordered, decimal Already, bool HasPreferredLocation, bool HasDelegatedDetails) x) { return (x.Id_Order_Position, x.HasPreferredLocation, x.HasDelegatedDetails, x.Ordered - x.Already); }
+            internal bool dti((int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) x) { return !x.HasDelegatedDetails; }
+            internal bool dtj((int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) x) { return x.HasPreferredLocation; }
+            internal decimal dtk((int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) x) { return x.Remaining; }
+            internal int dtl((int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) x) { return x.Id_Order_Position; }
+            internal int? dtm((int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) x) { return x.Id_Order_Position; }
+            internal bool dtn((int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) x) { return !x.HasDelegatedDetails; }
             /// <summary>
             /// Positions that are already full or overfilled are dropped.
             /// </summary>
-            internal bool dto(ae<int, bool, bool, decimal> x) { return x.Remaining > 0M; }
-            internal bool dtp(ae<int, bool, bool, decimal> x) { return x.HasPreferredLocation; }
-            internal decimal dtq(ae<int, bool, bool, decimal> x) { return x.Remaining; }
-            internal int dtr(ae<int, bool, bool, decimal> x) { return x.Id_Order_Position; }
-            internal int? dts(ae<int, bool, bool, decimal> x) { return x.Id_Order_Position; }
+            internal bool dto((int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) x) { return x.Remaining > 0M; }
+            internal bool dtp((int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) x) { return x.HasPreferredLocation; }
+            internal decimal dtq((int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) x) { return x.Remaining; }
+            internal int dtr((int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) x) { return x.Id_Order_Position; }
+            internal int? dts((int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) x) { return x.Id_Order_Position; }
         }
 
         private sealed class jx
         {
-            public ab<int, decimal> stockContent;
+            public (int ProductId, decimal AmountOnStock) stockContent;
 
-            internal bool ean(ac<int, decimal> groupedProduct)
+            internal bool ean((int ProductId, decimal Amount) groupedProduct)
             {
                 // The comparison is strict, so stock equal to the grouped amount does not match.
                 return stockContent.ProductId == groupedProduct.ProductId && stockContent.AmountOnStock > groupedProduct.Amount;
@@ -327,12 +340,12 @@ namespace WMS.WebService.Android.DatabaseClasses
                 return l != null && l.Id_Product.HasValue && l.Id_Product.Value == currentStock.id_product && l.Id_Order_Position.HasValue;
             }
 
-            internal ad<int, decimal, decimal, bool, bool> ebq(IGrouping<int, global::WMS.Domain.Android.Internal.DocumentPositionViewLine> g)
+            internal (int Id_Order_Position, decimal Ordered, decimal Already, bool HasPreferredLocation, bool HasDelegatedDetails) ebq(IGrouping<int, global::WMS.Domain.Android.Internal.DocumentPositionViewLine> g)
             {
                 // One group per order position. Ordered and Already are sums of absolute values,
                 // so a line ordered at -5 adds 5. HasPreferredLocation is true if any line sources
                 // from the stock's location.
-                return new ad<int, decimal, decimal, bool, bool>(
+                return (
                     g.Key,
                     g.Sum(it.dno ?? (it.dno = new Func<global::WMS.Domain.Android.Internal.DocumentPositionViewLine, decimal>(it.dmh.dte))),
                     g.Sum(it.dnp ?? (it.dnp = new Func<global::WMS.Domain.Android.Internal.DocumentPositionViewLine, decimal>(it.dmh.dtf))),
@@ -345,7 +358,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 return x.Source_Id_Location_From.HasValue && x.Source_Id_Location_From.Value == currentStock.id_location;
             }
 
-            internal bool ebs(ae<int, bool, bool, decimal> x)
+            internal bool ebs((int Id_Order_Position, bool HasPreferredLocation, bool HasDelegatedDetails, decimal Remaining) x)
             {
                 // The SSCC fits only if the remaining amount can take all of it. Example:
                 // remaining 4 and SSCC 4 passes, SSCC 5 fails.
@@ -355,9 +368,9 @@ namespace WMS.WebService.Android.DatabaseClasses
 
         private sealed class kn
         {
-            public ab<int, decimal> stockContent;
+            public (int ProductId, decimal AmountOnStock) stockContent;
 
-            internal bool ebu(ac<int, decimal> groupedProduct)
+            internal bool ebu((int ProductId, decimal Amount) groupedProduct)
             {
                 // The comparison is strict, so equal amounts do not match.
                 return stockContent.ProductId == groupedProduct.ProductId && stockContent.AmountOnStock > groupedProduct.Amount;
@@ -366,9 +379,9 @@ namespace WMS.WebService.Android.DatabaseClasses
 
         private sealed class kq
         {
-            public af<int, decimal> sscc;
+            public (int ProductId, decimal AmountOnSscc) sscc;
 
-            internal bool eca(ag<int?, decimal> r)
+            internal bool eca((int? ProductId, decimal Remaining) r)
             {
                 // This is a lifted comparison, so a row with a null ProductId never matches.
                 return r.ProductId == sscc.ProductId;

@@ -10,7 +10,7 @@ using WMS.Domain.Enumerators;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Manager.Request;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Models;
+//using WMS.Domain.Models;
 using static WMS.WebService.SupportClasses.CommonFunctions;
 using WMS.Domain.Android.Internal;
 using Serilog.Events;

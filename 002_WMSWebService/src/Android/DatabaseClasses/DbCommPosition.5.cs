@@ -11,7 +11,7 @@ using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Manager;
-using WMS.WebService.Manager.DBClasses;
+//using WMS.WebService.Manager.DBClasses;
 using WMS.WebService.SupportClasses;
 
 namespace WMS.WebService.Android.DatabaseClasses

@@ -9,7 +9,7 @@ using WMS.Domain.Android;
 using WMS.Domain.Android.Internal;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
-using WMS.Domain.BusinessLogic;
+//using WMS.Domain.BusinessLogic;
 using WMS.Domain.Enumerators;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.SupportClasses;

@@ -1,4 +1,4 @@
-using Microsoft.Extensions.Configuration;
+//using Microsoft.Extensions.Configuration;
 using Serilog;
 using System;
 using System.Collections.Generic;
@@ -12,16 +12,16 @@ using WMS.Domain.Android;
 using WMS.Domain.Android.Internal;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Android.Response.Android;
+//using WMS.Domain.Android.Response.Android;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
-using WMS.Domain.Manager.CustomerErp.Ralrono;
-using WMS.Domain.Manager.CustomerErp.Response;
+//using WMS.Domain.Manager.CustomerErp.Ralrono;
+//using WMS.Domain.Manager.CustomerErp.Response;
 using WMS.Domain.Response;
-using WMS.WebService.Android.DatabaseAccess;
+//using WMS.WebService.Android.DatabaseAccess;
 using WMS.WebService.Android.BusinessLogic;
-using WMS.WebService.Mappers;
-using WMS.WebService.Settings;
+//using WMS.WebService.Mappers;
+//using WMS.WebService.Settings;
 using WMS.WebService.SupportClasses;
 
 namespace WMS.WebService.Android.DatabaseClasses
@@ -127,7 +127,7 @@ namespace WMS.WebService.Android.DatabaseClasses
         /// </summary>
         private void processPositionNotes(SqlCommand command, int documentHeadId, int documentErpSettingId, ResponseDocumentPositionDetail responseDetail)
         {
-            if (CommonFunctions.GetDocumentSetting(command, documentHeadId: documentHeadId, documentSettingTypeId: (int)EnumDBValues.documentSettingType.ADIT_RemoveSendingSerialAndLot)?.Int_value == 1)
+            if (CommonFunctions.GetDocumentSetting(command, null, id_document_head: documentHeadId, id_setting_type: (int)EnumDBValues.documentSettingType.ADIT_RemoveSendingSerialAndLot)?.Int_value == 1)
             {
                 // Only a serial that is set and cannot be changed has its lot note cleared.
                 if (responseDetail.serial != null && responseDetail.unchangeable_serial_or_lot)
@@ -136,7 +136,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 }
             }
 
-            if (CommonFunctions.GetDocumentSetting(command, documentHeadId: documentHeadId, documentSettingTypeId: (int)EnumDBValues.documentSettingType.ADIT_RemoveSendingDueDate)?.Int_value == 1)
+            if (CommonFunctions.GetDocumentSetting(command, null, id_document_head: documentHeadId, id_setting_type: (int)EnumDBValues.documentSettingType.ADIT_RemoveSendingDueDate)?.Int_value == 1)
             {
                 if (responseDetail.dueDateAcceptable == false)
                 {
@@ -163,7 +163,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             // Opens its own connection from the connection string, so this check runs outside any
             // transaction the caller holds.
-            if (CommonFunctions.GetDocumentSetting(null, connectionString: connectionString, documentHeadId: documentHeadId, documentSettingTypeId: (int)EnumDBValues.documentSettingType.ADIT_IssueAllServicePositionsAfterStoring)?.Int_value == 1)
+            if (CommonFunctions.GetDocumentSetting(null, connectionString: connectionString, id_document_head: documentHeadId, id_setting_type: (int)EnumDBValues.documentSettingType.ADIT_IssueAllServicePositionsAfterStoring)?.Int_value == 1)
             {
                 using (SqlConnection connection = new SqlConnection(connectionString))
                 {
@@ -210,8 +210,8 @@ namespace WMS.WebService.Android.DatabaseClasses
             var docSetting = CommonFunctions.GetDocumentSetting(
                 null,
                 connectionString: connectionString,
-                documentHeadId: documentHeadId,
-                documentSettingTypeId: (int)EnumDBValues.documentSettingType.ADIT_IssueAllServicePositionsAfterStoring
+                id_document_head: documentHeadId,
+                id_setting_type: (int)EnumDBValues.documentSettingType.ADIT_IssueAllServicePositionsAfterStoring
             );
 
             if (docSetting?.Int_value == 1)
@@ -437,7 +437,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     {
                         // The mismatch is rejected only when the setting is explicitly 0. A
                         // missing setting, or any other value, lets the issue go on.
-                        if (CommonFunctions.GetDocumentSetting(command, documentHeadId: idDocumentHead, documentSettingTypeId: (int)EnumDBValues.documentSettingType.ADIT_IssueOnlyExpectedDelegatedDetails)?.Int_value == 0)
+                        if (CommonFunctions.GetDocumentSetting(command, null, id_document_head: idDocumentHead, id_setting_type: (int)EnumDBValues.documentSettingType.ADIT_IssueOnlyExpectedDelegatedDetails)?.Int_value == 0)
                         {
                             throw new BusinessLogicException(EnumErrorMsg.SSCC_ISSUE_SSCC_CONTENT_NOT_SAME_AS_DELEGATED);
                         }

@@ -9,29 +9,30 @@ using WMS.WebService.SupportClasses;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Data;
-using WMS.WebService.Android.DatabaseModel;
+//using WMS.WebService.Android.DatabaseModel;
 using Serilog;
-using WMS.WebService.AutoPickingProduction.BusinessLogic;
-using WMS.WebService.AutoPickingProduction.Interfaces;
-using WMS.WebService.Parameters;
-using WMS.WebService.Android.Support;
+//using WMS.WebService.AutoPickingProduction.BusinessLogic;
+//using WMS.WebService.AutoPickingProduction.Interfaces;
+//using WMS.WebService.Parameters;
+//using WMS.WebService.Android.Support;
 using WMS.Domain.Android.Internal;
 using WMS.Domain.Manager;
 using System.Runtime.ConstrainedExecution;
 using WMS.Domain.Android;
 using WMS.WebService.Android;
-using Microsoft.SqlServer.Dac;
-using WMS.WebService.Android.Constants;
-using WMS.WebService.OrderBuilders;
+//using Microsoft.SqlServer.Dac;
+//using WMS.WebService.Android.Constants;
+//using WMS.WebService.OrderBuilders;
 using System.Security.Cryptography;
 using System.Security.Policy;
-using static WMS.WebService.Services.ProductModifyWithWindow;
-using WMS.WebService.AutoPickingProduction.Model;
+//using static WMS.WebService.Services.ProductModifyWithWindow;
+//using WMS.WebService.AutoPickingProduction.Model;
 using System.Web;
-using WMS.Domain.Model;
+//using WMS.Domain.Model;
 using WMS.Domain.Response;
 using WMS.Domain.Exceptions;
 using WMS.Domain.Enumerators;
+using ResponseDocumentSetting = WMS.Domain.Response.ResponseDocumentSetting;
 
 namespace WMS.WebService.Android.DatabaseClasses
 {
@@ -88,7 +89,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
                     if (!skipDelegatedSerialValidation)
                     {
-                        ResponseDocumentSetting settingAllowProductDifferentDelegated = CommonFunctions.GetDocumentSetting(command, idDocumentHeadSetting: idDocumentHead, idSetting: (int)EnumDocumentSetting.SSCC_ISSUE_ALLOW_DIFFERENT_DELEGATED);
+                        ResponseDocumentSetting settingAllowProductDifferentDelegated = CommonFunctions.GetDocumentSetting(command, null, id_document_head: idDocumentHead, id_setting_type: (int)EnumDocumentSetting.SSCC_ISSUE_ALLOW_DIFFERENT_DELEGATED);
                         // A missing setting leaves Int_value unread (null), so the mismatch is
                         // tolerated; only an explicit 0 blocks it.
                         if (settingAllowProductDifferentDelegated?.Int_value == 0)

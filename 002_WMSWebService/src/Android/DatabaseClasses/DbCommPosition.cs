@@ -1,5 +1,5 @@
 using WMS.WebService.SupportClasses;
-using WMS.WebService.Manager.SupportClasses;
+//using WMS.WebService.Manager.SupportClasses;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -8,18 +8,19 @@ using WMS.Domain.Android;
 using WMS.Domain.Android.Internal;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Cache;
+//using WMS.Domain.Cache;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
 using WMS.WebService.Android.BusinessLogic;
-using WMS.WebService.Cache;
-using WMS.WebService.Cache.BusinessLogic;
+//using WMS.WebService.Cache;
+//using WMS.WebService.Cache.BusinessLogic;
 using WMS.WebService.Manager.DatabaseClasses;
-using WMS.Domain.Models;
-using WMS.WebService.Android.BusinessLogic.Pathway;
+//using WMS.Domain.Models;
+//using WMS.WebService.Android.BusinessLogic.Pathway;
 using System.Linq;
 using WMS.WebService.Manager.BusinessLogic;
-using WMS.WebService.Android.SupportClasses;
+//using WMS.WebService.Android.SupportClasses;
+using DocumentHeadMethods = WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
 
 namespace WMS.WebService.Android.DatabaseClasses
 {

@@ -148,12 +148,12 @@ namespace WMS.WebService.Android.DatabaseClasses {
                     var dummyAlloc = new StockToOrderAlocator.AllocationResult { QtyNeed = 0m, QtyAllocated = 0m, QtyMissing = 0m };
 
                     var line = DocumentViewBuilder.BuildLine(
-                        request: request,
+                        req: request,
                         alloc: dummyAlloc,
-                        stockRowsAfter: null,
-                        orderPositionDetailsById: null,
-                        locUsageById: null,
-                        locTypeById: null);
+                        productCode: null,
+                        productName: null,
+                        onDocPicks: null,
+                        productIdsWithReservationCap: null);
 
                     line.Qty_OnDoc_After = 0m;
                     line.Source_Id_Location_From = reader.GetIntNullableFromReader("source_id_location_from");

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using WMS.Domain.Android.Response;
 using WMS.WebService.SupportClasses;
-using WMS.WebService.Android.DatabaseClasses.WMS.WebService.Android.DatabaseClasses;
+//using WMS.WebService.Android.DatabaseClasses.WMS.WebService.Android.DatabaseClasses;
 
 namespace WMS.WebService.Android.DatabaseClasses
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using WMS.Domain.Android.Response;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.SupportClasses;
 

@@ -698,7 +698,7 @@ namespace WMS.WebService.Android.DatabaseClasses
         /// Like getProductsForQuery, but this version collects product ids from barcodes and codes,
         /// dedups them, and then loads each product once. Comparison codes are not searched.
         /// </summary>
-        public static ResponseProductList getProductIdsForQuery(SqlCommand command, string query, int? warehouseId)
+        public static ResponseProductList getProductIdsForQuery(SqlCommand command, string query, int? warehouseId = null)
         {
             var productList = new ResponseProductList();
 

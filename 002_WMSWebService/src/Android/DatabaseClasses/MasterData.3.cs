@@ -60,7 +60,7 @@ namespace WMS.WebService.Android.DatabaseClasses
         /// location is taken from the given warehouse, and the default zones are attached
         /// afterwards.
         /// </summary>
-        public static ResponseProduct getProductByProductId(SqlCommand command, int id, int? warehouse_id)
+        public static ResponseProduct getProductByProductId(SqlCommand command, int id, int? warehouse_id = null)
         {
             //Collect all data
             command.CommandText =

@@ -9,11 +9,12 @@ using WMS.Domain.Manager.Response;
 using WMS.WebService.SupportClasses;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.Android.BusinessLogic;
-using WMS.WebService.SupportClasses.BusinessLogic;
-using WMS.WebService.Manager.Logging;
+//using WMS.WebService.SupportClasses.BusinessLogic;
+//using WMS.WebService.Manager.Logging;
 using WMS.Domain.Android;
 using WMS.WebService.Manager.BusinessLogic;
 using System.Data.SqlTypes;
+using ResponseLocation = WMS.Domain.Android.Response.ResponseLocation;
 
 namespace WMS.WebService.Android.DatabaseClasses
 {

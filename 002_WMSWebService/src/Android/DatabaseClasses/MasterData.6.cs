@@ -4,14 +4,14 @@ using System.Data.SqlClient;
 using System.Linq;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Android.ResponseTO;
+//using WMS.Domain.Android.ResponseTO;
 using WMS.Domain.Manager.Internal;
 using WMS.WebService.Android.BusinessLogic;
-using WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
+using static WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.SupportClasses;
-using WMS.WebService.WMSConstants;
-using WMS.WebService.WMSConstants.Android;
+//using WMS.WebService.WMSConstants;
+//using WMS.WebService.WMSConstants.Android;
 
 namespace WMS.WebService.Android.DatabaseClasses
 {

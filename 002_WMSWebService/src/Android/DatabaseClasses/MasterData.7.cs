@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Text;
 using WMS.Domain.Android.Response;
-using WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
+using static WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
 using WMS.WebService.SupportClasses;
 using WMS.WebService.Manager.DatabaseClasses;
 

@@ -17,10 +17,11 @@ using WMS.Domain.Manager.Response;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.SupportClasses;
 using WMS.Domain.Manager;
-using WMS.Domain.Pantheon;
+//using WMS.Domain.Pantheon;
 using WMS.WebService.Android.BusinessLogic;
-using WMS.WebService.Android.Enums;
+//using WMS.WebService.Android.Enums;
 using WMS.WebService.Komunikator;
+using ResponseLocation = WMS.Domain.Android.Response.ResponseLocation;
 #endregion
 
 namespace WMS.WebService.Android.DatabaseClasses

@@ -7,8 +7,8 @@ using System.Text;
 using System.Threading.Tasks;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Enums;
-using WMS.Domain.Manager.LabelDesing;
+//using WMS.Domain.Enums;
+//using WMS.Domain.Manager.LabelDesing;
 using WMS.WebService.SupportClasses;
 
 namespace WMS.WebService.Android.DatabaseClasses
@@ -132,7 +132,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             // Only resolves to the original when the DocumentDelivery setting for this head has
             // Int_value 1. A missing setting or any other value returns the id passed in
             // unchanged.
-            if (CommonFunctions.GetDocumentSetting(command,id_document_head_: Convert.ToInt32(documentHeadId), wms_application: WMSApplication.DocumentDelivery)?.Int_value == 1)
+            if (CommonFunctions.GetDocumentSetting(command, null, id_document_head: Convert.ToInt32(documentHeadId), id_setting_type: WMSApplication.DocumentDelivery)?.Int_value == 1)
             {
                 try
                 {

@@ -6,7 +6,7 @@ using WMS.Domain.Android.Response;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
 using WMS.WebService.SupportClasses;
-using WMS.WebService.System_admin.DatabaseClases;
+//using WMS.WebService.System_admin.DatabaseClases;
 using System.Linq;
 using System.Text;
 using WMS.Domain.Android.Request;

@@ -56,7 +56,7 @@ namespace WMS.WebService.Manager.BusinessLogic
                     if (documentReversalHeadId > 0)
                     {
                         //Nov dokument v celoti zapremo
-                        var closeResult = DocumentHeadMethods.DatabaseAccess.closeDocument(myCommand, trans, workerId, documentReversalHeadId, userId).Result;
+                        var closeResult = Android.BusinessLogic.DocumentHeadMethods.DatabaseAccess.closeDocument(myCommand, trans, workerId, documentReversalHeadId, userId).Result;
                         if (closeResult)
                         {
                             // Commit happens before export, so the reversal stays saved even if

@@ -12,6 +12,7 @@ using WMS.Domain.Manager.Response;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.Komunikator;
 using WMS.WebService.SupportClasses;
+using RequestDocumentPosition = WMS.Domain.Android.Request.RequestDocumentPosition;
 
 namespace WMS.WebService.Manager.BusinessLogic
 {

@@ -8,13 +8,14 @@ using WMS.Domain.Android.Response;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
 using WMS.Domain.Manager;
-using WMS.Domain.Manager.Base;
+//using WMS.Domain.Manager.Base;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
 using WMS.Domain.Response;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.SupportClasses;
+using ResponseLocation = WMS.Domain.Android.Response.ResponseLocation;
 
 namespace WMS.WebService.Manager.BusinessLogic
 {

@@ -4,11 +4,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Serilog;
-using WMS.Domain.Interface.Manager.Response;
+//using WMS.Domain.Interface.Manager.Response;
 using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
-using WMS.Domain.Manager.Response.Picking;
+//using WMS.Domain.Manager.Response.Picking;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.SupportClasses;
 

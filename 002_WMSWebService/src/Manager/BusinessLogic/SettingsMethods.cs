@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Serilog;
-using WMS.Domain.Interface.Manager.Response;
+//using WMS.Domain.Interface.Manager.Response;
 using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;

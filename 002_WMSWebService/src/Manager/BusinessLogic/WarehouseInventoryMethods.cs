@@ -5,7 +5,7 @@ using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.Domain.Manager.Request;
 using WMS.WebService.Manager.DatabaseClasses;
-using WMS.WebService.Manager.Models;
+//using WMS.WebService.Manager.Models;
 using Serilog;
 using WMS.Domain;
 using System.Data.SqlClient;

@@ -17,7 +17,7 @@ namespace WMS.WebService.Manager.BusinessLogic
     /// connectionString, hands one SqlCommand to a DbComm helper, and disposes both on return, so
     /// no connection outlives a call.
     /// </summary>
-    public class WarehouseLocationMethods
+    public partial class WarehouseLocationMethods
     {
         /// <summary>
         /// Returns null, not an empty wrapper, when the helper returns null, so callers must check

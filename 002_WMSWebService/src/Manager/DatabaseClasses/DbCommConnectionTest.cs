@@ -1,12 +1,12 @@
 using System.Web;
 using System.Data.SqlClient;
-using WMS.Domain.Domains;
+//using WMS.Domain.Domains;
 using System.Windows;
 using System.Security.Policy;
-using WMS.Domain.DevExpress;
+//using WMS.Domain.DevExpress;
 using DevExpress.Printing.Core;
 using DevExpress.XtraReports.UI;
-using WMS.WebService.Manager.ViewClasses;
+//using WMS.WebService.Manager.ViewClasses;
 using WMS.Domain.Manager.Internal;
 
 namespace WMS.WebService.Manager.DatabaseClasses

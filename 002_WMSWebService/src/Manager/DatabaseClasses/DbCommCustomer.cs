@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Web;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.Utils;
+//using WMS.Domain.Utils;
 using WMS.WebService.SupportClasses;
 
 namespace WMS.WebService.Manager.DatabaseClasses

@@ -5,12 +5,12 @@ using System.Web.UI;
 using WMS.Domain;
 using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
-using WMS.WebService.Manager.Services;
+//using WMS.WebService.Manager.Services;
 using WMS.WebService.SupportClasses;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {
-    public class DbCommDocumentHead
+    public partial class DbCommDocumentHead
     {
         #region class DocumentFilterParameters
 

@@ -11,6 +11,7 @@ using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.Komunikator;
 using WMS.WebService.SupportClasses;
+using DocumentHead = WMS.Domain.Manager.Internal.DocumentHead;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {

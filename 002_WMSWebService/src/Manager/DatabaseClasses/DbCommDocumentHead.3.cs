@@ -1,6 +1,6 @@
-using WMS.Domain.Manager.Files;
+//using WMS.Domain.Manager.Files;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.Manager.Responses;
+//using WMS.Domain.Manager.Responses;
 using WMS.WebService.SupportClasses;
 using System;
 using System.Collections.Generic;

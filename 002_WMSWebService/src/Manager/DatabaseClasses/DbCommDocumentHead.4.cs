@@ -1,7 +1,7 @@
 using WMS.Domain;
 using WMS.Domain.Manager.Internal;
-using WMS.WebService.DataSets;
-using WMS.WebService.WMSWebService;
+//using WMS.WebService.DataSets;
+//using WMS.WebService.WMSWebService;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,9 +11,9 @@ using System.Linq;
 using WMS.WebService.SupportClasses;
 using Serilog;
 using Newtonsoft.Json;
-using WMS.WebService.Manager.Workerclasses;
-using WMS.WebService.Manager.Exceptions.AndroidApplication;
-using WMS.WebService.Manager.Exceptions.AndroidApplication.User;
+//using WMS.WebService.Manager.Workerclasses;
+//using WMS.WebService.Manager.Exceptions.AndroidApplication;
+//using WMS.WebService.Manager.Exceptions.AndroidApplication.User;
 
 namespace WMS.WebService.Manager.DatabaseClasses {
     public partial class DbCommDocumentHead {

@@ -9,7 +9,7 @@ using WMS.Domain.Enumerators;
 using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.WebService.SupportClasses;
-using WMS.WebService.Configuration;
+//using WMS.WebService.Configuration;
 using Serilog;
 using WMS.Domain.Android.Internal;
 using System.Drawing.Printing;

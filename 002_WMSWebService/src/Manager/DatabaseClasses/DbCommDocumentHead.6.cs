@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using WMS.WebService.SupportClasses;
 using WMS.Domain.Manager;
 using Serilog;
-using WMS.Domain.Manager.Enums;
+//using WMS.Domain.Manager.Enums;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.Domain.Manager.Request;

@@ -5,12 +5,16 @@ using System.Linq;
 using WMS.Domain;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Database;
+//using WMS.Domain.Database;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.SupportClasses;
+using RequestDocumentHead = WMS.Domain.Manager.Request.RequestDocumentHead;
+using RequestDocumentPosition = WMS.Domain.Android.Request.RequestDocumentPosition;
+using ResponseDocumentHead = WMS.Domain.Manager.Response.ResponseDocumentHead;
+using ResponseDocumentPositionDetail = WMS.Domain.Android.Response.ResponseDocumentPositionDetail;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {

@@ -6,7 +6,7 @@ using WMS.Domain.Enumerators;
 using WMS.WebService.Android.DatabaseClasses;
 using WMS.WebService.SupportClasses;
 using WMS.Domain.Manager.Internal;
-using WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
+using static WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {
@@ -51,7 +51,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             // The number is reserved first and only marked as used after the head insert succeeds.
             string wmsNumber = CommonFunctions.getNextWmsHeadNumber(documentRequest.document_erp_setting_id, command);
 
-            var responseDoc = DocumentHeadMethods.DatabaseAccess.insertDocument(documentRequest, wmsNumber, idt, deviceId, command);
+            var responseDoc = Android.BusinessLogic.DocumentHeadMethods.DatabaseAccess.insertDocument(documentRequest, wmsNumber, idt, deviceId, command);
             // An id of 0 is accepted here as a successful insert; only null or a negative id
             // aborts.
             if (responseDoc != null && responseDoc.id >= 0)

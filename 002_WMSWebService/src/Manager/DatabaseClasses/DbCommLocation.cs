@@ -847,7 +847,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                 command.Parameters.AddWithValue("@id_location_type", importLocation.Id_location_type);
                                 command.Parameters.AddWithValue("@id_status", importLocation.Id_status);
                                 command.Parameters.AddWithValue("idt", transactionId);
-                                command.Parameters.AddWithValue("@blockade", importLocation.Blockade ?? false);
+                                command.Parameters.AddWithValue("@blockade", importLocation.Blockade ?? 0);
                                 command.Parameters.AddWithValue("@id_location_usage_type", importLocation.Usage_type ?? (int)Location.LocationUsageType.NormalLocation);
                                 command.Parameters.AddWithValue("@x", importLocation.X ?? (object)DBNull.Value);
                                 command.Parameters.AddWithValue("@y", importLocation.Y ?? (object)DBNull.Value);
@@ -860,7 +860,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                 command.Parameters.AddWithValue("@id_zone_1", zone1?.Id ?? (object)DBNull.Value);
                                 command.Parameters.AddWithValue("@id_zone_2", zone2?.Id ?? (object)DBNull.Value);
                                 command.Parameters.AddWithValue("@note", importLocation.Note ?? (object)DBNull.Value);
-                                command.Parameters.AddWithValue("@bad_label", importLocation.BadLabel ?? (object)DBNull.Value);
+                                command.Parameters.AddWithValue("@bad_label", importLocation.BadLabel);
                                 command.Parameters.AddWithValue("@block_use_of_different_lots_for_each_product", importLocation.BlockUseOfDifferentLotsForEachProduct ?? (object)0);
 
                                 command.ExecuteNonQuery();

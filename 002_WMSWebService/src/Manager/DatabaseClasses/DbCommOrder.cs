@@ -15,6 +15,10 @@ using WMS.Domain.Manager.Response;
 using WMS.Domain.Response;
 using WMS.WebService.Android.DatabaseClasses;
 using WMS.WebService.SupportClasses;
+using RequestDocumentHead = WMS.Domain.Manager.Request.RequestDocumentHead;
+using RequestDocumentPosition = WMS.Domain.Android.Request.RequestDocumentPosition;
+using ResponseDocumentHead = WMS.Domain.Manager.Response.ResponseDocumentHead;
+using ResponseDocumentPositionDetail = WMS.Domain.Android.Response.ResponseDocumentPositionDetail;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using WMS.Domain.Internal;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.OrderMatching;
+//using WMS.Domain.OrderMatching;
 using WMS.WebService.SupportClasses;
 
 namespace WMS.WebService.Manager.DatabaseClasses

@@ -1,5 +1,5 @@
-using ModBus;
-using ModBus.TcpClient;
+//using ModBus;
+//using ModBus.TcpClient;
 using Serilog;
 using System;
 using System.Collections.Generic;
@@ -9,7 +9,7 @@ using System.Linq;
 using System.Transactions;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Response;
 using WMS.WebService.Android.DatabaseClasses;

@@ -5,15 +5,15 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
 
-using WMS.Domain.Dml;
-using WMS.Domain.IFC;
+//using WMS.Domain.Dml;
+using static WMS.Domain.IFC;
 using WMS.Domain.Manager;
 using WMS.WebService.SupportClasses;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.Properties;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Response;
-using WMS.Domain.Dml.Connect;
+//using WMS.Domain.Dml.Connect;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Drawing.Printing;

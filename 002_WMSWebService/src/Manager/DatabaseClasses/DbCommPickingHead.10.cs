@@ -128,7 +128,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             /// Same rules as getIntValue, but the default may be null so a missing filter stays
             /// unset.
             /// </summary>
-            public static int? getIntNullableValue(string value, int? defaultValue)
+            public static int? getIntNullableValue(string value, int? defaultValue = null)
             {
                 if (string.IsNullOrEmpty(value)) return defaultValue;
                 int intValue;

@@ -8,16 +8,16 @@ using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Exceptions;
 using WMS.Domain.Manager.Response;
-using WMS.Domain.Manager.UDT;
+//using WMS.Domain.Manager.UDT;
 using WMS.WebService.SupportClasses;
-using WMS.Domain.Manager.Generator;
+//using WMS.Domain.Manager.Generator;
 using WMS.Domain.Enumerators;
-using WMS.WebService.DatabaseClasses;
+//using WMS.WebService.DatabaseClasses;
 using WMS.Domain.Response;
-using WMS.WebService.Manager.JsonRpc;
-using WMS.WebService.Manager.DatabaseClasses.basicDatabaseClasses;
+//using WMS.WebService.Manager.JsonRpc;
+//using WMS.WebService.Manager.DatabaseClasses.basicDatabaseClasses;
 using Newtonsoft.Json;
-using WMS.Domain.Response.Document;
+//using WMS.Domain.Response.Document;
 using static WMS.Domain.Manager.Request.RequestGetDistinctValues;
 
 namespace WMS.WebService.Manager.DatabaseClasses

@@ -5,8 +5,8 @@ using System.Data.SqlClient;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
-using WMS.WebService.Manager.Base;
-using WMS.WebService.Manager.Base.DatabaseClasses;
+//using WMS.WebService.Manager.Base;
+//using WMS.WebService.Manager.Base.DatabaseClasses;
 using WMS.WebService.SupportClasses;
 
 namespace WMS.WebService.Manager.DatabaseClasses

@@ -6,20 +6,20 @@ using System.Linq;
 using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
-using WMS.Domain.Response.ERP_Response;
+//using WMS.Domain.Response.ERP_Response;
 using WMS.WebService.SupportClasses;
-using WMS.Domain.Manager.BarcodeCarrier;
-using WMS.WebService.Manager.WMSClasses;
+//using WMS.Domain.Manager.BarcodeCarrier;
+//using WMS.WebService.Manager.WMSClasses;
 using Transaction = System.Transactions.Transaction;
 using System.Data;
 using WMS.Domain;
 using WMS.Domain.Android.Response;
 using System.Transactions;
-using WMS.WebService.Classes;
-using WMS.Domain.Response.WMS_ResponeNormal;
-using WMS.Domain.Response.Machine;
+//using WMS.WebService.Classes;
+//using WMS.Domain.Response.WMS_ResponeNormal;
+//using WMS.Domain.Response.Machine;
 using WMS.WebService.Manager.DatabaseClasses;
-using WMS.Domain.Manager.Helper;
+//using WMS.Domain.Manager.Helper;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {

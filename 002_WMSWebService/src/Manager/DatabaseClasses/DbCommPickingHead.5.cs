@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Data.SqlClient;
-using WMS.Domain.EmailService.Models;
+//using WMS.Domain.EmailService.Models;
 using WMS.Domain.Manager.Internal;
 using WMS.WebService.SupportClasses;
 

@@ -10,6 +10,7 @@ using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.Android.DatabaseClasses;
 using WMS.WebService.SupportClasses;
+using ResponseProductList = WMS.Domain.Android.Response.ResponseProductList;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {

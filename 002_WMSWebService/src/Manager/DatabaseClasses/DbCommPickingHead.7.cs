@@ -1,7 +1,7 @@
-using ModBusCore;
+//using ModBusCore;
 using Newtonsoft.Json;
 using Serilog;
-using Serilog.Sinks.MSSqlServer;
+//using Serilog.Sinks.MSSqlServer;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,10 +19,11 @@ using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.Android.DatabaseClasses;
-using WMS.WebService.Desktop.BusinessLogic;
+//using WMS.WebService.Desktop.BusinessLogic;
 using WMS.WebService.Manager.BusinessLogic;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.SupportClasses;
+using ResponseProductList = WMS.Domain.Android.Response.ResponseProductList;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {

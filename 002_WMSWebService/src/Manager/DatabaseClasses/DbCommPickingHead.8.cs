@@ -15,6 +15,7 @@ using WMS.Domain.Enumerators;
 using System.Threading.Tasks;
 using System.ComponentModel;
 using Newtonsoft.Json;
+using PickingHead = WMS.Domain.Manager.Internal.PickingHead;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {

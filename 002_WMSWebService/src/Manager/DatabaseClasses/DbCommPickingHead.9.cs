@@ -7,16 +7,17 @@ using System.Net.Http;
 using System.Web;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
-using WMS.Domain.Common;
+//using WMS.Domain.Common;
 using WMS.Domain.Manager.Internal;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.Android.DatabaseClasses;
-using WMS.WebService.Android.Model;
+//using WMS.WebService.Android.Model;
 using WMS.WebService.Manager.BusinessLogic;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.SupportClasses;
-using static WMS.Domain.Manager.Enums.EnumerationsDocumentHeadHelper;
-using static WMS.Domain.Manager.Enums.EnumerationsMovementCommon;
+//using static WMS.Domain.Manager.Enums.EnumerationsDocumentHeadHelper;
+//using static WMS.Domain.Manager.Enums.EnumerationsMovementCommon;
+using DocumentHeadMethods = WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {

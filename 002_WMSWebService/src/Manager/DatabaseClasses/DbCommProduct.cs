@@ -14,6 +14,7 @@ using WMS.WebService.Android.DatabaseClasses;
 using WMS.WebService.SupportClasses;
 using Serilog;
 using Newtonsoft.Json;
+using ResponseLocation = WMS.Domain.Manager.Response.ResponseLocation;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {

@@ -15,7 +15,7 @@ using WMS.Domain.Manager.Request;
 using WMS.WebService.Komunikator;
 using WMS.Domain.Manager.Response;
 using Newtonsoft.Json;
-using WMS.Domain.Extensions;
+//using WMS.Domain.Extensions;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.Manager.BusinessLogic;
 using WMS.WebService.Android;
@@ -23,6 +23,7 @@ using WMS.Domain.Manager;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
 using WMS.Domain.Android.Response;
+using ResponseRoutePlan = WMS.Domain.Android.Response.ResponseRoutePlan;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {

@@ -2,11 +2,11 @@ using System.Data.SqlClient;
 using WMS.WebService.SupportClasses;
 using System.Linq;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.Android.Enumerators;
-using WMS.Domain.Manager.Internal.BarcodeSpecification;
+//using WMS.Domain.Android.Enumerators;
+//using WMS.Domain.Manager.Internal.BarcodeSpecification;
 using System.Collections.Generic;
-using WMS.Domain.Manager.Enumerators;
-using WMS.Domain.Manager.Ribbon;
+//using WMS.Domain.Manager.Enumerators;
+//using WMS.Domain.Manager.Ribbon;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {

@@ -7,7 +7,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.ComponentModel;
 using WMS.Domain.Manager.Response;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
+using WMS.Domain.Enumerators;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {

@@ -5,7 +5,7 @@ using System;
 
 using WMS.WebService.SupportClasses;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.Android.Enumerators;
+//using WMS.Domain.Android.Enumerators;
 
 using System.Web.UI;
 using System.Runtime.Remoting;

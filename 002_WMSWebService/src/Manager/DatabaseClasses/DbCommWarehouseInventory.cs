@@ -4,10 +4,11 @@ using System.Data.SqlClient;
 using System.Linq;
 using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.Manager.MobileApp;
+//using WMS.Domain.Manager.MobileApp;
 using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.SupportClasses;
+using WMS.Domain.Enumerators;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {
@@ -19,7 +20,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
         /// <param name="command"></param>
         /// <param name="inventoryHeadId"></param>
         /// <returns></returns>
-        public InventoryHead GetInventoryQuickScanBasicInfo(SqlCommand command, int workerId, int inventoryHeadId, bool linkedInventory)
+        public InventoryHead GetInventoryQuickScanBasicInfo(SqlCommand command, int workerId, int inventoryHeadId, bool linkedInventory = false)
         {
             InventoryHead inventoryHead = new InventoryHead(); // Kreiramo nov objekt InventoryHead, ki ga bomo polnili z podatki iz baze
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using WMS.WebService.SupportClasses;
 
-namespace WMS.WebService.Android.DatabaseClasses.WMS.WebService.Android.DatabaseClasses {
+namespace WMS.WebService.Android.DatabaseClasses {
 
     public sealed class DbDocument {
         public         int                        Id             { get; set; }

@@ -1,0 +1,88 @@
+// Stand-in for DevExpress.LookAndFeel, DevExpress.Skins, DevExpress.UserSkins, DevExpress.Utils.Svg,
+// DevExpress.Images and the small helper types of the DevExpress WinForms suite that this project's files
+// name, written from their calls. Skins are names only: the controls keep the WinForms look.
+using System;
+using System.Drawing;
+
+namespace DevExpress.LookAndFeel
+{
+    /// <summary>The skin name and style the program chose; kept and given back.</summary>
+    public partial class UserLookAndFeel
+    {
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+        public string SkinName { get; set; } = "DevExpress Style";
+        public LookAndFeelStyle Style { get; set; }
+        public bool UseWindowsXPTheme { get; set; }
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+        public Color SkinMaskColor { get; set; }
+        public Color SkinMaskColor2 { get; set; }
+        public string ActiveSkinName => SkinName;
+        public event EventHandler StyleChanged;
+        public void SetSkinStyle(string skinName) { SkinName = skinName; Style = LookAndFeelStyle.Skin; StyleChanged?.Invoke(this, EventArgs.Empty); }
+    }
+}
+
+namespace DevExpress.Skins
+{
+    public static partial class SkinManager
+    {
+        public static void EnableFormSkins() { }
+    }
+}
+
+namespace DevExpress.UserSkins
+{
+    public static partial class BonusSkins
+    {
+        public static void Register() { }
+    }
+}
+
+namespace DevExpress.Utils.Svg
+{
+    /// <summary>A vector image from a form's resources.</summary>
+    [Serializable]
+    public partial class SvgImage { }
+}
+
+namespace DevExpress.Images
+{
+    /// <summary>Built-in images by path; none are shipped, so each is empty.</summary>
+    public partial class ImageResourceCache
+    {
+        public static ImageResourceCache Default { get; } = new ImageResourceCache();
+        public Image GetImage(string path) => null;
+    }
+}
+
+namespace DevExpress.Data.Mask
+{
+    public partial class RegExpMaskManager { }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public partial class CloseUpEventArgs : EventArgs
+    {
+        public CloseUpEventArgs(object value) { Value = value; }
+        public object Value { get; set; }
+        public bool AcceptValue { get; set; } = true;
+    }
+    public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
+}
+
+namespace DevExpress.XtraEditors.Mask
+{
+    /// <summary>Named mask settings; Set keeps a value under its name.</summary>
+    public partial class MaskSettings
+    {
+        readonly System.Collections.Generic.Dictionary<string, object> values = new System.Collections.Generic.Dictionary<string, object>();
+        public void Set(string name, object value) { values[name] = value; }
+        public object Get(string name) { object v; return values.TryGetValue(name, out v) ? v : null; }
+    }
+}
+
+namespace DevExpress.XtraPrinting
+{
+    public partial class ExportOptions { }
+}

@@ -1,0 +1,462 @@
+// Stand-in for DevExpress.XtraBars, .Ribbon, .Docking2010 and .Navigation (bar items, the ribbon, pop-up
+// menus, MDI tabs and tab panes of the DevExpress WinForms suite), written from the calls in this project's
+// files. The ribbon is drawn as WinForms tabs holding a row of buttons per group; a button raises its item's
+// ItemClick.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraBars.Ribbon;
+
+namespace DevExpress.XtraBars
+{
+    public partial class BarItemImageOptions
+    {
+        public Image Image { get; set; }
+        public Image LargeImage { get; set; }
+        public object SvgImage { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public int LargeImageIndex { get; set; } = -1;
+    }
+
+    /// <summary>A command of a bar, ribbon or menu; PerformClick raises ItemClick.</summary>
+    public partial class BarItem : Component
+    {
+        string caption; bool enabled = true; BarItemVisibility visibility = BarItemVisibility.Always;
+        internal event Action Changed;
+        public BarItem() { }
+        public BarItem(BarManager manager, string caption) { Manager = manager; Caption = caption; }
+        public string Caption { get { return caption; } set { caption = value; Changed?.Invoke(); } }
+        public bool Enabled { get { return enabled; } set { enabled = value; Changed?.Invoke(); } }
+        public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Changed?.Invoke(); } }
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public string Hint { get; set; }
+        public BarManager Manager { get; set; }
+        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public BarItemPaintStyle PaintStyle { get; set; }
+        public BarItemLinkAlignment Alignment { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public event ItemClickEventHandler ItemClick;
+        public void PerformClick() => PerformClick(null);
+        internal virtual void PerformClick(BarItemLink link)
+        {
+            var e = new ItemClickEventArgs(this, link);
+            ItemClick?.Invoke(this, e);
+            Manager?.RaiseItemClick(e);
+        }
+        internal bool IsVisible => visibility != BarItemVisibility.Never;
+    }
+
+    public partial class BarButtonItem : BarItem
+    {
+        public BarButtonItem() { }
+        public BarButtonItem(BarManager manager, string caption) : base(manager, caption) { }
+        public BarButtonItem(BarManager manager, string caption, int imageIndex) : base(manager, caption) { ImageOptions.ImageIndex = imageIndex; }
+        public BarButtonStyle ButtonStyle { get; set; }
+        public bool Down { get; set; }
+        public object DropDownControl { get; set; }
+    }
+    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
+
+    public partial class BarStaticItem : BarItem { }
+    public partial class BarHeaderItem : BarItem { }
+    public partial class BarCheckItem : BarItem
+    {
+        public bool Checked { get; set; }
+    }
+    public partial class BarEditItem : BarItem
+    {
+        public BarEditItem() { }
+        public BarEditItem(BarManager manager, DevExpress.XtraEditors.Repository.RepositoryItem edit) { Manager = manager; Edit = edit; }
+        public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
+        public object EditValue { get; set; }
+        public int EditWidth { get; set; }
+    }
+
+    /// <summary>An item that holds other items (a drop-down in bars and menus).</summary>
+    public partial class BarLinkContainerItem : BarItem
+    {
+        public BarLinkContainerItem() { }
+        public BarLinkContainerItem(BarManager manager, string caption) : base(manager, caption) { }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
+    }
+    public partial class BarSubItem : BarLinkContainerItem
+    {
+        public BarSubItem() { }
+        public BarSubItem(BarManager manager, string caption) : base(manager, caption) { }
+    }
+    public partial class BarButtonGroup : BarLinkContainerItem { }
+    public partial class RibbonGalleryBarItem : BarItem { }
+    public partial class SkinRibbonGalleryBarItem : RibbonGalleryBarItem { }
+
+    public partial class BarItemLink
+    {
+        internal BarItemLink(BarItem item) { Item = item; }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; set; }
+        public string Caption { get { return Item.Caption; } set { Item.Caption = value; } }
+        public bool Visible { get; set; } = true;
+    }
+
+    public partial class BarItemLinkCollection : Collection<BarItemLink>
+    {
+        internal event Action Changed;
+        public BarItemLink Add(BarItem item) { var l = new BarItemLink(item); Add(l); return l; }
+        public BarItemLink Add(BarItem item, bool beginGroup) { var l = Add(item); l.BeginGroup = beginGroup; return l; }
+        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
+        protected override void InsertItem(int index, BarItemLink item) { base.InsertItem(index, item); Changed?.Invoke(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
+        /// <summary>The links as WinForms menu items.</summary>
+        internal void Fill(ToolStripItemCollection target)
+        {
+            foreach (var l in this)
+            {
+                if (!l.Visible || !l.Item.IsVisible) continue;
+                if (l.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
+                var mi = new ToolStripMenuItem(l.Item.Caption, l.Item.ImageOptions.Image) { Enabled = l.Item.Enabled };
+                var link = l;
+                if (l.Item is BarLinkContainerItem c) c.ItemLinks.Fill(mi.DropDownItems);
+                else mi.Click += (s, e) => link.Item.PerformClick(link);
+                target.Add(mi);
+            }
+        }
+    }
+
+    public partial class BarItems : Collection<BarItem>
+    {
+        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
+    }
+
+    public partial class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public BarItem Item { get; }
+        public BarItemLink Link { get; }
+    }
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
+    /// <summary>A context menu of bar items, shown as a ContextMenuStrip.</summary>
+    public partial class PopupMenu : Component
+    {
+        public PopupMenu() { }
+        public PopupMenu(IContainer container) { container?.Add(this); }
+        public PopupMenu(BarManager manager) { Manager = manager; }
+        public string Name { get; set; }
+        public BarManager Manager { get; set; }
+        public RibbonControl Ribbon { get; set; }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
+        public void ClearLinks() => ItemLinks.Clear();
+        public event CancelEventHandler BeforePopup;
+        internal ContextMenuStrip ToContextMenu()
+        {
+            var cms = new ContextMenuStrip();
+            cms.Opening += (s, e) => { var c = new CancelEventArgs(); BeforePopup?.Invoke(this, c); e.Cancel = c.Cancel; cms.Items.Clear(); ItemLinks.Fill(cms.Items); if (cms.Items.Count == 0) e.Cancel = true; };
+            cms.Items.Add(new ToolStripSeparator());
+            return cms;
+        }
+        public void ShowPopup(Point screenPoint) => ToContextMenu().Show(screenPoint);
+        public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
+    }
+
+    /// <summary>Holds bar items and gives controls their pop-up menus.</summary>
+    public partial class BarManager : Component
+    {
+        public BarManager() { }
+        public BarManager(IContainer container) { container?.Add(this); }
+        public Control Form { get; set; }
+        public BarItems Items { get; } = new BarItems();
+        public Collection<BarDockControl> DockControls { get; } = new Collection<BarDockControl>();
+        public object Images { get; set; }
+        public object LargeImages { get; set; }
+        public int MaxItemId { get; set; }
+        public event ItemClickEventHandler ItemClick;
+        internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
+        public void SetPopupContextMenu(Control control, PopupMenu menu) { if (control != null) control.ContextMenuStrip = menu?.ToContextMenu(); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+    }
+
+    public partial class BarDockControl : Control
+    {
+        public BarManager Manager { get; set; }
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public partial class RibbonForm : DevExpress.XtraEditors.XtraForm
+    {
+        public RibbonControl Ribbon { get; set; }
+        public RibbonStatusBar StatusBar { get; set; }
+    }
+
+    public partial class RibbonPageGroup : Component
+    {
+        string text;
+        internal RibbonControl owner;
+        public RibbonPageGroup() { ItemLinks.Changed += () => owner?.Rebuild(); }
+        public RibbonPageGroup(string text) : this() { Text = text; }
+        public string Text { get { return text; } set { text = value; owner?.Rebuild(); } }
+        public string Name { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool AllowTextClipping { get; set; }
+        public bool ShowCaptionButton { get; set; }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+    }
+
+    public partial class RibbonPageGroupCollection : Collection<RibbonPageGroup>
+    {
+        internal event Action Changed;
+        public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
+        protected override void InsertItem(int index, RibbonPageGroup item) { base.InsertItem(index, item); Changed?.Invoke(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
+    }
+
+    public partial class RibbonPage : Component
+    {
+        string text; bool visible = true;
+        internal RibbonControl owner;
+        public RibbonPage() { Groups.Changed += () => owner?.Rebuild(); }
+        public RibbonPage(string text) : this() { Text = text; }
+        public string Text { get { return text; } set { text = value; owner?.Rebuild(); } }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public bool Visible { get { return visible; } set { visible = value; owner?.Rebuild(); } }
+        public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
+        public RibbonPageCategory Category { get; internal set; }
+    }
+
+    public partial class RibbonPageCollection : Collection<RibbonPage>
+    {
+        internal event Action Changed;
+        public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
+        protected override void InsertItem(int index, RibbonPage item) { base.InsertItem(index, item); Changed?.Invoke(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
+    }
+
+    public partial class RibbonPageCategory : Component
+    {
+        string text; bool visible = true;
+        internal RibbonControl owner;
+        public RibbonPageCategory() { Pages.Changed += () => { foreach (var p in Pages) p.Category = this; owner?.Rebuild(); }; }
+        public string Text { get { return text; } set { text = value; owner?.Rebuild(); } }
+        public string Name { get; set; }
+        public bool Visible { get { return visible; } set { visible = value; owner?.Rebuild(); } }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
+    }
+
+    public partial class RibbonPageCategoryCollection : Collection<RibbonPageCategory>
+    {
+        internal event Action Changed;
+        public void AddRange(RibbonPageCategory[] categories) { foreach (var c in categories) Add(c); }
+        protected override void InsertItem(int index, RibbonPageCategory item) { base.InsertItem(index, item); Changed?.Invoke(); }
+    }
+
+    /// <summary>The ribbon: one tab per visible page, one box of buttons per group.</summary>
+    public partial class RibbonControl : UserControl, ISupportInitialize
+    {
+        readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+        bool initializing; bool building;
+        public RibbonControl()
+        {
+            Dock = DockStyle.Top;
+            Height = 130;
+            Controls.Add(tabs);
+            Pages.Changed += () => { foreach (var p in Pages) p.owner = this; Rebuild(); };
+            PageCategories.Changed += () => { foreach (var c in PageCategories) c.owner = this; Rebuild(); };
+            tabs.SelectedIndexChanged += (s, e) => { if (!building) SelectedPageChanged?.Invoke(this, EventArgs.Empty); };
+        }
+        public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
+        public RibbonPageCategoryCollection PageCategories { get; } = new RibbonPageCategoryCollection();
+        public BarItems Items { get; } = new BarItems();
+        public BarItemLinkCollection PageHeaderItemLinks { get; } = new BarItemLinkCollection();
+        public BarItemLinkCollection QuickToolbarItemLinks { get; } = new BarItemLinkCollection();
+        public Collection<RibbonMiniToolbar> MiniToolbars { get; } = new Collection<RibbonMiniToolbar>();
+        public RibbonStatusBar StatusBar { get; set; }
+        public int MaxItemId { get; set; }
+        public object ApplicationButtonDropDownControl { get; set; }
+        public bool ShowToolbarCustomizeItem { get; set; }
+        public event EventHandler SelectedPageChanged;
+        IEnumerable<RibbonPage> AllPages() => Pages.Concat(PageCategories.Where(c => c.Visible).SelectMany(c => c.Pages));
+        public RibbonPage SelectedPage
+        {
+            get { return tabs.SelectedTab?.Tag as RibbonPage; }
+            set { var t = tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => p.Tag == value); if (t != null) tabs.SelectedTab = t; }
+        }
+        internal void Rebuild()
+        {
+            if (initializing) return;
+            foreach (var p in AllPages()) { p.owner = this; foreach (var g in p.Groups) g.owner = this; }
+            building = true;
+            var selected = SelectedPage;
+            tabs.SuspendLayout();
+            tabs.TabPages.Clear();
+            foreach (var p in AllPages().Where(p => p.Visible))
+            {
+                var tab = new TabPage(p.Text) { Tag = p };
+                var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
+                foreach (var g in p.Groups.Where(g => g.Visible))
+                {
+                    var box = new GroupBox { Text = g.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(3) };
+                    var row = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
+                    foreach (var l in g.ItemLinks.Where(l => l.Visible && l.Item.IsVisible)) row.Controls.Add(ButtonFor(l));
+                    box.Controls.Add(row);
+                    flow.Controls.Add(box);
+                }
+                tab.Controls.Add(flow);
+                tabs.TabPages.Add(tab);
+            }
+            tabs.ResumeLayout();
+            building = false;
+            if (selected != null) SelectedPage = selected;
+        }
+        static Control ButtonFor(BarItemLink link)
+        {
+            var item = link.Item;
+            if (item is BarStaticItem || item is BarHeaderItem) return new Label { Text = item.Caption, AutoSize = true, Margin = new Padding(3, 8, 3, 3) };
+            var b = new Button { Text = item.Caption, Image = item.ImageOptions.LargeImage ?? item.ImageOptions.Image, TextImageRelation = TextImageRelation.ImageAboveText, AutoSize = true, MinimumSize = new Size(60, 60), Enabled = item.Enabled, FlatStyle = FlatStyle.Flat };
+            b.FlatAppearance.BorderSize = 0;
+            item.Changed += () => { b.Text = item.Caption; b.Enabled = item.Enabled; b.Visible = item.IsVisible; };
+            if (item is BarLinkContainerItem c) b.Click += (s, e) => { var cms = new ContextMenuStrip(); c.ItemLinks.Fill(cms.Items); cms.Show(b, new Point(0, b.Height)); };
+            else b.Click += (s, e) => item.PerformClick(link);
+            return b;
+        }
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; Rebuild(); }
+        protected override void OnCreateControl() { base.OnCreateControl(); Rebuild(); }
+    }
+
+    public partial class RibbonMiniToolbar : Component
+    {
+        public RibbonMiniToolbar() { }
+        public RibbonMiniToolbar(IContainer container) { container?.Add(this); }
+    }
+
+    /// <summary>The status bar: its items' captions in a row at the bottom.</summary>
+    public partial class RibbonStatusBar : Control
+    {
+        readonly FlowLayoutPanel row = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
+        public RibbonStatusBar()
+        {
+            Dock = DockStyle.Bottom; Height = 24;
+            Controls.Add(row);
+            ItemLinks.Changed += Rebuild;
+        }
+        public RibbonControl Ribbon { get; set; }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        void Rebuild()
+        {
+            row.Controls.Clear();
+            foreach (var l in ItemLinks)
+            {
+                var item = l.Item; var link = l;
+                var lab = new LinkLabel { Text = item.Caption, AutoSize = true, Visible = item.IsVisible, LinkBehavior = LinkBehavior.HoverUnderline, LinkColor = SystemColors.ControlText };
+                item.Changed += () => { lab.Text = item.Caption; lab.Visible = item.IsVisible; };
+                lab.Click += (s, e) => item.PerformClick(link);
+                row.Controls.Add(lab);
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraBars.Docking2010
+{
+    public partial class BaseButtonEventArgs : EventArgs
+    {
+        public BaseButtonEventArgs(object button) { Button = button; }
+        public object Button { get; }
+    }
+    public delegate void BaseButtonEventHandler(object sender, BaseButtonEventArgs e);
+
+    /// <summary>Shows the MDI child forms of MdiParent.</summary>
+    public partial class DocumentManager : Component
+    {
+        public DocumentManager() { }
+        public DocumentManager(IContainer container) { container?.Add(this); }
+        Form mdiParent;
+        public Form MdiParent { get { return mdiParent; } set { mdiParent = value; if (value != null) value.IsMdiContainer = true; } }
+        public object MenuManager { get; set; }
+        DevExpress.XtraBars.Docking2010.Views.BaseView view;
+        public DevExpress.XtraBars.Docking2010.Views.BaseView View { get { return view; } set { view = value; if (value != null) value.Manager = this; } }
+        public ViewCollectionOf ViewCollection { get; } = new ViewCollectionOf();
+        public partial class ViewCollectionOf : Collection<DevExpress.XtraBars.Docking2010.Views.BaseView>
+        {
+            public void AddRange(DevExpress.XtraBars.Docking2010.Views.BaseView[] views) { foreach (var v in views) Add(v); }
+        }
+    }
+}
+
+namespace DevExpress.XtraBars.Docking2010.Views
+{
+    public partial class BaseView : Component
+    {
+        public BaseView() { Controller = new BaseViewController(this); }
+        public BaseView(IContainer container) : this() { container?.Add(this); }
+        internal DocumentManager Manager;
+        public BaseViewController Controller { get; }
+    }
+
+    /// <summary>Acts on the documents (the MDI child forms) of the view's manager.</summary>
+    public partial class BaseViewController
+    {
+        readonly BaseView view;
+        internal BaseViewController(BaseView view) { this.view = view; }
+        public void CloseAll()
+        {
+            var parent = view.Manager?.MdiParent;
+            if (parent == null) return;
+            foreach (var f in parent.MdiChildren) f.Close();
+        }
+    }
+}
+
+namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
+{
+    public partial class TabbedView : DevExpress.XtraBars.Docking2010.Views.BaseView
+    {
+        public TabbedView() { }
+        public TabbedView(IContainer container) : base(container) { }
+    }
+}
+
+namespace DevExpress.XtraBars.Navigation
+{
+    public partial class TabPane : TabControl
+    {
+        public NavigationPageCollection Pages { get; }
+        public TabPane() { Pages = new NavigationPageCollection(this); }
+        public TabNavigationPage SelectedPage { get { return SelectedTab as TabNavigationPage; } set { SelectedTab = value; } }
+        public Size RegularSize { get; set; }
+    }
+
+    public partial class NavigationPageBase : TabPage { }
+
+    public partial class NavigationPageCollection
+    {
+        readonly TabPane owner;
+        internal NavigationPageCollection(TabPane owner) { this.owner = owner; }
+        public void AddRange(NavigationPageBase[] pages) => owner.TabPages.AddRange(pages);
+        public void Add(NavigationPageBase page) => owner.TabPages.Add(page);
+        public int Count => owner.TabPages.Count;
+        public NavigationPageBase this[int index] => (NavigationPageBase)owner.TabPages[index];
+    }
+
+    public partial class TabNavigationPage : NavigationPageBase
+    {
+        public string Caption { get { return Text; } set { Text = value; } }
+    }
+}

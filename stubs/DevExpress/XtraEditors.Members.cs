@@ -1,0 +1,129 @@
+// Stand-in for the rest of DevExpress.XtraEditors that this project's files use but whose work they do not
+// depend on: each keeps what the code sets and gives it back. GENERATED-FROM-CALLERS
+#pragma warning disable CS0067
+
+namespace DevExpress.XtraEditors
+{
+    public partial class BarCodeControl
+    {
+        public DevExpress.XtraEditors.BarCodeControlLookAndFeel LookAndFeel { get; } = new DevExpress.XtraEditors.BarCodeControlLookAndFeel();
+    }
+
+    public partial class BarCodeControlLookAndFeel
+    {
+        public DevExpress.LookAndFeel.LookAndFeelStyle Style { get; set; }
+        public bool UseDefaultLookAndFeel { get; set; }
+    }
+
+    public partial class ComboBoxEdit
+    {
+        public event System.ComponentModel.CancelEventHandler QueryPopUp;
+    }
+
+    public partial class DropDownButton
+    {
+        public DevExpress.XtraEditors.DropDownArrowStyle DropDownArrowStyle { get; set; }
+        public DevExpress.XtraBars.BarManager MenuManager { get; set; }
+    }
+
+    public partial class FormatConditionIconSet
+    {
+        public System.Collections.Generic.List<DevExpress.XtraEditors.FormatConditionIconSetIcon> Icons { get; } = new System.Collections.Generic.List<DevExpress.XtraEditors.FormatConditionIconSetIcon>();
+        public DevExpress.XtraEditors.FormatConditionValueType ValueType { get; set; }
+    }
+
+    public partial class FormatConditionIconSetIcon
+    {
+        public string PredefinedName { get; set; }
+        public int Value { get; set; }
+        public DevExpress.XtraEditors.FormatConditionComparisonType ValueComparison { get; set; }
+    }
+
+    public partial class FormatConditionRuleIconSet
+    {
+        public DevExpress.XtraEditors.FormatConditionIconSet IconSet { get; set; } = new DevExpress.XtraEditors.FormatConditionIconSet();
+    }
+
+    public partial class GroupControl
+    {
+        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonChecked;
+        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonUnchecked;
+        public System.Collections.Generic.List<DevExpress.XtraEditors.ButtonPanel.IBaseButton> CustomHeaderButtons { get; } = new System.Collections.Generic.List<DevExpress.XtraEditors.ButtonPanel.IBaseButton>();
+    }
+
+    public partial class PanelControl
+    {
+        public DevExpress.XtraEditors.PanelControlLookAndFeel LookAndFeel { get; } = new DevExpress.XtraEditors.PanelControlLookAndFeel();
+    }
+
+    public partial class PanelControlLookAndFeel
+    {
+        public System.Drawing.Color SkinMaskColor { get; set; }
+        public System.Drawing.Color SkinMaskColor2 { get; set; }
+        public DevExpress.LookAndFeel.LookAndFeelStyle Style { get; set; }
+        public bool UseDefaultLookAndFeel { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.ButtonPanel
+{
+    public partial class IBaseButton
+    {
+        public DevExpress.XtraEditors.ButtonPanel.IBaseButtonProperties Properties { get; } = new DevExpress.XtraEditors.ButtonPanel.IBaseButtonProperties();
+    }
+
+    public partial class IBaseButtonProperties
+    {
+        public string Caption { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.ButtonsPanelControl
+{
+    public partial class ButtonImageOptions
+    {
+        public ButtonImageOptions() { }
+    }
+
+    public partial class GroupBoxButton : DevExpress.XtraEditors.ButtonPanel.IBaseButton
+    {
+        public GroupBoxButton() { }
+        public GroupBoxButton(string a0, bool a1, DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions a2, DevExpress.XtraBars.Docking2010.ButtonStyle a3, string a4, int a5, bool a6, object a7, bool a8, bool a9, bool a10, object a11, int a12) { }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public partial class CheckedListBoxItemCollection
+    {
+        public System.Collections.Generic.List<object> GetCheckedValues() => default(System.Collections.Generic.List<object>);
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItemCheckEdit
+    {
+        public string DisplayValueChecked { get; set; }
+        public string DisplayValueUnchecked { get; set; }
+        public DevExpress.XtraEditors.Repository.ExportMode ExportMode { get; set; }
+        public DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
+    }
+
+    public partial class RepositoryItemGridLookUpEdit
+    {
+        public int PopupFormWidth { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get; set; }
+    }
+
+    public partial class RepositoryItemLookUpEdit
+    {
+        public int PopupFormWidth { get; set; }
+    }
+
+    public partial class RepositoryItemRadioGroup
+    {
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+    }
+}
+

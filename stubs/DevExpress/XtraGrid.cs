@@ -1,0 +1,923 @@
+// Stand-in for DevExpress.XtraGrid (the data grid of the DevExpress WinForms suite: GridControl, its views,
+// columns, hit information, menus and event arguments), written from the calls in this project's files.
+// GridControl shows the rows of its DataSource in a WinForms DataGridView, in the view's columns, and the
+// view raises the events the code handles. A row handle is the row's index in the data source.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid
+{
+    public partial class GridControl : UserControl, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int AutoFilterRowHandle = int.MinValue + 1;
+        public const int NewItemRowHandle = int.MinValue + 2;
+        internal readonly DataGridView grid = new DataGridView
+        {
+            Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, ReadOnly = true,
+            AutoGenerateColumns = false, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window,
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect, BorderStyle = System.Windows.Forms.BorderStyle.None
+        };
+        object dataSource;
+        BaseView mainView;
+        public GridControl()
+        {
+            Controls.Add(grid);
+            grid.KeyDown += (s, e) => ProcessGridKey?.Invoke(this, e);
+            grid.DataError += (s, e) => e.ThrowException = false;
+        }
+        public event KeyEventHandler ProcessGridKey;
+        public object DataSource { get { return dataSource; } set { dataSource = value; (mainView as ColumnView)?.Bind(); } }
+        public string DataMember { get; set; }
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set { mainView = value; if (value != null) { value.GridControl = this; if (!ViewCollection.Contains(value)) ViewCollection.Add(value); (value as ColumnView)?.Attach(); } }
+        }
+        public BaseView FocusedView => mainView;
+        public BaseView DefaultView => mainView;
+        public ViewCollection ViewCollection { get; } = new ViewCollection();
+        public ViewCollection Views => ViewCollection;
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public Control EmbeddedNavigator { get; } = new Panel();
+        public bool UseEmbeddedNavigator { get; set; }
+        public object MenuManager { get; set; }
+        public void ForceInitialize() { (mainView as ColumnView)?.Attach(); }
+        public void RefreshDataSource() { (mainView as ColumnView)?.Bind(); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+        public void BeginInit() { }
+        public void EndInit() { (mainView as ColumnView)?.Attach(); }
+        public void ShowPrintPreview() { }
+        public void Print() { }
+        public void ExportToXlsx(string path) => (mainView as ColumnView)?.ExportToXlsx(path);
+        public void ExportToXls(string path) => (mainView as ColumnView)?.ExportToXls(path);
+        public void ExportToCsv(string path) => (mainView as ColumnView)?.ExportToCsv(path);
+        public void ExportToPdf(string path) => (mainView as ColumnView)?.ExportToPdf(path);
+    }
+
+    public partial class ViewCollection : Collection<BaseView>
+    {
+        public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
+    }
+
+    /// <summary>A detail level: the view that shows a relation's child rows.</summary>
+    public partial class GridLevelNode
+    {
+        public BaseView LevelTemplate { get; set; }
+        public string RelationName { get; set; }
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
+    }
+    public partial class GridLevelNodeCollection : Collection<GridLevelNode>
+    {
+        public void AddRange(GridLevelNode[] nodes) { foreach (var n in nodes) Add(n); }
+        public GridLevelNode Add(string relationName, BaseView template) { var n = new GridLevelNode { RelationName = relationName, LevelTemplate = template }; Add(n); return n; }
+    }
+
+    public partial class GridFormatRule
+    {
+        public string Name { get; set; }
+        public object Rule { get; set; }
+        public GridColumn Column { get; set; }
+        public GridColumn ColumnApplyTo { get; set; }
+        public bool ApplyToRow { get; set; }
+    }
+    public partial class GridFormatRuleCollection : Collection<GridFormatRule> { }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public partial class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool AllowFocus { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool FixedWidth { get; set; }
+    }
+
+    /// <summary>A column of a view: which field it shows, under what caption, where.</summary>
+    public partial class GridColumn : Component
+    {
+        string caption, fieldName; bool visible; int visibleIndex = -1; int width = 75;
+        internal ColumnView view;
+        public string Caption { get { return caption; } set { caption = value; Changed(); } }
+        public string FieldName { get { return fieldName; } set { fieldName = value; Changed(); } }
+        public string Name { get; set; }
+        public string CustomizationCaption { get; set; }
+        public object Tag { get; set; }
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                if (visible == value) return;
+                visible = value;
+                if (value && visibleIndex < 0) visibleIndex = view == null ? 0 : view.Columns.Where(c => c.visible && c != this).Select(c => c.visibleIndex).DefaultIfEmpty(-1).Max() + 1;
+                if (!value) visibleIndex = -1;
+                Changed();
+            }
+        }
+        public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; visible = value >= 0; Changed(); } }
+        public int Width { get { return width; } set { width = value; Changed(); } }
+        public int MinWidth { get; set; }
+        public int MaxWidth { get; set; }
+        public int AbsoluteIndex => view == null ? -1 : view.Columns.IndexOf(this);
+        public ColumnView View => view;
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public RepositoryItem ColumnEdit { get; set; }
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        public List<GridColumnSummaryItem> Summary { get; } = new List<GridColumnSummaryItem>();
+        /// <summary>The type of the field the column shows (string when the view has no such field yet).</summary>
+        public Type ColumnType
+        {
+            get
+            {
+                var row = view == null || view.rows.Count == 0 ? null : view.rows[0];
+                var p = row == null || string.IsNullOrEmpty(fieldName) ? null : TypeDescriptor.GetProperties(row)[fieldName];
+                return p?.PropertyType ?? typeof(string);
+            }
+        }
+        public void BestFit() { }
+        public override string ToString() => caption ?? fieldName;
+        internal string HeaderText => string.IsNullOrEmpty(caption) ? fieldName : caption;
+        void Changed() { view?.ColumnsChanged(); }
+    }
+
+    public partial class GridColumnSummaryItem
+    {
+        public GridColumnSummaryItem() { }
+        public GridColumnSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, string displayFormat) { SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }
+        public DevExpress.Data.SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+    }
+
+    public partial class GridColumnCollection : Collection<GridColumn>
+    {
+        readonly ColumnView view;
+        public GridColumnCollection(ColumnView view) { this.view = view; }
+        public GridColumn this[string fieldName] => ColumnByFieldName(fieldName) ?? ColumnByName(fieldName);
+        public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.Ordinal));
+        public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
+        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
+        public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
+        public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
+        public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
+        protected override void InsertItem(int index, GridColumn item) { item.view = view; base.InsertItem(index, item); view.ColumnsChanged(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); view.ColumnsChanged(); }
+        protected override void ClearItems() { base.ClearItems(); view.ColumnsChanged(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public partial class BaseView : Component, ISupportInitialize
+    {
+        public string Name { get; set; }
+        public GridControl GridControl { get; set; }
+        public BaseView ParentView { get; set; }
+        public object SourceRow { get; set; }
+        public int SourceRowHandle { get; set; } = GridControl.InvalidRowHandle;
+        public virtual object GetRow(int rowHandle) => null;
+        public bool IsDetailView => ParentView != null;
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public partial class ColumnViewOptionsBehavior
+    {
+        bool editable = true, readOnly;
+        internal Action Changed;
+        public bool Editable { get { return editable; } set { editable = value; Changed?.Invoke(); } }
+        public bool ReadOnly { get { return readOnly; } set { readOnly = value; Changed?.Invoke(); } }
+    }
+
+    public partial class ColumnViewOptionsSelection
+    {
+        bool multiSelect;
+        internal Action Changed;
+        public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Changed?.Invoke(); } }
+    }
+
+    public partial class ColumnViewOptionsView { }
+    public partial class ColumnViewOptionsClipboard { }
+
+    /// <summary>A view with columns over the rows of the grid's data source.</summary>
+    public partial class ColumnView : BaseView
+    {
+        internal IList rows = new ArrayList();
+        bool attached; int lastFocused = GridControl.InvalidRowHandle; int updateLock;
+        public ColumnView()
+        {
+            Columns = new GridColumnCollection(this);
+            OptionsBehaviorBase.Changed = ApplyOptions;
+            OptionsSelectionBase.Changed = ApplyOptions;
+        }
+        internal virtual ColumnViewOptionsBehavior OptionsBehaviorBase { get; } = new ColumnViewOptionsBehavior();
+        internal virtual ColumnViewOptionsSelection OptionsSelectionBase { get; } = new ColumnViewOptionsSelection();
+        public GridColumnCollection Columns { get; }
+        public FormatRuleCollection FormatRules { get; } = new FormatRuleCollection();
+        public string ActiveFilterString { get; set; }
+        public string FindFilterText { get; set; }
+        public DataGridView Grid => GridControl?.grid;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        public event RowObjectEventHandler RowUpdated;
+        public event ValidateRowEventHandler ValidateRow;
+        public event CancelEventHandler ShowingEditor;
+        public event EventHandler ColumnFilterChanged;
+        public event EventHandler DoubleClick;
+        public event EventHandler Click;
+        public event KeyEventHandler KeyDown;
+        public event MouseEventHandler MouseDown;
+        public event EventHandler EndSorting;
+        public event ColumnEventHandler ColumnWidthChanged;
+
+        public object DataSource => GridControl?.DataSource;
+        public DevExpress.Data.DataController DataController => new DevExpress.Data.DataController(this);
+        public int DataRowCount => rows.Count;
+        public int RowCount => rows.Count;
+        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
+        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
+        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
+        public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
+        public override object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[rowHandle] : null;
+        public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
+        public object GetFocusedRow() => GetRow(FocusedRowHandle);
+        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
+        public int GetDataSourceRowIndex(int rowHandle) => rowHandle;
+        public int GetRowHandle(int dataSourceIndex) => dataSourceIndex;
+
+        internal static object FieldValue(object row, string field)
+        {
+            if (row == null || string.IsNullOrEmpty(field)) return null;
+            if (row is DataRowView drv) return drv.Row.Table.Columns.Contains(field) ? drv[field] : null;
+            if (row is DataRow dr) return dr.Table.Columns.Contains(field) ? dr[field] : null;
+            object cur = row;
+            foreach (var part in field.Split('.'))
+            {
+                if (cur == null) return null;
+                var p = TypeDescriptor.GetProperties(cur)[part];
+                if (p == null) { var f = cur.GetType().GetField(part); if (f == null) return null; cur = f.GetValue(cur); }
+                else cur = p.GetValue(cur);
+            }
+            return cur;
+        }
+        public object GetRowCellValue(int rowHandle, string fieldName) => FieldValue(GetRow(rowHandle), fieldName);
+        public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
+        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
+        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
+        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName });
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => DisplayText(rowHandle, column, GetRowCellValue(rowHandle, column));
+        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
+        public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value);
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null || column == null) return;
+            var e = new CellValueChangedEventArgs(rowHandle, column, value);
+            CellValueChanging?.Invoke(this, e);
+            if (row is DataRowView drv) drv[column.FieldName] = value ?? DBNull.Value;
+            else
+            {
+                var p = TypeDescriptor.GetProperties(row)[column.FieldName];
+                if (p != null && !p.IsReadOnly) p.SetValue(row, value == null ? null : ConvertTo(value, p.PropertyType));
+            }
+            RefreshRow(rowHandle);
+            CellValueChanged?.Invoke(this, e);
+        }
+        static object ConvertTo(object value, Type t)
+        {
+            var u = Nullable.GetUnderlyingType(t) ?? t;
+            if (u.IsInstanceOfType(value)) return value;
+            try { return u.IsEnum ? Enum.ToObject(u, value) : Convert.ChangeType(value, u); } catch (Exception) { return value; }
+        }
+        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
+        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
+
+        public int FocusedRowHandle
+        {
+            get { var g = Grid; if (g != null && attached) return g.CurrentCell?.RowIndex ?? GridControl.InvalidRowHandle; return rows.Count > 0 ? 0 : GridControl.InvalidRowHandle; }
+            set
+            {
+                var g = Grid;
+                if (g == null || value < 0 || value >= g.Rows.Count) return;
+                var col = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+                if (col == null) return;
+                try { g.CurrentCell = g.Rows[value].Cells[col.Index]; } catch (InvalidOperationException) { }
+            }
+        }
+        public GridColumn FocusedColumn
+        {
+            get { var g = Grid; return g?.CurrentCell == null ? null : g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn; }
+            set { var g = Grid; if (g == null || value == null || g.CurrentCell == null) return; var dc = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == value); if (dc != null) g.CurrentCell = g.Rows[g.CurrentCell.RowIndex].Cells[dc.Index]; }
+        }
+        public int TopRowIndex { get { return Grid?.FirstDisplayedScrollingRowIndex ?? 0; } set { var g = Grid; if (g != null && value >= 0 && value < g.Rows.Count) g.FirstDisplayedScrollingRowIndex = value; } }
+        public int[] GetSelectedRows()
+        {
+            var g = Grid;
+            if (g == null) return new int[0];
+            var set = new SortedSet<int>();
+            foreach (DataGridViewRow r in g.SelectedRows) set.Add(r.Index);
+            foreach (DataGridViewCell c in g.SelectedCells) set.Add(c.RowIndex);
+            return set.ToArray();
+        }
+        public int SelectedRowsCount => GetSelectedRows().Length;
+        public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
+        public void SelectRow(int rowHandle) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.Rows.Count) g.Rows[rowHandle].Selected = true; }
+        public void UnselectRow(int rowHandle) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.Rows.Count) { g.Rows[rowHandle].Selected = false; foreach (DataGridViewCell c in g.Rows[rowHandle].Cells) c.Selected = false; } }
+        public void SelectRows(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) SelectRow(i); }
+        public void SelectAll() => Grid?.SelectAll();
+        public void ClearSelection() => Grid?.ClearSelection();
+        public void FocusInvalidRow() { var g = Grid; if (g != null) g.CurrentCell = null; }
+        public void MoveFirst() => FocusedRowHandle = 0;
+        public void MoveLast() => FocusedRowHandle = rows.Count - 1;
+
+        public void DeleteRow(int rowHandle)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null) return;
+            if (row is DataRowView drv) drv.Delete(); else if (!rows.IsFixedSize && !rows.IsReadOnly) rows.RemoveAt(rowHandle);
+            RefreshData();
+        }
+        public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
+        public void RefreshData() => Bind();
+        public void RefreshRow(int rowHandle) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.Rows.Count) g.InvalidateRow(rowHandle); }
+        public void BeginUpdate() { updateLock++; }
+        public void EndUpdate() { if (--updateLock <= 0) { updateLock = 0; Bind(); } }
+        public void BeginDataUpdate() => BeginUpdate();
+        public void EndDataUpdate() => EndUpdate();
+        public void BeginSort() { }
+        public void EndSort() { }
+        public void ClearColumnsFilter() { ActiveFilterString = null; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+        public void ClearSorting() { foreach (var c in Columns) c.SortOrder = DevExpress.Data.ColumnSortOrder.None; }
+        public void ClearGrouping() { }
+        public void CloseEditor() => Grid?.EndEdit();
+        public bool PostEditor() => Grid?.EndEdit() ?? true;
+        public bool UpdateCurrentRow() { var ok = PostEditor(); var h = FocusedRowHandle; if (IsValidRowHandle(h)) RowUpdated?.Invoke(this, new RowObjectEventArgs(h, GetRow(h))); return ok; }
+        public void ShowEditor() => Grid?.BeginEdit(true);
+        public void HideEditor() => Grid?.EndEdit();
+        public bool IsEditorFocused => Grid?.IsCurrentCellInEditMode ?? false;
+        public bool IsEditing => Grid?.IsCurrentCellInEditMode ?? false;
+        /// <summary>Adds a new item to the data source (when it is a list that can grow) and focuses it.</summary>
+        public void AddNewRow()
+        {
+            var t = rows.GetType().GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>))?.GetGenericArguments()[0];
+            if (rows is DataView dv) dv.AddNew().EndEdit();
+            else if (t != null && !rows.IsFixedSize && t.GetConstructor(Type.EmptyTypes) != null) rows.Add(Activator.CreateInstance(t));
+            else return;
+            Bind();
+            FocusedRowHandle = rows.Count - 1;
+        }
+        /// <summary>The handle of the first row whose field holds the value, or InvalidRowHandle.</summary>
+        public int LocateByValue(string fieldName, object value, DevExpress.Data.OperationCompleted completed = null)
+        {
+            for (int i = 0; i < rows.Count; i++)
+            {
+                var v = GetRowCellValue(i, fieldName);
+                if (Equals(v, value) || (v != null && value != null && v.ToString() == value.ToString())) { completed?.Invoke(i); return i; }
+            }
+            return GridControl.InvalidRowHandle;
+        }
+        public int LocateByValue(int startRowHandle, GridColumn column, object value) { for (int i = Math.Max(0, startRowHandle); i < rows.Count; i++) if (Equals(GetRowCellValue(i, column), value)) return i; return GridControl.InvalidRowHandle; }
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
+        public void ShowLoadingPanel() { if (GridControl != null) GridControl.Cursor = Cursors.WaitCursor; }
+        public void HideLoadingPanel() { if (GridControl != null) GridControl.Cursor = Cursors.Default; }
+        public void BestFitColumns() => Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+        public void BestFitColumns(bool visibleRowsOnly) => BestFitColumns();
+        public void PopulateColumns()
+        {
+            Columns.Clear();
+            foreach (PropertyDescriptor p in ItemProperties())
+                Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, Name = "col" + p.Name, VisibleIndex = Columns.Count });
+        }
+        PropertyDescriptorCollection ItemProperties()
+        {
+            var src = GridControl?.DataSource;
+            if (src is DataTable t) return ((ITypedList)t.DefaultView).GetItemProperties(null);
+            if (src is DataView dv) return ((ITypedList)dv).GetItemProperties(null);
+            if (src is ITypedList tl) return tl.GetItemProperties(null);
+            if (rows.Count > 0 && rows[0] != null) return TypeDescriptor.GetProperties(rows[0]);
+            var it = src?.GetType().GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>));
+            return it != null ? TypeDescriptor.GetProperties(it.GetGenericArguments()[0]) : new PropertyDescriptorCollection(new PropertyDescriptor[0]);
+        }
+
+        /// <summary>Where a point of the grid control falls: row and column.</summary>
+        internal GridHitInfo HitAt(Point p)
+        {
+            var info = new GridHitInfo();
+            var g = Grid;
+            if (g == null) return info;
+            var h = g.HitTest(p.X, p.Y);
+            info.HitPoint = p;
+            if (h.RowIndex >= 0) { info.RowHandle = h.RowIndex; info.InRow = true; }
+            if (h.ColumnIndex >= 0) info.Column = g.Columns[h.ColumnIndex].Tag as GridColumn;
+            info.InRowCell = h.Type == DataGridViewHitTestType.Cell;
+            info.InColumn = info.InColumnPanel = h.Type == DataGridViewHitTestType.ColumnHeader;
+            return info;
+        }
+
+        internal string DisplayText(int rowHandle, GridColumn column, object value)
+        {
+            string text = value == null || value is DBNull ? "" : (!string.IsNullOrEmpty(column.DisplayFormat.FormatString) ? column.DisplayFormat.Format(value) : Convert.ToString(value));
+            if (CustomColumnDisplayText != null)
+            {
+                var e = new CustomColumnDisplayTextEventArgs(column, value, text, rowHandle);
+                CustomColumnDisplayText(this, e);
+                text = e.DisplayText;
+            }
+            return text;
+        }
+
+        internal void Attach()
+        {
+            var g = Grid;
+            if (g == null || attached) { Bind(); return; }
+            attached = true;
+            g.CellFormatting += OnCellFormatting;
+            g.CurrentCellChanged += (s, e) =>
+            {
+                int now = g.CurrentCell?.RowIndex ?? GridControl.InvalidRowHandle;
+                if (now == lastFocused) return;
+                int prev = lastFocused; lastFocused = now;
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
+            };
+            g.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle));
+            g.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, g.Columns[e.ColumnIndex].Tag as GridColumn, g[e.ColumnIndex, e.RowIndex].Value)); };
+            g.CurrentCellDirtyStateChanged += (s, e) => { if (g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            g.CellBeginEdit += (s, e) => { var c = new CancelEventArgs(); ShowingEditor?.Invoke(this, c); e.Cancel = c.Cancel; };
+            g.RowValidating += (s, e) =>
+            {
+                if (ValidateRow == null || !g.IsCurrentRowDirty) return;
+                var v = new ValidateRowEventArgs(e.RowIndex, GetRow(e.RowIndex));
+                ValidateRow(this, v);
+                e.Cancel = !v.Valid;
+            };
+            g.RowValidated += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < rows.Count) RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, rows[e.RowIndex])); };
+            g.DoubleClick += (s, e) => { var p = g.PointToClient(Control.MousePosition); DoubleClick?.Invoke(this, new DXMouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0)); };
+            g.Click += (s, e) => { var p = g.PointToClient(Control.MousePosition); Click?.Invoke(this, new DXMouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0)); };
+            g.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
+            g.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
+            g.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
+            g.ColumnWidthChanged += (s, e) => { if (e.Column.Tag is GridColumn c) { c.Width = e.Column.Width; ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(c)); } };
+            AttachView(g);
+            Bind();
+        }
+        internal virtual void AttachView(DataGridView g) { }
+
+        void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            var g = Grid;
+            if (!(g.Columns[e.ColumnIndex].Tag is GridColumn col)) return;
+            if (!(g.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+            {
+                var value = g.Columns[e.ColumnIndex].DataPropertyName == "" ? GetRowCellValue(e.RowIndex, col) : e.Value;
+                e.Value = DisplayText(e.RowIndex, col, value);
+                e.FormattingApplied = true;
+            }
+            col.AppearanceCell.ApplyTo(e.CellStyle);
+            StyleCell(e.RowIndex, col, e.CellStyle);
+        }
+        internal virtual void StyleCell(int rowHandle, GridColumn column, DataGridViewCellStyle style) { }
+
+        internal void ColumnsChanged() { if (attached && updateLock == 0 && !binding) BuildColumns(); }
+        bool binding;
+
+        /// <summary>Reads the grid's data source again and shows its rows.</summary>
+        internal void Bind()
+        {
+            var g = Grid;
+            if (g == null) return;
+            var src = GridControl.DataSource;
+            if (src is DataSet ds && ds.Tables.Count > 0) src = string.IsNullOrEmpty(GridControl.DataMember) ? ds.Tables[0] : ds.Tables[GridControl.DataMember];
+            if (src is DataTable t) src = t.DefaultView;
+            if (src is IListSource ls) src = ls.GetList();
+            rows = src as IList ?? (src is IEnumerable en && !(src is string) ? new ArrayList(en.Cast<object>().ToList()) : new ArrayList());
+            if (!attached || updateLock > 0) return;
+            binding = true;
+            try
+            {
+                int focused = g.CurrentCell?.RowIndex ?? -1;
+                g.DataSource = null;
+                if (Columns.Count == 0 && src != null) PopulateColumns();
+                BuildColumns();
+                g.DataSource = rows;
+                if (focused >= 0 && focused < g.Rows.Count) FocusedRowHandle = focused;
+                lastFocused = g.CurrentCell?.RowIndex ?? GridControl.InvalidRowHandle;
+            }
+            finally { binding = false; }
+        }
+
+        void BuildColumns()
+        {
+            var g = Grid;
+            if (g == null) return;
+            var props = ItemProperties();
+            g.Columns.Clear();
+            foreach (var c in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
+            {
+                var p = string.IsNullOrEmpty(c.FieldName) ? null : props.Find(c.FieldName, false);
+                var type = p == null ? null : Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                DataGridViewColumn dc = type == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                dc.DataPropertyName = p != null ? c.FieldName : "";
+                dc.HeaderText = c.HeaderText;
+                dc.Name = c.Name ?? c.FieldName;
+                dc.Width = Math.Max(20, c.Width);
+                dc.Tag = c;
+                dc.ReadOnly = p == null || p.IsReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                c.AppearanceHeader.ApplyTo(dc.HeaderCell.Style);
+                g.Columns.Add(dc);
+            }
+            ApplyOptions();
+        }
+
+        internal virtual void ApplyOptions()
+        {
+            var g = Grid;
+            if (g == null) return;
+            g.ReadOnly = !OptionsBehaviorBase.Editable || OptionsBehaviorBase.ReadOnly;
+            g.MultiSelect = OptionsSelectionBase.MultiSelect;
+        }
+
+        // Export: the visible columns' display texts, one line a row.
+        string Export(string separator)
+        {
+            var cols = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            var sb = new StringBuilder();
+            sb.AppendLine(string.Join(separator, cols.Select(c => Quote(c.HeaderText, separator))));
+            for (int i = 0; i < rows.Count; i++) sb.AppendLine(string.Join(separator, cols.Select(c => Quote(DisplayText(i, c, GetRowCellValue(i, c)), separator))));
+            return sb.ToString();
+        }
+        static string Quote(string s, string sep) => s != null && (s.Contains(sep) || s.Contains("\"") || s.Contains("\n")) ? "\"" + s.Replace("\"", "\"\"") + "\"" : s;
+        public void ExportToCsv(string path) => File.WriteAllText(path, Export(","), Encoding.UTF8);
+        public void ExportToText(string path) => File.WriteAllText(path, Export("\t"), Encoding.UTF8);
+        public void ExportToXlsx(string path) => File.WriteAllText(path, Export("\t"), Encoding.UTF8);
+        public void ExportToXls(string path) => File.WriteAllText(path, Export("\t"), Encoding.UTF8);
+        public void ExportToPdf(string path) => File.WriteAllText(path, Export("\t"), Encoding.UTF8);
+        public void ExportToHtml(string path) => File.WriteAllText(path, "<table>" + string.Concat(Export("\t").Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).Select(l => "<tr><td>" + string.Join("</td><td>", l.Split('\t').Select(System.Net.WebUtility.HtmlEncode)) + "</td></tr>")) + "</table>", Encoding.UTF8);
+
+        // Layout: the columns' caption, visibility, order and width, as XML.
+        public void SaveLayoutToXml(string path)
+        {
+            var t = new DataTable("column");
+            t.Columns.Add("FieldName"); t.Columns.Add("Visible", typeof(bool)); t.Columns.Add("VisibleIndex", typeof(int)); t.Columns.Add("Width", typeof(int));
+            foreach (var c in Columns) t.Rows.Add(c.FieldName, c.Visible, c.VisibleIndex, c.Width);
+            t.WriteXml(path, XmlWriteMode.WriteSchema);
+        }
+        public void SaveLayoutToXml(string path, object options) => SaveLayoutToXml(path);
+        public void RestoreLayoutFromXml(string path)
+        {
+            var t = new DataTable();
+            t.ReadXml(path);
+            BeginUpdate();
+            foreach (DataRow r in t.Rows)
+            {
+                var c = Columns.ColumnByFieldName(r["FieldName"] as string);
+                if (c == null) continue;
+                c.Width = (int)r["Width"];
+                c.VisibleIndex = (bool)r["Visible"] ? (int)r["VisibleIndex"] : -1;
+            }
+            EndUpdate();
+        }
+        public void RestoreLayoutFromXml(string path, object options) => RestoreLayoutFromXml(path);
+    }
+
+    public partial class FormatRuleCollection : Collection<GridFormatRule> { }
+
+    public partial class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public partial class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int rowHandle) { Column = column; Value = value; DisplayText = displayText; ListSourceRowIndex = rowHandle; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+        public int ListSourceRowIndex { get; }
+        public bool IsForGroupRow => false;
+    }
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
+    public partial class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public partial class RowObjectEventArgs : EventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+    }
+    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
+
+    public partial class ValidateRowEventArgs : RowObjectEventArgs
+    {
+        public ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; }
+    }
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+
+    public partial class ColumnEventArgs : EventArgs
+    {
+        public ColumnEventArgs(GridColumn column) { Column = column; }
+        public GridColumn Column { get; }
+    }
+    public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public enum GridHitTest { None, Column, ColumnPanel, Row, RowCell, EmptyRow }
+
+    public partial class GridHitInfo
+    {
+        public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
+        public GridColumn Column { get; set; }
+        public bool InRow { get; set; }
+        public bool InRowCell { get; set; }
+        public bool InColumn { get; set; }
+        public bool InColumnPanel { get; set; }
+        public bool InDataRow => InRow && RowHandle >= 0;
+        public GridHitTest HitTest => InRowCell ? GridHitTest.RowCell : InColumn ? GridHitTest.Column : InRow ? GridHitTest.Row : GridHitTest.None;
+        public Point HitPoint { get; set; }
+        public bool IsValid => true;
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base.ViewInfo
+{
+    /// <summary>The selection of a grid view.</summary>
+    public partial class GridSelectionInfo
+    {
+        public GridSelectionInfo(GridView view) { View = view; }
+        public GridView View { get; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Menu
+{
+    public partial class GridViewMenu : DXPopupMenu
+    {
+        public GridViewMenu(GridView view) { View = view; }
+        public GridView View { get; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridOptionsBehavior : ColumnViewOptionsBehavior { }
+    public partial class GridOptionsSelection : ColumnViewOptionsSelection
+    {
+        GridMultiSelectMode mode = GridMultiSelectMode.RowSelect;
+        public GridMultiSelectMode MultiSelectMode { get { return mode; } set { mode = value; Changed?.Invoke(); } }
+    }
+    public partial class GridOptionsView : ColumnViewOptionsView
+    {
+        bool showIndicator = true, columnAutoWidth = true;
+        internal Action Changed;
+        public bool ShowIndicator { get { return showIndicator; } set { showIndicator = value; Changed?.Invoke(); } }
+        public bool ColumnAutoWidth { get { return columnAutoWidth; } set { columnAutoWidth = value; Changed?.Invoke(); } }
+    }
+
+    /// <summary>The rows-and-columns view: hit tests, row and cell styles, row clicks and context menus.</summary>
+    public partial class GridView : ColumnView
+    {
+        public GridView() { OptionsView.Changed = ApplyOptions; }
+        public GridView(GridControl grid) : this() { GridControl = grid; }
+        internal override ColumnViewOptionsBehavior OptionsBehaviorBase => OptionsBehavior;
+        internal override ColumnViewOptionsSelection OptionsSelectionBase => OptionsSelection;
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public event RowCellClickEventHandler RowCellClick;
+        public event RowClickEventHandler RowClick;
+        public event RowStyleEventHandler RowStyle;
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event MasterRowEmptyEventHandler MasterRowEmpty;
+        public event CustomMasterRowEventHandler MasterRowExpanded;
+        public event MasterRowGetChildListEventHandler MasterRowGetChildList;
+        public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
+        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationDisplayCaption;
+        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
+        public event EditFormShowingEventHandler EditFormShowing;
+
+        public GridHitInfo CalcHitInfo(Point pt) => HitAt(pt);
+        public GridHitInfo CalcHitInfo(int x, int y) => HitAt(new Point(x, y));
+        public BaseView GetDetailView(int rowHandle, int relationIndex) => null;
+        public bool GetMasterRowExpanded(int rowHandle) => false;
+        public void ExpandMasterRow(int rowHandle) { }
+        public void CollapseMasterRow(int rowHandle) { }
+        public void CollapseAllDetails() { }
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+
+        internal override void ApplyOptions()
+        {
+            base.ApplyOptions();
+            var g = Grid;
+            if (g == null) return;
+            g.SelectionMode = OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+            g.RowHeadersVisible = OptionsView.ShowIndicator;
+            g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+        }
+
+        internal override void AttachView(DataGridView g)
+        {
+            g.CellMouseClick += (s, e) =>
+            {
+                if (e.RowIndex < 0) return;
+                var col = e.ColumnIndex >= 0 ? g.Columns[e.ColumnIndex].Tag as GridColumn : null;
+                var dx = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+                RowClick?.Invoke(this, new RowClickEventArgs(dx, e.RowIndex));
+                if (col != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(dx, e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
+            };
+            g.MouseUp += (s, e) =>
+            {
+                if (e.Button != MouseButtons.Right) return;
+                var hit = HitAt(e.Location);
+                if (hit.RowHandle >= 0 && !IsRowSelected(hit.RowHandle)) { ClearSelection(); FocusedRowHandle = hit.RowHandle; SelectRow(hit.RowHandle); }
+                var menu = new DevExpress.XtraGrid.Menu.GridViewMenu(this);
+                var args = new PopupMenuShowingEventArgs(menu, hit.InColumnPanel ? GridMenuType.Column : hit.RowHandle >= 0 ? GridMenuType.Row : GridMenuType.User, hit, e.Location);
+                PopupMenuShowing?.Invoke(this, args);
+                if (args.Allow && args.Menu != null) args.Menu.ShowPopup(g, e.Location);
+            };
+        }
+
+        internal override void StyleCell(int rowHandle, GridColumn column, DataGridViewCellStyle style)
+        {
+            if (RowStyle != null)
+            {
+                var a = new RowStyleEventArgs(rowHandle);
+                RowStyle(this, a);
+                a.Appearance.ApplyTo(style);
+            }
+            if (RowCellStyle != null)
+            {
+                var a = new RowCellStyleEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column));
+                RowCellStyle(this, a);
+                a.Appearance.ApplyTo(style);
+            }
+        }
+    }
+
+    public partial class RowCellClickEventArgs : DXMouseEventArgs
+    {
+        public RowCellClickEventArgs(DXMouseEventArgs e, int rowHandle, GridColumn column, object cellValue) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+    }
+    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
+
+    public partial class RowClickEventArgs : DXMouseEventArgs
+    {
+        public RowClickEventArgs(DXMouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
+    public partial class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool HighPriority { get; set; }
+    }
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+
+    public partial class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+
+    public partial class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(DevExpress.XtraGrid.Menu.GridViewMenu menu, GridMenuType menuType, GridHitInfo hitInfo, Point point) { Menu = menu; MenuType = menuType; HitInfo = hitInfo; Point = point; }
+        public DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; set; }
+        public GridMenuType MenuType { get; }
+        public GridHitInfo HitInfo { get; }
+        public Point Point { get; }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+
+    public partial class MasterRowEmptyEventArgs : EventArgs
+    {
+        public int RowHandle { get; set; }
+        public int RelationIndex { get; set; }
+        public bool IsEmpty { get; set; }
+    }
+    public delegate void MasterRowEmptyEventHandler(object sender, MasterRowEmptyEventArgs e);
+
+    public partial class CustomMasterRowEventArgs : EventArgs
+    {
+        public int RowHandle { get; set; }
+        public int RelationIndex { get; set; }
+    }
+    public delegate void CustomMasterRowEventHandler(object sender, CustomMasterRowEventArgs e);
+
+    public partial class MasterRowGetChildListEventArgs : EventArgs
+    {
+        public int RowHandle { get; set; }
+        public int RelationIndex { get; set; }
+        public IList ChildList { get; set; }
+    }
+    public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);
+
+    public partial class MasterRowGetRelationCountEventArgs : EventArgs
+    {
+        public int RowHandle { get; set; }
+        public int RelationCount { get; set; }
+    }
+    public delegate void MasterRowGetRelationCountEventHandler(object sender, MasterRowGetRelationCountEventArgs e);
+
+    public partial class MasterRowGetRelationNameEventArgs : EventArgs
+    {
+        public int RowHandle { get; set; }
+        public int RelationIndex { get; set; }
+        public string RelationName { get; set; }
+    }
+    public delegate void MasterRowGetRelationNameEventHandler(object sender, MasterRowGetRelationNameEventArgs e);
+
+    public partial class EditFormShowingEventArgs : EventArgs
+    {
+        public int RowHandle { get; set; }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void EditFormShowingEventHandler(object sender, EditFormShowingEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.Card
+{
+    public partial class CardView : ColumnView
+    {
+        public ColumnViewOptionsBehavior OptionsBehavior => OptionsBehaviorBase;
+        public ColumnViewOptionsSelection OptionsSelection => OptionsSelectionBase;
+        public string CardCaptionFormat { get; set; }
+    }
+}
+
+namespace DevExpress.Data
+{
+    /// <summary>Access to the rows a view shows.</summary>
+    public partial class DataController
+    {
+        readonly DevExpress.XtraGrid.Views.Base.ColumnView view;
+        internal DataController(DevExpress.XtraGrid.Views.Base.ColumnView view) { this.view = view; }
+        public const int OperationInProgress = int.MinValue + 3;
+        public IList GetAllFilteredAndSortedRows() => new ArrayList(view.rows);
+        public int RowCount => view.rows.Count;
+        public object GetRow(int rowHandle) => view.GetRow(rowHandle);
+    }
+
+    public partial class SelectionChangedEventArgs : EventArgs
+    {
+        public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
+        public CollectionChangeAction Action { get; }
+        public int ControllerRow { get; }
+    }
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+    public delegate void OperationCompleted(object arguments);
+}

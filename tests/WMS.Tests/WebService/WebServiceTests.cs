@@ -1,0 +1,174 @@
+extern alias webservice;
+using System;
+using System.Diagnostics;
+using System.IO;
+using WMS.Domain.Android.Request;
+using WMS.Domain.Enumerators;
+using WMS.Domain.Exceptions;
+using Xunit;
+using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
+using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
+using DbCommStock = webservice::WMS.WebService.Android.DatabaseClasses.DbCommStock;
+using SettingsMethods = webservice::WMS.WebService.Manager.BusinessLogic.SettingsMethods;
+using StockTransferMethods = webservice::WMS.WebService.Android.BusinessLogic.StockTransferMethods;
+
+namespace WMS.Tests.WebService
+{
+    // Creates the database once with 002_WMSWebService/Database/create.sh.
+    public sealed class WebServiceDatabase
+    {
+        public const string Name = "wms_webservice_test";
+        public readonly string ConnectionString = "Server=127.0.0.1;Database=" + Name + ";Uid=postgres;Pwd=postgres";
+
+        public WebServiceDatabase()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "002_WMSWebService"))) dir = Path.GetDirectoryName(dir);
+            var p = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(dir, "002_WMSWebService/Database/create.sh") + "\" " + Name) { UseShellExecute = false });
+            p.WaitForExit();
+            Assert.Equal(0, p.ExitCode);
+        }
+    }
+
+    public class WebServiceTests : IClassFixture<WebServiceDatabase>
+    {
+        readonly WebServiceDatabase db;
+        public WebServiceTests(WebServiceDatabase db) { this.db = db; }
+
+        SqlConnection Open()
+        {
+            var c = new SqlConnection(db.ConnectionString);
+            c.Open();
+            return c;
+        }
+
+        static object Scalar(SqlCommand command, string sql, params object[] values)
+        {
+            command.Parameters.Clear();
+            command.CommandText = sql;
+            for (int i = 0; i < values.Length; i++)
+                command.Parameters.AddWithValue("@p" + i, values[i]);
+            return command.ExecuteScalar();
+        }
+
+        // A product and two locations of their own, so the tests do not see each other's stock.
+        static (int product, int from, int to) NewProductAndLocations(SqlCommand command, string code)
+        {
+            int product = Convert.ToInt32(Scalar(command, "INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES (@p0, @p0, 3, 1, 701)", code));
+            int from = Convert.ToInt32(Scalar(command, "INSERT INTO location (code, name, barcode, id_location_type, id_status, id_location_root) OUTPUT INSERTED.id VALUES (@p0, @p0, @p0, 1, 801, 1)", code + "-A"));
+            int to = Convert.ToInt32(Scalar(command, "INSERT INTO location (code, name, barcode, id_location_type, id_status, id_location_root) OUTPUT INSERTED.id VALUES (@p0, @p0, @p0, 1, 801, 1)", code + "-B"));
+            return (product, from, to);
+        }
+
+        static decimal StockOn(SqlCommand command, int product, int location)
+        {
+            object sum = Scalar(command, "SELECT SUM(amount) FROM stock WHERE id_product = @p0 AND id_location = @p1", product, location);
+            return sum == null || sum == DBNull.Value ? 0m : Convert.ToDecimal(sum);
+        }
+
+        [Fact]
+        public void StockBookingKeepsOneRowPerSerialAndAddsTheChange()
+        {
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                var (product, location, _) = NewProductAndLocations(command, "BOOK");
+                var stock = new DbCommStock();
+
+                int id = stock.updateOrInsertStock(command, null, product, location, 5m, "LOT-1", new DateTime(2031, 1, 31), null, 3, 1, null, location, false, null, null);
+                var found = stock.getStockData(command, product, location, "LOT-1", null, true);
+                stock.updateOrInsertStock(command, found.Id, product, location, -2m, "LOT-1", null, null, 3, 2, location, null, false, null, null);
+
+                Assert.Equal(id, found.Id);
+                Assert.Equal(3m, stock.getStockData(command, product, location, "LOT-1").Amount);
+                Assert.Equal(new DateTime(2031, 1, 31), stock.getStockDueDate(command, id));
+                Assert.Null(stock.getStockData(command, product, location, "LOT-2").Id);
+            }
+        }
+
+        [Fact]
+        public void StockLookupWithoutStockFailsUnlessErrorsAreOff()
+        {
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                var (product, location, _) = NewProductAndLocations(command, "NONE");
+                var stock = new DbCommStock();
+
+                var error = Assert.Throws<BusinessLogicException>(() => stock.GetStockForProduct(command, null, location, product.ToString(), null));
+                Assert.Equal(EnumErrorMsg.DBCOMMSTOCK_STOCK_DOES_NOT_EXIST, error.Message);
+                Assert.Empty(stock.GetStockForProduct(command, null, location, product.ToString(), null, false).stockList);
+            }
+        }
+
+        [Fact]
+        public void StockTransferMovesTheWholeLocationAndEmptiesTheBuffer()
+        {
+            int product, from, to;
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                (product, from, to) = NewProductAndLocations(command, "MOVE");
+                new DbCommStock().updateOrInsertStock(command, null, product, from, 4m, "LOT-M", null, null, 3, 1, null, from, false, null, null);
+            }
+
+            StockTransferMethods.FillStockTransferLocationData(from, 7, db.ConnectionString);
+            var buffered = StockTransferMethods.GetStockTransferDataForWorker(7, db.ConnectionString).stockTransferList;
+            var moved = StockTransferMethods.ExecuteMove(new RequestStockTransferMoveData { id_worker = 7, id_location_to = to }, db.ConnectionString);
+
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                Assert.Single(buffered);
+                Assert.Equal("LOT-M", buffered[0].serial);
+                Assert.True(moved.boolVal);
+                Assert.Equal(0m, StockOn(command, product, from));
+                Assert.Equal(4m, StockOn(command, product, to));
+                Assert.Empty(StockTransferMethods.GetStockTransferDataForWorker(7, db.ConnectionString).stockTransferList);
+            }
+        }
+
+        [Fact]
+        public void StockTransferOfMoreThanTheStockMovesNothing()
+        {
+            int product, from, to;
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                (product, from, to) = NewProductAndLocations(command, "OVER");
+                int stockId = new DbCommStock().updateOrInsertStock(command, null, product, from, 2m, null, null, null, 1, 1, null, from, false, null, null);
+                Scalar(command, "INSERT INTO stock_transfer (id_worker, id_stock, id_product, id_location, amount, change_dt, idt) VALUES (8, @p0, @p1, @p2, 5, GETDATE(), 1)", stockId, product, from);
+            }
+
+            var error = Assert.Throws<BusinessLogicException>(() => StockTransferMethods.ExecuteMove(new RequestStockTransferMoveData { id_worker = 8, id_location_to = to }, db.ConnectionString));
+
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                Assert.Equal(EnumErrorMsg.NO_STOCK_FOUND_FOR_SELECTED_PRODUCT, error.Message);
+                Assert.Equal(2m, StockOn(command, product, from));
+                Assert.Equal(0m, StockOn(command, product, to));
+            }
+        }
+
+        [Fact]
+        public void TerminalLicencesComeFromTheLicenceCountAndNoHashPassesTheCheck()
+        {
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                Scalar(command, "DELETE FROM hash_table");
+                Scalar(command, "DELETE FROM general_setting");
+                Scalar(command, "INSERT INTO general_setting (licence_count) VALUES (3)");
+                int fromSetting = SettingsMethods.GetTerminalLicenseCount(db.ConnectionString);
+
+                Scalar(command, "INSERT INTO hash_table (hash, timestamp, type) VALUES ('not-a-licence', GETDATE(), 30)");
+                int withHash = SettingsMethods.GetTerminalLicenseCount(db.ConnectionString);
+
+                Assert.Equal(3, fromSetting);
+                Assert.Equal(0, withHash);
+                Assert.Empty(SettingsMethods.GetAllLicenses(db.ConnectionString));
+            }
+        }
+    }
+}
