@@ -1,0 +1,139 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Xml.Linq;
+using Xunit;
+
+namespace WMS.Tests.WebServiceHost
+{
+    // Starts the web service's host program (002_WMSWebService/Host, built in the same configuration
+    // as the tests) under Mono from a copy with its own App.config: its own database made by
+    // create.sh, a free port. The tests ask it over HTTP as the Manager's ApiService does.
+    public sealed class RunningWebService : IDisposable
+    {
+        public const string Database = "wms_host_test";
+        public readonly string Url;
+        private readonly Process process;
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+
+        public RunningWebService()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
+            while (!Directory.Exists(Path.Combine(root, "002_WMSWebService"))) root = Path.GetDirectoryName(root);
+            string host = Path.Combine(root, "002_WMSWebService", "Host", "bin", new DirectoryInfo(bin).Parent.Name, "net48");
+            var create = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" " + Database) { UseShellExecute = false });
+            create.WaitForExit();
+            Assert.Equal(0, create.ExitCode);
+
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
+            free.Stop();
+            Url = "http://127.0.0.1:" + port + "/";
+            XDocument config = XDocument.Load(Path.Combine(host, "WMS.WebService.Host.exe.config"));
+            config.Descendants("add").Single(e => (string)e.Attribute("key") == "Port").SetAttributeValue("value", port);
+            config.Descendants("add").Single(e => (string)e.Attribute("name") == "CloudEntryPoint")
+                .SetAttributeValue("connectionString", "Server=127.0.0.1;Database=" + Database + ";Uid=postgres;Pwd=postgres");
+            config.Save(Path.Combine(folder, "WMS.WebService.Host.exe.config"));
+            File.Copy(Path.Combine(host, "WMS.WebService.Host.exe"), Path.Combine(folder, "WMS.WebService.Host.exe"));
+
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "WMS.WebService.Host.exe") + "\"") { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["MONO_PATH"] = host;
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            process = Process.Start(start);
+            process.BeginOutputReadLine();
+            for (int i = 0; i < 120 && !process.HasExited; i++)
+            {
+                try
+                {
+                    string body;
+                    if (Send("AndroidCommonApi.svc/ping", false, out body) == HttpStatusCode.OK && body == "true")
+                        return;
+                }
+                catch (WebException) { }
+                System.Threading.Thread.Sleep(500);
+            }
+            throw new Exception("The web service did not answer /AndroidCommonApi.svc/ping");
+        }
+
+        // The headers of 007's ApiService for the seeded routing row (admin, MD5 of "admin").
+        public HttpStatusCode Send(string path, bool managerHeaders, out string body, string passwordMD5 = "21232f297a57a5a743894a0e4a801fc3", string method = "GET")
+        {
+            var request = (HttpWebRequest)WebRequest.Create(Url + path);
+            request.Method = method;
+            request.Accept = "application/json";
+            if (managerHeaders)
+            {
+                request.Headers.Add("Username", "admin");
+                request.Headers.Add("PasswordMD5", passwordMD5);
+                request.UserAgent = "MANAGER";
+                request.Headers.Add("Ver", "1.0");
+                request.Headers.Add("User-Id", "0");
+            }
+            HttpWebResponse response;
+            try { response = (HttpWebResponse)request.GetResponse(); }
+            catch (WebException ex) when (ex.Response != null) { response = (HttpWebResponse)ex.Response; }
+            using (response)
+            using (var reader = new StreamReader(response.GetResponseStream()))
+            {
+                body = reader.ReadToEnd();
+                return response.StatusCode;
+            }
+        }
+
+        public void Dispose()
+        {
+            if (!process.HasExited)
+                process.Kill();
+            process.WaitForExit();
+            Directory.Delete(folder, true);
+        }
+    }
+
+    public class WebServiceHostTests : IClassFixture<RunningWebService>
+    {
+        private readonly RunningWebService service;
+        public WebServiceHostTests(RunningWebService service) { this.service = service; }
+
+        [Fact]
+        public void ManagerLogin_WithManagersHeaders_ReturnsTheSeededWorker()
+        {
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/worker/Admin/1234", true, out body));
+            Assert.Contains("\"full_name\":\"Admin\"", body);
+            Assert.Contains("\"pin\":\"1234\"", body);
+        }
+
+        [Fact]
+        public void ManagerLogin_WithWrongPin_ReturnsNoWorker()
+        {
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/worker/Admin/9999", true, out body));
+            Assert.Equal("null", body);
+        }
+
+        [Fact]
+        public void Request_WithoutHeadersOrWithUnknownLogin_FailsWithTheCodeOfEach()
+        {
+            string body;
+            Assert.Equal(HttpStatusCode.InternalServerError, service.Send("ManagerApi.svc/worker/Admin/1234", false, out body));
+            Assert.Contains("\"eCode\":\"BLX_19\"", body);
+            Assert.Equal(HttpStatusCode.InternalServerError, service.Send("ManagerApi.svc/worker/Admin/1234", true, out body, passwordMD5: "00000000000000000000000000000000"));
+            Assert.Contains("\"eCode\":\"BLX_20\"", body);
+        }
+
+        // Mono's own HTTP transport for WCF leaves PATCH and DELETE unanswered; the host passes them on.
+        [Fact]
+        public void PatchAndDelete_ReachTheirOperations()
+        {
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/picking_document/close_completed/1/999", true, out body, method: "PATCH"));
+            Assert.Contains("\"successDocumentHeadIdList\":[]", body);
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/emailProcedureSetting/delete/999", true, out body, method: "DELETE"));
+            Assert.Equal("true", body);
+        }
+    }
+}
