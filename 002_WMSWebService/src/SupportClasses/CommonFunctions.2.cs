@@ -28,8 +28,10 @@ namespace WMS.WebService.SupportClasses
 
         /// <summary>
         /// Prints the labels of a closed document on the label printer at the given socket. The
-        /// first commit holds neither the label layout nor the printer protocol, so this throws
-        /// NotImplementedException; the caller runs it in a background task.
+        /// first commit holds neither the label layout nor the printer protocol, and this member
+        /// gets no connection string, so it can take none of the printing paths that go through
+        /// the database (print_label rows, print templates); it throws NotImplementedException,
+        /// and the caller runs it in a background task.
         /// </summary>
         public static void printDocumentLabels(int documentHeadId, string socket, List<string> packageIdList, string workerId, string defaultNumberOfPackages, List<string> documentHeadIdList)
         {
