@@ -22,6 +22,11 @@ using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
+using RequestDocumentPosition = WMS.Domain.Android.Request.RequestDocumentPosition;
+using ResponseDocumentPositionDetail = WMS.Domain.Android.Response.ResponseDocumentPositionDetail;
+using RequestDocumentHead = WMS.Domain.Android.Request.RequestDocumentHead;
+using ResponseDocumentHead = WMS.Domain.Android.Response.ResponseDocumentHead;
+using ResponseStock = WMS.Domain.Manager.Response.ResponseStock;
 
 namespace WMS.Manager.Common
 {

@@ -9,7 +9,6 @@ using WMS.Manager.Common.Settings;
 using System.Net.Http;
 using WMS.Domain.Manager;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Common.BindingServices;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

@@ -51,7 +51,7 @@ namespace WMS.Manager.Common
 
         #region Methods
 
-        public SearchLocation(WmsSettings settings, string itemText, bool warehouseOnly, int? rootId, int? productId, string productCode, string productSerialOrLot)
+        public SearchLocation(WmsSettings settings, string itemText = "", bool warehouseOnly = false, int? rootId = null, int? productId = null, string productCode = null, string productSerialOrLot = null)
         {
             InitializeComponent();
             this._settings = settings;

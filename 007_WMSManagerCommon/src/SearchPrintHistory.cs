@@ -7,7 +7,6 @@ using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common.Settings;
 using DevExpress.XtraEditors.Controls;
 using System.Linq;
-using WMS.ManagerAPI.Client;
 using System.Net.Http;
 using Newtonsoft.Json;
 using WMS.Manager.Common.SupportClasses;

@@ -38,7 +38,7 @@ namespace WMS.Manager.Common
         /// <param name="settings">WmsSettings</param>
         /// <param name="productId">Primer uporabe seznam vseh serijskih številk pri katerih je vpisan izbrani izdelek</param>
         /// <param name="warehouseId">Primer uporabe ali serijske uporabiti samo za izbrano skladišče</param>
-        public SearchProductSerials(WmsSettings settings, int productId, int? warehouseId)
+        public SearchProductSerials(WmsSettings settings, int productId, int? warehouseId = null)
         {
             InitializeComponent();
             _settings = settings;

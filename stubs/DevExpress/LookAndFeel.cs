@@ -86,3 +86,20 @@ namespace DevExpress.XtraPrinting
 {
     public partial class ExportOptions { }
 }
+
+namespace DevExpress.XtraScheduler
+{
+    /// <summary>An appointment's custom field values, by name or by position.</summary>
+    public partial class AppointmentCustomFieldCollection
+    {
+        readonly System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+        readonly System.Collections.Generic.Dictionary<string, object> values = new System.Collections.Generic.Dictionary<string, object>();
+        public int Count => names.Count;
+        public object this[string name]
+        {
+            get { object v; return values.TryGetValue(name, out v) ? v : null; }
+            set { if (!values.ContainsKey(name)) names.Add(name); values[name] = value; }
+        }
+        public object this[int index] { get { return values[names[index]]; } set { values[names[index]] = value; } }
+    }
+}

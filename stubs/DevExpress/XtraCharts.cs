@@ -7,9 +7,9 @@ namespace DevExpress.XtraCharts
     public partial class ChartControl : System.Windows.Forms.Control
     {
         public ChartControl() { }
-        public DevExpress.XtraCharts.ChartHitInfo CalcHitInfo(int a0, int a1) => default(DevExpress.XtraCharts.ChartHitInfo);
+        public DevExpress.XtraCharts.ChartHitInfo CalcHitInfo(int a0, int a1) => new DevExpress.XtraCharts.ChartHitInfo();
         public bool AutoLayout { get; set; }
-        public DevExpress.XtraCharts.XYDiagram Diagram { get; set; }
+        public DevExpress.XtraCharts.XYDiagram Diagram { get; set; } = new DevExpress.XtraCharts.XYDiagram();
         public DevExpress.XtraCharts.ChartControlLegend Legend { get; } = new DevExpress.XtraCharts.ChartControlLegend();
         public string PaletteName { get; set; }
         public DevExpress.XtraCharts.ChartControlPaletteRepository PaletteRepository { get; } = new DevExpress.XtraCharts.ChartControlPaletteRepository();

@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors
     public partial class DropDownButton
     {
         public DevExpress.XtraEditors.DropDownArrowStyle DropDownArrowStyle { get; set; }
-        public DevExpress.XtraBars.BarManager MenuManager { get; set; }
+        public DevExpress.XtraBars.BarManager MenuManager { get; set; } = new DevExpress.XtraBars.BarManager();
     }
 
     public partial class FormatConditionIconSet
@@ -92,14 +92,6 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
     }
 }
 
-namespace DevExpress.XtraEditors.Controls
-{
-    public partial class CheckedListBoxItemCollection
-    {
-        public System.Collections.Generic.List<object> GetCheckedValues() => default(System.Collections.Generic.List<object>);
-    }
-}
-
 namespace DevExpress.XtraEditors.Repository
 {
     public partial class RepositoryItemCheckEdit
@@ -113,7 +105,15 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemGridLookUpEdit
     {
         public int PopupFormWidth { get; set; }
-        public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get; set; } = new DevExpress.XtraGrid.Views.Grid.GridView();
+    }
+
+    public partial class RepositoryItemHyperLinkEdit
+    {
+        public System.Diagnostics.ProcessWindowStyle BrowserWindowStyle { get; set; }
+        public System.Drawing.Color LinkColor { get; set; }
+        public bool SingleClick { get; set; }
+        public bool StartLinkOnClickingEmptySpace { get; set; }
     }
 
     public partial class RepositoryItemLookUpEdit

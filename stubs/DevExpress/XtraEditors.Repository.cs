@@ -128,6 +128,7 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(object value) => base.Add(new CheckedListBoxItem(value));
         public void Add(object value, string description) => base.Add(new CheckedListBoxItem(value, description));
         public void Add(object value, bool isChecked) => base.Add(new CheckedListBoxItem(value, isChecked));
+        public List<object> GetCheckedValues() => this.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();
     }
 }
 

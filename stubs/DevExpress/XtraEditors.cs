@@ -18,7 +18,23 @@ namespace DevExpress.XtraEditors
 
     public partial class XtraForm : Form
     {
-        public XtraForm() { }
+        public XtraForm()
+        {
+            IconOptions.Changed = () => { if (IconOptions.Icon != null) Icon = IconOptions.Icon; ShowIcon = IconOptions.ShowIcon; };
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public XtraFormIconOptions IconOptions { get; } = new XtraFormIconOptions();
+    }
+
+    /// <summary>The form's icon; a change is put on the form.</summary>
+    public partial class XtraFormIconOptions
+    {
+        Icon icon; bool showIcon = true;
+        internal Action Changed;
+        public Icon Icon { get { return icon; } set { icon = value; Changed?.Invoke(); } }
+        public Image Image { get; set; }
+        public bool ShowIcon { get { return showIcon; } set { showIcon = value; Changed?.Invoke(); } }
     }
 
     public partial class XtraUserControl : UserControl { }
@@ -448,6 +464,13 @@ namespace DevExpress.XtraEditors
             lb.ItemCheck += (s, e) => BeginInvoke(new Action(() =>
                 EditValue = string.Join(Properties.SeparatorChar + " ", lb.CheckedItems.Cast<CheckedListBoxItem>().Select(i => Convert.ToString(i.Value)))));
             return lb;
+        }
+        /// <summary>The items whose value is in EditValue are the checked ones.</summary>
+        internal override void UpdateDisplay()
+        {
+            var set = (Convert.ToString(EditValue) ?? "").Split(new[] { Properties.SeparatorChar }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToList();
+            foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = set.Contains(Convert.ToString(i.Value)) ? CheckState.Checked : CheckState.Unchecked;
+            base.UpdateDisplay();
         }
     }
 

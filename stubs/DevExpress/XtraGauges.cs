@@ -62,7 +62,7 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
     public partial class ArcScaleBackgroundLayerComponent
     {
         public ArcScaleBackgroundLayerComponent() { }
-        public DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent ArcScale { get; set; }
+        public DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent ArcScale { get; set; } = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
         public string Name { get; set; }
         public DevExpress.XtraGauges.Core.Base.PointF2D ScaleCenterPos { get; set; }
         public DevExpress.XtraGauges.Core.Model.BackgroundLayerShapeType ShapeType { get; set; }
@@ -129,7 +129,7 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
     public partial class ArcScaleNeedleComponent
     {
         public ArcScaleNeedleComponent() { }
-        public DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent ArcScale { get; set; }
+        public DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent ArcScale { get; set; } = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
         public float EndOffset { get; set; }
         public string Name { get; set; }
         public DevExpress.XtraGauges.Core.Model.NeedleShapeType ShapeType { get; set; }

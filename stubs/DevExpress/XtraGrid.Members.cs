@@ -31,12 +31,6 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public partial class BaseView
-    {
-        public void RestoreLayoutFromXml(string a0) { }
-        public void SaveLayoutToXml(string a0) { }
-    }
-
     public partial class CustomDrawEventArgs : System.EventArgs
     {
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();

@@ -136,7 +136,7 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
         public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; visible = value >= 0; Changed(); } }
-        public int Width { get { return width; } set { width = value; Changed(); } }
+        public int Width { get { return width; } set { width = value; } }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
         public int AbsoluteIndex => view == null ? -1 : view.Columns.IndexOf(this);
@@ -201,6 +201,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public int SourceRowHandle { get; set; } = GridControl.InvalidRowHandle;
         public virtual object GetRow(int rowHandle) => null;
         public bool IsDetailView => ParentView != null;
+        public virtual void SaveLayoutToXml(string path) { }
+        public virtual void RestoreLayoutFromXml(string path) { }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -483,7 +485,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
             g.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
             g.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
-            g.ColumnWidthChanged += (s, e) => { if (e.Column.Tag is GridColumn c) { c.Width = e.Column.Width; ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(c)); } };
+            g.ColumnWidthChanged += (s, e) => { if (!building && e.Column.Tag is GridColumn c) { c.Width = e.Column.Width; ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(c)); } };
             AttachView(g);
             Bind();
         }
@@ -505,8 +507,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal virtual void StyleCell(int rowHandle, GridColumn column, DataGridViewCellStyle style) { }
 
-        internal void ColumnsChanged() { if (attached && updateLock == 0 && !binding) BuildColumns(); }
-        bool binding;
+        internal void ColumnsChanged() { if (attached && updateLock == 0 && !binding && !building) BuildColumns(); }
+        bool binding, building;
 
         /// <summary>Reads the grid's data source again and shows its rows.</summary>
         internal void Bind()
@@ -538,6 +540,13 @@ namespace DevExpress.XtraGrid.Views.Base
             var g = Grid;
             if (g == null) return;
             var props = ItemProperties();
+            building = true;
+            try { FillColumns(g, props); } finally { building = false; }
+            ApplyOptions();
+        }
+
+        void FillColumns(DataGridView g, PropertyDescriptorCollection props)
+        {
             g.Columns.Clear();
             foreach (var c in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
@@ -553,7 +562,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 c.AppearanceHeader.ApplyTo(dc.HeaderCell.Style);
                 g.Columns.Add(dc);
             }
-            ApplyOptions();
         }
 
         internal virtual void ApplyOptions()
@@ -582,7 +590,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ExportToHtml(string path) => File.WriteAllText(path, "<table>" + string.Concat(Export("\t").Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).Select(l => "<tr><td>" + string.Join("</td><td>", l.Split('\t').Select(System.Net.WebUtility.HtmlEncode)) + "</td></tr>")) + "</table>", Encoding.UTF8);
 
         // Layout: the columns' caption, visibility, order and width, as XML.
-        public void SaveLayoutToXml(string path)
+        public override void SaveLayoutToXml(string path)
         {
             var t = new DataTable("column");
             t.Columns.Add("FieldName"); t.Columns.Add("Visible", typeof(bool)); t.Columns.Add("VisibleIndex", typeof(int)); t.Columns.Add("Width", typeof(int));
@@ -590,10 +598,12 @@ namespace DevExpress.XtraGrid.Views.Base
             t.WriteXml(path, XmlWriteMode.WriteSchema);
         }
         public void SaveLayoutToXml(string path, object options) => SaveLayoutToXml(path);
-        public void RestoreLayoutFromXml(string path)
+        /// <summary>Reads a layout this view saved; a file in another form is left unread.</summary>
+        public override void RestoreLayoutFromXml(string path)
         {
             var t = new DataTable();
-            t.ReadXml(path);
+            try { t.ReadXml(path); } catch (Exception) { return; }
+            if (!t.Columns.Contains("FieldName") || !t.Columns.Contains("Visible") || !t.Columns.Contains("VisibleIndex") || !t.Columns.Contains("Width")) return;
             BeginUpdate();
             foreach (DataRow r in t.Rows)
             {

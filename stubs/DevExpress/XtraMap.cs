@@ -10,7 +10,10 @@ namespace DevExpress.XtraMap
 
     public partial class GeoMapCoordinateSystem { }
 
-    public partial class KmlFileDataAdapter : DevExpress.XtraMap.MapItemStorage { }
+    public partial class KmlFileDataAdapter : DevExpress.XtraMap.MapItemStorage
+    {
+        public System.Uri FileUri { get; set; }
+    }
 
     public partial class MapControl : System.Windows.Forms.Control
     {
@@ -19,7 +22,7 @@ namespace DevExpress.XtraMap
         public void ZoomToFit(System.Collections.IEnumerable a0) { }
         public void ZoomToFit(object[] a0) { }
         public void ZoomToFitLayerItems() { }
-        public DevExpress.XtraMap.GeoMapCoordinateSystem CoordinateSystem { get; set; }
+        public DevExpress.XtraMap.GeoMapCoordinateSystem CoordinateSystem { get; set; } = new DevExpress.XtraMap.GeoMapCoordinateSystem();
         public bool EnableRotation { get; set; }
         public bool EnableScrolling { get; set; }
         public System.Collections.Generic.List<DevExpress.XtraMap.VectorItemsLayer> Layers { get; } = new System.Collections.Generic.List<DevExpress.XtraMap.VectorItemsLayer>();
@@ -69,7 +72,7 @@ namespace DevExpress.XtraMap
 
     public partial class MapItemClickEventArgs : System.EventArgs
     {
-        public DevExpress.XtraMap.MapItem Item { get; set; }
+        public DevExpress.XtraMap.MapItem Item { get; set; } = new DevExpress.XtraMap.MapItem();
         public DevExpress.XtraMap.MapItemClickEventArgsMouseArgs MouseArgs { get; } = new DevExpress.XtraMap.MapItemClickEventArgsMouseArgs();
     }
 
@@ -87,7 +90,11 @@ namespace DevExpress.XtraMap
 
     public partial class MapOverlay
     {
+        public System.Drawing.ContentAlignment Alignment { get; set; }
         public System.Collections.Generic.List<DevExpress.XtraMap.MapOverlayTextItem> Items { get; } = new System.Collections.Generic.List<DevExpress.XtraMap.MapOverlayTextItem>();
+        public System.Windows.Forms.Orientation JoiningOrientation { get; set; }
+        public System.Windows.Forms.Padding Margin { get; set; }
+        public System.Windows.Forms.Padding Padding { get; set; }
     }
 
     public partial class MapOverlayTextItem
@@ -104,14 +111,17 @@ namespace DevExpress.XtraMap
         public object GetCenter() => default(object);
     }
 
-    public partial class SvgFileDataAdapter : DevExpress.XtraMap.MapItemStorage { }
+    public partial class SvgFileDataAdapter : DevExpress.XtraMap.MapItemStorage
+    {
+        public System.Uri FileUri { get; set; }
+    }
 
     public partial class VectorItemsLayer
     {
         public event DevExpress.XtraMap.DataLoadedEventHandler DataLoaded;
         public void ExportToKml(string a0) { }
-        public DevExpress.XtraMap.MapItemStorage Data { get; set; }
-        public DevExpress.XtraMap.MapItem SelectedItem { get; set; }
+        public DevExpress.XtraMap.MapItemStorage Data { get; set; } = new DevExpress.XtraMap.MapItemStorage();
+        public DevExpress.XtraMap.MapItem SelectedItem { get; set; } = new DevExpress.XtraMap.MapItem();
     }
 }
 

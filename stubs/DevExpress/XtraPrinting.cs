@@ -68,7 +68,7 @@ namespace DevExpress.XtraPrinting.Preview
     {
         public PrintPreviewFormEx() { }
         public void ShowDialog() { }
-        public DevExpress.XtraPrinting.PrintingSystemBase PrintingSystem { get; set; }
+        public DevExpress.XtraPrinting.PrintingSystemBase PrintingSystem { get; set; } = new DevExpress.XtraPrinting.PrintingSystemBase();
     }
 }
 

@@ -23,6 +23,7 @@ namespace DevExpress.XtraReports.UI
         public string DisplayName { get; set; }
         public string Name { get; set; }
         public PrintingSystemBase PrintingSystem { get; } = new PrintingSystem();
+        public XRControlCollection<Band> Bands { get; } = new XRControlCollection<Band>();
 
         public static XtraReport FromStream(Stream stream, bool loadState)
         {
@@ -42,6 +43,7 @@ namespace DevExpress.XtraReports.UI
         internal List<string> Lines()
         {
             var lines = new List<string> { DisplayName ?? Name ?? GetType().Name };
+            foreach (var b in Bands) foreach (var c in b.Controls) if (!string.IsNullOrEmpty(c.Text)) lines.Add(c.Text);
             object data = DataSource is DevExpress.DataAccess.ObjectBinding.ObjectDataSource ods ? ods.DataSource : DataSource;
             if (data == null || data is Type) return lines;
             foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(data))
@@ -59,6 +61,28 @@ namespace DevExpress.XtraReports.UI
             stream.Write(PrintingSystem.document, 0, PrintingSystem.document.Length);
         }
         public void ExportToPdf(string path) { using (var f = File.Create(path)) ExportToPdf(f); }
+    }
+
+    /// <summary>A report element: keeps its text and children.</summary>
+    public partial class XRControl : Component
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public float HeightF { get; set; }
+        public float WidthF { get; set; }
+        public XRControlCollection<XRControl> Controls { get; } = new XRControlCollection<XRControl>();
+    }
+    public partial class XRLabel : XRControl { }
+    public partial class XRBarCode : XRControl
+    {
+        public object Symbology { get; set; }
+    }
+    public partial class Band : XRControl { }
+    public partial class DetailBand : Band { }
+
+    public partial class XRControlCollection<T> : List<T>
+    {
+        public void AddRange(T[] items) => base.AddRange(items);
     }
 
     /// <summary>Shows a report's document lines in a window.</summary>

@@ -2,6 +2,14 @@
 // depend on: each keeps what the code sets and gives it back. GENERATED-FROM-CALLERS
 #pragma warning disable CS0067
 
+namespace DevExpress.XtraReports.UI
+{
+    public partial class ReportPrintTool
+    {
+        public ReportPrintTool(object a0) { }
+    }
+}
+
 namespace DevExpress.XtraReports.UserDesigner
 {
     public partial class XRDesignDockManager
@@ -15,7 +23,7 @@ namespace DevExpress.XtraReports.UserDesigner
 
     public partial class XRDesignForm
     {
-        public DevExpress.XtraReports.UserDesigner.XRDesignMdiController DesignMdiController { get; set; }
+        public DevExpress.XtraReports.UserDesigner.XRDesignMdiController DesignMdiController { get; set; } = new DevExpress.XtraReports.UserDesigner.XRDesignMdiController();
     }
 
     public partial class XRDesignPanel

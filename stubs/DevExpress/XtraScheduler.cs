@@ -6,7 +6,7 @@ namespace DevExpress.XtraScheduler
 {
     public partial class Appointment
     {
-        public System.Collections.Generic.List<object> CustomFields { get; } = new System.Collections.Generic.List<object>();
+        public DevExpress.XtraScheduler.AppointmentCustomFieldCollection CustomFields { get; } = new DevExpress.XtraScheduler.AppointmentCustomFieldCollection();
         public string Description { get; set; }
         public System.DateTime End { get; set; }
         public int LabelKey { get; set; }
@@ -161,7 +161,7 @@ namespace DevExpress.XtraScheduler
     {
         public SchedulerDataStorage() { }
         public SchedulerDataStorage(System.ComponentModel.IContainer a0) { }
-        public DevExpress.XtraScheduler.Appointment CreateAppointment(DevExpress.XtraScheduler.AppointmentType a0) => default(DevExpress.XtraScheduler.Appointment);
+        public DevExpress.XtraScheduler.Appointment CreateAppointment(DevExpress.XtraScheduler.AppointmentType a0) => new DevExpress.XtraScheduler.Appointment();
         public DevExpress.XtraScheduler.SchedulerDataStorageAppointmentDependencies AppointmentDependencies { get; } = new DevExpress.XtraScheduler.SchedulerDataStorageAppointmentDependencies();
         public DevExpress.XtraScheduler.SchedulerDataStorageAppointments Appointments { get; } = new DevExpress.XtraScheduler.SchedulerDataStorageAppointments();
     }

@@ -28,7 +28,7 @@ namespace DevExpress.XtraWizard
         public string NextText { get; set; }
         public System.Collections.Generic.List<DevExpress.XtraWizard.BaseWizardPage> Pages { get; } = new System.Collections.Generic.List<DevExpress.XtraWizard.BaseWizardPage>();
         public string PreviousText { get; set; }
-        public DevExpress.XtraWizard.WizardPage SelectedPage { get; set; }
+        public DevExpress.XtraWizard.WizardPage SelectedPage { get; set; } = new DevExpress.XtraWizard.WizardPage();
         public bool UseAcceptButton { get; set; }
         public DevExpress.XtraWizard.WizardStyle WizardStyle { get; set; }
     }

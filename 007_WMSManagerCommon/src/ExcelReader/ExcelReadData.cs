@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using Excel;
+using ExcelDataReader;
 using WMS.Domain.Manager.Internal;
 using System.Diagnostics;
 
@@ -208,8 +208,7 @@ namespace WMS.Manager.Common.ExcelReader
                     else if (filePath.EndsWith(".xls", StringComparison.OrdinalIgnoreCase))
                         excelReader = ExcelReaderFactory.CreateBinaryReader(stream);
 
-                    excelReader.IsFirstRowAsColumnNames = false;
-                    ds = excelReader.AsDataSet();
+                    ds = AsDataSet(excelReader, false);
                     excelReader.Close();
                 }
 
@@ -255,8 +254,7 @@ namespace WMS.Manager.Common.ExcelReader
                 excelReader = ExcelReaderFactory.CreateBinaryReader(stream);
 
             int nrOfRows = -1;
-            excelReader.IsFirstRowAsColumnNames = isFirstRowColumnNames;
-            DataSet ds = excelReader.AsDataSet();
+            DataSet ds = AsDataSet(excelReader, isFirstRowColumnNames);
             excelReader.Close();
 
             if (ds.Tables.Count > 0)
@@ -280,11 +278,45 @@ namespace WMS.Manager.Common.ExcelReader
                 excelReader = ExcelReaderFactory.CreateBinaryReader(stream);
             //DataSet - Create column names from first row
 
-            excelReader.IsFirstRowAsColumnNames = true;
-            DataSet ds = excelReader.AsDataSet();
+            DataSet ds = AsDataSet(excelReader, true);
 
             //Free resources (IExcelDataReader is IDisposable)
             excelReader.Close();
+            return ds;
+        }
+
+        /// <summary>
+        /// Reads every sheet into a table of its own, named after the sheet. With
+        /// isFirstRowAsColumnNames the first row names the columns; otherwise, and for an empty or
+        /// repeated name, the table names them Column1, Column2, ...
+        /// </summary>
+        private static DataSet AsDataSet(IExcelDataReader excelReader, bool isFirstRowAsColumnNames)
+        {
+            DataSet ds = new DataSet();
+            do
+            {
+                DataTable table = new DataTable(excelReader.Name);
+                bool firstRow = true;
+                while (excelReader.Read())
+                {
+                    if (firstRow)
+                    {
+                        for (int i = 0; i < excelReader.FieldCount; i++)
+                        {
+                            string name = isFirstRowAsColumnNames ? Convert.ToString(excelReader.GetValue(i)) : null;
+                            table.Columns.Add(string.IsNullOrEmpty(name) || table.Columns.Contains(name) ? null : name, typeof(object));
+                        }
+                        firstRow = false;
+                        if (isFirstRowAsColumnNames) continue;
+                    }
+                    object[] values = new object[excelReader.FieldCount];
+                    for (int i = 0; i < values.Length; i++)
+                        values[i] = excelReader.GetValue(i);
+                    table.Rows.Add(values);
+                }
+                ds.Tables.Add(table);
+            }
+            while (excelReader.NextResult());
             return ds;
         }
     }

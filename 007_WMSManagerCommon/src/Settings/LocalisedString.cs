@@ -17,6 +17,9 @@ namespace WMS.Manager.Common.Settings
         public LocalisedString(CultureInfo _cInfo)
         {
             cInfo = _cInfo;
+            // Some callers spell a key in another case than the resource (e.g. COLUMN_Customer_ADDRESS
+            // for Column_CUSTOMER_ADDRESS); a resource file cannot hold both spellings.
+            Language.ResourceManager.IgnoreCase = true;
         } 
         public string GetString(string stringKey)
         {

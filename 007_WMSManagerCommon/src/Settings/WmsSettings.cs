@@ -468,6 +468,15 @@ namespace WMS.Manager.Common.Settings
             set { _shouldSave = value; }
         }
 
+        /// <summary>
+        /// Positions in WorkerGroupPermissions: a permission with id n (IFC.PERMISSION_TYPE) sits at n - 1.
+        /// </summary>
+        public enum WorkerGroupPermissionsLocal
+        {
+            ASSIGN_USERS_TO_ORDER = 7,
+            CREATE_RECEIVE_DOCUMENT_ON_GROUND_LOCATION_FROM_ORDER_SCREEN = 8
+        }
+
         public List<WorkerGroupPermissions> WorkerGroupPermissions
         {
             get { return _workerGroupPermissions; }

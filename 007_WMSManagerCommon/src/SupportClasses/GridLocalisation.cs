@@ -11,6 +11,7 @@ using System.Linq;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.Languages;
 using DevExpress.XtraGrid.Views.Grid;
+using CustomColumnDisplayTextEventArgs = DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs;
 
 
 namespace WMS.Manager.Common.SupportClasses

@@ -32,6 +32,16 @@ namespace WMS.Manager.Documents
         public List<SearchInventoryHead> _selectedInventoryList { get; internal set; }
 
         /// <summary>
+        /// The action sent with the search: Merge lists the inventories that can be linked to the
+        /// given one, Unmerge those already linked to it.
+        /// </summary>
+        public enum SearchInventoryType
+        {
+            Merge = 1,
+            Unmerge = 2
+        }
+
+        /// <summary>
         /// Loads the list once on construction, filtered by the given inventory head and warehouse
         /// location when they have positive ids, and by action, which is always sent.
         /// </summary>
