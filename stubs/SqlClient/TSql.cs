@@ -435,7 +435,7 @@ namespace System.Data.SqlClient
                 if (depth == 0 && t[i].K == 'w' && starters.Contains(t[i].T)) break;
                 c.Add(t[i]);
             }
-            return Join(TableVars(c, b));
+            return Expr(c, b);
         }
 
         static Node ParseNode(List<Tok> t, ref int i, Batch b)
@@ -507,7 +507,7 @@ namespace System.Data.SqlClient
                     var e = new List<Tok>(); int depth = 0;
                     while (i < t.Count && !(depth == 0 && (t[i].Is(";") || (t[i].K == 'w' && starters.Contains(t[i].T) && !t[i].Is("select")))))
                     { if (t[i].Is("(")) depth++; if (t[i].Is(")")) depth--; e.Add(t[i]); i++; }
-                    string expr = Join(TableVars(e, b));
+                    string expr = Expr(e, b);
                     if (op == "+=") expr = v + " + (" + expr + ")";
                     if (op == "-=") expr = v + " - (" + expr + ")";
                     var s = new SetNode { Query = "SELECT " + expr }; s.Vars.Add(v);
@@ -566,6 +566,13 @@ namespace System.Data.SqlClient
             return new SqlNode { Sql = text, Merge = stmt[0].Is("merge") };
         }
 
+        // an expression of IF, WHILE or SET: its subqueries may use TOP
+        static string Expr(List<Tok> e, Batch b)
+        {
+            var x = TableVars(e, b);
+            return Join(Top(x, 0, x.Count));
+        }
+
         static List<Tok> TableVars(List<Tok> s, Batch b)
         {
             if (b.TableVars.Count == 0) return s;
@@ -579,14 +586,17 @@ namespace System.Data.SqlClient
             s = Apply(s);
             s = Top(s, 0, s.Count);
             if (s[0].Is("merge")) return Merge(s);
+            // T-SQL takes a comma after the last column of CREATE TABLE
+            if (s[0].Is("create")) s = s.Where((t, x) => !(t.Is(",") && x + 1 < s.Count && s[x + 1].Is(")"))).ToList();
             if (s[0].Is("create") && s.Count > 2 && s[1].Is("table") && s[2].K == 'q' && s[2].T.StartsWith("\"#"))
                 s.Insert(1, new Tok('w', "TEMP"));
             if (s[0].Is("create") && s.Count > 2 && s[1].Is("table") && s[2].K == 'q' && s[2].T.StartsWith("\"@"))
                 s.Insert(1, new Tok('w', "TEMP"));
-            // SELECT ... INTO #t FROM -> INTO TEMP TABLE
+            // [WITH ...] SELECT ... INTO #t FROM -> INTO TEMP TABLE
             for (int j = 0; j + 1 < s.Count; j++)
-                if (s[j].Is("into") && s[j + 1].K == 'q' && s[j + 1].T.StartsWith("\"#") && s[0].Is("select"))
+                if (s[j].Is("into") && s[j + 1].K == 'q' && s[j + 1].T.StartsWith("\"#") && (s[0].Is("select") || s[0].Is("with") && Depth0(s, 0, s.Count, "insert", "update", "delete", "merge") < 0))
                 { s.Insert(j + 1, new Tok('w', "TEMP")); s.Insert(j + 2, new Tok('w', "TABLE")); break; }
+            if (s[0].Is("insert")) s = InsertNulls(s);
             if (s[0].Is("update")) s = UpdateSet(s);
             if (s[0].Is("update") || s[0].Is("delete")) s = UpdateFrom(s);
             return Output(s);
@@ -617,6 +627,40 @@ namespace System.Data.SqlClient
                 j = e + 1;
             }
             return r;
+        }
+
+        // INSERT INTO t (cols) SELECT [DISTINCT] ..., NULL, ...: the NULL takes its column's type (PostgreSQL
+        // makes an untyped NULL text under DISTINCT)
+        static List<Tok> InsertNulls(List<Tok> s)
+        {
+            int j = 1;
+            if (j < s.Count && s[j].Is("into")) j++;
+            if (j >= s.Count) return s;
+            var table = QualifiedName(s, ref j);
+            if (!(j < s.Count && s[j].Is("("))) return s;
+            int c = Close(s, j);
+            var cols = s.GetRange(j + 1, c - j - 1).Where(t => !t.Is(",")).Select(t => t.T.Trim('"').ToLowerInvariant()).ToList();
+            int sel = c + 1;
+            if (!(sel < s.Count && s[sel].Is("select"))) return s;
+            int k = sel + 1, col = 0, d = 0;
+            if (k < s.Count && s[k].Is("distinct")) k++;
+            bool start = true;
+            for (; k < s.Count && col < cols.Count; k++)
+            {
+                if (s[k].Is("(")) d++; else if (s[k].Is(")")) d--;
+                else if (d == 0 && s[k].Is("from")) break;
+                else if (d == 0 && s[k].Is(",")) { col++; start = true; continue; }
+                if (start && d == 0 && s[k].Is("null") && (k + 1 >= s.Count || s[k + 1].IsAny(",", "from")))
+                {
+                    s.RemoveAt(k);
+                    s.InsertRange(k, Lex("CAST(NULL AS"));
+                    s.Insert(k + 4, new Tok('w', "\u0001" + Join(table).Replace(" ", "") + "|" + cols[col] + "\u0001"));
+                    s.Insert(k + 5, new Tok('o', ")"));
+                    k += 5;
+                }
+                start = false;
+            }
+            return s;
         }
 
         static List<Tok> UpdateSet(List<Tok> s)
@@ -945,8 +989,18 @@ namespace System.Data.SqlClient
                     string vals;
                     if (body[k].Is("values")) { int cc = Close(body, k + 1); vals = Join(body.GetRange(k + 2, cc - k - 2)); }
                     else vals = "*";
-                    sql = "INSERT INTO " + tname + " AS " + talias.T + " " + cols + " SELECT " + vals + " FROM " + srcExpr + " AS " + salias.T +
-                          " WHERE NOT EXISTS (SELECT 1 FROM " + tname + " AS " + talias.T + " WHERE " + on + ")" + cond;
+                    string rows = " FROM " + srcExpr + " AS " + salias.T + " WHERE NOT EXISTS (SELECT 1 FROM " + tname + " AS " + talias.T + " WHERE " + on + ")" + cond;
+                    if (output != null && cols != "" && output.Where((t, x) => t.T.Equals(salias.T, StringComparison.OrdinalIgnoreCase) && x + 1 < output.Count && output[x + 1].Is(".")).Any())
+                    {
+                        // OUTPUT names source columns, which INSERT ... RETURNING cannot see: the new
+                        // ids are drawn first, so that each inserted row meets its source row again
+                        parts.Add("__s" + name + " AS (SELECT nextval(pg_get_serial_sequence('" + tname + "', 'id')) AS __id, " + salias.T + ".*" + rows + ")");
+                        parts.Add(name + " AS (INSERT INTO " + tname + " AS " + talias.T + " (id, " + cols.Substring(1) + " SELECT __id, " + vals +
+                                  " FROM __s" + name + " AS " + salias.T + " RETURNING " + talias.T + ".*)");
+                        outs.Add("SELECT " + ret + " FROM " + name + " AS " + talias.T + " JOIN __s" + name + " AS " + salias.T + " ON " + salias.T + ".__id = " + talias.T + ".id");
+                        continue;
+                    }
+                    sql = "INSERT INTO " + tname + " AS " + talias.T + " " + cols + " SELECT " + vals + rows;
                 }
                 parts.Add(name + " AS (" + sql + " RETURNING " + ret + ")");
                 outs.Add("SELECT * FROM " + name);

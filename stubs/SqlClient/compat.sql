@@ -19,6 +19,13 @@ DO $$ BEGIN CREATE OPERATOR <> (LEFTARG = boolean, RIGHTARG = integer, FUNCTION 
 DO $$ BEGIN CREATE OPERATOR = (LEFTARG = integer, RIGHTARG = boolean, FUNCTION = int_eq_bool, NEGATOR = <>); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 DO $$ BEGIN CREATE OPERATOR <> (LEFTARG = integer, RIGHTARG = boolean, FUNCTION = int_ne_bool, NEGATOR = =); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 
+-- an integer column meets an id kept in a varchar column (a #temp column declared nvarchar): T-SQL
+-- converts the varchar to int, in the comparison and when it is stored
+CREATE OR REPLACE FUNCTION int_eq_varchar(integer, varchar) RETURNS boolean
+    LANGUAGE sql IMMUTABLE AS 'SELECT $1 = $2::integer';
+DO $$ BEGIN CREATE OPERATOR = (LEFTARG = integer, RIGHTARG = varchar, FUNCTION = int_eq_varchar); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE CAST (varchar AS integer) WITH INOUT AS ASSIGNMENT; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
+
 -- `+` on strings
 CREATE OR REPLACE FUNCTION text_plus(text, text) RETURNS text
     LANGUAGE sql IMMUTABLE AS 'SELECT $1 || $2';
@@ -130,6 +137,9 @@ CREATE OR REPLACE FUNCTION str(numeric) RETURNS text LANGUAGE sql IMMUTABLE AS '
 CREATE OR REPLACE FUNCTION newid() RETURNS uuid LANGUAGE sql VOLATILE AS 'SELECT gen_random_uuid()';
 CREATE OR REPLACE FUNCTION round(double precision, integer) RETURNS numeric
     LANGUAGE sql IMMUTABLE AS 'SELECT round($1::numeric, $2)';
+-- ROUND(x, n, 1) truncates, as T-SQL's third argument asks
+CREATE OR REPLACE FUNCTION round(numeric, integer, integer) RETURNS numeric
+    LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN $3 = 0 THEN round($1, $2) ELSE trunc($1, $2) END';
 CREATE OR REPLACE FUNCTION isnumeric(text) RETURNS integer LANGUAGE sql IMMUTABLE AS
     $$SELECT CASE WHEN $1 ~ '^\s*[-+]?([0-9]+\.?[0-9]*|\.[0-9]+)\s*$' THEN 1 ELSE 0 END$$;
 
@@ -154,3 +164,11 @@ CREATE OR REPLACE FUNCTION sp_helptext(objname text) RETURNS TABLE ("Text" text)
 -- sys.dm_tran_current_transaction
 CREATE SCHEMA IF NOT EXISTS sys;
 CREATE OR REPLACE VIEW sys.dm_tran_current_transaction AS SELECT txid_current() AS transaction_id;
+
+-- sys.database_files and FILEPROPERTY(name, 'SpaceUsed'): the database as one data file, sizes in
+-- 8 KB pages as in SQL Server (the size is the database's size, the space used that of its relations)
+CREATE OR REPLACE VIEW sys.database_files AS
+    SELECT current_database()::varchar AS name, (pg_database_size(current_database()) / 8192)::integer AS size;
+CREATE OR REPLACE FUNCTION fileproperty(name text, property text) RETURNS integer LANGUAGE sql STABLE AS $$
+    SELECT CASE WHEN lower(property) = 'spaceused' AND name = current_database() THEN
+        (SELECT sum(pg_relation_size(c.oid)) / 8192 FROM pg_class c WHERE c.relpersistence <> 't')::integer END $$;

@@ -7,6 +7,6 @@ namespace WMS.Domain.Android.Response
     /// </summary>
     public class ResponseDocumentHeadList
     {
-        public List<ResponseDocumentHead> documentHeadList;
+        public List<ResponseDocumentHead> documentHeadList = new List<ResponseDocumentHead>();
     }
 }

@@ -11,6 +11,8 @@ using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 using CommonFunctions = webservice::WMS.WebService.SupportClasses.CommonFunctions;
 using DatabaseAccess = webservice::WMS.WebService.Android.BusinessLogic.DocumentHeadMethods.DatabaseAccess;
 using DbCommPickingHead = webservice::WMS.WebService.Manager.DatabaseClasses.DbCommPickingHead;
+using DbCommPosition = webservice::WMS.WebService.Android.DatabaseClasses.DbCommPosition;
+using DbCommStock = webservice::WMS.WebService.Android.DatabaseClasses.DbCommStock;
 
 namespace WMS.Tests.SqlClient
 {
@@ -78,6 +80,22 @@ namespace WMS.Tests.SqlClient
         }
 
         [Fact]
+        public void NewSerialIdComesFromInsertOutput()
+        {
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                int id = new DbCommStock().getOrInsertSerial(command, 7, "LOT-7", null, null, 1, false);
+
+                command.CommandText = "SELECT serial FROM product_serial WHERE id = @id";
+                command.Parameters.Clear();
+                command.Parameters.AddWithValue("@id", id);
+                Assert.Equal("LOT-7", command.ExecuteScalar());
+                Assert.Equal(id, new DbCommStock().getOrInsertSerial(command, 7, "LOT-7", null, null, 1, false));
+            }
+        }
+
+        [Fact]
         public void DocumentWithAPalletIsFoundThroughTopAndNolock()
         {
             using (var connection = Open())
@@ -91,6 +109,25 @@ namespace WMS.Tests.SqlClient
 
                 Assert.True(DatabaseAccess.checkIfDocumentHasSscc(head, command));
                 Assert.False(DatabaseAccess.checkIfDocumentHasSscc(head + 1000, command));
+            }
+        }
+
+        [Fact]
+        public void PositionsCarryTheirLastDetailThroughOuterApply()
+        {
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                int head = Insert(command, "INSERT INTO document_head (wms_head_number) VALUES ('T-2');");
+                int scanned = Insert(command, "INSERT INTO document_position (id_document_head, id_product) VALUES (" + head + ", 3);");
+                int empty = Insert(command, "INSERT INTO document_position (id_document_head, id_product) VALUES (" + head + ", 4);");
+                Insert(command, "INSERT INTO document_position_detail (id_document_position, idt) VALUES (" + scanned + ", 5), (" + scanned + ", 9);");
+
+                var positions = new DbCommPosition().getPositionListByProductId(command, head, null);
+
+                Assert.Equal(new int?[] { scanned, empty }, positions.ConvertAll(p => p.id));
+                Assert.Equal(9, positions[0].document_position_detail_idt);
+                Assert.Null(positions[1].document_position_detail_idt);
             }
         }
 
