@@ -13,7 +13,7 @@ namespace CefSharp
 
     public class LoadErrorEventArgs : EventArgs
     {
-        public LoadErrorEventArgs(WinForms.ChromiumWebBrowser browser, CefErrorCode errorCode, string errorText, string failedUrl)
+        internal LoadErrorEventArgs(WinForms.ChromiumWebBrowser browser, CefErrorCode errorCode, string errorText, string failedUrl)
         { Browser = browser; ErrorCode = errorCode; ErrorText = errorText; FailedUrl = failedUrl; }
         public WinForms.ChromiumWebBrowser Browser { get; }
         public CefErrorCode ErrorCode { get; }
@@ -23,39 +23,39 @@ namespace CefSharp
 
     public class LoadingStateChangedEventArgs : EventArgs
     {
-        public LoadingStateChangedEventArgs(bool isLoading) { IsLoading = isLoading; }
+        internal LoadingStateChangedEventArgs(bool isLoading) { IsLoading = isLoading; }
         public bool IsLoading { get; }
     }
 
     public class ConsoleMessageEventArgs : EventArgs
     {
-        public ConsoleMessageEventArgs(string message) { Message = message; }
-        public string Message { get; }
+        internal ConsoleMessageEventArgs(string message) { Message = message; }
+        internal string Message { get; }
     }
 
     public class StatusMessageEventArgs : EventArgs
     {
-        public StatusMessageEventArgs(string value) { Value = value; }
-        public string Value { get; }
+        internal StatusMessageEventArgs(string value) { Value = value; }
+        internal string Value { get; }
     }
 
     public class TitleChangedEventArgs : EventArgs
     {
-        public TitleChangedEventArgs(string title) { Title = title; }
-        public string Title { get; }
+        internal TitleChangedEventArgs(string title) { Title = title; }
+        internal string Title { get; }
     }
 
     public class AddressChangedEventArgs : EventArgs
     {
-        public AddressChangedEventArgs(string address) { Address = address; }
-        public string Address { get; }
+        internal AddressChangedEventArgs(string address) { Address = address; }
+        internal string Address { get; }
     }
 
     /// <summary>The answer of a script run in the page.</summary>
     public class JavascriptResponse
     {
-        public bool Success { get; set; }
-        public string Message { get; set; }
+        internal bool Success { get; set; }
+        internal string Message { get; set; }
         public object Result { get; set; }
     }
 }
@@ -73,9 +73,9 @@ namespace CefSharp.WinForms
             link.LinkClicked += (s, e) => { try { Process.Start(Address); } catch (Exception) { } };
         }
         public bool ActivateBrowserOnCreation { get; set; }
-        public bool IsBrowserInitialized { get; private set; }
-        public bool IsLoading { get; private set; }
-        public string Address { get; private set; }
+        internal bool IsBrowserInitialized { get; private set; }
+        internal bool IsLoading { get; private set; }
+        internal string Address { get; private set; }
         public event EventHandler IsBrowserInitializedChanged;
         public event EventHandler<LoadingStateChangedEventArgs> LoadingStateChanged;
         public event EventHandler<ConsoleMessageEventArgs> ConsoleMessage;

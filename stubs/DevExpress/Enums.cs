@@ -60,7 +60,6 @@ namespace DevExpress.XtraEditors
     public enum ImageLocation { Default, MiddleLeft, MiddleRight, MiddleCenter, TopRight, TopCenter }
     public enum LabelAutoSizeMode { Default, Horizontal, Vertical, None }
     public enum SplitFixedPanel { Panel1, Panel2, None }
-    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
     public enum FormatConditionComparisonType { Equal, GreaterOrEqual }
     public enum FormatConditionValueType { Number, Automatic }
 }

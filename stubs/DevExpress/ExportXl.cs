@@ -61,11 +61,11 @@ namespace DevExpress.Export.Xl
     /// <summary>A rectangle of cells, rows and columns counted from 0.</summary>
     public partial class XlCellRange
     {
-        public XlCellRange(int firstRow, int firstColumn, int lastRow, int lastColumn) { FirstRow = firstRow; FirstColumn = firstColumn; LastRow = lastRow; LastColumn = lastColumn; }
-        public int FirstRow { get; }
-        public int FirstColumn { get; }
-        public int LastRow { get; }
-        public int LastColumn { get; }
+        internal XlCellRange(int firstRow, int firstColumn, int lastRow, int lastColumn) { FirstRow = firstRow; FirstColumn = firstColumn; LastRow = lastRow; LastColumn = lastColumn; }
+        internal int FirstRow { get; }
+        internal int FirstColumn { get; }
+        internal int LastRow { get; }
+        internal int LastColumn { get; }
         internal static string Col(int c) { var s = ""; c++; while (c > 0) { int m = (c - 1) % 26; s = (char)('A' + m) + s; c = (c - 1) / 26; } return s; }
         public override string ToString() => Col(FirstColumn) + (FirstRow + 1) + ":" + Col(LastColumn) + (LastRow + 1);
     }

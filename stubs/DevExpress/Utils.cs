@@ -17,7 +17,7 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
         public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
+        internal bool UseImage { get; set; }
     }
 
     public partial class TextOptions
@@ -31,7 +31,7 @@ namespace DevExpress.Utils
     public partial class AppearanceObject
     {
         Font font; Color foreColor, backColor;
-        public event EventHandler Changed;
+        internal event EventHandler Changed;
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         public Font Font { get { return font; } set { font = value; Options.UseFont = true; Changed?.Invoke(this, EventArgs.Empty); } }
@@ -48,7 +48,7 @@ namespace DevExpress.Utils
                 return (ContentAlignment)(1 << (v * 4 + h));
             }
         }
-        public void Assign(AppearanceObject other)
+        internal void Assign(AppearanceObject other)
         {
             if (other == null) return;
             if (other.font != null) font = other.font;
@@ -76,7 +76,7 @@ namespace DevExpress.Utils
     {
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; }
-        public string Format(object value)
+        internal string Format(object value)
         {
             if (value == null) return "";
             if (!string.IsNullOrEmpty(FormatString) && value is IFormattable f)
@@ -86,20 +86,41 @@ namespace DevExpress.Utils
     }
 
     /// <summary>Images by index and key name.</summary>
-    public partial class ImageCollection : Component
+    public partial class ImageCollection : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
-        public ImageList.ImageCollection Images => list.Images;
-        readonly ImageList list = new ImageList();
+        public ImageCollectionImages Images { get; } = new ImageCollectionImages();
         public ImageCollectionStreamer ImageStream { get; set; }
         public void InsertGalleryImage(string key, string galleryPath, Image image, int index)
         {
-            if (image == null) return;
-            list.Images.Add(key, image);
+            Images.Insert(index, key, image);
         }
         public Color TransparentColor { get; set; }
-        public Size ImageSize { get { return list.ImageSize; } set { list.ImageSize = value; } }
+        internal Size ImageSize { get; set; } = new Size(16, 16);
+    }
+
+    /// <summary>Images with key names; a name may be given to a position before its image is there.</summary>
+    public partial class ImageCollectionImages : IEnumerable<Image>
+    {
+        readonly List<Image> images = new List<Image>();
+        readonly List<string> keys = new List<string>();
+        void Grow(int count) { while (images.Count < count) { images.Add(null); keys.Add(null); } }
+        internal int Count => images.Count;
+        public List<string> Keys => keys.ConvertAll(k => k ?? "");
+        public Image this[int index] => index >= 0 && index < images.Count ? images[index] : null;
+        public Image this[string key] { get { int i = keys.IndexOf(key); return i < 0 ? null : images[i]; } }
+        public void SetKeyName(int index, string name) { Grow(index + 1); keys[index] = name; }
+        internal int Add(Image image) { images.Add(image); keys.Add(null); return images.Count - 1; }
+        internal int Add(Image image, string key) { int i = Add(image); keys[i] = key; return i; }
+        internal void Insert(int index, string key, Image image) { index = Math.Max(0, Math.Min(index, images.Count)); images.Insert(index, image); keys.Insert(index, key); }
+        internal bool ContainsKey(string key) => keys.Contains(key);
+        internal int IndexOf(string key) => keys.IndexOf(key);
+        internal void Clear() { images.Clear(); keys.Clear(); }
+        public IEnumerator<Image> GetEnumerator() => images.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => images.GetEnumerator();
     }
 
     /// <summary>The serialized images of an ImageCollection in a form's resources.</summary>
@@ -120,13 +141,13 @@ namespace DevExpress.Utils
     public partial class DXMouseEventArgs : MouseEventArgs
     {
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
-        public bool Handled { get; set; }
+        internal bool Handled { get; set; }
     }
 
     public partial class KeyShortcut
     {
         public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
+        internal Keys Key { get; }
     }
 }
 
@@ -138,16 +159,16 @@ namespace DevExpress.Utils.Menu
         public DXMenuItem() { }
         public DXMenuItem(string caption) { Caption = caption; }
         public DXMenuItem(string caption, EventHandler click) : this(caption) { if (click != null) Click += click; }
-        public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
+        internal DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
         public string Caption { get; set; }
         public bool BeginGroup { get; set; }
         public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
+        internal bool Visible { get; set; } = true;
         public object Tag { get; set; }
         public Image Image { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public event EventHandler Click;
-        public void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
+        internal void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
 
         internal virtual ToolStripItem CreateToolStripItem()
         {
@@ -182,27 +203,11 @@ namespace DevExpress.Utils.Menu
         }
     }
 
-    public partial class DXMenuCheckItem : DXMenuItem
-    {
-        public DXMenuCheckItem() { }
-        public DXMenuCheckItem(string caption) : base(caption) { }
-        public DXMenuCheckItem(string caption, bool check) : base(caption) { Checked = check; }
-        public bool Checked { get; set; }
-        public event EventHandler CheckedChanged;
-        internal override ToolStripItem CreateToolStripItem()
-        {
-            var mi = (ToolStripMenuItem)base.CreateToolStripItem();
-            mi.Checked = Checked;
-            mi.Click += (s, e) => { Checked = !Checked; CheckedChanged?.Invoke(this, EventArgs.Empty); };
-            return mi;
-        }
-    }
-
     /// <summary>A pop-up menu, shown as a ContextMenuStrip.</summary>
     public partial class DXPopupMenu : DXSubMenuItem
     {
         public DXPopupMenu() { }
-        public void ShowPopup(Control control, Point pos)
+        internal void ShowPopup(Control control, Point pos)
         {
             var cms = new ContextMenuStrip();
             Fill(cms.Items, Items);

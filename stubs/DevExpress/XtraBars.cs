@@ -20,8 +20,8 @@ namespace DevExpress.XtraBars
         public Image Image { get; set; }
         public Image LargeImage { get; set; }
         public object SvgImage { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
+        internal int ImageIndex { get; set; } = -1;
+        internal int LargeImageIndex { get; set; } = -1;
     }
 
     /// <summary>A command of a bar, ribbon or menu; PerformClick raises ItemClick.</summary>
@@ -30,22 +30,22 @@ namespace DevExpress.XtraBars
         string caption; bool enabled = true; BarItemVisibility visibility = BarItemVisibility.Always;
         internal event Action Changed;
         public BarItem() { }
-        public BarItem(BarManager manager, string caption) { Manager = manager; Caption = caption; }
+        internal BarItem(BarManager manager, string caption) { Manager = manager; Caption = caption; }
         public string Caption { get { return caption; } set { caption = value; Changed?.Invoke(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Changed?.Invoke(); } }
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Changed?.Invoke(); } }
         public int Id { get; set; }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public string Hint { get; set; }
-        public BarManager Manager { get; set; }
+        internal string Hint { get; set; }
+        internal BarManager Manager { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
-        public SuperToolTip SuperTip { get; set; }
+        internal SuperToolTip SuperTip { get; set; }
         public event ItemClickEventHandler ItemClick;
-        public void PerformClick() => PerformClick(null);
+        internal void PerformClick() => PerformClick(null);
         internal virtual void PerformClick(BarItemLink link)
         {
             var e = new ItemClickEventArgs(this, link);
@@ -61,34 +61,30 @@ namespace DevExpress.XtraBars
         public BarButtonItem(BarManager manager, string caption) : base(manager, caption) { }
         public BarButtonItem(BarManager manager, string caption, int imageIndex) : base(manager, caption) { ImageOptions.ImageIndex = imageIndex; }
         public BarButtonStyle ButtonStyle { get; set; }
-        public bool Down { get; set; }
+        internal bool Down { get; set; }
         public object DropDownControl { get; set; }
     }
     public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
 
     public partial class BarStaticItem : BarItem { }
     public partial class BarHeaderItem : BarItem { }
-    public partial class BarCheckItem : BarItem
-    {
-        public bool Checked { get; set; }
-    }
     public partial class BarEditItem : BarItem
     {
         public BarEditItem() { }
-        public BarEditItem(BarManager manager, DevExpress.XtraEditors.Repository.RepositoryItem edit) { Manager = manager; Edit = edit; }
+        internal BarEditItem(BarManager manager, DevExpress.XtraEditors.Repository.RepositoryItem edit) { Manager = manager; Edit = edit; }
         public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
         public object EditValue { get; set; }
-        public int EditWidth { get; set; }
+        internal int EditWidth { get; set; }
     }
 
     /// <summary>An item that holds other items (a drop-down in bars and menus).</summary>
     public partial class BarLinkContainerItem : BarItem
     {
         public BarLinkContainerItem() { }
-        public BarLinkContainerItem(BarManager manager, string caption) : base(manager, caption) { }
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        internal BarLinkContainerItem(BarManager manager, string caption) : base(manager, caption) { }
+        internal BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
+        internal void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
     }
     public partial class BarSubItem : BarLinkContainerItem
     {
@@ -104,8 +100,8 @@ namespace DevExpress.XtraBars
         internal BarItemLink(BarItem item) { Item = item; }
         public BarItem Item { get; }
         public bool BeginGroup { get; set; }
-        public string Caption { get { return Item.Caption; } set { Item.Caption = value; } }
-        public bool Visible { get; set; } = true;
+        internal string Caption { get { return Item.Caption; } set { Item.Caption = value; } }
+        internal bool Visible { get; set; } = true;
     }
 
     public partial class BarItemLinkCollection : Collection<BarItemLink>
@@ -113,7 +109,7 @@ namespace DevExpress.XtraBars
         internal event Action Changed;
         public BarItemLink Add(BarItem item) { var l = new BarItemLink(item); Add(l); return l; }
         public BarItemLink Add(BarItem item, bool beginGroup) { var l = Add(item); l.BeginGroup = beginGroup; return l; }
-        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
+        internal void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
         protected override void InsertItem(int index, BarItemLink item) { base.InsertItem(index, item); Changed?.Invoke(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
@@ -140,15 +136,17 @@ namespace DevExpress.XtraBars
 
     public partial class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        internal ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
+        internal BarItemLink Link { get; }
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     /// <summary>A context menu of bar items, shown as a ContextMenuStrip.</summary>
-    public partial class PopupMenu : Component
+    public partial class PopupMenu : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public PopupMenu(BarManager manager) { Manager = manager; }
@@ -158,8 +156,8 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
-        public void ClearLinks() => ItemLinks.Clear();
-        public event CancelEventHandler BeforePopup;
+        internal void ClearLinks() => ItemLinks.Clear();
+        internal event CancelEventHandler BeforePopup;
         internal ContextMenuStrip ToContextMenu()
         {
             var cms = new ContextMenuStrip();
@@ -168,25 +166,26 @@ namespace DevExpress.XtraBars
             return cms;
         }
         public void ShowPopup(Point screenPoint) => ToContextMenu().Show(screenPoint);
-        public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
     }
 
     /// <summary>Holds bar items and gives controls their pop-up menus.</summary>
-    public partial class BarManager : Component
+    public partial class BarManager : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
         public Control Form { get; set; }
-        public BarItems Items { get; } = new BarItems();
+        internal BarItems Items { get; } = new BarItems();
         public Collection<BarDockControl> DockControls { get; } = new Collection<BarDockControl>();
         public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public int MaxItemId { get; set; }
-        public event ItemClickEventHandler ItemClick;
+        internal object LargeImages { get; set; }
+        internal int MaxItemId { get; set; }
+        internal event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
         public void SetPopupContextMenu(Control control, PopupMenu menu) { if (control != null) control.ContextMenuStrip = menu?.ToContextMenu(); }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
+        internal void BeginUpdate() { }
+        internal void EndUpdate() { }
     }
 
     public partial class BarDockControl : Control
@@ -208,12 +207,12 @@ namespace DevExpress.XtraBars.Ribbon
         string text;
         internal RibbonControl owner;
         public RibbonPageGroup() { ItemLinks.Changed += () => owner?.Rebuild(); }
-        public RibbonPageGroup(string text) : this() { Text = text; }
+        internal RibbonPageGroup(string text) : this() { Text = text; }
         public string Text { get { return text; } set { text = value; owner?.Rebuild(); } }
         public string Name { get; set; }
-        public bool Visible { get; set; } = true;
+        internal bool Visible { get; set; } = true;
         public bool AllowTextClipping { get; set; }
-        public bool ShowCaptionButton { get; set; }
+        internal bool ShowCaptionButton { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
 
@@ -230,13 +229,13 @@ namespace DevExpress.XtraBars.Ribbon
         string text; bool visible = true;
         internal RibbonControl owner;
         public RibbonPage() { Groups.Changed += () => owner?.Rebuild(); }
-        public RibbonPage(string text) : this() { Text = text; }
+        internal RibbonPage(string text) : this() { Text = text; }
         public string Text { get { return text; } set { text = value; owner?.Rebuild(); } }
         public string Name { get; set; }
-        public object Tag { get; set; }
+        internal object Tag { get; set; }
         public bool Visible { get { return visible; } set { visible = value; owner?.Rebuild(); } }
         public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
-        public RibbonPageCategory Category { get; internal set; }
+        internal RibbonPageCategory Category { get; set; }
     }
 
     public partial class RibbonPageCollection : Collection<RibbonPage>
@@ -290,7 +289,7 @@ namespace DevExpress.XtraBars.Ribbon
         public int MaxItemId { get; set; }
         public object ApplicationButtonDropDownControl { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; }
-        public event EventHandler SelectedPageChanged;
+        internal event EventHandler SelectedPageChanged;
         IEnumerable<RibbonPage> AllPages() => Pages.Concat(PageCategories.Where(c => c.Visible).SelectMany(c => c.Pages));
         public RibbonPage SelectedPage
         {
@@ -377,14 +376,16 @@ namespace DevExpress.XtraBars.Docking2010
 {
     public partial class BaseButtonEventArgs : EventArgs
     {
-        public BaseButtonEventArgs(object button) { Button = button; }
-        public object Button { get; }
+        internal BaseButtonEventArgs(object button) { Button = button; }
+        internal object Button { get; }
     }
     public delegate void BaseButtonEventHandler(object sender, BaseButtonEventArgs e);
 
     /// <summary>Shows the MDI child forms of MdiParent.</summary>
-    public partial class DocumentManager : Component
+    public partial class DocumentManager : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public DocumentManager() { }
         public DocumentManager(IContainer container) { container?.Add(this); }
         Form mdiParent;
@@ -402,10 +403,12 @@ namespace DevExpress.XtraBars.Docking2010
 
 namespace DevExpress.XtraBars.Docking2010.Views
 {
-    public partial class BaseView : Component
+    public partial class BaseView : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public BaseView() { Controller = new BaseViewController(this); }
-        public BaseView(IContainer container) : this() { container?.Add(this); }
+        internal BaseView(IContainer container) : this() { container?.Add(this); }
         internal DocumentManager Manager;
         public BaseViewController Controller { get; }
     }
@@ -435,8 +438,10 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 
 namespace DevExpress.XtraBars.Navigation
 {
-    public partial class TabPane : TabControl
+    public partial class TabPane : TabControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public NavigationPageCollection Pages { get; }
         public TabPane() { Pages = new NavigationPageCollection(this); }
         public TabNavigationPage SelectedPage { get { return SelectedTab as TabNavigationPage; } set { SelectedTab = value; } }
@@ -450,9 +455,9 @@ namespace DevExpress.XtraBars.Navigation
         readonly TabPane owner;
         internal NavigationPageCollection(TabPane owner) { this.owner = owner; }
         public void AddRange(NavigationPageBase[] pages) => owner.TabPages.AddRange(pages);
-        public void Add(NavigationPageBase page) => owner.TabPages.Add(page);
-        public int Count => owner.TabPages.Count;
-        public NavigationPageBase this[int index] => (NavigationPageBase)owner.TabPages[index];
+        internal void Add(NavigationPageBase page) => owner.TabPages.Add(page);
+        internal int Count => owner.TabPages.Count;
+        internal NavigationPageBase this[int index] => (NavigationPageBase)owner.TabPages[index];
     }
 
     public partial class TabNavigationPage : NavigationPageBase

@@ -1,10 +1,11 @@
-// Stand-in for DevExpress.XtraCharts that this project's files use but whose work they do not
-// depend on: each keeps what the code sets and gives it back. GENERATED-FROM-CALLERS
+// Stand-in for DevExpress.XtraCharts (DevExpress WinForms suite): the types and members this
+// project's files use whose work the screens do not rest on. Each keeps what the code sets and gives it
+// back; a method does nothing or returns an empty value. Members listed from the callers.
 #pragma warning disable CS0067
 
 namespace DevExpress.XtraCharts
 {
-    public partial class ChartControl : System.Windows.Forms.Control
+    public partial class ChartControl : System.Windows.Forms.Control, System.ComponentModel.ISupportInitialize
     {
         public ChartControl() { }
         public DevExpress.XtraCharts.ChartHitInfo CalcHitInfo(int a0, int a1) => new DevExpress.XtraCharts.ChartHitInfo();
@@ -17,6 +18,8 @@ namespace DevExpress.XtraCharts
         public System.Collections.Generic.List<DevExpress.XtraCharts.Series> Series { get; } = new System.Collections.Generic.List<DevExpress.XtraCharts.Series>();
         public DevExpress.XtraCharts.Series[] SeriesSerializable { get; set; }
         public System.Collections.Generic.List<DevExpress.XtraCharts.ChartTitle> Titles { get; } = new System.Collections.Generic.List<DevExpress.XtraCharts.ChartTitle>();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public partial class ChartControlLegend
@@ -37,11 +40,13 @@ namespace DevExpress.XtraCharts
         public DevExpress.XtraCharts.SeriesPoint SeriesPoint { get; set; }
     }
 
-    public partial class ChartTitle
+    public partial class ChartTitle : System.ComponentModel.ISupportInitialize
     {
         public System.Drawing.Font Font { get; set; }
         public string Text { get; set; }
         public DevExpress.Utils.DefaultBoolean Visibility { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public partial class Palette
@@ -51,21 +56,25 @@ namespace DevExpress.XtraCharts
         public void Add(System.Drawing.Color a0) { }
     }
 
-    public partial class PieSeriesLabel : DevExpress.XtraCharts.SeriesLabel
+    public partial class PieSeriesLabel : DevExpress.XtraCharts.SeriesLabel, System.ComponentModel.ISupportInitialize
     {
         public DevExpress.XtraCharts.PieSeriesLabelPosition Position { get; set; }
         public DevExpress.XtraCharts.ResolveOverlappingMode ResolveOverlappingMode { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
-    public partial class PieSeriesView
+    public partial class PieSeriesView : System.ComponentModel.ISupportInitialize
     {
         public DevExpress.XtraCharts.PieExplodeMode ExplodeMode { get; set; }
         public int ExplodedDistancePercentage { get; set; }
         public System.Collections.Generic.List<DevExpress.XtraCharts.SeriesPointFilter> ExplodedPointsFilters { get; } = new System.Collections.Generic.List<DevExpress.XtraCharts.SeriesPointFilter>();
         public bool RuntimeExploding { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
-    public partial class Series
+    public partial class Series : System.ComponentModel.ISupportInitialize
     {
         public Series() { }
         public Series(string a0, DevExpress.XtraCharts.ViewType a1) { }
@@ -77,11 +86,15 @@ namespace DevExpress.XtraCharts
         public System.Collections.Generic.List<DevExpress.XtraCharts.SeriesPoint> Points { get; } = new System.Collections.Generic.List<DevExpress.XtraCharts.SeriesPoint>();
         public System.Collections.Generic.List<string> ValueDataMembers { get; } = new System.Collections.Generic.List<string>();
         public object View { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
-    public partial class SeriesLabel
+    public partial class SeriesLabel : System.ComponentModel.ISupportInitialize
     {
         public string TextPattern { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public partial class SeriesPoint
@@ -100,13 +113,15 @@ namespace DevExpress.XtraCharts
         public SeriesPointFilter(DevExpress.XtraCharts.SeriesPointKey a0, DevExpress.XtraCharts.DataFilterCondition a1, string a2) { }
     }
 
-    public partial class XYDiagram
+    public partial class XYDiagram : System.ComponentModel.ISupportInitialize
     {
         public XYDiagram() { }
         public DevExpress.XtraCharts.XYDiagramAxisX AxisX { get; } = new DevExpress.XtraCharts.XYDiagramAxisX();
         public DevExpress.XtraCharts.XYDiagramAxisY AxisY { get; } = new DevExpress.XtraCharts.XYDiagramAxisY();
         public DevExpress.XtraCharts.XYDiagramPaneLayout PaneLayout { get; } = new DevExpress.XtraCharts.XYDiagramPaneLayout();
         public bool Rotated { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public partial class XYDiagramAxisX

@@ -1,5 +1,6 @@
-// Stand-in for the rest of DevExpress.XtraEditors that this project's files use but whose work they do not
-// depend on: each keeps what the code sets and gives it back. GENERATED-FROM-CALLERS
+// Stand-in for the rest of DevExpress.XtraEditors (DevExpress WinForms suite): the types and members this
+// project's files use whose work the screens do not rest on. Each keeps what the code sets and gives it
+// back; a method does nothing or returns an empty value. Members listed from the callers.
 #pragma warning disable CS0067
 
 namespace DevExpress.XtraEditors
@@ -44,13 +45,6 @@ namespace DevExpress.XtraEditors
         public DevExpress.XtraEditors.FormatConditionIconSet IconSet { get; set; } = new DevExpress.XtraEditors.FormatConditionIconSet();
     }
 
-    public partial class GroupControl
-    {
-        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonChecked;
-        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonUnchecked;
-        public System.Collections.Generic.List<DevExpress.XtraEditors.ButtonPanel.IBaseButton> CustomHeaderButtons { get; } = new System.Collections.Generic.List<DevExpress.XtraEditors.ButtonPanel.IBaseButton>();
-    }
-
     public partial class PanelControl
     {
         public DevExpress.XtraEditors.PanelControlLookAndFeel LookAndFeel { get; } = new DevExpress.XtraEditors.PanelControlLookAndFeel();
@@ -62,33 +56,6 @@ namespace DevExpress.XtraEditors
         public System.Drawing.Color SkinMaskColor2 { get; set; }
         public DevExpress.LookAndFeel.LookAndFeelStyle Style { get; set; }
         public bool UseDefaultLookAndFeel { get; set; }
-    }
-}
-
-namespace DevExpress.XtraEditors.ButtonPanel
-{
-    public partial class IBaseButton
-    {
-        public DevExpress.XtraEditors.ButtonPanel.IBaseButtonProperties Properties { get; } = new DevExpress.XtraEditors.ButtonPanel.IBaseButtonProperties();
-    }
-
-    public partial class IBaseButtonProperties
-    {
-        public string Caption { get; set; }
-    }
-}
-
-namespace DevExpress.XtraEditors.ButtonsPanelControl
-{
-    public partial class ButtonImageOptions
-    {
-        public ButtonImageOptions() { }
-    }
-
-    public partial class GroupBoxButton : DevExpress.XtraEditors.ButtonPanel.IBaseButton
-    {
-        public GroupBoxButton() { }
-        public GroupBoxButton(string a0, bool a1, DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions a2, DevExpress.XtraBars.Docking2010.ButtonStyle a3, string a4, int a5, bool a6, object a7, bool a8, bool a9, bool a10, object a11, int a12) { }
     }
 }
 

@@ -17,7 +17,7 @@ namespace DevExpress.XtraEditors.Controls
 {
     public partial class ChangingEventArgs : CancelEventArgs
     {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
+        internal ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
         public object OldValue { get; }
         public object NewValue { get; set; }
     }
@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public partial class ButtonPressedEventArgs : EventArgs
     {
-        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
+        internal ButtonPressedEventArgs(EditorButton button) { Button = button; }
         public EditorButton Button { get; }
     }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
@@ -44,16 +44,16 @@ namespace DevExpress.XtraEditors.Controls
             if (imageOptions != null) ImageOptions = imageOptions;
             Shortcut = shortcut; ToolTip = toolTip; Tag = tag;
         }
-        public int Width { get; set; } = -1;
-        public bool IsLeft { get; set; }
-        public KeyShortcut Shortcut { get; set; }
+        internal int Width { get; set; } = -1;
+        internal bool IsLeft { get; set; }
+        internal KeyShortcut Shortcut { get; set; }
         public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
-        public string ToolTip { get; set; }
-        public EditorButtonImageOptions ImageOptions { get; private set; } = new EditorButtonImageOptions();
+        internal string Caption { get; set; }
+        internal bool Visible { get; set; } = true;
+        internal bool Enabled { get; set; } = true;
+        internal object Tag { get; set; }
+        internal string ToolTip { get; set; }
+        internal EditorButtonImageOptions ImageOptions { get; private set; } = new EditorButtonImageOptions();
     }
 
     /// <summary>A list that tells its owner when it changes.</summary>
@@ -82,30 +82,30 @@ namespace DevExpress.XtraEditors.Controls
     public partial class LookUpColumnInfo
     {
         public LookUpColumnInfo() { }
-        public LookUpColumnInfo(string fieldName) { FieldName = fieldName; }
+        internal LookUpColumnInfo(string fieldName) { FieldName = fieldName; }
         public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
-        public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
-        public string FieldName { get; set; }
+        internal LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
+        internal string FieldName { get; set; }
         public string Caption { get; set; }
-        public int Width { get; set; }
+        internal int Width { get; set; }
         public bool Visible { get; set; } = true;
     }
     public partial class LookUpColumnInfoCollection : NotifyList<LookUpColumnInfo>
     {
         public LookUpColumnInfo this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
-        public void AddRange(LookUpColumnInfo[] items) => base.AddRange(items);
+        internal void AddRange(LookUpColumnInfo[] items) => base.AddRange(items);
     }
 
     public partial class RadioGroupItem
     {
         public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
-        public RadioGroupItem(object value, string description, bool enabled) : this(value, description) { Enabled = enabled; }
+        internal RadioGroupItem(object value, string description, bool enabled) : this(value, description) { Enabled = enabled; }
         public RadioGroupItem(object value, string description, bool enabled, object tag) : this(value, description, enabled) { Tag = tag; }
-        public object Value { get; set; }
+        internal object Value { get; set; }
         public string Description { get; set; }
-        public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
+        internal bool Enabled { get; set; } = true;
+        internal object Tag { get; set; }
     }
     public partial class RadioGroupItemCollection : NotifyList<RadioGroupItem>
     {
@@ -115,19 +115,19 @@ namespace DevExpress.XtraEditors.Controls
     public partial class CheckedListBoxItem
     {
         public CheckedListBoxItem() { }
-        public CheckedListBoxItem(object value) { Value = value; }
-        public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
-        public CheckedListBoxItem(object value, bool isChecked) { Value = value; CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked; }
-        public object Value { get; set; }
-        public string Description { get; set; }
-        public CheckState CheckState { get; set; }
+        internal CheckedListBoxItem(object value) { Value = value; }
+        internal CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
+        internal CheckedListBoxItem(object value, bool isChecked) { Value = value; CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked; }
+        internal object Value { get; set; }
+        internal string Description { get; set; }
+        internal CheckState CheckState { get; set; }
         public override string ToString() => Description ?? Convert.ToString(Value);
     }
     public partial class CheckedListBoxItemCollection : NotifyList<CheckedListBoxItem>
     {
-        public void Add(object value) => base.Add(new CheckedListBoxItem(value));
-        public void Add(object value, string description) => base.Add(new CheckedListBoxItem(value, description));
-        public void Add(object value, bool isChecked) => base.Add(new CheckedListBoxItem(value, isChecked));
+        internal void Add(object value) => base.Add(new CheckedListBoxItem(value));
+        internal void Add(object value, string description) => base.Add(new CheckedListBoxItem(value, description));
+        internal void Add(object value, bool isChecked) => base.Add(new CheckedListBoxItem(value, isChecked));
         public List<object> GetCheckedValues() => this.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();
     }
 }
@@ -142,7 +142,7 @@ namespace DevExpress.XtraEditors.Mask
         public bool ShowPlaceHolders { get; set; } = true;
         public bool IgnoreMaskBlank { get; set; } = true;
         public bool BeepOnError { get; set; }
-        public bool SaveLiteral { get; set; } = true;
+        internal bool SaveLiteral { get; set; } = true;
         public AutoCompleteType AutoComplete { get; set; }
         public char PlaceHolder { get; set; } = '_';
     }
@@ -162,13 +162,13 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; Changed(); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+        internal AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        internal AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public string NullText { get; set; }
-        public bool AllowFocused { get; set; } = true;
-        public event EventHandler EditValueChanged;
+        internal bool AllowFocused { get; set; } = true;
+        internal event EventHandler EditValueChanged;
         internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
         public void BeginInit() { }
         public void EndInit() { Changed(); }
@@ -185,12 +185,12 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; Changed(); } }
         public bool UseReadOnlyAppearance { get; set; } = true;
         public DefaultBoolean AllowNullInput { get; set; }
-        public CharacterCasing CharacterCasing { get; set; }
+        internal CharacterCasing CharacterCasing { get; set; }
     }
 
     public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
-        public ScrollBars ScrollBars { get; set; }
+        internal ScrollBars ScrollBars { get; set; }
         public bool WordWrap { get; set; } = true;
     }
 
@@ -199,21 +199,21 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit() { Buttons.CollectionChanged += Changed; }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
+        internal event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); ButtonClick?.Invoke(sender, e); }
     }
 
     public partial class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public bool PopupSizeable { get; set; }
-        public Size PopupFormSize { get; set; }
-        public bool ShowPopupShadow { get; set; }
+        internal Size PopupFormSize { get; set; }
+        internal bool ShowPopupShadow { get; set; }
     }
 
     public partial class RepositoryItemComboBox : RepositoryItemPopupBase
     {
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public int DropDownRows { get; set; } = 7;
+        internal int DropDownRows { get; set; } = 7;
     }
 
     public partial class RepositoryItemImageComboBox : RepositoryItemComboBox { }
@@ -222,7 +222,7 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
-        public char SeparatorChar { get; set; } = ',';
+        internal char SeparatorChar { get; set; } = ',';
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
@@ -233,18 +233,18 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DefaultBoolean CalendarTimeEditing { get; set; }
-        public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
+        internal DateTime MinValue { get; set; }
+        internal DateTime MaxValue { get; set; }
     }
 
     public partial class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
 
     public partial class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
-        public decimal MinValue { get; set; }
+        internal decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
-        public decimal Increment { get; set; } = 1m;
-        public bool IsFloatValue { get; set; } = true;
+        internal decimal Increment { get; set; } = 1m;
+        internal bool IsFloatValue { get; set; } = true;
     }
 
     public partial class RepositoryItemCheckEdit : RepositoryItem
@@ -253,14 +253,14 @@ namespace DevExpress.XtraEditors.Repository
         internal event Action CaptionChanged;
         public string Caption { get { return caption; } set { caption = value; CaptionChanged?.Invoke(); } }
         public bool AutoWidth { get; set; }
-        public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
+        internal object ValueChecked { get; set; } = true;
+        internal object ValueUnchecked { get; set; } = false;
     }
 
     public partial class RepositoryItemRadioGroup : RepositoryItem
     {
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
-        public int Columns { get; set; }
+        internal int Columns { get; set; }
     }
 
     /// <summary>Rows, values and display texts of a look-up editor's data source.</summary>
@@ -297,9 +297,9 @@ namespace DevExpress.XtraEditors.Repository
             }
             return null;
         }
-        public object GetDataSourceRowByKeyValue(object keyValue) => GetRowByValue(keyValue);
+        internal object GetDataSourceRowByKeyValue(object keyValue) => GetRowByValue(keyValue);
         public object GetRowByKeyValue(object keyValue) => GetRowByValue(keyValue);
-        public object GetDisplayValueByKeyValue(object keyValue) => GetValue(GetRowByValue(keyValue), DisplayMember);
+        internal object GetDisplayValueByKeyValue(object keyValue) => GetValue(GetRowByValue(keyValue), DisplayMember);
         public void ForceInitialize() { }
     }
 
@@ -320,8 +320,6 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.XtraGrid.Views.Grid.GridView View { get; set; } = new DevExpress.XtraGrid.Views.Grid.GridView();
     }
 
-    public partial class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEdit { }
-
     public partial class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase
     {
         public DevExpress.XtraTreeList.TreeList TreeList { get; set; } = new DevExpress.XtraTreeList.TreeList();
@@ -333,11 +331,6 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler ColorChanged;
         internal void RaiseColorChanged(object sender) => ColorChanged?.Invoke(sender, EventArgs.Empty);
     }
-    public partial class RepositoryItemPictureEdit : RepositoryItem { }
-    public partial class RepositoryItemProgressBar : RepositoryItem { }
-    public partial class RepositoryItemMarqueeProgressBar : RepositoryItem { }
-    public partial class RepositoryItemMemoExEdit : RepositoryItemMemoEdit { }
-
     public partial class RepositoryItemCollection : Collection<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }

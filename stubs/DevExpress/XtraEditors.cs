@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraEditors (forms, labels, buttons, panels and data editors of the DevExpress
 // WinForms suite), written from the calls in this project's files. The editors are WinForms controls that
-// hold EditValue and Text and raise EditValueChanging, EditValueChanged and ButtonClick.
+// hold EditValue and Text and raise EditValueChanging, EditValueChanged and ButtonClick. Also the group
+// header's check buttons (DevExpress.XtraEditors.ButtonPanel and .ButtonsPanelControl).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,8 +15,6 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public interface IStyleController { }
-
     public partial class XtraForm : Form
     {
         public XtraForm()
@@ -37,16 +36,14 @@ namespace DevExpress.XtraEditors
         public bool ShowIcon { get { return showIcon; } set { showIcon = value; Changed?.Invoke(); } }
     }
 
-    public partial class XtraUserControl : UserControl { }
-
     public partial class XtraMessageBoxArgs
     {
         public XtraMessageBoxArgs() { }
         public string Caption { get; set; }
         public string Text { get; set; }
         public DialogResult[] Buttons { get; set; }
-        public MessageBoxIcon Icon { get; set; }
-        public IWin32Window Owner { get; set; }
+        internal MessageBoxIcon Icon { get; set; }
+        internal IWin32Window Owner { get; set; }
     }
 
     /// <summary>Shows a WinForms message box and returns the answer.</summary>
@@ -56,12 +53,6 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) => MessageBox.Show(text, caption, buttons, icon, def);
-        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) => MessageBox.Show(owner, text, caption, buttons, icon, def);
         public static DialogResult Show(XtraMessageBoxArgs args)
         {
             var b = args.Buttons ?? new[] { DialogResult.OK };
@@ -101,12 +92,12 @@ namespace DevExpress.XtraEditors
     public partial class ImageOptions
     {
         public Image Image { get; set; }
-        public Image LargeImage { get; set; }
+        internal Image LargeImage { get; set; }
         public object SvgImage { get; set; }
         public ImageLocation Location { get; set; }
-        public object ImageList { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public Size SvgImageSize { get; set; }
+        internal object ImageList { get; set; }
+        internal int ImageIndex { get; set; } = -1;
+        internal Size SvgImageSize { get; set; }
     }
 
     public partial class SimpleButton : Button
@@ -154,12 +145,42 @@ namespace DevExpress.XtraEditors
     public partial class GroupControl : GroupBox, ISupportInitialize
     {
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        internal AppearanceObject Appearance { get; } = new AppearanceObject();
         bool showCaption = true; string caption;
         public bool ShowCaption { get { return showCaption; } set { showCaption = value; base.Text = value ? caption : ""; } }
         public override string Text { get { return caption; } set { caption = value; base.Text = showCaption ? value : ""; } }
         public void BeginInit() { }
         public void EndInit() { }
+        public HeaderButtonCollection CustomHeaderButtons { get; } = new HeaderButtonCollection();
+        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonChecked;
+        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonUnchecked;
+        /// <summary>Check buttons of the header are shown as check boxes at its right.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            int x = Width - 8;
+            foreach (var b in CustomHeaderButtons.OfType<DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton>())
+            {
+                var btn = b;
+                var cb = new CheckBox { Text = b.Properties.Caption, AutoSize = true, Checked = b.Checked, Anchor = AnchorStyles.Top | AnchorStyles.Right, BackColor = BackColor };
+                cb.Location = new Point(x - cb.PreferredSize.Width, 0);
+                x = cb.Left - 4;
+                b.Properties.CaptionChanged += () => cb.Text = btn.Properties.Caption;
+                cb.CheckedChanged += (s, e) =>
+                {
+                    btn.Checked = cb.Checked;
+                    var a = new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(btn);
+                    if (cb.Checked) CustomButtonChecked?.Invoke(this, a); else CustomButtonUnchecked?.Invoke(this, a);
+                };
+                Controls.Add(cb);
+                cb.BringToFront();
+            }
+        }
+    }
+
+    public partial class HeaderButtonCollection : List<DevExpress.XtraEditors.ButtonPanel.IBaseButton>
+    {
+        public void AddRange(DevExpress.XtraEditors.ButtonPanel.IBaseButton[] buttons) => base.AddRange(buttons);
     }
 
     public partial class SplitGroupPanel : PanelControl { }
@@ -176,39 +197,44 @@ namespace DevExpress.XtraEditors
             split.Panel1.Controls.Add(Panel1);
             split.Panel2.Controls.Add(Panel2);
             Controls.Add(split);
+            split.SizeChanged += (s, e) => ApplySplitter();
         }
         public SplitGroupPanel Panel1 { get; }
         public SplitGroupPanel Panel2 { get; }
-        public bool Horizontal { get { return split.Orientation == Orientation.Vertical; } set { split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
+        internal bool Horizontal { get { return split.Orientation == Orientation.Vertical; } set { split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
         public bool IsSplitterFixed { get { return split.IsSplitterFixed; } set { split.IsSplitterFixed = value; } }
         public SplitFixedPanel FixedPanel { get; set; } = SplitFixedPanel.Panel1;
-        public SplitPanelVisibility PanelVisibility
-        {
-            get { return panelVisibility; }
-            set { panelVisibility = value; split.Panel1Collapsed = value == SplitPanelVisibility.Panel2; split.Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
-        }
-        SplitPanelVisibility panelVisibility;
         public DefaultBoolean ShowSplitGlyph { get; set; }
         public int SplitterPosition
         {
             get { return split.SplitterDistance; }
-            set { splitterPosition = value; ApplySplitter(); }
+            set { splitterPosition = value; pending = true; ApplySplitter(); }
         }
+        bool pending;
+        /// <summary>Puts the wanted splitter position once the control is wide (or high) enough for it.</summary>
         void ApplySplitter()
         {
             int total = split.Orientation == Orientation.Vertical ? split.Width : split.Height;
-            if (splitterPosition < 0 || total <= 0) return;
+            if (!pending || splitterPosition < 0 || total <= splitterPosition + split.SplitterWidth + split.Panel2MinSize) return;
             int pos = FixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - split.SplitterWidth : splitterPosition;
-            try { split.SplitterDistance = Math.Max(split.Panel1MinSize, Math.Min(pos, total - split.Panel2MinSize - split.SplitterWidth)); } catch (Exception) { }
+            try { split.SplitterDistance = Math.Max(split.Panel1MinSize, pos); pending = false; } catch (Exception) { }
         }
-        protected override void OnLayout(LayoutEventArgs levent) { base.OnLayout(levent); if (!sized) { sized = true; ApplySplitter(); } }
-        bool sized;
-        protected override void OnResize(EventArgs e) { base.OnResize(e); split.FixedPanel = FixedPanel == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : FixedPanel == SplitFixedPanel.None ? System.Windows.Forms.FixedPanel.None : System.Windows.Forms.FixedPanel.Panel1; }
+        protected override void OnLayout(LayoutEventArgs levent) { base.OnLayout(levent); ApplySplitter(); }
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            split.FixedPanel = FixedPanel == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : FixedPanel == SplitFixedPanel.None ? System.Windows.Forms.FixedPanel.None : System.Windows.Forms.FixedPanel.Panel1;
+            ApplySplitter();
+        }
         public void BeginInit() { }
         public void EndInit() { ApplySplitter(); }
     }
 
-    public partial class SeparatorControl : Control { }
+    public partial class SeparatorControl : Control, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
     /// <summary>Base of the data editors: holds EditValue, raises EditValueChanging and EditValueChanged.</summary>
     public partial class BaseEdit : Control, ISupportInitialize
@@ -233,7 +259,7 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public object MenuManager { get; set; }
-        public bool IsModified { get; set; }
+        internal bool IsModified { get; set; }
         public object OldEditValue { get; private set; }
         public virtual bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
         public virtual object EditValue { get { return editValue; } set { SetEditValue(value); } }
@@ -313,10 +339,10 @@ namespace DevExpress.XtraEditors
         internal override void ApplyAppearance() { PropertiesBase.Appearance.ApplyTo(box); }
         public override void SelectAll() => box.SelectAll();
         public new bool Focus() => box.Focus();
-        public int SelectionStart { get { return box.SelectionStart; } set { box.SelectionStart = value; } }
-        public int SelectionLength { get { return box.SelectionLength; } set { box.SelectionLength = value; } }
+        internal int SelectionStart { get { return box.SelectionStart; } set { box.SelectionStart = value; } }
+        internal int SelectionLength { get { return box.SelectionLength; } set { box.SelectionLength = value; } }
         public override Color BackColor { get { return box.BackColor; } set { box.BackColor = value; } }
-        public void DeselectAll() => box.DeselectAll();
+        internal void DeselectAll() => box.DeselectAll();
     }
 
     public partial class MemoEdit : TextEdit
@@ -376,7 +402,7 @@ namespace DevExpress.XtraEditors
             }
         }
         /// <summary>What a click on a button does: the editors with a drop-down open it.</summary>
-        public virtual void PerformClick(EditorButton button)
+        internal virtual void PerformClick(EditorButton button)
         {
             var e = new ButtonPressedEventArgs(button);
             ButtonPressed?.Invoke(this, e);
@@ -389,16 +415,16 @@ namespace DevExpress.XtraEditors
     public partial class PopupBaseEdit : ButtonEdit
     {
         ToolStripDropDown dropDown;
-        public event EventHandler Popup;
-        public event EventHandler Closed;
-        public override void PerformClick(EditorButton button)
+        internal event EventHandler Popup;
+        internal event EventHandler Closed;
+        internal override void PerformClick(EditorButton button)
         {
             string k = button.Kind.ToString();
             if ((k == "Combo" || k == "DropDown") && !ReadOnly) ShowPopup();
             else base.PerformClick(button);
         }
         internal virtual Control CreatePopupControl() => null;
-        public bool IsPopupOpen => dropDown != null && dropDown.Visible;
+        internal bool IsPopupOpen => dropDown != null && dropDown.Visible;
         internal override EditorButton[] DefaultButtons() => new[] { new EditorButton(ButtonPredefines.Combo) };
         public void ShowPopup()
         {
@@ -411,7 +437,7 @@ namespace DevExpress.XtraEditors
             dropDown.Show(this, new Point(0, Height));
             c.Focus();
         }
-        public void ClosePopup() { dropDown?.Close(); }
+        internal void ClosePopup() { dropDown?.Close(); }
     }
 
     public partial class ComboBoxEdit : PopupBaseEdit
@@ -449,8 +475,6 @@ namespace DevExpress.XtraEditors
             return lb;
         }
     }
-
-    public partial class ImageComboBoxEdit : ComboBoxEdit { }
 
     public partial class CheckedComboBoxEdit : PopupBaseEdit
     {
@@ -512,9 +536,9 @@ namespace DevExpress.XtraEditors
         internal override EditorButton[] DefaultButtons() => new[] { new EditorButton(ButtonPredefines.Up), new EditorButton(ButtonPredefines.Down) };
         internal override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)PropertiesBase;
-        public decimal Value { get { try { return Convert.ToDecimal(EditValue); } catch (Exception) { return 0m; } } set { EditValue = value; } }
+        internal decimal Value { get { try { return Convert.ToDecimal(EditValue); } catch (Exception) { return 0m; } } set { EditValue = value; } }
         internal override object ParseText(string text) { decimal d; return decimal.TryParse(text, out d) ? d : EditValue; }
-        public override void PerformClick(EditorButton button)
+        internal override void PerformClick(EditorButton button)
         {
             if (button.Kind == ButtonPredefines.Up || button.Kind == ButtonPredefines.Down)
             {
@@ -543,7 +567,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)PropertiesBase;
         public event EventHandler CheckedChanged;
         public bool Checked { get { return EditValue is bool b && b; } set { EditValue = value; } }
-        public CheckState CheckState { get { return check.CheckState; } set { EditValue = value == CheckState.Checked; } }
+        internal CheckState CheckState { get { return check.CheckState; } set { EditValue = value == CheckState.Checked; } }
         public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
         internal override void UpdateDisplay()
         {
@@ -634,8 +658,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)PropertiesBase;
     }
 
-    public partial class SearchLookUpEdit : GridLookUpEdit { }
-
     public partial class TreeListLookUpEdit : LookUpEditBase
     {
         internal override RepositoryItem CreateRepositoryItem() => new RepositoryItemTreeListLookUpEdit();
@@ -659,13 +681,6 @@ namespace DevExpress.XtraEditors
     {
         readonly ProgressBar bar = new ProgressBar { Dock = DockStyle.Fill, Style = ProgressBarStyle.Marquee };
         public MarqueeProgressBarControl() { Controls.Add(bar); }
-    }
-
-    public partial class ProgressBarControl : BaseEdit
-    {
-        readonly ProgressBar bar = new ProgressBar { Dock = DockStyle.Fill };
-        public ProgressBarControl() { Controls.Add(bar); }
-        internal override void UpdateDisplay() { try { bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, Convert.ToInt32(EditValue))); } catch (Exception) { } }
     }
 
     public partial class PictureEdit : BaseEdit
@@ -693,5 +708,35 @@ namespace DevExpress.XtraEditors
             base.OnPaint(e);
             if (ShowText) TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.Bottom);
         }
+    }
+}
+
+namespace DevExpress.XtraEditors.ButtonPanel
+{
+    public partial class IBaseButtonProperties
+    {
+        string caption;
+        internal event Action CaptionChanged;
+        public string Caption { get { return caption; } set { caption = value; CaptionChanged?.Invoke(); } }
+    }
+
+    /// <summary>A button in a panel header.</summary>
+    public partial class IBaseButton
+    {
+        public IBaseButtonProperties Properties { get; } = new IBaseButtonProperties();
+    }
+}
+
+namespace DevExpress.XtraEditors.ButtonsPanelControl
+{
+    public partial class ButtonImageOptions : DevExpress.XtraEditors.ImageOptions { }
+
+    public partial class GroupBoxButton : DevExpress.XtraEditors.ButtonPanel.IBaseButton
+    {
+        public GroupBoxButton(string caption, bool useCaption, ButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip,
+            int width, bool enabled, object tag, bool visible, bool isChecked, bool useImage, object groupIndex, int visibleIndex)
+        { Properties.Caption = caption; Style = style; Checked = isChecked; }
+        internal DevExpress.XtraBars.Docking2010.ButtonStyle Style { get; }
+        internal bool Checked { get; set; }
     }
 }

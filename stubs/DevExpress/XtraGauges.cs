@@ -1,5 +1,6 @@
-// Stand-in for DevExpress.XtraGauges that this project's files use but whose work they do not
-// depend on: each keeps what the code sets and gives it back. GENERATED-FROM-CALLERS
+// Stand-in for DevExpress.XtraGauges (DevExpress WinForms suite): the types and members this
+// project's files use whose work the screens do not rest on. Each keeps what the code sets and gives it
+// back; a method does nothing or returns an empty value. Members listed from the callers.
 #pragma warning disable CS0067
 
 namespace DevExpress.XtraGauges.Base
@@ -59,7 +60,7 @@ namespace DevExpress.XtraGauges.Win
 
 namespace DevExpress.XtraGauges.Win.Gauges.Circular
 {
-    public partial class ArcScaleBackgroundLayerComponent
+    public partial class ArcScaleBackgroundLayerComponent : System.ComponentModel.ISupportInitialize
     {
         public ArcScaleBackgroundLayerComponent() { }
         public DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent ArcScale { get; set; } = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
@@ -68,9 +69,11 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
         public DevExpress.XtraGauges.Core.Model.BackgroundLayerShapeType ShapeType { get; set; }
         public System.Drawing.SizeF Size { get; set; }
         public int ZOrder { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
-    public partial class ArcScaleComponent
+    public partial class ArcScaleComponent : System.ComponentModel.ISupportInitialize
     {
         public ArcScaleComponent() { }
         public DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponentAppearanceMajorTickmark AppearanceMajorTickmark { get; } = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponentAppearanceMajorTickmark();
@@ -89,6 +92,8 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
         public System.Collections.Generic.List<DevExpress.XtraGauges.Core.Model.IRange> Ranges { get; } = new System.Collections.Generic.List<DevExpress.XtraGauges.Core.Model.IRange>();
         public float StartAngle { get; set; }
         public float Value { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public partial class ArcScaleComponentAppearanceMajorTickmark
@@ -126,7 +131,7 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
         public bool ShowTick { get; set; }
     }
 
-    public partial class ArcScaleNeedleComponent
+    public partial class ArcScaleNeedleComponent : System.ComponentModel.ISupportInitialize
     {
         public ArcScaleNeedleComponent() { }
         public DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent ArcScale { get; set; } = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
@@ -136,9 +141,11 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
         public float StartOffset { get; set; }
         public float Value { get; set; }
         public int ZOrder { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
-    public partial class CircularGauge : DevExpress.XtraGauges.Base.IGauge
+    public partial class CircularGauge : DevExpress.XtraGauges.Base.IGauge, System.ComponentModel.ISupportInitialize
     {
         public CircularGauge() { }
         public DevExpress.Utils.DefaultBoolean AutoSize { get; set; }
@@ -147,6 +154,8 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
         public string Name { get; set; }
         public System.Collections.Generic.List<DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent> Needles { get; } = new System.Collections.Generic.List<DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent>();
         public System.Collections.Generic.List<DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent> Scales { get; } = new System.Collections.Generic.List<DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent>();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
 

@@ -1,5 +1,6 @@
-// Stand-in for the rest of DevExpress.XtraGrid that this project's files use but whose work they do not
-// depend on: each keeps what the code sets and gives it back. GENERATED-FROM-CALLERS
+// Stand-in for the rest of DevExpress.XtraGrid (DevExpress WinForms suite): the types and members this
+// project's files use whose work the screens do not rest on. Each keeps what the code sets and gives it
+// back; a method does nothing or returns an empty value. Members listed from the callers.
 #pragma warning disable CS0067
 
 namespace DevExpress.XtraGrid.Columns

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraGrid (the data grid of the DevExpress WinForms suite: GridControl, its views,
-// columns, hit information, menus and event arguments), written from the calls in this project's files.
+// columns, hit information, menus and event arguments, with the DevExpress.Data types it hands out),
+// written from the calls in this project's files.
 // GridControl shows the rows of its DataSource in a WinForms DataGridView, in the view's columns, and the
 // view raises the events the code handles. A row handle is the row's index in the data source.
 using System;
@@ -44,33 +45,32 @@ namespace DevExpress.XtraGrid
         }
         public event KeyEventHandler ProcessGridKey;
         public object DataSource { get { return dataSource; } set { dataSource = value; (mainView as ColumnView)?.Bind(); } }
-        public string DataMember { get; set; }
+        internal string DataMember { get; set; }
         public BaseView MainView
         {
             get { return mainView; }
             set { mainView = value; if (value != null) { value.GridControl = this; if (!ViewCollection.Contains(value)) ViewCollection.Add(value); (value as ColumnView)?.Attach(); } }
         }
         public BaseView FocusedView => mainView;
-        public BaseView DefaultView => mainView;
         public ViewCollection ViewCollection { get; } = new ViewCollection();
-        public ViewCollection Views => ViewCollection;
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public Control EmbeddedNavigator { get; } = new Panel();
-        public bool UseEmbeddedNavigator { get; set; }
-        public object MenuManager { get; set; }
         public void ForceInitialize() { (mainView as ColumnView)?.Attach(); }
+        /// <summary>Writes the main view's visible columns, as shown, one tab-separated line a row.</summary>
+        public void ExportToXls(string path)
+        {
+            var v = mainView as ColumnView;
+            if (v == null) return;
+            var cols = v.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            var sb = new StringBuilder();
+            sb.AppendLine(string.Join("\t", cols.Select(c => c.HeaderText)));
+            for (int i = 0; i < v.rows.Count; i++) sb.AppendLine(string.Join("\t", cols.Select(c => v.DisplayText(i, c, v.GetRowCellValue(i, c)))));
+            File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
+        }
         public void RefreshDataSource() { (mainView as ColumnView)?.Bind(); }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
         public void BeginInit() { }
         public void EndInit() { (mainView as ColumnView)?.Attach(); }
-        public void ShowPrintPreview() { }
-        public void Print() { }
-        public void ExportToXlsx(string path) => (mainView as ColumnView)?.ExportToXlsx(path);
-        public void ExportToXls(string path) => (mainView as ColumnView)?.ExportToXls(path);
-        public void ExportToCsv(string path) => (mainView as ColumnView)?.ExportToCsv(path);
-        public void ExportToPdf(string path) => (mainView as ColumnView)?.ExportToPdf(path);
     }
 
     public partial class ViewCollection : Collection<BaseView>
@@ -88,7 +88,6 @@ namespace DevExpress.XtraGrid
     public partial class GridLevelNodeCollection : Collection<GridLevelNode>
     {
         public void AddRange(GridLevelNode[] nodes) { foreach (var n in nodes) Add(n); }
-        public GridLevelNode Add(string relationName, BaseView template) { var n = new GridLevelNode { RelationName = relationName, LevelTemplate = template }; Add(n); return n; }
     }
 
     public partial class GridFormatRule
@@ -96,10 +95,7 @@ namespace DevExpress.XtraGrid
         public string Name { get; set; }
         public object Rule { get; set; }
         public GridColumn Column { get; set; }
-        public GridColumn ColumnApplyTo { get; set; }
-        public bool ApplyToRow { get; set; }
     }
-    public partial class GridFormatRuleCollection : Collection<GridFormatRule> { }
 }
 
 namespace DevExpress.XtraGrid.Columns
@@ -108,9 +104,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowFocus { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-        public bool FixedWidth { get; set; }
     }
 
     /// <summary>A column of a view: which field it shows, under what caption, where.</summary>
@@ -121,8 +114,6 @@ namespace DevExpress.XtraGrid.Columns
         public string Caption { get { return caption; } set { caption = value; Changed(); } }
         public string FieldName { get { return fieldName; } set { fieldName = value; Changed(); } }
         public string Name { get; set; }
-        public string CustomizationCaption { get; set; }
-        public object Tag { get; set; }
         public bool Visible
         {
             get { return visible; }
@@ -137,15 +128,12 @@ namespace DevExpress.XtraGrid.Columns
         }
         public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; visible = value >= 0; Changed(); } }
         public int Width { get { return width; } set { width = value; } }
-        public int MinWidth { get; set; }
-        public int MaxWidth { get; set; }
         public int AbsoluteIndex => view == null ? -1 : view.Columns.IndexOf(this);
-        public ColumnView View => view;
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public RepositoryItem ColumnEdit { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        internal AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public List<GridColumnSummaryItem> Summary { get; } = new List<GridColumnSummaryItem>();
         /// <summary>The type of the field the column shows (string when the view has no such field yet).</summary>
@@ -158,7 +146,6 @@ namespace DevExpress.XtraGrid.Columns
                 return p?.PropertyType ?? typeof(string);
             }
         }
-        public void BestFit() { }
         public override string ToString() => caption ?? fieldName;
         internal string HeaderText => string.IsNullOrEmpty(caption) ? fieldName : caption;
         void Changed() { view?.ColumnsChanged(); }
@@ -167,22 +154,20 @@ namespace DevExpress.XtraGrid.Columns
     public partial class GridColumnSummaryItem
     {
         public GridColumnSummaryItem() { }
-        public GridColumnSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, string displayFormat) { SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }
+        internal GridColumnSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, string displayFormat) { SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }
         public DevExpress.Data.SummaryItemType SummaryType { get; set; }
-        public string FieldName { get; set; }
+        internal string FieldName { get; set; }
         public string DisplayFormat { get; set; }
     }
 
     public partial class GridColumnCollection : Collection<GridColumn>
     {
         readonly ColumnView view;
-        public GridColumnCollection(ColumnView view) { this.view = view; }
-        public GridColumn this[string fieldName] => ColumnByFieldName(fieldName) ?? ColumnByName(fieldName);
-        public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.Ordinal));
-        public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
+        internal GridColumnCollection(ColumnView view) { this.view = view; }
+        public GridColumn this[string fieldName] => ColumnByFieldName(fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName);
         public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
-        public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
-        public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
+        public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.Ordinal));
+        
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         protected override void InsertItem(int index, GridColumn item) { item.view = view; base.InsertItem(index, item); view.ColumnsChanged(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); view.ColumnsChanged(); }
@@ -196,11 +181,9 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public string Name { get; set; }
         public GridControl GridControl { get; set; }
-        public BaseView ParentView { get; set; }
         public object SourceRow { get; set; }
         public int SourceRowHandle { get; set; } = GridControl.InvalidRowHandle;
         public virtual object GetRow(int rowHandle) => null;
-        public bool IsDetailView => ParentView != null;
         public virtual void SaveLayoutToXml(string path) { }
         public virtual void RestoreLayoutFromXml(string path) { }
         public void BeginInit() { }
@@ -222,8 +205,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Changed?.Invoke(); } }
     }
 
-    public partial class ColumnViewOptionsView { }
-    public partial class ColumnViewOptionsClipboard { }
 
     /// <summary>A view with columns over the rows of the grid's data source.</summary>
     public partial class ColumnView : BaseView
@@ -240,9 +221,9 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual ColumnViewOptionsSelection OptionsSelectionBase { get; } = new ColumnViewOptionsSelection();
         public GridColumnCollection Columns { get; }
         public FormatRuleCollection FormatRules { get; } = new FormatRuleCollection();
-        public string ActiveFilterString { get; set; }
+        internal string ActiveFilterString { get; set; }
         public string FindFilterText { get; set; }
-        public DataGridView Grid => GridControl?.grid;
+        internal DataGridView Grid => GridControl?.grid;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event CellValueChangedEventHandler CellValueChanged;
@@ -255,7 +236,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler DoubleClick;
         public event EventHandler Click;
         public event KeyEventHandler KeyDown;
-        public event MouseEventHandler MouseDown;
         public event EventHandler EndSorting;
         public event ColumnEventHandler ColumnWidthChanged;
 
@@ -265,13 +245,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowCount => rows.Count;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-        public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
         public override object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[rowHandle] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
-        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
-        public int GetDataSourceRowIndex(int rowHandle) => rowHandle;
         public int GetRowHandle(int dataSourceIndex) => dataSourceIndex;
 
         internal static object FieldValue(object row, string field)
@@ -291,12 +267,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public object GetRowCellValue(int rowHandle, string fieldName) => FieldValue(GetRow(rowHandle), fieldName);
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
-        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName });
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => DisplayText(rowHandle, column, GetRowCellValue(rowHandle, column));
-        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
-        public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value);
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             var row = GetRow(rowHandle);
@@ -318,8 +288,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (u.IsInstanceOfType(value)) return value;
             try { return u.IsEnum ? Enum.ToObject(u, value) : Convert.ChangeType(value, u); } catch (Exception) { return value; }
         }
-        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
-        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
 
         public int FocusedRowHandle
         {
@@ -352,12 +320,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
         public void SelectRow(int rowHandle) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.Rows.Count) g.Rows[rowHandle].Selected = true; }
         public void UnselectRow(int rowHandle) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.Rows.Count) { g.Rows[rowHandle].Selected = false; foreach (DataGridViewCell c in g.Rows[rowHandle].Cells) c.Selected = false; } }
-        public void SelectRows(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) SelectRow(i); }
-        public void SelectAll() => Grid?.SelectAll();
         public void ClearSelection() => Grid?.ClearSelection();
-        public void FocusInvalidRow() { var g = Grid; if (g != null) g.CurrentCell = null; }
-        public void MoveFirst() => FocusedRowHandle = 0;
-        public void MoveLast() => FocusedRowHandle = rows.Count - 1;
 
         public void DeleteRow(int rowHandle)
         {
@@ -373,16 +336,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public void EndUpdate() { if (--updateLock <= 0) { updateLock = 0; Bind(); } }
         public void BeginDataUpdate() => BeginUpdate();
         public void EndDataUpdate() => EndUpdate();
-        public void BeginSort() { }
-        public void EndSort() { }
         public void ClearColumnsFilter() { ActiveFilterString = null; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
         public void ClearSorting() { foreach (var c in Columns) c.SortOrder = DevExpress.Data.ColumnSortOrder.None; }
         public void ClearGrouping() { }
         public void CloseEditor() => Grid?.EndEdit();
-        public bool PostEditor() => Grid?.EndEdit() ?? true;
-        public bool UpdateCurrentRow() { var ok = PostEditor(); var h = FocusedRowHandle; if (IsValidRowHandle(h)) RowUpdated?.Invoke(this, new RowObjectEventArgs(h, GetRow(h))); return ok; }
         public void ShowEditor() => Grid?.BeginEdit(true);
-        public void HideEditor() => Grid?.EndEdit();
         public bool IsEditorFocused => Grid?.IsCurrentCellInEditMode ?? false;
         public bool IsEditing => Grid?.IsCurrentCellInEditMode ?? false;
         /// <summary>Adds a new item to the data source (when it is a list that can grow) and focuses it.</summary>
@@ -405,12 +363,10 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             return GridControl.InvalidRowHandle;
         }
-        public int LocateByValue(int startRowHandle, GridColumn column, object value) { for (int i = Math.Max(0, startRowHandle); i < rows.Count; i++) if (Equals(GetRowCellValue(i, column), value)) return i; return GridControl.InvalidRowHandle; }
         public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
         public void ShowLoadingPanel() { if (GridControl != null) GridControl.Cursor = Cursors.WaitCursor; }
         public void HideLoadingPanel() { if (GridControl != null) GridControl.Cursor = Cursors.Default; }
         public void BestFitColumns() => Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
-        public void BestFitColumns(bool visibleRowsOnly) => BestFitColumns();
         public void PopulateColumns()
         {
             Columns.Clear();
@@ -483,7 +439,6 @@ namespace DevExpress.XtraGrid.Views.Base
             g.DoubleClick += (s, e) => { var p = g.PointToClient(Control.MousePosition); DoubleClick?.Invoke(this, new DXMouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0)); };
             g.Click += (s, e) => { var p = g.PointToClient(Control.MousePosition); Click?.Invoke(this, new DXMouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0)); };
             g.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
-            g.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
             g.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
             g.ColumnWidthChanged += (s, e) => { if (!building && e.Column.Tag is GridColumn c) { c.Width = e.Column.Width; ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(c)); } };
             AttachView(g);
@@ -572,23 +527,6 @@ namespace DevExpress.XtraGrid.Views.Base
             g.MultiSelect = OptionsSelectionBase.MultiSelect;
         }
 
-        // Export: the visible columns' display texts, one line a row.
-        string Export(string separator)
-        {
-            var cols = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
-            var sb = new StringBuilder();
-            sb.AppendLine(string.Join(separator, cols.Select(c => Quote(c.HeaderText, separator))));
-            for (int i = 0; i < rows.Count; i++) sb.AppendLine(string.Join(separator, cols.Select(c => Quote(DisplayText(i, c, GetRowCellValue(i, c)), separator))));
-            return sb.ToString();
-        }
-        static string Quote(string s, string sep) => s != null && (s.Contains(sep) || s.Contains("\"") || s.Contains("\n")) ? "\"" + s.Replace("\"", "\"\"") + "\"" : s;
-        public void ExportToCsv(string path) => File.WriteAllText(path, Export(","), Encoding.UTF8);
-        public void ExportToText(string path) => File.WriteAllText(path, Export("\t"), Encoding.UTF8);
-        public void ExportToXlsx(string path) => File.WriteAllText(path, Export("\t"), Encoding.UTF8);
-        public void ExportToXls(string path) => File.WriteAllText(path, Export("\t"), Encoding.UTF8);
-        public void ExportToPdf(string path) => File.WriteAllText(path, Export("\t"), Encoding.UTF8);
-        public void ExportToHtml(string path) => File.WriteAllText(path, "<table>" + string.Concat(Export("\t").Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).Select(l => "<tr><td>" + string.Join("</td><td>", l.Split('\t').Select(System.Net.WebUtility.HtmlEncode)) + "</td></tr>")) + "</table>", Encoding.UTF8);
-
         // Layout: the columns' caption, visibility, order and width, as XML.
         public override void SaveLayoutToXml(string path)
         {
@@ -597,7 +535,6 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (var c in Columns) t.Rows.Add(c.FieldName, c.Visible, c.VisibleIndex, c.Width);
             t.WriteXml(path, XmlWriteMode.WriteSchema);
         }
-        public void SaveLayoutToXml(string path, object options) => SaveLayoutToXml(path);
         /// <summary>Reads a layout this view saved; a file in another form is left unread.</summary>
         public override void RestoreLayoutFromXml(string path)
         {
@@ -614,33 +551,31 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             EndUpdate();
         }
-        public void RestoreLayoutFromXml(string path, object options) => RestoreLayoutFromXml(path);
     }
 
     public partial class FormatRuleCollection : Collection<GridFormatRule> { }
 
     public partial class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; }
+        internal FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+        internal int PrevFocusedRowHandle { get; }
         public int FocusedRowHandle { get; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
     public partial class CustomColumnDisplayTextEventArgs : EventArgs
     {
-        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int rowHandle) { Column = column; Value = value; DisplayText = displayText; ListSourceRowIndex = rowHandle; }
+        internal CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int rowHandle) { Column = column; Value = value; DisplayText = displayText; ListSourceRowIndex = rowHandle; }
         public GridColumn Column { get; }
         public object Value { get; }
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; }
-        public bool IsForGroupRow => false;
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
     public partial class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        internal CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public object Value { get; }
@@ -649,24 +584,24 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public partial class RowObjectEventArgs : EventArgs
     {
-        public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
-        public int RowHandle { get; }
+        internal RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        internal int RowHandle { get; }
         public object Row { get; }
     }
     public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
 
     public partial class ValidateRowEventArgs : RowObjectEventArgs
     {
-        public ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
-        public bool Valid { get; set; } = true;
-        public string ErrorText { get; set; }
+        internal ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
+        internal bool Valid { get; set; } = true;
+        internal string ErrorText { get; set; }
     }
     public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
 
     public partial class ColumnEventArgs : EventArgs
     {
-        public ColumnEventArgs(GridColumn column) { Column = column; }
-        public GridColumn Column { get; }
+        internal ColumnEventArgs(GridColumn column) { Column = column; }
+        internal GridColumn Column { get; }
     }
     public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
 }
@@ -681,12 +616,12 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridColumn Column { get; set; }
         public bool InRow { get; set; }
         public bool InRowCell { get; set; }
-        public bool InColumn { get; set; }
-        public bool InColumnPanel { get; set; }
-        public bool InDataRow => InRow && RowHandle >= 0;
+        internal bool InColumn { get; set; }
+        internal bool InColumnPanel { get; set; }
+        internal bool InDataRow => InRow && RowHandle >= 0;
         public GridHitTest HitTest => InRowCell ? GridHitTest.RowCell : InColumn ? GridHitTest.Column : InRow ? GridHitTest.Row : GridHitTest.None;
-        public Point HitPoint { get; set; }
-        public bool IsValid => true;
+        internal Point HitPoint { get; set; }
+        internal bool IsValid => true;
     }
 }
 
@@ -704,8 +639,7 @@ namespace DevExpress.XtraGrid.Menu
 {
     public partial class GridViewMenu : DXPopupMenu
     {
-        public GridViewMenu(GridView view) { View = view; }
-        public GridView View { get; }
+        internal GridViewMenu(GridView view) { }
     }
 }
 
@@ -717,11 +651,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         GridMultiSelectMode mode = GridMultiSelectMode.RowSelect;
         public GridMultiSelectMode MultiSelectMode { get { return mode; } set { mode = value; Changed?.Invoke(); } }
     }
-    public partial class GridOptionsView : ColumnViewOptionsView
+    public partial class GridOptionsView
     {
         bool showIndicator = true, columnAutoWidth = true;
         internal Action Changed;
-        public bool ShowIndicator { get { return showIndicator; } set { showIndicator = value; Changed?.Invoke(); } }
+        internal bool ShowIndicator { get { return showIndicator; } set { showIndicator = value; Changed?.Invoke(); } }
         public bool ColumnAutoWidth { get { return columnAutoWidth; } set { columnAutoWidth = value; Changed?.Invoke(); } }
     }
 
@@ -729,7 +663,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public partial class GridView : ColumnView
     {
         public GridView() { OptionsView.Changed = ApplyOptions; }
-        public GridView(GridControl grid) : this() { GridControl = grid; }
+        internal GridView(GridControl grid) : this() { GridControl = grid; }
         internal override ColumnViewOptionsBehavior OptionsBehaviorBase => OptionsBehavior;
         internal override ColumnViewOptionsSelection OptionsSelectionBase => OptionsSelection;
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
@@ -745,18 +679,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event MasterRowGetChildListEventHandler MasterRowGetChildList;
         public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
         public event MasterRowGetRelationNameEventHandler MasterRowGetRelationDisplayCaption;
-        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
+        internal event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
         public event EditFormShowingEventHandler EditFormShowing;
 
         public GridHitInfo CalcHitInfo(Point pt) => HitAt(pt);
         public GridHitInfo CalcHitInfo(int x, int y) => HitAt(new Point(x, y));
         public BaseView GetDetailView(int rowHandle, int relationIndex) => null;
-        public bool GetMasterRowExpanded(int rowHandle) => false;
-        public void ExpandMasterRow(int rowHandle) { }
-        public void CollapseMasterRow(int rowHandle) { }
+        internal bool GetMasterRowExpanded(int rowHandle) => false;
+        internal void ExpandMasterRow(int rowHandle) { }
+        internal void CollapseMasterRow(int rowHandle) { }
         public void CollapseAllDetails() { }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
+        internal void ExpandAllGroups() { }
+        internal void CollapseAllGroups() { }
 
         internal override void ApplyOptions()
         {
@@ -809,7 +743,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public partial class RowCellClickEventArgs : DXMouseEventArgs
     {
-        public RowCellClickEventArgs(DXMouseEventArgs e, int rowHandle, GridColumn column, object cellValue) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
+        internal RowCellClickEventArgs(DXMouseEventArgs e, int rowHandle, GridColumn column, object cellValue) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public object CellValue { get; }
@@ -825,7 +759,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public partial class RowStyleEventArgs : EventArgs
     {
-        public RowStyleEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        internal RowStyleEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool HighPriority { get; set; }
@@ -834,7 +768,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public partial class RowCellStyleEventArgs : EventArgs
     {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
+        internal RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public object CellValue { get; }
@@ -844,19 +778,19 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public partial class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(DevExpress.XtraGrid.Menu.GridViewMenu menu, GridMenuType menuType, GridHitInfo hitInfo, Point point) { Menu = menu; MenuType = menuType; HitInfo = hitInfo; Point = point; }
+        internal PopupMenuShowingEventArgs(DevExpress.XtraGrid.Menu.GridViewMenu menu, GridMenuType menuType, GridHitInfo hitInfo, Point point) { Menu = menu; MenuType = menuType; HitInfo = hitInfo; Point = point; }
         public DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; set; }
         public GridMenuType MenuType { get; }
         public GridHitInfo HitInfo { get; }
-        public Point Point { get; }
-        public bool Allow { get; set; } = true;
+        internal Point Point { get; }
+        internal bool Allow { get; set; } = true;
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
     public partial class MasterRowEmptyEventArgs : EventArgs
     {
-        public int RowHandle { get; set; }
-        public int RelationIndex { get; set; }
+        internal int RowHandle { get; set; }
+        internal int RelationIndex { get; set; }
         public bool IsEmpty { get; set; }
     }
     public delegate void MasterRowEmptyEventHandler(object sender, MasterRowEmptyEventArgs e);
@@ -871,14 +805,14 @@ namespace DevExpress.XtraGrid.Views.Grid
     public partial class MasterRowGetChildListEventArgs : EventArgs
     {
         public int RowHandle { get; set; }
-        public int RelationIndex { get; set; }
+        internal int RelationIndex { get; set; }
         public IList ChildList { get; set; }
     }
     public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);
 
     public partial class MasterRowGetRelationCountEventArgs : EventArgs
     {
-        public int RowHandle { get; set; }
+        internal int RowHandle { get; set; }
         public int RelationCount { get; set; }
     }
     public delegate void MasterRowGetRelationCountEventHandler(object sender, MasterRowGetRelationCountEventArgs e);
@@ -918,13 +852,13 @@ namespace DevExpress.Data
         internal DataController(DevExpress.XtraGrid.Views.Base.ColumnView view) { this.view = view; }
         public const int OperationInProgress = int.MinValue + 3;
         public IList GetAllFilteredAndSortedRows() => new ArrayList(view.rows);
-        public int RowCount => view.rows.Count;
-        public object GetRow(int rowHandle) => view.GetRow(rowHandle);
+        internal int RowCount => view.rows.Count;
+        internal object GetRow(int rowHandle) => view.GetRow(rowHandle);
     }
 
     public partial class SelectionChangedEventArgs : EventArgs
     {
-        public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
+        internal SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
         public CollectionChangeAction Action { get; }
         public int ControllerRow { get; }
     }

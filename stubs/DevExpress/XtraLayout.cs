@@ -55,8 +55,8 @@ namespace DevExpress.XtraLayout
         public DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public OptionsToolTip OptionsToolTip { get; } = new OptionsToolTip();
-        public LayoutControlGroup Parent => parent;
-        public bool IsHidden => visibility == LayoutVisibility.Never;
+        internal LayoutControlGroup Parent => parent;
+        internal bool IsHidden => visibility == LayoutVisibility.Never;
         internal LayoutControl Owner => parent?.Owner;
         internal void Changed() { Owner?.PerformLayout(); }
         public void BeginInit() { }
@@ -69,7 +69,7 @@ namespace DevExpress.XtraLayout
     {
         Control control; Label caption;
         public LayoutControlItem() { }
-        public LayoutControlItem(LayoutControl layout, Control control) { Control = control; layout?.Root.Items.Add(this); }
+        internal LayoutControlItem(LayoutControl layout, Control control) { Control = control; layout?.Root.Items.Add(this); }
         public Control Control { get { return control; } set { control = value; Changed(); } }
         public ContentAlignment ControlAlignment { get; set; }
         public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
@@ -150,8 +150,8 @@ namespace DevExpress.XtraLayout
     {
         public int ColumnIndex { get; set; }
         public int RowIndex { get; set; }
-        public int ColumnSpan { get; set; } = 1;
-        public int RowSpan { get; set; } = 1;
+        internal int ColumnSpan { get; set; } = 1;
+        internal int RowSpan { get; set; } = 1;
     }
 
     /// <summary>A group of items; with GroupBordersVisible its caption is drawn in a frame.</summary>
@@ -165,11 +165,11 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public LayoutMode LayoutMode { get; set; }
         public OptionsTableLayoutGroup OptionsTableLayoutGroup { get; } = new OptionsTableLayoutGroup();
-        public bool Expanded { get; set; } = true;
+        internal bool Expanded { get; set; } = true;
         internal new LayoutControl Owner => owner ?? parent?.Owner;
-        public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
-        public LayoutControlItem AddItem() { var i = new LayoutControlItem(); Items.Add(i); return i; }
-        public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
+        internal LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
+        internal LayoutControlItem AddItem() { var i = new LayoutControlItem(); Items.Add(i); return i; }
+        internal LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
         internal override void Place(Point origin, bool visible, bool enabled)
         {
             var o = Owner;
@@ -187,18 +187,16 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public partial class TabbedControlGroup : LayoutControlGroup { }
-
     /// <summary>Places its items' controls where the items say.</summary>
-    public partial class LayoutControl : Panel, ISupportInitialize, DevExpress.XtraEditors.IStyleController
+    public partial class LayoutControl : Panel, ISupportInitialize
     {
         LayoutControlGroup root;
         public LayoutControl() { AutoScroll = true; Root = new LayoutControlGroup(); }
         public LayoutControlGroup Root { get { return root; } set { root = value; if (value != null) value.owner = this; PerformLayout(); } }
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
-        public bool AllowCustomization { get; set; }
+        internal bool AllowCustomization { get; set; }
         public static bool AllowCustomizationDefaultValue { get; set; } = true;
-        public object MenuManager { get; set; }
+        internal object MenuManager { get; set; }
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
@@ -209,7 +207,7 @@ namespace DevExpress.XtraLayout
         bool placing;
         public void BeginInit() { }
         public void EndInit() { PerformLayout(); }
-        public void BestFit() { }
+        internal void BestFit() { }
     }
 }
 
@@ -225,6 +223,6 @@ namespace DevExpress.XtraDataLayout
 {
     public partial class DataLayoutControl : DevExpress.XtraLayout.LayoutControl
     {
-        public object DataSource { get; set; }
+        internal object DataSource { get; set; }
     }
 }

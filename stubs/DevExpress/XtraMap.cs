@@ -1,5 +1,6 @@
-// Stand-in for DevExpress.XtraMap that this project's files use but whose work they do not
-// depend on: each keeps what the code sets and gives it back. GENERATED-FROM-CALLERS
+// Stand-in for DevExpress.XtraMap (DevExpress WinForms suite): the types and members this
+// project's files use whose work the screens do not rest on. Each keeps what the code sets and gives it
+// back; a method does nothing or returns an empty value. Members listed from the callers.
 #pragma warning disable CS0067
 
 namespace DevExpress.XtraMap
@@ -15,7 +16,7 @@ namespace DevExpress.XtraMap
         public System.Uri FileUri { get; set; }
     }
 
-    public partial class MapControl : System.Windows.Forms.Control
+    public partial class MapControl : System.Windows.Forms.Control, System.ComponentModel.ISupportInitialize
     {
         public MapControl() { }
         public event DevExpress.XtraMap.MapItemClickEventHandler MapItemClick;
@@ -29,6 +30,8 @@ namespace DevExpress.XtraMap
         public DevExpress.XtraMap.MapControlNavigationPanelOptions NavigationPanelOptions { get; } = new DevExpress.XtraMap.MapControlNavigationPanelOptions();
         public System.Collections.Generic.List<DevExpress.XtraMap.MapOverlay> Overlays { get; } = new System.Collections.Generic.List<DevExpress.XtraMap.MapOverlay>();
         public DevExpress.XtraMap.MapControlPrintOptions PrintOptions { get; } = new DevExpress.XtraMap.MapControlPrintOptions();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public partial class MapControlNavigationPanelOptions

@@ -25,7 +25,7 @@ namespace DevExpress.XtraNavBar
         string caption; bool expanded = true, visible = true; NavBarGroupControlContainer container;
         internal NavBarControl owner;
         public NavBarGroup() { }
-        public NavBarGroup(string caption) { Caption = caption; }
+        internal NavBarGroup(string caption) { Caption = caption; }
         public string Caption { get { return caption; } set { caption = value; owner?.PerformLayout(); } }
         public string Name { get; set; }
         public bool Expanded { get { return expanded; } set { expanded = value; owner?.PerformLayout(); } }
@@ -34,7 +34,7 @@ namespace DevExpress.XtraNavBar
         public NavBarGroupStyle GroupStyle { get; set; }
         public NavBarGroupControlContainer ControlContainer { get { return container; } set { container = value; owner?.PerformLayout(); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public object Tag { get; set; }
+        internal object Tag { get; set; }
         internal Button header;
     }
 
@@ -43,7 +43,7 @@ namespace DevExpress.XtraNavBar
         readonly NavBarControl owner;
         internal NavBarGroupCollection(NavBarControl owner) { this.owner = owner; }
         public void AddRange(NavBarGroup[] groups) { foreach (var g in groups) Add(g); }
-        public NavBarGroup Add() { var g = new NavBarGroup(); Add(g); return g; }
+        internal NavBarGroup Add() { var g = new NavBarGroup(); Add(g); return g; }
         protected override void InsertItem(int index, NavBarGroup item) { item.owner = owner; base.InsertItem(index, item); owner.PerformLayout(); }
     }
 
@@ -104,8 +104,8 @@ namespace DevExpress.XtraTab
     public partial class PageAppearance
     {
         public AppearanceObject PageClient { get; } = new AppearanceObject();
-        public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
+        internal AppearanceObject Header { get; } = new AppearanceObject();
+        internal AppearanceObject HeaderActive { get; } = new AppearanceObject();
     }
 
     public partial class XtraTabPage : TabPage
@@ -114,14 +114,14 @@ namespace DevExpress.XtraTab
         internal XtraTabControl owner;
         public PageAppearance Appearance { get; } = new PageAppearance();
         public DevExpress.XtraEditors.ImageOptions ImageOptions { get; } = new DevExpress.XtraEditors.ImageOptions();
-        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
+        internal bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
         /// <summary>A hidden page is taken out of its tab control and put back at its place.</summary>
         public bool PageVisible
         {
             get { return pageVisible; }
             set { pageVisible = value; owner?.ShowPages(); }
         }
-        public string Tooltip { get; set; }
+        internal string Tooltip { get; set; }
     }
 
     public partial class XtraTabPageCollection : Collection<XtraTabPage>
@@ -129,7 +129,7 @@ namespace DevExpress.XtraTab
         readonly XtraTabControl owner;
         internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
-        public XtraTabPage Add(string text) { var p = new XtraTabPage { Text = text }; Add(p); return p; }
+        internal XtraTabPage Add(string text) { var p = new XtraTabPage { Text = text }; Add(p); return p; }
         protected override void InsertItem(int index, XtraTabPage item) { item.owner = owner; base.InsertItem(index, item); owner.ShowPages(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); owner.ShowPages(); }
     }
@@ -157,9 +157,9 @@ namespace DevExpress.XtraTab
         }
         public new XtraTabPageCollection TabPages { get; }
         public XtraTabPage SelectedTabPage { get { return SelectedTab as XtraTabPage; } set { if (value != null && base.TabPages.Contains(value)) SelectedTab = value; } }
-        public int SelectedTabPageIndex { get { return SelectedTabPage == null ? -1 : TabPages.IndexOf(SelectedTabPage); } set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
+        internal int SelectedTabPageIndex { get { return SelectedTabPage == null ? -1 : TabPages.IndexOf(SelectedTabPage); } set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
         public PageAppearance AppearancePage { get; } = new PageAppearance();
-        public DefaultBoolean ShowTabHeader { get; set; }
+        internal DefaultBoolean ShowTabHeader { get; set; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
         public new event TabPageEventHandler Selected;
@@ -180,24 +180,24 @@ namespace DevExpress.XtraTab
 
     public partial class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
+        internal TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
+        internal XtraTabPage PrevPage { get; }
+        internal XtraTabPage Page { get; }
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
     public partial class TabPageChangingEventArgs : CancelEventArgs
     {
-        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
+        internal TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
+        internal XtraTabPage PrevPage { get; }
         public XtraTabPage Page { get; }
     }
     public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
 
     public partial class TabPageEventArgs : EventArgs
     {
-        public TabPageEventArgs(XtraTabPage page, int pageIndex) { Page = page; PageIndex = pageIndex; }
-        public XtraTabPage Page { get; }
+        internal TabPageEventArgs(XtraTabPage page, int pageIndex) { Page = page; PageIndex = pageIndex; }
+        internal XtraTabPage Page { get; }
         public int PageIndex { get; }
     }
     public delegate void TabPageEventHandler(object sender, TabPageEventArgs e);

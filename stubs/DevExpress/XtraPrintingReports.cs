@@ -25,11 +25,9 @@ namespace DevExpress.XtraPrinting
         internal byte[] document = new byte[0];
         internal readonly List<ICommandHandler> handlers = new List<ICommandHandler>();
         public void LoadDocument(Stream stream) { var ms = new MemoryStream(); stream.CopyTo(ms); document = ms.ToArray(); }
-        public void LoadDocument(string path) { document = File.ReadAllBytes(path); }
         public void SaveDocument(Stream stream) { stream.Write(document, 0, document.Length); }
-        public void SaveDocument(string path) { File.WriteAllBytes(path, document); }
         public void AddCommandHandler(ICommandHandler handler) { handlers.Add(handler); }
-        public void RemoveCommandHandler(ICommandHandler handler) { handlers.Remove(handler); }
+        internal void RemoveCommandHandler(ICommandHandler handler) { handlers.Remove(handler); }
     }
 
     public partial class PrintingSystem : PrintingSystemBase { }

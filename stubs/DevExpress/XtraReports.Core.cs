@@ -19,9 +19,9 @@ namespace DevExpress.XtraReports.UI
         byte[] layout = new byte[0];
         public XtraReport() { }
         public object DataSource { get; set; }
-        public string DataMember { get; set; }
+        internal string DataMember { get; set; }
         public string DisplayName { get; set; }
-        public string Name { get; set; }
+        internal string Name { get; set; }
         public PrintingSystemBase PrintingSystem { get; } = new PrintingSystem();
         public XRControlCollection<Band> Bands { get; } = new XRControlCollection<Band>();
 
@@ -31,13 +31,12 @@ namespace DevExpress.XtraReports.UI
             r.LoadLayout(stream);
             return r;
         }
-        public void LoadLayout(Stream stream)
+        internal void LoadLayout(Stream stream)
         {
             if (stream.CanSeek) stream.Position = 0;
             var ms = new MemoryStream(); stream.CopyTo(ms); layout = ms.ToArray();
         }
         public void SaveLayout(Stream stream) { stream.Write(layout, 0, layout.Length); }
-        public void SaveLayout(string path) { File.WriteAllBytes(path, layout); }
 
         /// <summary>The lines the document shows: the report's name, then each value of the data.</summary>
         internal List<string> Lines()
@@ -66,10 +65,10 @@ namespace DevExpress.XtraReports.UI
     /// <summary>A report element: keeps its text and children.</summary>
     public partial class XRControl : Component
     {
-        public string Name { get; set; }
+        internal string Name { get; set; }
         public string Text { get; set; }
         public float HeightF { get; set; }
-        public float WidthF { get; set; }
+        internal float WidthF { get; set; }
         public XRControlCollection<XRControl> Controls { get; } = new XRControlCollection<XRControl>();
     }
     public partial class XRLabel : XRControl { }
@@ -90,7 +89,7 @@ namespace DevExpress.XtraReports.UI
     {
         readonly XtraReport report;
         public ReportPrintTool(XtraReport report) { this.report = report; }
-        public void ShowPreviewDialog()
+        internal void ShowPreviewDialog()
         {
             using (var f = new Form { Text = report.DisplayName, Width = 600, Height = 700 })
             {
@@ -99,8 +98,8 @@ namespace DevExpress.XtraReports.UI
             }
         }
         public void ShowRibbonPreviewDialog() => ShowPreviewDialog();
-        public void ShowPreview() => ShowPreviewDialog();
-        public void Print() { }
+        internal void ShowPreview() => ShowPreviewDialog();
+        internal void Print() { }
         public void Dispose() { }
     }
 
@@ -147,8 +146,8 @@ namespace DevExpress.XtraReports.UserDesigner
         readonly List<ICommandHandler> handlers = new List<ICommandHandler>();
         public DevExpress.XtraReports.UI.XtraReport Report { get; internal set; }
         public void AddCommandHandler(ICommandHandler handler) { handlers.Add(handler); }
-        public void RemoveCommandHandler(ICommandHandler handler) { handlers.Remove(handler); }
-        public void ExecCommand(ReportCommand command)
+        internal void RemoveCommandHandler(ICommandHandler handler) { handlers.Remove(handler); }
+        internal void ExecCommand(ReportCommand command)
         {
             foreach (var h in handlers.AsEnumerable().Reverse())
             {
@@ -163,7 +162,7 @@ namespace DevExpress.XtraReports.UserDesigner
     {
         public XRDesignMdiController() { }
         public XRDesignMdiController(IContainer container) { container?.Add(this); }
-        public XRDesignPanel ActiveDesignPanel { get; private set; }
+        internal XRDesignPanel ActiveDesignPanel { get; private set; }
         public event DesignerLoadedEventHandler DesignPanelLoaded;
         /// <summary>Opens the report in a new design panel and raises DesignPanelLoaded for it.</summary>
         public void OpenReport(DevExpress.XtraReports.UI.XtraReport report)
@@ -180,9 +179,9 @@ namespace DevExpress.DataAccess.ObjectBinding
     public partial class ObjectDataSource : Component
     {
         public ObjectDataSource() { }
-        public ObjectDataSource(IContainer container) { container?.Add(this); }
+        internal ObjectDataSource(IContainer container) { container?.Add(this); }
         public object DataSource { get; set; }
-        public string DataMember { get; set; }
+        internal string DataMember { get; set; }
         public string Name { get; set; }
     }
 }

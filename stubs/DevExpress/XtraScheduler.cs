@@ -1,5 +1,6 @@
-// Stand-in for DevExpress.XtraScheduler that this project's files use but whose work they do not
-// depend on: each keeps what the code sets and gives it back. GENERATED-FROM-CALLERS
+// Stand-in for DevExpress.XtraScheduler (DevExpress WinForms suite): the types and members this
+// project's files use whose work the screens do not rest on. Each keeps what the code sets and gives it
+// back; a method does nothing or returns an empty value. Members listed from the callers.
 #pragma warning disable CS0067
 
 namespace DevExpress.XtraScheduler
@@ -69,7 +70,7 @@ namespace DevExpress.XtraScheduler
 
     public delegate void PopupMenuShowingEventHandler(object sender, DevExpress.XtraScheduler.PopupMenuShowingEventArgs e);
 
-    public partial class SchedulerControl : System.Windows.Forms.Control
+    public partial class SchedulerControl : System.Windows.Forms.Control, System.ComponentModel.ISupportInitialize
     {
         public SchedulerControl() { }
         public event System.EventHandler ActiveViewChanged;
@@ -88,6 +89,8 @@ namespace DevExpress.XtraScheduler
         public DevExpress.XtraScheduler.SchedulerControlSelectedInterval SelectedInterval { get; } = new DevExpress.XtraScheduler.SchedulerControlSelectedInterval();
         public System.DateTime Start { get; set; }
         public DevExpress.XtraScheduler.SchedulerControlViews Views { get; } = new DevExpress.XtraScheduler.SchedulerControlViews();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public partial class SchedulerControlMonthView
@@ -157,13 +160,15 @@ namespace DevExpress.XtraScheduler
         public bool UseOptimizedScrolling { get; set; }
     }
 
-    public partial class SchedulerDataStorage
+    public partial class SchedulerDataStorage : System.ComponentModel.ISupportInitialize
     {
         public SchedulerDataStorage() { }
         public SchedulerDataStorage(System.ComponentModel.IContainer a0) { }
         public DevExpress.XtraScheduler.Appointment CreateAppointment(DevExpress.XtraScheduler.AppointmentType a0) => new DevExpress.XtraScheduler.Appointment();
         public DevExpress.XtraScheduler.SchedulerDataStorageAppointmentDependencies AppointmentDependencies { get; } = new DevExpress.XtraScheduler.SchedulerDataStorageAppointmentDependencies();
         public DevExpress.XtraScheduler.SchedulerDataStorageAppointments Appointments { get; } = new DevExpress.XtraScheduler.SchedulerDataStorageAppointments();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public partial class SchedulerDataStorageAppointmentDependencies

@@ -43,11 +43,11 @@ namespace DevExpress.XtraTreeList
         public string ParentFieldName { get; set; } = "ParentID";
         public object DataSource { get { return dataSource; } set { dataSource = value; RefreshDataSource(); } }
         public TreeListMultiSelection Selection => new TreeListMultiSelection(tree.SelectedNode?.Tag as TreeListNode);
-        public TreeListNode FocusedNode { get { return tree.SelectedNode?.Tag as TreeListNode; } set { tree.SelectedNode = value?.node; } }
+        internal TreeListNode FocusedNode { get { return tree.SelectedNode?.Tag as TreeListNode; } set { tree.SelectedNode = value?.node; } }
         public int AllNodesCount => allNodes.Count;
         public int VisibleNodesCount => allNodes.Count(n => n.node.IsVisible);
         public int TopVisibleNodeIndex { get; set; }
-        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+        internal event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
 
@@ -98,8 +98,8 @@ namespace DevExpress.XtraTreeList
         }
         public object GetDataRecordByNode(TreeListNode node) => node?.row;
         public object GetRow(int nodeId) => nodeId >= 0 && nodeId < allNodes.Count ? allNodes[nodeId].row : null;
-        public TreeListNode FindNodeByKeyID(object key) => allNodes.FirstOrDefault(n => Equals(Convert.ToString(Value(n.row, KeyFieldName)), Convert.ToString(key)));
-        public TreeListNode FindNodeByFieldValue(string field, object value) => allNodes.FirstOrDefault(n => Equals(Value(n.row, field), value));
+        internal TreeListNode FindNodeByKeyID(object key) => allNodes.FirstOrDefault(n => Equals(Convert.ToString(Value(n.row, KeyFieldName)), Convert.ToString(key)));
+        internal TreeListNode FindNodeByFieldValue(string field, object value) => allNodes.FirstOrDefault(n => Equals(Value(n.row, field), value));
         public TreeListHitInfo CalcHitInfo(Point pt)
         {
             var n = tree.GetNodeAt(pt)?.Tag as TreeListNode;
@@ -109,8 +109,7 @@ namespace DevExpress.XtraTreeList
         public void CollapseAll() => tree.CollapseAll();
         public void RefreshNode(TreeListNode node) { if (node != null) node.node.Text = NodeText(node); }
         public void ClearColumnsFilter() { }
-        public void ClearSorting() { }
-        public void BestFitColumns() { }
+        internal void ClearSorting() { }
         public void BestFitColumns(bool applyAutoWidth) { }
         public void ShowLoadingPanel() { Cursor = Cursors.WaitCursor; }
         public void HideLoadingPanel() { Cursor = Cursors.Default; }
@@ -118,8 +117,8 @@ namespace DevExpress.XtraTreeList
         public void RestoreLayoutFromXml(string path) { }
         public void BeginInit() { }
         public void EndInit() { }
-        public void BeginUpdate() => tree.BeginUpdate();
-        public void EndUpdate() => tree.EndUpdate();
+        internal void BeginUpdate() => tree.BeginUpdate();
+        internal void EndUpdate() => tree.EndUpdate();
     }
 
     public partial class TreeListMultiSelection : IEnumerable<TreeListNode>
@@ -135,24 +134,24 @@ namespace DevExpress.XtraTreeList
     public partial class TreeListHitInfo
     {
         public TreeListNode Node { get; set; }
-        public TreeListColumn Column { get; set; }
+        internal TreeListColumn Column { get; set; }
         public HitInfoType HitInfoType { get; set; }
     }
 
-    public partial class FocusedNodeChangedEventArgs : EventArgs
+    internal partial class FocusedNodeChangedEventArgs : EventArgs
     {
         public FocusedNodeChangedEventArgs(TreeListNode node) { Node = node; }
-        public TreeListNode Node { get; }
+        internal TreeListNode Node { get; }
     }
-    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
+    internal delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 
     public partial class CustomColumnDisplayTextEventArgs : EventArgs
     {
-        public CustomColumnDisplayTextEventArgs(TreeListColumn column, object value, string text, TreeListNode node) { Column = column; Value = value; DisplayText = text; Node = node; }
+        internal CustomColumnDisplayTextEventArgs(TreeListColumn column, object value, string text, TreeListNode node) { Column = column; Value = value; DisplayText = text; Node = node; }
         public TreeListColumn Column { get; }
         public object Value { get; }
         public string DisplayText { get; set; }
-        public TreeListNode Node { get; }
+        internal TreeListNode Node { get; }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -163,17 +162,17 @@ namespace DevExpress.XtraTreeList.Menu
 {
     public partial class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(TreeListMenu menu, TreeListHitInfo hitInfo, Point point) { Menu = menu; HitInfo = hitInfo; Point = point; }
+        internal PopupMenuShowingEventArgs(TreeListMenu menu, TreeListHitInfo hitInfo, Point point) { Menu = menu; HitInfo = hitInfo; Point = point; }
         public TreeListMenu Menu { get; }
-        public TreeListHitInfo HitInfo { get; }
+        internal TreeListHitInfo HitInfo { get; }
         public Point Point { get; }
-        public bool Allow { get; set; } = true;
+        internal bool Allow { get; set; } = true;
     }
 
     public partial class TreeListMenu : DevExpress.Utils.Menu.DXPopupMenu
     {
-        public TreeListMenu(TreeList treeList) { TreeList = treeList; }
-        public TreeList TreeList { get; }
+        internal TreeListMenu(TreeList treeList) { TreeList = treeList; }
+        internal TreeList TreeList { get; }
     }
 }
 
@@ -183,10 +182,10 @@ namespace DevExpress.XtraTreeList.Columns
     {
         public string FieldName { get; set; }
         public string Caption { get; set; }
-        public string Name { get; set; }
+        internal string Name { get; set; }
         public bool Visible { get; set; } = true;
-        public int VisibleIndex { get; set; }
-        public int Width { get; set; }
+        internal int VisibleIndex { get; set; }
+        internal int Width { get; set; }
         public FormatInfo Format { get; } = new FormatInfo();
     }
     public partial class TreeListColumnCollection : Collection<TreeListColumn>
@@ -194,8 +193,8 @@ namespace DevExpress.XtraTreeList.Columns
         readonly TreeList owner;
         internal TreeListColumnCollection(TreeList owner) { this.owner = owner; }
         public TreeListColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName || c.Name == fieldName);
-        public TreeListColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
-        public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
+        internal TreeListColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
+        internal void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
     }
 }
 
@@ -209,16 +208,16 @@ namespace DevExpress.XtraTreeList.Nodes
         internal TreeListNode(TreeList owner, object row, int id) { this.owner = owner; this.row = row; Id = id; node.Tag = this; }
         public int Id { get; }
         public TreeList TreeList => owner;
-        public TreeListNode ParentNode { get; internal set; }
-        public object Tag { get; set; }
-        public bool Expanded { get { return node.IsExpanded; } set { if (value) node.Expand(); else node.Collapse(); } }
-        public bool Selected { get { return owner.tree.SelectedNode == node; } set { if (value) owner.tree.SelectedNode = node; } }
-        public bool Checked { get { return node.Checked; } set { node.Checked = value; } }
-        public bool HasChildren => node.Nodes.Count > 0;
-        public List<TreeListNode> Nodes => node.Nodes.Cast<TreeNode>().Select(n => (TreeListNode)n.Tag).ToList();
-        public object GetValue(string fieldName) => TreeList.Value(row, fieldName);
-        public object GetValue(TreeListColumn column) => TreeList.Value(row, column?.FieldName);
-        public void SetValue(string fieldName, object value) { var p = TypeDescriptor.GetProperties(row)[fieldName]; p?.SetValue(row, value); }
-        public string GetDisplayText(string fieldName) => Convert.ToString(GetValue(fieldName));
+        internal TreeListNode ParentNode { get; set; }
+        internal object Tag { get; set; }
+        internal bool Expanded { get { return node.IsExpanded; } set { if (value) node.Expand(); else node.Collapse(); } }
+        internal bool Selected { get { return owner.tree.SelectedNode == node; } set { if (value) owner.tree.SelectedNode = node; } }
+        internal bool Checked { get { return node.Checked; } set { node.Checked = value; } }
+        internal bool HasChildren => node.Nodes.Count > 0;
+        internal List<TreeListNode> Nodes => node.Nodes.Cast<TreeNode>().Select(n => (TreeListNode)n.Tag).ToList();
+        internal object GetValue(string fieldName) => TreeList.Value(row, fieldName);
+        internal object GetValue(TreeListColumn column) => TreeList.Value(row, column?.FieldName);
+        internal void SetValue(string fieldName, object value) { var p = TypeDescriptor.GetProperties(row)[fieldName]; p?.SetValue(row, value); }
+        internal string GetDisplayText(string fieldName) => Convert.ToString(GetValue(fieldName));
     }
 }

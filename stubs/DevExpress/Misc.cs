@@ -1,6 +1,8 @@
-// Stand-in for DevExpress.LookAndFeel, DevExpress.Skins, DevExpress.UserSkins, DevExpress.Utils.Svg,
-// DevExpress.Images and the small helper types of the DevExpress WinForms suite that this project's files
-// name, written from their calls. Skins are names only: the controls keep the WinForms look.
+// Stand-in for the smaller parts of the DevExpress WinForms suite that this project's files name, written
+// from their calls: DevExpress.LookAndFeel (the chosen skin, kept by name: controls keep the WinForms look),
+// DevExpress.Skins and DevExpress.UserSkins (skin registration), DevExpress.Utils.Svg and DevExpress.Images
+// (resource images), DevExpress.Data.Mask, the editors' mask settings and close-up arguments,
+// DevExpress.XtraPrinting.ExportOptions and the scheduler's appointment custom fields.
 using System;
 using System.Drawing;
 
@@ -13,11 +15,11 @@ namespace DevExpress.LookAndFeel
         public string SkinName { get; set; } = "DevExpress Style";
         public LookAndFeelStyle Style { get; set; }
         public bool UseWindowsXPTheme { get; set; }
-        public bool UseDefaultLookAndFeel { get; set; } = true;
-        public Color SkinMaskColor { get; set; }
-        public Color SkinMaskColor2 { get; set; }
-        public string ActiveSkinName => SkinName;
-        public event EventHandler StyleChanged;
+        internal bool UseDefaultLookAndFeel { get; set; } = true;
+        internal Color SkinMaskColor { get; set; }
+        internal Color SkinMaskColor2 { get; set; }
+        internal string ActiveSkinName => SkinName;
+        internal event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) { SkinName = skinName; Style = LookAndFeelStyle.Skin; StyleChanged?.Invoke(this, EventArgs.Empty); }
     }
 }
@@ -64,11 +66,10 @@ namespace DevExpress.XtraEditors.Controls
 {
     public partial class CloseUpEventArgs : EventArgs
     {
-        public CloseUpEventArgs(object value) { Value = value; }
-        public object Value { get; set; }
-        public bool AcceptValue { get; set; } = true;
+        internal CloseUpEventArgs(object value) { Value = value; }
+        internal object Value { get; set; }
+        internal bool AcceptValue { get; set; } = true;
     }
-    public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Mask
@@ -78,7 +79,7 @@ namespace DevExpress.XtraEditors.Mask
     {
         readonly System.Collections.Generic.Dictionary<string, object> values = new System.Collections.Generic.Dictionary<string, object>();
         public void Set(string name, object value) { values[name] = value; }
-        public object Get(string name) { object v; return values.TryGetValue(name, out v) ? v : null; }
+        internal object Get(string name) { object v; return values.TryGetValue(name, out v) ? v : null; }
     }
 }
 
