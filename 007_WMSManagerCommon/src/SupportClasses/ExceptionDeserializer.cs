@@ -45,9 +45,17 @@ namespace WMS.Manager.Common.SupportClasses
         }
 
         /// <summary>
-        /// sourceFunction, methodName, timeOutInfo and parameters do not affect the message.
+        /// sourceFunction, methodName and timeOutInfo do not affect the message.
         /// </summary>
-        public string getCatchErrorDetail(Exception exception, string localisedStringKey = null, string sourceFunction = null, string methodName = null, string timeOutInfo = null, params object[] parameters)
+        public string getCatchErrorDetail(Exception exception, string localisedStringKey = null, string sourceFunction = null, string methodName = null, string timeOutInfo = null)
+        {
+            return getCatchErrorDetail(exception, localisedStringKey, sourceFunction, new object[0]);
+        }
+
+        /// <summary>
+        /// sourceFunction and parameters do not affect the message.
+        /// </summary>
+        public string getCatchErrorDetail(Exception exception, string localisedStringKey, string sourceFunction, params object[] parameters)
         {
             string output = "";
             if (localisedStringKey == null)
