@@ -587,7 +587,7 @@ namespace WMS.Manager
                     // In the custom format "dd/MM/yyyy", "/" is replaced by the current culture's
                     // date separator. Day 5 of month 3 therefore prints as 05/03/ or 05.03.
                     // followed by the year, depending on the culture.
-                    titleRecord.Text = ls.GetString("Dashboard_Record_Number_In_One_Day") + _dashboardDocumentIntervalStatistics.RecordNumberInOneDay.ToString() + Environment.NewLine + _dashboardDocumentIntervalStatistics.DateOfRecord.ToString("dd/MM/yyyy");
+                    titleRecord.Text = ls.GetString("Dashboard_Record_Number_In_One_Day") + _dashboardDocumentIntervalStatistics.RecordNumberInOneDay.ToString() + Environment.NewLine + Convert.ToDateTime(_dashboardDocumentIntervalStatistics.DateOfRecord).ToString("dd/MM/yyyy");
                     titleRecord.Font = new Font("Verdana", 12, FontStyle.Regular);
                     titleRecord.Visibility = DevExpress.Utils.DefaultBoolean.True;
                     chartDashboardDaily.Titles.Add(titleRecord);

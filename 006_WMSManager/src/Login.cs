@@ -20,6 +20,7 @@ using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
+using Worker = WMS.Domain.Manager.Internal.Worker;
 
 namespace WMS.Manager
 {

@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 using System.Security.Principal;
 using System.Text;
 using System.Windows.Forms;
-using VTable = WMS.Domain.Manager.VTable;
 using DevExpress.XtraBars;
 using System.Security.Policy;
 using DevExpress.XtraEditors;
@@ -22,13 +21,10 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using Newtonsoft.Json;
-using WMS.Manager.Archive;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using WMS.Manager.MasterData;
-using WMS.Domain.Manager.StoreProcedureClasses;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Common.Extensions;
 
 namespace WMS.Manager
 {
@@ -306,7 +302,7 @@ namespace WMS.Manager
 
         private void btnStock_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Warehouse.ViewStock frm = new Warehouse.ViewStock(_settings, ribbon);
+            Warehouse.ViewStock frm = new Warehouse.ViewStock(_settings, ribbon, null);
             frm.MdiParent = this;
             frm.Show();
         }

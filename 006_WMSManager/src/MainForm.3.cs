@@ -21,7 +21,6 @@ using Newtonsoft.Json;
 using System.Diagnostics;
 using WMS.Domain.Manager.Request;
 using DevExpress.XtraBars.MdiTabbedForm;
-using WMS.Manager.Common.CefSharp;
 using WMS.Domain.Enumerators;
 using WMS.Manager.Common.SupportClasses;
 

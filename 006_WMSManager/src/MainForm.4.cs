@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Documents;
 using WMS.Manager.MasterData;
-using WMS.Manager.Reports;
 using WMS.Manager.Settings;
 using WMS.Manager.Warehouse;
 

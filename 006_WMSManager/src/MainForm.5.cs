@@ -4,19 +4,13 @@ using System.IO.Compression;
 using System.Text;
 using DevExpress.XtraBars.Ribbon;
 using WMS.Domain.Manager.Response;
-using static WMS.Manager.Database.WmsFormUtilities;
 using System.Net.Http;
 using Encoding = System.Text.Encoding;
 using WMS.Manager.Common;
-using WMS.Manager.Common.BusinessSpecific;
-using WMS.Manager.Common.Enums;
 using WMS.Manager.Common.SupportClasses;
 using WMS.Manager.Common.Settings;
-using WMS.Manager.Common.TelematicsModules;
-using WMS.Manager.Common.Web_Request_Classes;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using WMS.Domain.Android.Logging.PhraseResultModels;
 namespace WMS.Manager
 {
     public partial class MainForm : DevExpress.XtraBars.Ribbon.RibbonForm

@@ -13,7 +13,6 @@ using System.Diagnostics;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.Manager.Android;
 
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.Skins;
@@ -29,22 +28,10 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using System.Net.Http;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Transfer;
-using WMS.Manager.Products;
 using WMS.Manager.Documents;
-using WMS.Manager.Stock;
-using WMS.Manager.Customers;
-using WMS.Manager.Preferences;
-using WMS.Manager.Preferences.AllocationMethods;
-using WMS.Manager.Printing;
 using Newtonsoft.Json;
-using WMS.Manager.Workers;
-using WMS.Manager.Help;
 using WMS.Domain.Manager;
-using WMS.Manager.WifiControls;
-using WMS.Manager.WifiControls.Analytic;
 using DevExpress.XtraCharts;
-using WMS.Manager.Database;
 
 namespace WMS.Manager
 {

@@ -21,7 +21,6 @@ using WMS.Domain.Enumerators;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
-using WMS.Manager.Common.Converters;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
 

@@ -1052,23 +1052,4 @@ namespace WMS.Manager.Documents
             return pickingHead;
         }
     }
-    
-    /// <summary>
-    /// Return Result class for import picking document for Shipping List or Cargo List import
-    /// </summary>
-    public class ReturnResult
-    {
-        /// <summary>
-        /// Carries the ERP document setting id of the head and the id of the picking head created
-        /// by the server back to the caller after a successful import.
-        /// </summary>
-        public ReturnResult(int _documentId, int _pickingHeadId)
-        {
-            this.documentId = _documentId;
-            this.pickingHeadId = _pickingHeadId;
-        }
-
-        public int documentId { get; set; }
-        public int pickingHeadId { get; set; }
-    }
 }

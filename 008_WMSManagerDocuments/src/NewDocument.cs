@@ -15,6 +15,7 @@ using Newtonsoft.Json.Linq;
 using DevExpress.XtraEditors.DXErrorProvider;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Android;
+using ResponseDocumentHead = WMS.Domain.Manager.Response.ResponseDocumentHead;
 
 namespace WMS.Manager.Documents
 {

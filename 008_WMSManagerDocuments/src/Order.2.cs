@@ -15,21 +15,10 @@ using System.Data.SqlClient;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
-using WMS.Domain.IFC;
-using WMS.Domain.Manager.Api;
-using WMS.Domain.Manager.Entity;
-using WMS.Domain.Manager.Helpers;
+using static WMS.Domain.IFC;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Forms;
-using WMS.Manager.Forms.Documents.Document;
-using WMS.Manager.Forms.Documents.Documents.SearchDialogs;
-using WMS.Manager.Forms.Warehouse;
-using WMS.Manager.Services;
-using WMS.Domain.Manager.Helpers.Struct;
-using WMS.Domain.Manager.Helpers.Connection;
-using WMS.Manager.Forms.Documents.Documents.Document;
 
 namespace WMS.Manager.Documents
 {

@@ -11,12 +11,10 @@ using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using WMS.Domain.Enums;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Documents.NavigationButtons;
 
 namespace WMS.Manager.Documents
 {

@@ -24,7 +24,6 @@ namespace WMS.Manager.Documents
 {
     public partial class Order : XtraForm
     {
-        private bool _wmsOrder;
 
         /// <summary>
         /// Converts the flat order lines into the nested shape the server's update expects, one

@@ -410,7 +410,6 @@ namespace WMS.Manager.Documents
             this.gvPosition.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gvPosition_PopupMenuShowing);
             this.gvPosition.EndSorting += new System.EventHandler(this.gvPosition_EndSorting);
             this.gvPosition.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gvPosition_RowUpdated);
-            this.gvPosition.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gvPosition_MouseDown);
             // 
             // navbarImageCollectionLarge
             // 

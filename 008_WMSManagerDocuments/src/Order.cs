@@ -8,12 +8,8 @@ using System.Xml.Serialization;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using WMS.Manager.Common.Helpers;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Common.Units;
 using WMS.Manager.Common.Settings;
-using WMS.Manager.Documents.Units;
-using WMS.Domain.Manager.Enumerations;
 using WMS.Domain.Manager.Internal;
 
 namespace WMS.Manager.Documents

@@ -513,7 +513,7 @@ namespace WMS.Manager.Documents
                     DXMenuItem submenuChangeNote = CreateSubMenuChangeNote(tmpList);
                     DXMenuItem submenuMarkAsClosed = CreateSubMenuMarkDocumentAsClosed(tmpList);
                     DXMenuItem submenuProcessOrder = CreateSubMenuProcessOrder(tmpList);
-                    if (tmpList[0] != null && tmpList[0].id_status == (int)WMS.Lib.Statuses.Closed)
+                    if (tmpList[0] != null && tmpList[0].id_status == (int)WMS.Domain.Enumerators.EnumStatus.CLOSED_DOCUMENT)
                     {
                         submenuChangeNote.Enabled = false;
                         submenuMarkAsClosed.Enabled = false;
@@ -525,7 +525,7 @@ namespace WMS.Manager.Documents
 
                     menu.Items.Add(CreateSubMenuCancelDocument(tmpList));
                     DXMenuItem submenuOpenWorkerDelegationDialog = CreateSubMenuWorkerDelegation(tmpList);
-                    if (tmpList[0] != null && tmpList[0].id_status == (int)WMS.Lib.Statuses.Closed)
+                    if (tmpList[0] != null && tmpList[0].id_status == (int)WMS.Domain.Enumerators.EnumStatus.CLOSED_DOCUMENT)
                     {
                         submenuOpenWorkerDelegationDialog.Enabled = false;
                     }

@@ -12,18 +12,12 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using WMS.Domain.Manager.Helpers;
-using WMS.Domain.Manager.Requests;
 using WMS.Domain.Manager.Response;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Enumerators;
 
 using WMS.Manager.Common;
-using WMS.Manager.Common.Enumerators;
 
-using WMS.Manager.Common.JSONModels;
-using WMS.Manager.Common.Models;
-using WMS.Manager.Common.PrintController;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
 using System.Drawing.Printing;

@@ -17,6 +17,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using Enumerators = WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Documents
 {

@@ -18,11 +18,10 @@ using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Common.SupportClasses.GridWithRepositoryCombo;
-using WMS.Manager.Documents.Picking.Dialogs.PickingPositionSplitParameters;
-using WMS.Manager.Documents.Picking.Dialogs.Printer;
 using HttpResponseMessage = System.Net.Http.HttpResponseMessage;
 using Newtonsoft.Json;
+using DocumentTypeEnum = WMS.Domain.Enumerators.EnumDocumentType;
+using DocumentStatusEnum = WMS.Domain.Enumerators.DocumentStatusEnum;
 
 namespace WMS.Manager.Documents
 {

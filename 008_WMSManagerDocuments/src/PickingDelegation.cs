@@ -54,7 +54,7 @@ namespace WMS.Manager.Documents {
             public int? Id {
                 get { return worker.worker_id; }
             }
-            public int? Erp_Id {
+            public string Erp_Id {
                 get { return worker.erp_id; }
             }
             private bool isChanged;

@@ -5,7 +5,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common.SupportClasses;

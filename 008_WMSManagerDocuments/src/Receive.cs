@@ -5,7 +5,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using WMS.Domain;
 using WMS.Domain.Enumerators;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
@@ -19,7 +19,6 @@ using System.Windows.Forms;
 using WMS.Domain.Manager.Request;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Mask;
-using WMS.Manager.Common.Extensions;
 using DevExpress.XtraBars.Docking2010;
 using WMS.Domain.Manager.Response;
 

@@ -2,16 +2,11 @@ using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using WMS.Domain;
 using WMS.Manager.Common;
-using WMS.Manager.Common.DialogboxesManager;
-using WMS.Domain.Entity;
 using System.Data.Common;
 using System.Data.SqlClient;
-using WMS.Manager.Common.BhEdProductDetail;
-using WMS.ModuleConfiguration;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Net.Http.Formatting;
-using WMS.Manager.Common.ReportManager;
 
 namespace WMS.Manager.Documents
 {

@@ -12,16 +12,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
 using WMS.Domain;
-using WMS.Domain.Base;
-using WMS.Domain.Extensions;
-using WMS.Domain.Manager.DocumentStatuses;
-using WMS.Domain.Manager.Parameters;
-using WMS.Domain.Manager.Repositories;
-using WMS.Domain.Manager.Repositories.ListCommands;
-using WMS.Domain.Manager.Services;
-using WMS.Domain.Manager.Views;
 using WMS.Manager.Common;
-using WMS.Manager.Common.Extensions;
 
 namespace WMS.Manager.Documents
 {

@@ -10,7 +10,6 @@ using WMS.Domain.Enumerators;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
-using WMS.Manager.Common.Settings.JsonDataModels;
 using WMS.Manager.Common.SupportClasses;
 using System;
 using System.Linq;

@@ -412,28 +412,28 @@ namespace WMS.Manager.Documents
                     Sale f = new Sale(this._settings, this._mainRibbonControl);
                     // Each window is given both the ERP setting id and the head id to load that
                     // one document.
-                    f.showSpecificHeadId(productHistory.Document_erp_setting_id, productHistory.Document_head_id);
+                    f.showSpecificHeadId(productHistory.Document_erp_setting_id, productHistory.Document_head_id.GetValueOrDefault());
                     f.MdiParent = this.MdiParent;
                     f.Show();
                 }
                 else if (EnumDocumentTypeSelector.DOCUMENT_TYPES_RECEIVE.Contains(productHistory.Document_type_id) || EnumDocumentTypeSelector.DOCUMENT_TYPES_RECEIVE.Contains(productHistory.Document_type_id))
                 {
                     Receive f = new Receive(this._settings, this._mainRibbonControl);
-                    f.showSpecificHeadId(productHistory.Document_erp_setting_id, productHistory.Document_head_id);
+                    f.showSpecificHeadId(productHistory.Document_erp_setting_id, productHistory.Document_head_id.GetValueOrDefault());
                     f.MdiParent = this.MdiParent;
                     f.Show();
                 }
                 else if (EnumDocumentTypeSelector.DOCUMENT_TYPES_WAREHOUSE_MOVE.Contains(productHistory.Document_type_id))
                 {
                     WarehouseMove f = new WarehouseMove(this._settings, this._mainRibbonControl);
-                    f.showSpecificHeadId(productHistory.Document_erp_setting_id, productHistory.Document_head_id);
+                    f.showSpecificHeadId(productHistory.Document_erp_setting_id, productHistory.Document_head_id.GetValueOrDefault());
                     f.MdiParent = this.MdiParent;
                     f.Show();
                 }
                 else if (EnumDocumentTypeSelector.DOCUMENT_TYPES_RECEIVE_FROM_PRODUCTION.Contains(productHistory.Document_type_id))
                 {
                     ReceiveFromProduction f = new ReceiveFromProduction(this._settings, this._mainRibbonControl);
-                    f.showSpecificHeadId(productHistory.Document_erp_setting_id, productHistory.Document_head_id);
+                    f.showSpecificHeadId(productHistory.Document_erp_setting_id, productHistory.Document_head_id.GetValueOrDefault());
                     f.MdiParent = this.MdiParent;
                     f.Show();
                 }

@@ -15,13 +15,10 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using WMS.Manager.Common.Template;
 using DevExpress.XtraEditors.Popup;
 using System.Drawing;
 using DevExpress.XtraBars.FluentDesignSystem;
-using WMS.Domain.User;
 using Newtonsoft.Json;
-using WMS.Manager.Common.Helper;
 
 using DevExpress.XtraGrid.Menu;
 using WMS.Domain.Manager.Response;

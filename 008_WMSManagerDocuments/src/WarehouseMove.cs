@@ -7,13 +7,9 @@ using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Windows.Forms;
-using WMS.Domain.Android.Enumerators;
 using WMS.Domain.Enumerators;
-using WMS.Domain.Manager.Helpers;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
-using WMS.Manager.Common.DataClasses;
-using WMS.Manager.Common.DataClasses.ActionLogger;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
 

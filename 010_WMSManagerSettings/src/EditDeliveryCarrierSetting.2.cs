@@ -5,9 +5,7 @@ using System.ComponentModel;
 using System.Net.Http;
 using System.Windows.Forms;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.Service;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Service;
 
 namespace WMS.Manager.Settings
 {
@@ -19,7 +17,6 @@ namespace WMS.Manager.Settings
     using DevExpress.XtraGrid.Localization;
     using DevExpress.XtraGrid.Views.Base;
     using System.Threading.Tasks;
-    using WMS.Domain.Manager.Modified;
 
     public partial class EditDeliveryCarrierSetting : XtraForm
     {

@@ -9,7 +9,6 @@ using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Settings.ErpSetting;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;

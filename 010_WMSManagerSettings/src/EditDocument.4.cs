@@ -5,7 +5,6 @@ using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Common.SupportControls;
 
 namespace WMS.Manager.Settings {
     public partial class EditDocument : XtraForm {

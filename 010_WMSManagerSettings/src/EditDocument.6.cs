@@ -17,17 +17,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.Manager.Internal.Enums;
 using WMS.Manager.Common;
-using WMS.Manager.Common.JCAPI;
-using WMS.Manager.Common.RestAPI;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Common.SupportClasses.Repositories;
-using WMS.Manager.Common.SupportClasses.Repositories.ApplicationSettingsRepository;
-using WMS.Manager.Controls;
 using WMS.Manager.Documents;
-using WMS.Manager.Documents.Setting;
-using static WMS.Manager.Documents.Controls.DesignerData;
 
 namespace WMS.Manager.Settings
 {

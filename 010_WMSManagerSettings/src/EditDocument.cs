@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using WMS.Domain.Entities;
-using WMS.Domain.Entities.Charging;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Manager.Internal;
 using DevExpress.Utils;
@@ -20,9 +18,7 @@ using System.Linq;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Documents;
-using WMS.Domain.Entities.LoadingUnit;
 using DevExpress.XtraGrid.Views.Base;
-using WMS.Domain.Manager.Internal.Xml;
 using Newtonsoft.Json;
 
 namespace WMS.Manager.Settings
@@ -314,7 +310,6 @@ namespace WMS.Manager.Settings
 			}
 		}
 
-		private IContainer components = null;
 
 		private TabPane tpDocumentSettings;
 		private TabNavigationPage tabGeneral;

@@ -242,7 +242,7 @@ namespace WMS.Manager.Settings
                 // 10 characters, but a 10-digit value above Int32.MaxValue still makes
                 // Convert.ToInt32 throw.
                 if (!string.IsNullOrEmpty(etErpId.Text))
-                    _newWorker.erp_id = Convert.ToInt32(etErpId.Text);
+                    _newWorker.erp_id = Convert.ToInt32(etErpId.Text).ToString();
                 else
                     _newWorker.erp_id = null;
 

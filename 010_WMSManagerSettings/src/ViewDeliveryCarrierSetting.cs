@@ -14,12 +14,10 @@ using System.Drawing;
 using System.Net.Http;
 using System.Text;
 using System.Windows.Forms;
-using WMS.Domain.Manager.Exceptions;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Common.UserMessage;
 using WMS.Manager.Documents;
 
 namespace WMS.Manager.Settings

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraEditors;
-using WMS.Domain.Manager.Exceptions;
 using WMS.Domain.Manager.Internal;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -17,7 +16,6 @@ using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
 using Newtonsoft.Json;
 using System.Net.Http;
-using WMS.Manager.Documents.Misc;
 using DevExpress.XtraGrid.Views.Layout;
 
 namespace WMS.Manager.Settings

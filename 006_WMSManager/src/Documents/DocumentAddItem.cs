@@ -17,7 +17,6 @@ using System.Net.Http.Formatting;
 using System.ComponentModel;
 using WMS.Manager.Common.RS232Devices;
 using System.Linq;
-using WMS.Manager.Documents.CustomerSpecificSettings;
 using static WMS.Domain.IFC;
 using System.Text;
 using DevExpress.XtraGrid;

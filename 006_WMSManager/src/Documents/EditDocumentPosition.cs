@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using WMS.Domain.Manager.Response;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.Domain.Manager.Request;
 using Newtonsoft.Json;
 using WMS.Manager.Common.SupportClasses;

@@ -37,7 +37,6 @@ using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Common.ReportPrinter;
 using WMS.Manager.Common.Settings;
 #endregion 
 

@@ -13,7 +13,6 @@ using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraCharts;
-using WMS.Manager.Common.Repositories;
 using DevExpress.LookAndFeel;
 using WMS.Manager.Common.SupportClasses;
 using System.Linq;
@@ -22,8 +21,6 @@ using WMS.Manager.Common.Settings;
 using DevExpress.Export;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraScheduler;
-using WMS.Manager.Common.Messages;
-using WMS.Manager.Tools;
 using DevExpress.XtraScheduler.Scrolling;
 
 namespace WMS.Manager.Documents

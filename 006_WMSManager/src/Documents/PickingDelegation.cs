@@ -11,7 +11,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
 using WMS.Domain.Manager.Internal;
-using WMS.Manager.Commands;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;

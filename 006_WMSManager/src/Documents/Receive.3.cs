@@ -15,7 +15,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using WMS.Domain;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;

@@ -14,20 +14,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using WMS.Domain.Manager.Response;
 using WMS.Domain.Manager.Request;
-using WMS.Manager.Common.Client;
 using WMS.Manager.Common.Settings;
 
-using WMS.Manager.Common.Validation;
 using WMS.Manager.MasterData;
 
 using WMS.Domain.Manager.Internal;
-using WMS.Manager.Security;
-using WMS.Manager.Common.Configuration;
 using CefSharp.WinForms;
 using CefSharp;
 using WMS.Domain;
-using WMS.Manager.Common.Helper;
-using static WMS.Manager.Common.Helper.LabelTemplateUtils;
 using DevExpress.XtraScheduler.Localization;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraMap;
@@ -38,7 +32,6 @@ using DevExpress.DataAccess.Sql;
 using DevExpress.XtraReports.Parameters;
 using WMS.Domain.Android;
 using DevExpress.XtraEditors.Repository;
-using WMS.Manager.Common.Report;
 using DevExpress.XtraReports.UI.PivotGrid;
 using DevExpress.XtraPivotGrid.Printing;
 using DevExpress.XtraPivotGrid;

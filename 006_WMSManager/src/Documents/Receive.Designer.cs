@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
-using WMS.Manager.Common.Controls;
 using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
 

@@ -35,8 +35,18 @@ namespace WMS.Manager.Documents
 {
     public partial class Receive : DevExpress.XtraEditors.XtraForm
     {
-        public Receive(WmsSettings settings, RibbonControl ribbonControl)
+        public Receive(WmsSettings settings, RibbonControl ribbonControl) : this(settings, ribbonControl, EnumDocumentType.Receive, EnumDocumentTypeSelector.RECEIVE)
         {
+        }
+
+        /// <summary>
+        /// The same screen for another kind of receipt (ReceiveFromProduction): its new documents get
+        /// listDocType and its document list is asked for with documentTypeSelector.
+        /// </summary>
+        protected Receive(WmsSettings settings, RibbonControl ribbonControl, EnumDocumentType listDocType, int documentTypeSelector)
+        {
+            _listDocType = listDocType;
+            _documentTypeSelector = documentTypeSelector;
             _settings = settings;
             _mainRibbonControl = ribbonControl;
             // ls is built before InitializeComponent and before LoadStatusValues and
@@ -108,6 +118,7 @@ namespace WMS.Manager.Documents
         LocalisedString ls = null;
 
         private EnumDocumentType _listDocType = EnumDocumentType.Receive;
+        private int _documentTypeSelector = EnumDocumentTypeSelector.RECEIVE;
         bool changesSaved = true;
         DocumentPosition _selectedDocumentPosition = null;
 
@@ -379,10 +390,10 @@ namespace WMS.Manager.Documents
             {
                 this.Cursor = Cursors.AppStarting;
                 ApiService apiServiceSetting = new ApiService(_settings, "/ManagerDocumentSettingApi.svc/");
-                // The request asks only for Receive document types and passes
+                // The request asks only for this screen's document types and passes
                 // showOnlyPickingOrders as the literal string "True".
                 HttpResponseMessage responseSetting = await apiServiceSetting.Client.GetAsync(
-                    String.Format(@"documents/list/search?documentTypeSelector={0}&showOnlyPickingOrders={1}", (int)EnumDocumentType.Receive, "True"));
+                    String.Format(@"documents/list/search?documentTypeSelector={0}&showOnlyPickingOrders={1}", _documentTypeSelector, "True"));
 
                 if (responseSetting.IsSuccessStatusCode)
                 {

@@ -14,13 +14,12 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WMS.Domain;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Systems.PrintingReport;
 
 namespace WMS.Manager.Documents
 {

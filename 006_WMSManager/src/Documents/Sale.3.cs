@@ -5,6 +5,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using WMS.Domain.Android;
 using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
+using WMS.Domain.Enumerators;
 using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
 

@@ -18,7 +18,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.Manager.PDF;
 using WMS.Domain.Manager.Request;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;

@@ -22,15 +22,11 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WMS.Domain;
-using WMS.Domain.Logic;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
-using WMS.Manager.Color;
 using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Logic.ClientService;
-using WMS.Manager.Resources;
 using WMS.Manager.Settings;
 using System.Net.Http;
 

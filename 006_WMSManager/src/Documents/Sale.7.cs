@@ -18,16 +18,10 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.Physical;
-using WMS.Helpers;
 using WMS.Manager.Common;
-using WMS.Manager.Common.Forms.Printing;
-using WMS.Manager.Common.Forms.Printing.Preview;
 using WMS.Manager.Common.SupportClasses;
 using DevExpress.XtraBars.Ribbon;
-using WMS.Manager.Common.Loader;
 using WMS.Manager.Common.Settings;
-using WMS.Manager.Common.Attributes;
 
 namespace WMS.Manager.Documents
 {

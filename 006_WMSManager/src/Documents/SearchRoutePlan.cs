@@ -16,7 +16,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WMS.Domain;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;

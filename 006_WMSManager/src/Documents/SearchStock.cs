@@ -16,7 +16,6 @@ using WMS.Manager.Common.SupportClasses;
 using WMS.Domain.Manager.Response;
 using System.Net.Http;
 using DevExpress.XtraGrid.Localization;
-using WMS.Domain.Manager.SupportClasses;
 
 namespace WMS.Manager.Documents
 {

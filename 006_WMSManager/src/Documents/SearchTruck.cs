@@ -16,7 +16,7 @@ using System.Net.Http;
 using System.Security.Principal;
 using System.Text;
 using System.Windows.Forms;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.Domain;
 using WMS.Domain.Manager;
 using WMS.Manager.Common.SupportClasses;

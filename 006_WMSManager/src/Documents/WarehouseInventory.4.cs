@@ -6,12 +6,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using WMS.Domain;
-using WMS.Domain.Manager.Helpers;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Documents.WarehouseStockUC;
 
 namespace WMS.Manager.Documents
 {

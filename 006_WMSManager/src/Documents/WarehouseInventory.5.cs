@@ -22,13 +22,10 @@ using DevExpress.XtraReports.UI;
 using System.Data.OleDb;
 using System.Data;
 using System.Drawing;
-using WMS.Domain.Manager.ExternalAPI.WebShop;
 using DevExpress.XtraGrid.Columns;
-using WMS.Domain.Manager.ExternalAPI.eConnect;
 using System.IO;
 using WMS.Domain.Manager.Response;
 using DevExpress.XtraNavBar;
-using WMS.Domain.Manager.Android;
 
 namespace WMS.Manager.Documents
 {

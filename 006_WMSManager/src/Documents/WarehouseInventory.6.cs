@@ -25,15 +25,13 @@ using System.Threading.Tasks;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Common.Document;
-using WMS.Manager.Documents.DataProcessing;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraPrinting;
-using WMS.Manager.Common.SupportClasses.DataProcessing;
 using DevExpress.XtraLayout.Frames;
 using DevExpress.Utils;
-using WMS.Domain.IFC;
-using WMS.Manager.Common.SupportClasses.Report;
+using static WMS.Domain.IFC;
+using InventoryLogCustomerMessages = WMS.Domain.IFC.INVENTORY_LOG_CUSTOMER_MESSAGE;
+using WebSocketResponseCodes = WMS.Domain.Enumerators.EnumEventType;
 
 namespace WMS.Manager.Documents
 {

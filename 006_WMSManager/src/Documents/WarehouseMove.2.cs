@@ -26,7 +26,6 @@ using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Documents.Tables.Counting.Input;
 
 
 namespace WMS.Manager.Documents

@@ -5,7 +5,7 @@ using System.Data;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using CefSharp.DevTools.Debugger;
 using System.Net.Http;
 using Newtonsoft.Json;
@@ -14,13 +14,11 @@ using WMS.Domain;
 using CefSharp;
 using WMS.Domain.Manager;
 using System.Net.Http.Headers;
-using WMS.Manager.Common.PrinterTemplate;
 using DevExpress.XtraReports.UI;
 using CefSharp.DevTools.DOM;
 using DevExpress.Data.Extensions;
 using WMS.Domain.Manager.Internal;
 using DevExpress.XtraReports.UserDesigner;
-using WMS.Domain.Android.Shared.Shared;
 
 namespace WMS.Manager.Documents {
     public partial class WarehouseMove : DevExpress.XtraEditors.XtraForm {

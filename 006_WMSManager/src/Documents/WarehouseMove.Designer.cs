@@ -1,5 +1,3 @@
-using static WMS.Manager.Static.VariableContext;
-using WMS.Domain.Manager.Modules;
 
 namespace WMS.Manager.Documents
 {

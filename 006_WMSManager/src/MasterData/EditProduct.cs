@@ -13,7 +13,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;

@@ -16,15 +16,10 @@ using System.Windows.Forms;
 using WMS.Domain.Manager.Internal;
 using DevExpress.XtraBars.Ribbon;
 using WMS.Manager.Common;
-using WMS.Manager.Common.Notification;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Receiving;
 using WMS.Domain.Manager;
 using System.Linq;
-using WMS.Manager.Picketing;
-using WMS.Manager.Controls;
-using WMS.Manager.Delivery;
 using WMS.Manager.Warehouse;
 
 namespace WMS.Manager.MasterData

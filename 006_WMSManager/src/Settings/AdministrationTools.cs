@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Common.SupportClasses.DXTables;
 using DevExpress.XtraBars.Ribbon;
 using System.Net.Http;
 using System.Threading.Tasks;

@@ -10,8 +10,6 @@ namespace WMS.Manager.Settings
     using System.Net.Http.Headers;
     using System.Windows.Forms;
     using WMS.Domain.Android;
-    using WMS.Domain.Manager.Enums;
-    using WMS.Domain.Manager.Externals;
     using WMS.Domain.Manager.Internal;
     using WMS.Manager.Common;
     using WMS.Manager.Common.Settings;

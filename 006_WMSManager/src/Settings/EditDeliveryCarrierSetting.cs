@@ -11,7 +11,6 @@ using WMS.Manager;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Forms;
 
 namespace WMS.Manager.Settings
 {
@@ -142,7 +141,6 @@ namespace WMS.Manager.Settings
         private SettingsProtector _settProtect = new SettingsProtector();
         private ApiService apiService = null;
         private LocalisedString ls = null;
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// Returns null until the dialog creates a new setting, so callers must check for null

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using WMS.Manager.Settings.WebReferenceReports;
 using WMS.Manager.Settings;
 
 namespace WMS.Manager.Settings

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.DXErrorProvider;
-using WMS.Manager.WebServices;
 using DevExpress.XtraEditors;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common.SupportClasses;

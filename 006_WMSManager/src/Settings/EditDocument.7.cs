@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraLayout;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraSplashScreen;
-using WMS.Manager.Common.Controls;
 using WMS.Manager.Common.SupportClasses;
 
 namespace WMS.Manager.Settings

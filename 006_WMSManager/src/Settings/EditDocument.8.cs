@@ -23,7 +23,6 @@ using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
-using WMS.Manager.Common.UtilityClasses;
 using WMS.Manager.Settings;
 
 namespace WMS.Manager.Settings {

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WMS.Domain.Manager.Helpers;
 using WMS.Manager.Common;
 
 namespace WMS.Manager.Settings

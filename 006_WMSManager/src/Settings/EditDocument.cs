@@ -13,7 +13,6 @@ namespace WMS.Manager.Settings
     using System.Windows.Forms;
     using WMS.Domain.Manager.Internal;
     using WMS.Manager.Common;
-    using WMS.Manager.Common.Forms;
     using WMS.Manager.Common.Settings;
 
     public partial class EditDocument : XtraForm

@@ -16,7 +16,6 @@ using Newtonsoft.Json;
 using WMS.Domain.Manager;
 using WMS.Manager.Common.SupportClasses;
 using DevExpress.Utils;
-using WMS.Domain.Manager.Common;
 
 namespace WMS.Manager.Settings
 {

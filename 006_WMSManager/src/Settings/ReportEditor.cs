@@ -12,6 +12,7 @@ using System.Threading.Tasks;
 using WMS.Manager.Common.SupportClasses;
 using System.Net.Http;
 using Settings = WMS.Manager.Common.Settings;
+using enumPrintTemplateType = WMS.Domain.Manager.Print.Enums.PrintTemplateTypes;
 
 namespace WMS.Manager.Settings
 {

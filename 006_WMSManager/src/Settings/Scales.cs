@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using System.Net.Http;
 using WMS.Domain.Manager.Internal;
 using Newtonsoft.Json;
-using WMS.Domain.Manager.Requests;
 using static WMS.Manager.Common.Settings.SettingsProtector;
 using WMS.Manager.Common.SupportClasses;
 using DevExpress.XtraGrid.Views.Grid;

@@ -15,10 +15,7 @@ using Newtonsoft.Json;
 using WMS.Manager.Common.Settings;
 using DevExpress.Utils;
 using WMS.Domain.Manager;
-using WMS.Domain.Manager.Android;
 using WMS.Domain.Manager.Internal;
-using WMS.Domain.Manager.Export;
-using WMS.Domain.Manager.Tasks;
 using DevExpress.XtraScheduler;
 
 namespace WMS.Manager.Settings

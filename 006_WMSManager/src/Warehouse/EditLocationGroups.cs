@@ -20,9 +20,7 @@ using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using WMS.Domain.Manager;
 using WMS.Manager.Common.SupportClasses;
-using DevExpress.XtraTreeList;
 using WMS.Domain.Android;
-using WMS.Manager.Common.Controls;
 
 namespace WMS.Manager.Warehouse
 {

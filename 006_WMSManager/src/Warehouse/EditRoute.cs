@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Entity;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Windows.Forms;

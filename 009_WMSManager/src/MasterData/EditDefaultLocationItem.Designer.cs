@@ -1,4 +1,3 @@
-using WMS.Manager.Common.UsersControls.Translate;
 
 namespace WMS.Manager.MasterData
 {

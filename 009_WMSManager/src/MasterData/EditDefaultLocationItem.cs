@@ -15,7 +15,6 @@ using DevExpress.XtraEditors;
 using WMS.Domain;
 using WMS.Manager.Common.SupportClasses;
 using WMS.Domain.Manager.Internal;
-using WMS.Manager.Common.UsersControls.Translate;
 
 using DevExpress.XtraPrinting.BarCode;
 

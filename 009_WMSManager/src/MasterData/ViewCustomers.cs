@@ -35,7 +35,7 @@ namespace WMS.Manager.MasterData
         /// Constructor
         /// </summary>
         /// <param name="settings"></param>
-        public ViewCustomers(WmsSettings settings, DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl)
+        public ViewCustomers(WmsSettings settings, DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl, string customerCode = null)
         {
             _settings = settings;
             // The localiser must exist before LocaliseFormControls and FillNumberOfRows, which
@@ -44,6 +44,7 @@ namespace WMS.Manager.MasterData
             _mainRibbonControl = ribbonControl;
 
             InitializeComponent();
+            if (customerCode != null) txtCustomerCode.Text = customerCode;
             // Every request from this form goes to the master data service path, e.g.
             // "customer/search" plus the filter string.
             apiService = new ApiService(_settings, "/ManagerMasterDataApi.svc/");

@@ -21,7 +21,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WMS.Domain;
-using WMS.Domain.IFC;
+using static WMS.Domain.IFC;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Request;
 using WMS.Manager.Common;
@@ -55,13 +55,14 @@ namespace WMS.Manager.MasterData
         /// grid. FillControls starts the product type request, and getProductData waits for its
         /// result.
         /// </summary>
-        public ViewProducts(WmsSettings settings, DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl)
+        public ViewProducts(WmsSettings settings, DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl, string productCode = null)
         {
             _settings = settings;
             _mainRibbonControl = ribbonControl;
 
             ls = new LocalisedString(_settings.CInfo);
             InitializeComponent();
+            if (productCode != null) txtProductCode.Text = productCode;
 
             apiService = new ApiService(_settings, "/ManagerMasterDataApi.svc/");
             apiServiceManager = new ApiService(_settings, "/ManagerApi.svc/");
