@@ -58,6 +58,10 @@ INSERT INTO status (id, name) VALUES
 -- Location types (WMS.Domain.Enumerators.EnumLocationType).
 INSERT INTO location_type (id, description) VALUES (1, 'COMMON_LOCATION'), (2, 'FLOOR_LOCATION');
 
+-- Product types: the ids and short codes that EditProduct offers (1 N, 2 K, 3 S, 4 E; the
+-- Manager captions them as ProductType_<short code>).
+INSERT INTO product_type (id, short_code) VALUES (1, 'N'), (2, 'K'), (3, 'S'), (4, 'E');
+
 -- Event types (WMS.Domain.Enumerators.EnumEventType).
 INSERT INTO event_type (id, name) VALUES
     (1, 'SYSTEM_EXCEPTION'), (2, 'BUSSINESS_LOGIC_EXCEPTION'), (3, 'AUDIT'), (4, 'SQL_EXCEPTION'),
@@ -72,11 +76,41 @@ INSERT INTO event_type (id, name) VALUES
 -- The worker groups that DbCommWorker.GetWorkerGroups creates on demand, and the first worker.
 INSERT INTO worker_group (id, name) VALUES (1, 'Admin'), (2, 'Moderator'), (3, 'Other');
 INSERT INTO worker (id, full_name, pin, id_worker_group, is_disabled) VALUES (1, 'Admin', '1234', 1, 0);
+-- The Admin group may see the Manager's settings tab and system settings tab (IFC.PERMISSION_TYPE 1 and
+-- 2, the first two permissions MainForm reads after login).
+INSERT INTO worker_group_permission (id_worker_group, id_permission_type, bit_value) VALUES (1, 1, true), (1, 2, true);
 
 -- One warehouse: a root location (level 1 of the location tree), its own root.
 SELECT leoss_get_tid(1);
 INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root, idt)
 VALUES (1, '/1/', 'W1', 'Warehouse', 'W1', 1, 801, false, 1, 1);
+
+-- Hidden settings that the code reads without checking that the row exists (off).
+INSERT INTO general_setting_hidden (name, int_value) VALUES ('ROUTE_CALENDAR_FILTER_STOCK_BY_ERP_BOOKKEEPING_TYPE', 0);
+
+-- Print template types (WMS.Domain.IFC.TEMPLATE_TYPE): the document screens build their print
+-- menu from the DOCUMENT and PROOF_OF_DELIVERY types.
+INSERT INTO print_template_type (id, description) VALUES
+    (1, 'PROOF_OF_DELIVERY'), (2, 'DOCUMENT'), (3, 'INVENTORY'), (4, 'LABEL');
+
+-- The single general-settings row (id 0, as MergeGeneralSettings keys it) with the document
+-- lists' default start date (0: today); the list screens parse it as a number.
+INSERT INTO general_setting (id, default_date_start) VALUES (0, 0);
+
+-- Permission types (WMS.Domain.IFC.PERMISSION_TYPE), the rows WorkerGroupPermissionsView lists
+-- and gives each worker group.
+INSERT INTO permission_type (id, description, allow_bit) VALUES
+    (1, 'DISPLAY_SETTINGS_TAB', true), (2, 'DISPLAY_SYSTEM_SETTINGS_TAB', true), (3, 'CHANGE_WORKER_GROUP', true),
+    (4, 'MOVE_DOCUMENT_FROM_WAITING_ROOM_TO_TERMINAL', true), (5, 'MOVE_DOCUMENT_FROM_COMPLETED_TO_WAITING_ROOM', true),
+    (6, 'UNLOCK_ORDER_IN_ERP', true), (7, 'CHANGE_DUE_DATE_FOR_LOT', true), (8, 'ASSIGN_USERS_TO_ORDER', true),
+    (9, 'CREATE_RECEIVE_DOCUMENT_ON_GROUND_LOCATION_FROM_ORDER_SCREEN', true), (10, 'MAKE_CHANGES_ON_INVENTORY_SCREEN', true),
+    (11, 'MAKE_CHANGES_ON_CARGO_LIST_SCREEN', true), (12, 'RECREATE_POSTAL_LABEL_AND_CANCEL_EXISTING_ONES', true),
+    (13, 'CREATE_NEW_DOCUMENT_FROM_VIEW_STOCK', true), (14, 'PICKING_POSITION_DETAILS_CHANGE_AVAILABLE_AMOUNT', true),
+    (15, 'PICKING_HEAD_CHANGE_CONFIRMED_STATUS', true), (16, 'PICKING_POSITION_CHANGE_CONFIRMED_STATUS', true),
+    (17, 'CHANGE_SERIAL_NUMBER_LOT', true), (18, 'CHANGE_WAITING_DOCUMENTS', true), (19, 'CHANGE_LOCATION_STATUS', true),
+    (20, 'ALLOW_USERS_TO_BE_ADDED_AS_DELIVERY_MAN_TO_ROUTE', true), (26, 'ALLOW_PRODUUCT_EDIT', true),
+    (27, 'ACCESS_LOCATION_REGISTRY', true), (28, 'PREFILL_THE_PRODUCT_ON_ANDROID_PRODUCT_SEARCH', true),
+    (29, 'ALLOW_EDIT_OF_LOT_INFORMATION', true), (30, 'BLOCK_MANUAL_LOCATION_SELECT', true), (31, 'ALLOW_SSCC_BREAKDOWN', true);
 
 -- The routing row: web-service user admin, password admin (the Manager sends the lowercase hex MD5
 -- of the password), leading to this database (create.sh sets dbname).

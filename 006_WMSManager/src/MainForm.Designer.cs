@@ -1406,6 +1406,7 @@ namespace WMS.Manager
             this.grpLocation.AllowTextClipping = false;
             this.grpLocation.ItemLinks.Add(this.btnLocation);
             this.grpLocation.ItemLinks.Add(this.btnLocationWeight);
+            this.grpLocation.ItemLinks.Add(this.barButtonItem3);
             this.grpLocation.ItemLinks.Add(this.btnLocationGroup);
             this.grpLocation.ItemLinks.Add(this.btnWarehouseVizualization);
             this.grpLocation.Name = "grpLocation";
@@ -1538,7 +1539,9 @@ namespace WMS.Manager
             // 
             // barButtonItem3
             // 
+            this.barButtonItem3.Caption = "Pricer";
             this.barButtonItem3.Name = "barButtonItem3";
+            this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnPricer_ItemClick);
             // 
             // ribbonPageGroup9
             // 

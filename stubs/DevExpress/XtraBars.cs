@@ -293,7 +293,8 @@ namespace DevExpress.XtraBars.Ribbon
         IEnumerable<RibbonPage> AllPages() => Pages.Concat(PageCategories.Where(c => c.Visible).SelectMany(c => c.Pages));
         public RibbonPage SelectedPage
         {
-            get { return tabs.SelectedTab?.Tag as RibbonPage; }
+            // Mono keeps SelectedIndex when the tab pages go (the form disposed at Application.Exit).
+            get { return tabs.SelectedIndex < tabs.TabPages.Count ? tabs.SelectedTab?.Tag as RibbonPage : null; }
             set { var t = tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => p.Tag == value); if (t != null) tabs.SelectedTab = t; }
         }
         internal void Rebuild()

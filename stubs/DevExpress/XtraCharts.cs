@@ -77,10 +77,11 @@ namespace DevExpress.XtraCharts
     public partial class Series : System.ComponentModel.ISupportInitialize
     {
         public Series() { }
-        public Series(string a0, DevExpress.XtraCharts.ViewType a1) { }
+        // A pie series has a pie label and view, as Dashboard casts them.
+        public Series(string a0, DevExpress.XtraCharts.ViewType a1) { Name = a0; if (a1 == DevExpress.XtraCharts.ViewType.Pie) { Label = new DevExpress.XtraCharts.PieSeriesLabel(); View = new DevExpress.XtraCharts.PieSeriesView(); } }
         public string ArgumentDataMember { get; set; }
         public System.Collections.IEnumerable DataSource { get; set; }
-        public DevExpress.XtraCharts.SeriesLabel Label { get; } = new DevExpress.XtraCharts.SeriesLabel();
+        public DevExpress.XtraCharts.SeriesLabel Label { get; private set; } = new DevExpress.XtraCharts.SeriesLabel();
         public string LegendTextPattern { get; set; }
         public string Name { get; set; }
         public System.Collections.Generic.List<DevExpress.XtraCharts.SeriesPoint> Points { get; } = new System.Collections.Generic.List<DevExpress.XtraCharts.SeriesPoint>();

@@ -148,7 +148,7 @@ namespace DevExpress.XtraEditors
         internal AppearanceObject Appearance { get; } = new AppearanceObject();
         bool showCaption = true; string caption;
         public bool ShowCaption { get { return showCaption; } set { showCaption = value; base.Text = value ? caption : ""; } }
-        public override string Text { get { return caption; } set { caption = value; base.Text = showCaption ? value : ""; } }
+        public override string Text { get { return caption ?? ""; } set { caption = value; base.Text = showCaption ? value : ""; } }
         public void BeginInit() { }
         public void EndInit() { }
         public HeaderButtonCollection CustomHeaderButtons { get; } = new HeaderButtonCollection();
