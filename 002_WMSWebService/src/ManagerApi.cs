@@ -927,7 +927,7 @@ namespace WMS.WebService
             {
                 //A u t h o r i z a t i o n 
                 new AuthHeader(header);
-                bool _includeTransferStockRows = bool.Parse(includeTransferStockRowsString);
+                bool _includeTransferStockRows = includeTransferStockRowsString != null ? bool.Parse(includeTransferStockRowsString) : false;
                 return DocumentHeadMethods.GetResponseViewProductHistory(productCode, warehouseId, serial, dateFrom, dateTo, numberOfRows, _includeTransferStockRows, header.connectionString);
             }
             catch (Exception ex)

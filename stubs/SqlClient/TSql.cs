@@ -584,6 +584,7 @@ namespace System.Data.SqlClient
         {
             s = TableVars(s, b);
             s = Apply(s);
+            s = NullSafeEquals(s);
             s = Top(s, 0, s.Count);
             if (s[0].Is("merge")) return Merge(s);
             // T-SQL takes a comma after the last column of CREATE TABLE
@@ -684,6 +685,24 @@ namespace System.Data.SqlClient
                 else if (d == 0 && s[j].IsAny(words)) return j;
             }
             return -1;
+        }
+
+        // `a.x = b.y OR (a.x IS NULL AND b.y IS NULL)` -> one equality of both sides' text with NULL as
+        // its own value: PostgreSQL runs a FULL JOIN only on such a plain equality
+        static List<Tok> NullSafeEquals(List<Tok> s)
+        {
+            bool Name(int at) => at + 2 < s.Count && (s[at].K == 'w' || s[at].K == 'q') && s[at + 1].Is(".") && (s[at + 2].K == 'w' || s[at + 2].K == 'q');
+            bool Same(int at, int other) => s[at].T.Equals(s[other].T, StringComparison.OrdinalIgnoreCase) && s[at + 2].T.Equals(s[other + 2].T, StringComparison.OrdinalIgnoreCase);
+            for (int j = 0; j + 18 < s.Count; j++)
+            {
+                if (!(Name(j) && s[j + 3].Is("=") && Name(j + 4) && s[j + 7].Is("or") && s[j + 8].Is("(") && Name(j + 9) && Same(j + 9, j)
+                    && s[j + 12].Is("is") && s[j + 13].Is("null") && s[j + 14].Is("and") && Name(j + 15) && Same(j + 15, j + 4)
+                    && s[j + 18].Is("is") && j + 20 < s.Count && s[j + 19].Is("null") && s[j + 20].Is(")"))) continue;
+                string Side(int at) => "COALESCE(" + s[at].T + "." + s[at + 2].T + "::text, chr(1))";
+                var eq = new Tok('o', Side(j) + " = " + Side(j + 4));
+                s = s.Take(j).Concat(new[] { eq }).Concat(s.Skip(j + 21)).ToList();
+            }
+            return s;
         }
 
         static List<Tok> Apply(List<Tok> s)

@@ -170,5 +170,26 @@ namespace WMS.Tests.WebService
                 Assert.Empty(SettingsMethods.GetAllLicenses(db.ConnectionString));
             }
         }
+
+        // The stock compare screen: WMS stock and the ERP's figure for the same warehouse and product,
+        // neither with a serial, come back as one row holding both amounts.
+        [Fact]
+        public void WmsStockAndErpFigurePairIntoOneRowWhenNeitherHasASerial()
+        {
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                command.CommandText = "INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) VALUES ('CMP-1', 'CMP-1', 1, 1, 701); " +
+                    "INSERT INTO stock (amount, id_location, id_product) SELECT 5, 1, id FROM product WHERE code = 'CMP-1'; " +
+                    "INSERT INTO stock_erp_compare (amount, product_code, warehouse_code) VALUES (3, 'CMP-1', 'W1')";
+                command.ExecuteNonQuery();
+
+                var rows = new webservice::WMS.WebService.Manager.DatabaseClasses.DbCommStock().StockCompare(command, new webservice::WMS.WebService.Manager.DatabaseClasses.DbCommStock.StockCompareFilterParameters { ProductCode = "CMP-1", IgnoreLocations = true, RowCount = "100" });
+
+                var row = Assert.Single(rows);
+                Assert.Equal(5m, row.Amount_wms);
+                Assert.Equal(3m, row.Amount_erp);
+            }
+        }
     }
 }
