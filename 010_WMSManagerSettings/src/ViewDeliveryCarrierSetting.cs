@@ -113,7 +113,7 @@ namespace WMS.Manager.Settings
                 gvDeliveryCarrierSetting.ShowLoadingPanel();
                 // After this await the method continues on the UI thread under the WinForms
                 // synchronisation context, so it can touch the grid and cursor directly.
-                HttpResponseMessage response = await apiService.Client.GetAsync("DeliveryCarrierSetting/list");
+                HttpResponseMessage response = await apiService.Client.GetAsync("deliveryCarrierSetting/list");
                 if (response.IsSuccessStatusCode)
                 {
                     string responseData = response.Content.ReadAsStringAsync().Result;

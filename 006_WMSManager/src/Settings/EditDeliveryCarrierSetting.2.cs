@@ -445,7 +445,7 @@ namespace WMS.Manager.Settings
                 DeliveryCarrierSetting wsRequest = DeliveryCarrierSetting;
                 // The setting is posted as JSON, and the service is expected to answer with a JSON
                 // boolean.
-                HttpResponseMessage response = await apiService.Client.PostAsJsonAsync($"DeliveryCarrierSetting/insert", wsRequest);
+                HttpResponseMessage response = await apiService.Client.PostAsJsonAsync($"deliveryCarrierSetting/insert", wsRequest);
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -498,7 +498,7 @@ namespace WMS.Manager.Settings
                 bool success = false;
 
                 DeliveryCarrierSetting wsRequest = DeliveryCarrierSetting;
-                HttpResponseMessage response = await apiService.Client.PostAsJsonAsync($"DeliveryCarrierSetting/update", wsRequest);
+                HttpResponseMessage response = await apiService.Client.PostAsJsonAsync($"deliveryCarrierSetting/update", wsRequest);
 
                 if (response.IsSuccessStatusCode)
                 {

@@ -230,7 +230,7 @@ namespace WMS.Manager.Settings
             try
             {
                 this.Cursor = Cursors.AppStarting;
-                HttpResponseMessage response = await apiServiceManager.Client.GetAsync("DeliveryCarrierSetting/list");
+                HttpResponseMessage response = await apiServiceManager.Client.GetAsync("deliveryCarrierSetting/list");
 
                 if (response.IsSuccessStatusCode)
                 {
