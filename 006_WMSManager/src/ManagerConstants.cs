@@ -116,11 +116,12 @@ namespace WMS.Manager
     }
 
     /// <summary>
-    /// Print template types (IFC.TEMPLATE_TYPE); DEFAULT is the unassigned 0.
+    /// Print template types (IFC.TEMPLATE_TYPE); DEFAULT is the id of the web service's built-in
+    /// template (-10, DbCommOther.9).
     /// </summary>
     public enum EnumTemplateTypes
     {
-        DEFAULT = IFC.TEMPLATE_TYPE.UNASSIGNED,
+        DEFAULT = -10,
         POD = IFC.TEMPLATE_TYPE.PROOF_OF_DELIVERY,
         DOCUMENT = IFC.TEMPLATE_TYPE.DOCUMENT
     }
