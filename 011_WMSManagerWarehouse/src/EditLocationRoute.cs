@@ -14,7 +14,7 @@ namespace WMS.Manager.Warehouse
 {
     /// <summary>
     /// A picking route's title, warehouse, weight step and whether it is in use
-    /// (location-route/update).
+    /// (location-route/update); with no route given, a new route (location-route/insert).
     /// </summary>
     public partial class EditLocationRoute : XtraForm
     {
@@ -23,6 +23,7 @@ namespace WMS.Manager.Warehouse
         private ApiService apiService = null;
         private LocationRoute _locationRoute = null;
         private ButtonEdit _beRouteTitle = null;
+        private readonly bool _create;
 
         public EditLocationRoute(LocationRoute locationRoute, ButtonEdit beRouteTitle, WmsSettings settings)
         {
@@ -31,8 +32,9 @@ namespace WMS.Manager.Warehouse
             _beRouteTitle = beRouteTitle;
             ls = new LocalisedString(_settings.CInfo);
             apiService = new ApiService(_settings, "/ManagerMasterDataApi.svc/");
-            _locationRoute = locationRoute;
-            this.Text = ls.GetString("EditLocationRoute_edit_route");
+            _create = locationRoute == null;
+            _locationRoute = locationRoute ?? new LocationRoute { Status = EnumStatus.ACTIVE_LOCATION };
+            this.Text = ls.GetString(_create ? "EditLocationRoute_create_route" : "EditLocationRoute_edit_route");
             lblWarehouse.Text = ls.GetString("Column_WAREHOUSE_NAME");
             lblTitle.Text = ls.GetString("Column_TITLE");
             lblWeightStep.Text = ls.GetString("COLUMN_Warehouse_WEIGHT");
@@ -86,12 +88,21 @@ namespace WMS.Manager.Warehouse
             try
             {
                 Cursor = Cursors.WaitCursor;
-                HttpResponseMessage response = await apiService.Client.PostAsJsonAsync("location-route/update", _locationRoute);
+                HttpResponseMessage response = await apiService.Client.PostAsJsonAsync(_create ? "location-route/insert" : "location-route/update", _locationRoute);
                 if (response.IsSuccessStatusCode)
                 {
                     string responseData = response.Content.ReadAsStringAsync().Result;
-                    // The service answers with a JSON boolean; false keeps the dialog open.
-                    if (JsonConvert.DeserializeObject<bool>(responseData))
+                    // insert answers with the new route's id, update with a JSON boolean; a failure
+                    // keeps the dialog open.
+                    bool saved;
+                    if (_create)
+                    {
+                        _locationRoute.LocationRouteTitleId = JsonConvert.DeserializeObject<int>(responseData);
+                        saved = _locationRoute.LocationRouteTitleId > 0;
+                    }
+                    else
+                        saved = JsonConvert.DeserializeObject<bool>(responseData);
+                    if (saved)
                     {
                         SetRouteTitle();
                         DialogResult = DialogResult.OK;
@@ -99,7 +110,7 @@ namespace WMS.Manager.Warehouse
                     }
                     else
                     {
-                        XtraMessageBox.Show(ls.GetString("EditLocationRoute_update_unsuccessful"));
+                        XtraMessageBox.Show(ls.GetString(_create ? "EditLocationRoute_insert_unsuccessful" : "EditLocationRoute_update_unsuccessful"));
                     }
                 }
                 else
