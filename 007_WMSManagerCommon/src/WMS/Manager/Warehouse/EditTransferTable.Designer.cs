@@ -181,7 +181,7 @@ namespace WMS.Manager.Warehouse
             this.Controls.Add(this.meData);
             this.Controls.Add(this.pcHead);
             this.Controls.Add(this.pcButtons);
-            this.Name = FormName;
+            this.Name = _formName;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Prenos";
             ((System.ComponentModel.ISupportInitialize)(this.pcHead)).EndInit();

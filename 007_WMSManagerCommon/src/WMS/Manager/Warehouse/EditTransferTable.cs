@@ -12,25 +12,37 @@ namespace WMS.Manager.Warehouse
     /// </summary>
     public partial class EditTransferTable : DevExpress.XtraEditors.XtraForm
     {
-        private const string FormName = "EditTransferTable";
+        private readonly string _formName;
+        private readonly int _transferId;
         private WmsSettings _settings = null;
         private LocalisedString ls = null;
-        private TransferTablesData _transferData = null;
 
         public EditTransferTable(WmsSettings settings, TransferTablesData transferData)
+            : this(settings, "EditTransferTable", "EditTransferTable_lblTransferType", transferData.Id, transferData.TransferType,
+                  transferData.DocumentHeadId.HasValue ? transferData.DocumentHeadId.Value.ToString() : "",
+                  transferData.InsertDt.HasValue ? transferData.InsertDt.Value.ToString() : "", transferData.Xml)
+        {
+        }
+
+        /// <summary>
+        /// One record of either transfer tab: its id, operation, document, insert time and data.
+        /// </summary>
+        protected EditTransferTable(WmsSettings settings, string formName, string operationLabelKey, int transferId, string operationName, string documentHead, string insertDate, string data)
         {
             _settings = settings;
-            _transferData = transferData;
+            _formName = formName;
+            _transferId = transferId;
             ls = new LocalisedString(_settings.CInfo);
 
             InitializeComponent();
             LocaliseFormControls();
+            lblOperationName.Text = ls.GetString(operationLabelKey);
 
-            teTransferId.Text = _transferData.Id.ToString();
-            teOperationName.Text = _transferData.TransferType;
-            teDocumentHead.Text = _transferData.DocumentHeadId.HasValue ? _transferData.DocumentHeadId.Value.ToString() : "";
-            teTransferInsertDate.Text = _transferData.InsertDt.HasValue ? _transferData.InsertDt.Value.ToString() : "";
-            meData.Text = _transferData.Xml;
+            teTransferId.Text = transferId.ToString();
+            teOperationName.Text = operationName;
+            teDocumentHead.Text = documentHead;
+            teTransferInsertDate.Text = insertDate;
+            meData.Text = data;
             DialogResult = DialogResult.Cancel;
         }
 
@@ -38,7 +50,6 @@ namespace WMS.Manager.Warehouse
         {
             Text = ls.GetString("EditTransferTable_FormTitle");
             lblTransferId.Text = ls.GetString("EditTransferTable_lblTransferId");
-            lblOperationName.Text = ls.GetString("EditTransferTable_lblTransferType");
             lblDocumentHead.Text = ls.GetString("EditTransferTable_lblDocumentHead");
             lblTransferInsertDate.Text = ls.GetString("EditTransferTable_lblTransferInsertDate");
             btnSaveAs.Text = ls.GetString("EditTransferTable_btnSaveAs");
@@ -50,7 +61,7 @@ namespace WMS.Manager.Warehouse
             using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
                 saveFileDialog.Filter = "XML (*.xml)|*.xml|All files (*.*)|*.*";
-                saveFileDialog.FileName = FormName + "_" + _transferData.Id + ".xml";
+                saveFileDialog.FileName = _formName + "_" + _transferId + ".xml";
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     try

@@ -1,7 +1,3 @@
-using System;
-using System.IO;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common.Settings;
 
@@ -10,64 +6,12 @@ namespace WMS.Manager.Warehouse
     /// <summary>
     /// Shows one record of the second transfer tab with the data it sent, which can be saved to a file.
     /// </summary>
-    public partial class EditTransferTableSaop : DevExpress.XtraEditors.XtraForm
+    public class EditTransferTableSaop : EditTransferTable
     {
-        private const string FormName = "EditTransferTableSaop";
-        private WmsSettings _settings = null;
-        private LocalisedString ls = null;
-        private TransferTablesDataSaop _transferData = null;
-
         public EditTransferTableSaop(WmsSettings settings, TransferTablesDataSaop transferData)
+            : base(settings, "EditTransferTableSaop", "EditTransferTable_lblOperationName", transferData.Id, transferData.OperationName,
+                  transferData.DocumentHead, transferData.InsertDatetime.ToString(), transferData.SentData)
         {
-            _settings = settings;
-            _transferData = transferData;
-            ls = new LocalisedString(_settings.CInfo);
-
-            InitializeComponent();
-            LocaliseFormControls();
-
-            teTransferId.Text = _transferData.Id.ToString();
-            teOperationName.Text = _transferData.OperationName;
-            teDocumentHead.Text = _transferData.DocumentHead;
-            teTransferInsertDate.Text = _transferData.InsertDatetime.ToString();
-            meData.Text = _transferData.SentData;
-            DialogResult = DialogResult.Cancel;
-        }
-
-        private void LocaliseFormControls()
-        {
-            Text = ls.GetString("EditTransferTable_FormTitle");
-            lblTransferId.Text = ls.GetString("EditTransferTable_lblTransferId");
-            lblOperationName.Text = ls.GetString("EditTransferTable_lblOperationName");
-            lblDocumentHead.Text = ls.GetString("EditTransferTable_lblDocumentHead");
-            lblTransferInsertDate.Text = ls.GetString("EditTransferTable_lblTransferInsertDate");
-            btnSaveAs.Text = ls.GetString("EditTransferTable_btnSaveAs");
-            btnCancel.Text = ls.GetString("EditTransferTable_btnCancel");
-        }
-
-        private void btnSaveAs_Click(object sender, EventArgs e)
-        {
-            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
-            {
-                saveFileDialog.Filter = "XML (*.xml)|*.xml|All files (*.*)|*.*";
-                saveFileDialog.FileName = FormName + "_" + _transferData.Id + ".xml";
-                if (saveFileDialog.ShowDialog() == DialogResult.OK)
-                {
-                    try
-                    {
-                        File.WriteAllText(saveFileDialog.FileName, meData.Text ?? "");
-                    }
-                    catch (Exception ex)
-                    {
-                        XtraMessageBox.Show(ex.Message);
-                    }
-                }
-            }
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            Close();
         }
     }
 }
