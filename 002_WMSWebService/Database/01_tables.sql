@@ -1652,3 +1652,7 @@ CREATE TABLE worker_setting (
     id_worker integer,
     inventory_show_expected_amounts boolean
 );
+
+-- Carrier parcels: UpdateCanceledLabels appends ',' + the cancelled numbers and GetDocumentHead drops the
+-- first character, so the cancelled numbers start from an empty text
+ALTER TABLE document_head ALTER COLUMN canceled_courier_package_number SET DEFAULT '';

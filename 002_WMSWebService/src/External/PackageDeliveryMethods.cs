@@ -1,17 +1,25 @@
+using Serilog;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Request;
+using WMS.WebService.Android.BusinessLogic;
+using WMS.WebService.glsApiSlovenija_v2;
+using WMS.WebService.Manager.DatabaseClasses;
+using WMS.WebService.Properties;
+using WMS.WebService.SupportClasses;
+using static WMS.Domain.IFC;
 
 namespace WMS.WebService.External
 {
     /// <summary>
     /// The carrier integrations (labels, cancellations, close of day) and the Metakocka sales
-    /// orders. Only the members its callers use are declared here. The carrier work is not
-    /// written yet, so those members throw NotImplementedException; the document head's status
-    /// and package numbers are read and written here already.
+    /// orders. Only the members its callers use are declared here. GLS Slovenija is reached
+    /// through its SOAP proxy (glsApiSlovenija_v2).
     /// </summary>
     public class PackageDeliveryMethods
     {
@@ -68,14 +76,196 @@ namespace WMS.WebService.External
             public string opr_code { get; set; }
         }
 
+        /// <summary>
+        /// Asks the carrier of the document's delivery method for its labels, unless the document
+        /// already has package numbers; the labels are printed printQuantity times.
+        /// </summary>
         public bool checkAndSendPackageLabels(string connectionString, int documentHeadId, int userId, List<string> ssccNotPrinted, int printQuantity)
         {
-            throw new NotImplementedException();
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            using (SqlCommand command = new SqlCommand("", connection))
+            {
+                connection.Open();
+                if (checkIfDocumentHasPackageNumbers(command, documentHeadId))
+                    return true;
+                return sendPackageLabels(command, documentHeadId, userId, printQuantity);
+            }
         }
 
+        /// <summary>
+        /// Recreates the document's labels: the existing parcels are cancelled at the carrier and
+        /// on the document first.
+        /// </summary>
         public bool checkAndSendPackageLabelsBool(string connectionString, int documentHeadId, int userId)
         {
-            throw new NotImplementedException();
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            using (SqlCommand command = new SqlCommand("", connection))
+            {
+                connection.Open();
+                DocumentHead documentHead = new DbCommDocumentHead().GetDocumentHead(command, documentHeadId);
+                if (!string.IsNullOrEmpty(documentHead.courier_package_number))
+                {
+                    string parcelNumbers = documentHead.courier_package_number.Replace(";", ",");
+                    if (!cancelAtCarrier(command, documentHeadId, documentHead.delivery_method_id, parcelNumbers).All(p => p.Value == "CANCELLED"))
+                        return false;
+                    if (!new DbCommOther().UpdateCanceledLabels(parcelNumbers, documentHeadId, userId, command))
+                        return false;
+                }
+                return sendPackageLabels(command, documentHeadId, userId, 1);
+            }
+        }
+
+        /// <summary>
+        /// The labels of one shipment: the parcel numbers on the document joined by ';', each
+        /// label saved as LabelToFilePath/carrier/printer/parcel.pdf. A failure is logged in
+        /// delivery_carrier_errors_log and answers false.
+        /// </summary>
+        private bool sendPackageLabels(SqlCommand command, int documentHeadId, int userId, int printQuantity)
+        {
+            try
+            {
+                DocumentHead documentHead = new DbCommDocumentHead().GetDocumentHead(command, documentHeadId);
+                DeliveryCarrierSetting setting = getDeliveryCarrierSetting(command, documentHead.delivery_method_id);
+                string folder = setting == null ? null : carrierFolder(setting.Id_delivery_carrier);
+                if (folder == null)
+                {
+                    Log.Warning($"sendPackageLabels -> DocumentHead ID: {documentHeadId} nima prevoznika z nalepkami");
+                    return false;
+                }
+                Printer printer = new DbCommOther().getWorkersPrinter(command, documentHeadId, userId);
+
+                // The order's delivery address, else the customer's.
+                PickingHeadDelivery delivery = documentHead.picking_head_delivery;
+                Customer customer = documentHead.customer_receiver ?? new Customer();
+                bool toDelivery = !string.IsNullOrEmpty(delivery?.Name);
+                string[] consignee = toDelivery
+                    ? new[] { delivery.Name, delivery.Address, delivery.City, delivery.Postal_code, delivery.Country_code ?? delivery.Country, delivery.Contact, delivery.Phone, delivery.Email }
+                    : new[] { customer.name, customer.address, customer.city, customer.postal_code, customer.country_code ?? customer.country, customer.contact, customer.phone, customer.email };
+                int packages = documentHead.number_of_packages > 0 ? documentHead.number_of_packages.Value : 1;
+                string reference = string.IsNullOrEmpty(documentHead.erp_head_number) ? documentHead.wms_head_number : documentHead.erp_head_number;
+                decimal codAmount = documentHead.cash_on_delivery ? getCashOnDeliveryAmount(command, documentHeadId) : 0;
+                List<string> services = new DbCommDocumentHead().GetDocumentServices(command, documentHeadId).Select(s => s.ServiceId).ToList();
+
+                List<KeyValuePair<string, byte[]>> labels = new List<KeyValuePair<string, byte[]>>();
+                if (setting.Id_delivery_carrier == (int)DELIVERY_CARRIER.GLS_SLOVENIJA)
+                {
+                    printlabel_result result;
+                    using (ApplicationServicesPortTypeClient client = glsClient(setting))
+                        result = client.printlabel(setting.Username, setting.Password, setting.SenderId, setting.SenderName, setting.Address, setting.City, setting.Postal_code, setting.Country, setting.Contact, setting.Phone, setting.Email,
+                            consignee[0], consignee[1], consignee[2], consignee[3], consignee[4], consignee[5], consignee[6], consignee[7], packages, DateTime.Now.ToString("yyyy-MM-dd"), documentHead.note, reference,
+                            codAmount, reference, services.Select(s => new svcData { code = s }).ToArray(), null, false, DateTime.Now.ToString("yyyyMMddHHmmss"), null, false, false);
+                    if (!result.successfull)
+                        throw new Exception($"GLS: {result.errcode} {result.errdesc}");
+                    byte[] pdf = Convert.FromBase64String(result.pdfdata);
+                    labels.AddRange(result.pcls.Select(p => new KeyValuePair<string, byte[]>(p, pdf)));
+                }
+
+                Func<string, string> labelFile = parcel => Path.Combine(Settings.Default.LabelToFilePath, folder, printer.Printer_name, parcel + ".pdf");
+                foreach (var label in labels)
+                    SaveToFile(label.Value, labelFile(label.Key));
+                // A carrier that gives one PDF for all parcels has it saved once per parcel and printed once.
+                foreach (var label in labels.GroupBy(l => l.Value).Select(g => g.First()))
+                    for (int i = 0; i < printQuantity; i++)
+                        PrintToPdf(documentHeadId, labelFile(label.Key), printer, command);
+
+                command.CommandText = "UPDATE document_head SET courier_package_number = @courier_package_number WHERE id = @id";
+                command.Parameters.Clear();
+                command.Parameters.AddWithValue("@courier_package_number", string.Join(";", labels.Select(l => l.Key)));
+                command.Parameters.AddWithValue("@id", documentHeadId);
+                command.ExecuteNonQuery();
+                Log.Information($"sendPackageLabels -> DocumentHead ID: {documentHeadId}, uporabnik: {userId}, paketi: {string.Join(";", labels.Select(l => l.Key))}");
+
+                createXMLToUpdateERPWithPackageNumbers(command, documentHeadId);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Log.Error($"sendPackageLabels -> DocumentHead ID: {documentHeadId} napaka: {ex}");
+                logCarrierError(command, documentHeadId, (ex.InnerException ?? ex).Message);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Cancels the parcels at the carrier of the delivery method; answers each parcel's state,
+        /// CANCELLED when it is cancelled. A failure is logged for the document.
+        /// </summary>
+        private Dictionary<string, string> cancelAtCarrier(SqlCommand command, int documentHeadId, int? deliveryMethodId, string parcelNumbers)
+        {
+            Dictionary<string, string> states = new Dictionary<string, string>();
+            try
+            {
+                DeliveryCarrierSetting setting = getDeliveryCarrierSetting(command, deliveryMethodId);
+                string[] parcels = parcelNumbers.Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
+                if (setting.Id_delivery_carrier == (int)DELIVERY_CARRIER.GLS_SLOVENIJA)
+                {
+                    printlabel_result result;
+                    using (ApplicationServicesPortTypeClient client = glsClient(setting))
+                        result = client.deletelabels(setting.Username, setting.Password, setting.SenderId, parcels);
+                    if (!result.successfull)
+                        throw new Exception($"GLS: {result.errcode} {result.errdesc}");
+                    foreach (string parcel in parcels)
+                        states[parcel] = "CANCELLED";
+                }
+                Log.Information($"cancelAtCarrier -> DocumentHead ID: {documentHeadId}, paketi: {parcelNumbers}");
+            }
+            catch (Exception ex)
+            {
+                Log.Error($"cancelAtCarrier -> DocumentHead ID: {documentHeadId} napaka: {ex}");
+                logCarrierError(command, documentHeadId, (ex.InnerException ?? ex).Message);
+                states[parcelNumbers] = "ERROR";
+            }
+            return states;
+        }
+
+        /// <summary>
+        /// The GLS Slovenija client at the carrier setting's URL, else at the ApplicationServicesPort endpoint of the configuration.
+        /// </summary>
+        private static ApplicationServicesPortTypeClient glsClient(DeliveryCarrierSetting setting)
+        {
+            return string.IsNullOrEmpty(setting.Url) ? new ApplicationServicesPortTypeClient("ApplicationServicesPort") : new ApplicationServicesPortTypeClient("ApplicationServicesPort", setting.Url);
+        }
+
+        /// <summary>
+        /// The label folder of a carrier under LabelToFilePath, as reprint and the label PDFs look for it; null for a carrier without labels.
+        /// </summary>
+        private static string carrierFolder(int idDeliveryCarrier)
+        {
+            switch ((DELIVERY_CARRIER)idDeliveryCarrier)
+            {
+                case DELIVERY_CARRIER.GLS_SLOVENIJA:
+                    return "GLS";
+            }
+            return null;
+        }
+
+        private decimal getCashOnDeliveryAmount(SqlCommand command, int documentHeadId)
+        {
+            command.CommandText = @"SELECT SUM(picking_head.payment_sum_amount) FROM picking_head_link
+                                    LEFT JOIN picking_head ON picking_head.id = picking_head_link.id_picking_head
+                                    WHERE picking_head_link.id_document_head = @id_document_head";
+            command.Parameters.Clear();
+            command.Parameters.AddWithValue("@id_document_head", documentHeadId);
+            object amount = command.ExecuteScalar();
+            return amount == null || amount == DBNull.Value ? 0 : Convert.ToDecimal(amount);
+        }
+
+        private void logCarrierError(SqlCommand command, int documentHeadId, string message)
+        {
+            try
+            {
+                command.CommandText = @"INSERT INTO delivery_carrier_errors_log (id_document_head, error_message, level, event_datetime)
+                                        VALUES (@id_document_head, @error_message, @level, GETDATE())";
+                command.Parameters.Clear();
+                command.Parameters.AddWithValue("@id_document_head", documentHeadId);
+                command.Parameters.AddWithValue("@error_message", message);
+                command.Parameters.AddWithValue("@level", "ERROR");
+                command.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                Log.Error($"logCarrierError -> DocumentHead ID: {documentHeadId} napaka: {ex.Message}");
+            }
         }
 
         /// <summary>
@@ -95,9 +285,45 @@ namespace WMS.WebService.External
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// The setting's delivery data rows since its last close of work day; with a delivery
+        /// method id, only the rows of documents with that delivery method.
+        /// </summary>
         public List<DeliveryCustomDeliveryData> getDeliveryCustomDeliveryData(SqlCommand command, string deliveryMethod, int deliveryCarrierSettingId)
         {
-            throw new NotImplementedException();
+            command.CommandText = "SELECT close_work_day FROM delivery_carrier_setting WHERE id = @id";
+            command.Parameters.Clear();
+            command.Parameters.AddWithValue("@id", deliveryCarrierSettingId);
+            DateTime closeWorkDay;
+            DateTime.TryParse(command.ExecuteScalar() as string, out closeWorkDay);
+
+            command.CommandText = @"SELECT delivery_custom_delivery_data.id, delivery_custom_delivery_data.id_document_head, pack_number, recipient_name, delivery_custom_delivery_data.insert_date
+                                    FROM delivery_custom_delivery_data
+                                    LEFT JOIN document_head ON document_head.id = delivery_custom_delivery_data.id_document_head
+                                    WHERE id_delivery_carrier_setting = @id AND delivery_custom_delivery_data.insert_date > @close_work_day"
+                                    + (string.IsNullOrEmpty(deliveryMethod) ? "" : " AND document_head.id_delivery_method = @id_delivery_method")
+                                    + " ORDER BY delivery_custom_delivery_data.id";
+            command.Parameters.Clear();
+            command.Parameters.AddWithValue("@id", deliveryCarrierSettingId);
+            command.Parameters.AddWithValue("@close_work_day", closeWorkDay);
+            if (!string.IsNullOrEmpty(deliveryMethod))
+                command.Parameters.AddWithValue("@id_delivery_method", Convert.ToInt32(deliveryMethod));
+            List<DeliveryCustomDeliveryData> result = new List<DeliveryCustomDeliveryData>();
+            using (SqlDataReader reader = command.ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    result.Add(new DeliveryCustomDeliveryData
+                    {
+                        Id = DbCommHelper.GetIntFromReader(reader, "id"),
+                        Id_document_head = DbCommHelper.GetIntFromReader(reader, "id_document_head"),
+                        Pack_number = DbCommHelper.GetStringFromReader(reader, "pack_number"),
+                        Recipient_name = DbCommHelper.GetStringFromReader(reader, "recipient_name"),
+                        Insert_date = DbCommHelper.GetDateTimeFromReader(reader, "insert_date")
+                    });
+                }
+            }
+            return result;
         }
 
         public Task<bool> cancelParcelsDPD(string parcelNumbers, int documentHeadId, SqlCommand command, int userId)
@@ -145,9 +371,35 @@ namespace WMS.WebService.External
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Deletes the label files in the carriers' label folders that were last written more than
+        /// numberOfDays days ago.
+        /// </summary>
         public bool deleteCourierLabelsOlderThanNoDays_v2(int numberOfDays, int userId)
         {
-            throw new NotImplementedException();
+            try
+            {
+                DateTime before = DateTime.Now.AddDays(-numberOfDays);
+                int deleted = 0;
+                foreach (string folder in Enum.GetValues(typeof(DELIVERY_CARRIER)).Cast<int>().Select(carrierFolder).Where(f => f != null).Distinct())
+                {
+                    string path = Path.Combine(Settings.Default.LabelToFilePath, folder);
+                    if (!Directory.Exists(path))
+                        continue;
+                    foreach (string file in Directory.GetFiles(path, "*.pdf", SearchOption.AllDirectories).Where(f => File.GetLastWriteTime(f) < before))
+                    {
+                        File.Delete(file);
+                        deleted++;
+                    }
+                }
+                Log.Information($"deleteCourierLabelsOlderThanNoDays_v2 -> uporabnik: {userId}, starejše od {numberOfDays} dni, izbrisanih: {deleted}");
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Log.Error($"deleteCourierLabelsOlderThanNoDays_v2 -> napaka: {ex}");
+            }
+            return false;
         }
 
         public void PrintToPdf(int documentHeadId, string destFile, Printer printer, SqlCommand command)
@@ -160,9 +412,27 @@ namespace WMS.WebService.External
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Queues for the ERP the document's current and cancelled package numbers.
+        /// </summary>
         public void createXMLToUpdateERPWithPackageNumbers(SqlCommand command, int documentHeadId)
         {
-            throw new NotImplementedException();
+            ErpPackageNumber erpPackageNumber = new ErpPackageNumber { document_head_id = documentHeadId };
+            command.CommandText = "SELECT erp_head_number, courier_package_number, canceled_courier_package_number, gls_spain_codexp, gls_spain_uid FROM document_head WHERE id = @id";
+            command.Parameters.Clear();
+            command.Parameters.AddWithValue("@id", documentHeadId);
+            using (SqlDataReader reader = command.ExecuteReader())
+            {
+                if (reader.Read())
+                {
+                    erpPackageNumber.erp_head_number = DbCommHelper.GetStringFromReader(reader, "erp_head_number");
+                    erpPackageNumber.courier_package_number = DbCommHelper.GetStringFromReader(reader, "courier_package_number");
+                    erpPackageNumber.canceled_courier_package_number = DbCommHelper.GetStringFromReader(reader, "canceled_courier_package_number");
+                    erpPackageNumber.gls_spain_codexp = DbCommHelper.GetStringFromReader(reader, "gls_spain_codexp");
+                    erpPackageNumber.gls_spain_uid = DbCommHelper.GetStringFromReader(reader, "gls_spain_uid");
+                }
+            }
+            new Komunikator.ExportDocument().insertToTransferOut(command, LoginMethods.serializeToXml(erpPackageNumber), documentHeadId);
         }
 
         /// <summary>
@@ -185,14 +455,31 @@ namespace WMS.WebService.External
             command.ExecuteNonQuery();
         }
 
+        /// <summary>
+        /// The carrier setting of the delivery method; null when it has none.
+        /// </summary>
         public DeliveryCarrierSetting getDeliveryCarrierSetting(SqlCommand command, int? deliveryMethodId)
         {
-            throw new NotImplementedException();
+            command.CommandText = "SELECT id_delivery_carrier_setting FROM delivery_method WHERE id = @id";
+            command.Parameters.Clear();
+            command.Parameters.AddWithValue("@id", deliveryMethodId ?? (object)DBNull.Value);
+            object settingId = command.ExecuteScalar();
+            return new DbCommOther().GetDeliveryCarriersSettings(command).FirstOrDefault(s => settingId != null && settingId != DBNull.Value && s.Id == Convert.ToInt32(settingId));
         }
 
+        /// <summary>
+        /// The document's Metakocka document id, else the one of its order.
+        /// </summary>
         public string getMetakockaDocumentId(int documentHeadId, SqlCommand command)
         {
-            throw new NotImplementedException();
+            command.CommandText = @"SELECT COALESCE(document_head.metakocka_document_id, picking_head.metakocka_document_id)
+                                    FROM document_head
+                                    LEFT JOIN picking_head_link ON picking_head_link.id_document_head = document_head.id
+                                    LEFT JOIN picking_head ON picking_head.id = picking_head_link.id_picking_head
+                                    WHERE document_head.id = @id";
+            command.Parameters.Clear();
+            command.Parameters.AddWithValue("@id", documentHeadId);
+            return command.ExecuteScalar() as string;
         }
 
         public Task<MetakockaGetSalesOrderResponse> getSalesOrder(MetakockaGetSalesOrderRequest request, string url, int documentHeadId, SqlCommand command)
