@@ -76,17 +76,23 @@ INSERT INTO event_type (id, name) VALUES
 -- The worker groups that DbCommWorker.GetWorkerGroups creates on demand, and the first worker.
 INSERT INTO worker_group (id, name) VALUES (1, 'Admin'), (2, 'Moderator'), (3, 'Other');
 INSERT INTO worker (id, full_name, pin, id_worker_group, is_disabled) VALUES (1, 'Admin', '1234', 1, 0);
--- The Admin group may see the Manager's settings tab and system settings tab (IFC.PERMISSION_TYPE 1 and
--- 2, the first two permissions MainForm reads after login).
-INSERT INTO worker_group_permission (id_worker_group, id_permission_type, bit_value) VALUES (1, 1, true), (1, 2, true);
 
 -- One warehouse: a root location (level 1 of the location tree), its own root.
 SELECT leoss_get_tid(1);
 INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root, idt)
 VALUES (1, '/1/', 'W1', 'Warehouse', 'W1', 1, 801, false, 1, 1);
 
--- Hidden settings that the code reads without checking that the row exists (off).
-INSERT INTO general_setting_hidden (name, int_value) VALUES ('ROUTE_CALENDAR_FILTER_STOCK_BY_ERP_BOOKKEEPING_TYPE', 0);
+-- Hidden settings that the code reads through CommonFunctions.GetGeneralSettingHiddenEntry (off).
+INSERT INTO general_setting_hidden (name, int_value) VALUES
+    ('ROUTE_CALENDAR_FILTER_STOCK_BY_ERP_BOOKKEEPING_TYPE', 0), ('PRICER_FLASH_LED', 0), ('PRICER_FLASH_TYPE_VALUE', 0),
+    ('RENTATO_SEND_DOCUMENT_TO_OPAL', 0), ('RENTATO_CHANGE_PRODUCT_CODE_WITH_COMPARISON_CODE_FOR_ISSUE', 0),
+    ('ATEA_SEND_DOCUMENT_TO_OPAL', 0), ('ATEA_CHANGE_PRODUCT_CODE_WITH_COMPARISON_CODE_FOR_ISSUE', 0),
+    ('EMAIL_SECURE_SOCKET_OPTIONS', 0), ('SEND_TO_ERP_SCANNED_BARCODE_FULL', 0), ('USE_RECEIVE_AS_INVENTORY', 0),
+    ('USE_STOCK_ID_FOR_FIFO', 0), ('INVOICING_METHOD_PREVENTS_CREATION_OF_RECEIPT', 0),
+    ('PRONET_ALLOW_ONLY_CONNECTED_DEPARTMENTS', 0), ('DRARODEX_ALLOW_ONLY_CONNECTED_DEPARTMENTS', 0),
+    ('PROCESS_PICKING_HEAD_IS_ENABLED', 0), ('CARGO_LIST_ADD_ITEM', 0),
+    ('USE_SERVICE_PRODUCT_TYPE_FOR_PICKING_AVAILABLE_STOCK_DELEGATION', 0),
+    ('SAOP_UNLOADING_DISPATCH_ADVICE_SEND_STATUS_RECEIVED', 0), ('VELMERIA_MELNENIA_MULTIPLE_DEPARTMENTS', 0);
 
 -- Print template types (WMS.Domain.IFC.TEMPLATE_TYPE): the document screens build their print
 -- menu from the DOCUMENT and PROOF_OF_DELIVERY types.
@@ -94,8 +100,12 @@ INSERT INTO print_template_type (id, description) VALUES
     (1, 'PROOF_OF_DELIVERY'), (2, 'DOCUMENT'), (3, 'INVENTORY'), (4, 'LABEL');
 
 -- The single general-settings row (id 0, as MergeGeneralSettings keys it) with the document
--- lists' default start date (0: today); the list screens parse it as a number.
-INSERT INTO general_setting (id, default_date_start) VALUES (0, 0);
+-- lists' default start date (0: today), which the list screens parse as a number, and the values
+-- the Manager's General settings save writes for the columns the code converts without a null
+-- check (off; SSCCs reusable at once).
+INSERT INTO general_setting (id, default_date_start, issue_picking_use_hard_reservations, send_empty_document,
+                             dont_block_order_in_erp, pod_allow_adding_sscc_as_package_number, sscc_reuse_time_period)
+VALUES (0, 0, false, false, false, false, 0);
 
 -- Permission types (WMS.Domain.IFC.PERMISSION_TYPE), the rows WorkerGroupPermissionsView lists
 -- and gives each worker group.
@@ -111,6 +121,33 @@ INSERT INTO permission_type (id, description, allow_bit) VALUES
     (20, 'ALLOW_USERS_TO_BE_ADDED_AS_DELIVERY_MAN_TO_ROUTE', true), (26, 'ALLOW_PRODUUCT_EDIT', true),
     (27, 'ACCESS_LOCATION_REGISTRY', true), (28, 'PREFILL_THE_PRODUCT_ON_ANDROID_PRODUCT_SEARCH', true),
     (29, 'ALLOW_EDIT_OF_LOT_INFORMATION', true), (30, 'BLOCK_MANUAL_LOCATION_SELECT', true), (31, 'ALLOW_SSCC_BREAKDOWN', true);
+-- The Admin group holds a row of every permission type (the Manager reads them by position), with
+-- the values every permission insert writes (0, '', 0), and is allowed all but the one that
+-- restricts (30, BLOCK_MANUAL_LOCATION_SELECT).
+INSERT INTO worker_group_permission (id_worker_group, id_permission_type, int_value, string_value, decimal_value, bit_value)
+SELECT 1, id, 0, '', 0, id <> 30 FROM permission_type ORDER BY id;
+
+-- Scale types, as ExternalDevices.GetScaleWeight tells them apart: 2 is read over Modbus TCP, any
+-- other type with the text protocol (READ/ST).
+INSERT INTO scale_type (id, name) VALUES (1, 'READ/ST'), (2, 'Modbus TCP');
+
+-- The e-mail rules (IFC.EmailEventSetting), off until set on the e-mail rules screen, which only
+-- updates them.
+INSERT INTO email_event_setting (id, event, enabled, email, delay, subject, subject_number_type) VALUES
+    (1, 'NEW_DOCUMENT_IN_WAITING_QUEUE', false, '', 0, '', 0), (2, 'POD_NOTIFY_CONTACT', false, '', 0, '', 0),
+    (3, 'DOCUMENT_SIGNATURE_NOTIFY', false, '', 0, '', 0);
+
+-- Delivery carriers (IFC.DELIVERY_CARRIER; EXTERN, 0, has no row).
+INSERT INTO delivery_carrier (id, name) VALUES
+    (1, 'GLS_SLOVENIJA'), (2, 'DPD'), (3, 'POSTA_SLOVENIJA'), (4, 'GLS_ROMANIA'), (5, 'GLS_CZECH'), (6, 'GLS_SLOVAKIA'),
+    (8, 'GLS_ITALY'), (9, 'OVERSEAS_EXPRESS'), (10, 'GLS_FRANCE'), (11, 'MYGLS'), (12, 'GLS_POLAND'), (13, 'TNT'),
+    (14, 'GLS_AUSTRIA'), (15, 'PPL_CZ'), (16, 'GLS_SPAIN'), (17, 'DHL'), (18, 'INTERNA_DOSTAVA'), (19, 'MELNENIA'),
+    (20, 'POSTA_SLOVENIJA_MOJPAKET'), (21, 'ASENDIA'), (22, 'MONDIAL'), (23, 'FAN_COURIER'), (24, 'METAKOCKA'),
+    (25, 'INPOST'), (26, 'GLS_upo'), (27, 'GLS_gdcup'), (28, 'GLS_UPO_IKEA'), (29, 'GLS_gdcup_IKEA'), (30, 'GLS_upo_WOO'),
+    (31, 'DPD_SLO_GLS'), (32, 'TNT_GLS'), (33, 'MELNENIA_GLS'), (34, 'MONDIAL_GLS'), (35, 'ASENDIA_GLS');
+
+-- Bookkeeping types (IFC.BOOKKEEPING_TYPE): product and service.
+INSERT INTO bookkeeping_type (id) VALUES (1), (2);
 
 -- The routing row: web-service user admin, password admin (the Manager sends the lowercase hex MD5
 -- of the password), leading to this database (create.sh sets dbname).

@@ -119,7 +119,8 @@ namespace WMS.Tests.Manager
 
             Assert.Equal("1234", worker?.pin);
             Assert.Equal(1, service.Settings.WorkerGroupId);
-            Assert.Equal(new bool?[] { true, true }, service.Settings.WorkerGroupPermissions.Select(p => p.Bit_value));
+            Assert.Equal(26, service.Settings.WorkerGroupPermissions.Count);
+            Assert.Equal(new bool?[] { true, true }, service.Settings.WorkerGroupPermissions.Take(2).Select(p => p.Bit_value));
         }
 
         // A list screen loads its list from the web service when it opens.
