@@ -93,7 +93,7 @@ namespace WMS.Tests.WebServiceHost
         }
     }
 
-    public class WebServiceHostTests : IClassFixture<RunningWebService>
+    public partial class WebServiceHostTests : IClassFixture<RunningWebService>
     {
         private readonly RunningWebService service;
         public WebServiceHostTests(RunningWebService service) { this.service = service; }

@@ -1,0 +1,52 @@
+using System;
+using System.Net;
+using Xunit;
+
+namespace WMS.Tests.WebServiceHost
+{
+    // What the host bridges of Mono's WCF (002_WMSWebService/Host/MonoHttp.cs), on the same running host.
+    public partial class WebServiceHostTests
+    {
+        [Fact]
+        public void Request_ReachesTheOperationOfItsMethodWithLiteralSegmentsFirstInAnyCase()
+        {
+            string body;
+            // GetUserLockSetting, not GetDocumentHeads (document_heads/{worker_id}/{document_erp_setting_id})
+            Assert.Equal(HttpStatusCode.InternalServerError, service.Send("AndroidCommonApi.svc/document_heads/user_lock_setting/999", true, out body));
+            Assert.Contains("\"eCode\":\"BLX_88\"", body);
+            // ConfirmPickingHead (PATCH), not getOrderDocumentList (GET) of the same template
+            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/order/1/999", true, out body, method: "PATCH"));
+            Assert.Contains("\"boolVal\":true", body);
+            // product/search as the Manager's product search spells it
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerMasterDataApi.svc/Product/search?id_status=1", true, out body));
+        }
+
+        [Fact]
+        public void UnreadableRequest_Answers400WithItsError_AndTheHostStaysUp()
+        {
+            string body;
+            Assert.Equal(HttpStatusCode.BadRequest, service.Send("ManagerApi.svc/exportDocument?documentId=", true, out body));
+            Assert.Contains("\"eCode\":\"Input string was not in a correct format.\"", body);
+            foreach (string json in new[] { "{\"full_name\":\"Admin\"}", "{full_name" })
+            {
+                var client = new WebClient();
+                client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                var error = Assert.Throws<WebException>(() => client.UploadString(service.Url + "ManagerApi.svc/worker/insert", json));
+                Assert.Equal(HttpStatusCode.BadRequest, ((HttpWebResponse)error.Response).StatusCode);
+            }
+            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/ping", false, out body));
+            Assert.Equal("true", body);
+        }
+
+        // EditPantheonSettings sends the connection string escaped; GetPantheonSettings opens it: here the
+        // host's own database, which has no Pantheon table (a cut "Server" would not parse).
+        [Fact]
+        public void QueryValue_WithEncodedEquals_ArrivesWhole()
+        {
+            string body;
+            string connString = "Server=127.0.0.1;Database=" + RunningWebService.Database + ";Uid=postgres;Pwd=postgres";
+            Assert.Equal(HttpStatusCode.InternalServerError, service.Send("ManagerMasterDataApi.svc/pantheon-settings/get?connString=" + Uri.EscapeDataString(connString), true, out body));
+            Assert.Contains("relation \\\"_wms_pa_import_settings\\\" does not exist", body);
+        }
+    }
+}
