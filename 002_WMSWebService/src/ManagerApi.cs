@@ -681,6 +681,8 @@ namespace WMS.WebService
 
                         using (SqlConnection con = new SqlConnection(header.connectionString))
                         {
+                            con.Open();
+
                             using (SqlCommand cmd = new SqlCommand("", con))
                             {
                                 export.insertToDocumentExportNote(cmd, Convert.ToInt32(document_head_id), "Naročilo ni izvoženo zaradi blokade izvoza v ERP");
@@ -1300,6 +1302,8 @@ namespace WMS.WebService
                     {
                         using (SqlConnection con = new SqlConnection(header.connectionString))
                         {
+                            con.Open();
+
                             using (SqlCommand cmd = new SqlCommand("", con))
                             {
                                 export.insertToDocumentExportNote(cmd, documentId, "Naročilo ni izvoženo zaradi vezave na WMS Naročilo");
@@ -1380,6 +1384,8 @@ namespace WMS.WebService
                     {
                         using (SqlConnection con = new SqlConnection(header.connectionString))
                         {
+                            con.Open();
+
                             using (SqlCommand cmd = new SqlCommand("", con))
                             {
                                 export.insertToDocumentExportNote(cmd, documentId, "Naročilo ni izvoženo zaradi vezave na WMS Naročilo");

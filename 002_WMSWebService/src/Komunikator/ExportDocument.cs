@@ -55,8 +55,8 @@ namespace WMS.WebService.Komunikator
 		{
 			try
 			{
-				var generalSettingSendPdf = CommonFunctions.GetGeneralSettingHiddenEntry(command, "ATEA_SEND_DOCUMENT_TO_OPAL");
-				var generalSettingChangeProductCode = CommonFunctions.GetGeneralSettingHiddenEntry(command, "ATEA_CHANGE_PRODUCT_CODE_WITH_COMPARISON_CODE_FOR_ISSUE");
+				var generalSettingSendPdf = CommonFunctions.GetGeneralSettingHiddenEntry(command, "RENTATO_SEND_DOCUMENT_TO_OPAL");
+				var generalSettingChangeProductCode = CommonFunctions.GetGeneralSettingHiddenEntry(command, "RENTATO_CHANGE_PRODUCT_CODE_WITH_COMPARISON_CODE_FOR_ISSUE");
 				// The same setting is read twice. A missing or empty value counts as false, but a
 				// value that is not "true" or "false" makes bool.Parse throw, which lands in the
 				// catch and marks the document INVALID_EXPORT.

@@ -120,7 +120,7 @@ namespace WMS.WebService
     {
         ACTIVE = EnumStatus.SSCC_ACTIVE,
         NEW = EnumSsccStatus.SSCC_STATUS_PRODUCED,
-        FULL_DECLARED = EnumSsccStatus.SSCC_STATUS_STORED
+        FULL_DECLARED = EnumSsccStatus.Active
     }
 
     public enum EnumProductSerialStatus
@@ -153,9 +153,9 @@ namespace WMS.WebService
 
     public enum EnumResponsePositionDetail
     {
-        position_detail_already_used_in_other_order = 1,
-        parent_position_has_been_deleted_out_of_lot_amount = 2,
-        position_has_been_updated_out_of_lot_amount = 3
+        position_detail_already_used_in_other_order = -1,
+        parent_position_has_been_deleted_out_of_lot_amount = -2,
+        position_has_been_updated_out_of_lot_amount = -3
     }
 
     /// <summary>

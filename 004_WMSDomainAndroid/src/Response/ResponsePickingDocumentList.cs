@@ -10,6 +10,6 @@ namespace WMS.Domain.Android.Response
         public bool filteredByDocument;
         public bool filteredByProduct;
         public string filteredProductCode;
-        public List<ResponsePickingDocument> responsePickingDocumentList;
+        public List<ResponsePickingDocument> responsePickingDocumentList = new List<ResponsePickingDocument>();
     }
 }

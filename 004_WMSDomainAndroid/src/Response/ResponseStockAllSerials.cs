@@ -1,3 +1,5 @@
+using System;
+
 namespace WMS.Domain.Android.Response
 {
     /// <summary>
@@ -5,6 +7,10 @@ namespace WMS.Domain.Android.Response
     /// </summary>
     public class ResponseStockAllSerials
     {
-
+        public int id;
+        public string serial;
+        public decimal detail_amount;
+        public DateTime? serial_due_date_dt;
+        public string serial_lot;
     }
 }

@@ -44,7 +44,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     navigatedPos.product_id_status = Convert.ToInt32(row["product_id_status"]);
                     navigatedPos.sum_amount = null; if (row["sum_amount"] != DBNull.Value) navigatedPos.sum_amount = Convert.ToDecimal(row["sum_amount"]);
                     navigatedPos.expected_amount = null; if (row["expected_amount"] != DBNull.Value) navigatedPos.expected_amount = Convert.ToDecimal(row["expected_amount"]);
-                    navigatedPos.product_bookkeeping_type_id = Convert.ToInt32(row["product_bookkeeping_type_id"]);
+                    navigatedPos.product_bookkeeping_type_id = Convert.ToInt32(row["product_id_bookkeeping_type"]);
                     navigatedPos.id = null; if (row["id"] != DBNull.Value) navigatedPos.id = Convert.ToInt32(row["id"]);
                     navigatedPos.id_picking_position = null;
                     if (row["id_picking_position"] != DBNull.Value)

@@ -306,13 +306,14 @@ namespace WMS.WebService.Android.DatabaseClasses
         }
 
         /// <summary>
-        /// One entry per stock row of the product on the location that holds stock.
+        /// One entry per stock row of the product on the location that holds stock, with its serial and amount.
         /// </summary>
         public List<ResponseStockAllSerials> getStockDataAllSerials(SqlCommand command, int product_id, int location_id, bool useUpdlock)
         {
             List<ResponseStockAllSerials> result = new List<ResponseStockAllSerials>();
 
-            command.CommandText = "SELECT stock.id FROM stock " + (useUpdlock ? "WITH (UPDLOCK) " : "") +
+            command.CommandText = "SELECT stock.id, stock.amount, product_serial.serial, product_serial.serial_due_date, product_serial.serial_lot FROM stock " + (useUpdlock ? "WITH (UPDLOCK) " : "") +
+                                  "LEFT JOIN product_serial ON product_serial.id = stock.id_product_serial " +
                                   "WHERE stock.id_product = @id_product AND stock.id_location = @id_location AND stock.amount > @zero ORDER BY stock.id";
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@id_product", product_id);
@@ -323,7 +324,14 @@ namespace WMS.WebService.Android.DatabaseClasses
             {
                 while (reader.Read())
                 {
-                    result.Add(new ResponseStockAllSerials());
+                    result.Add(new ResponseStockAllSerials
+                    {
+                        id = DbCommHelper.GetIntFromReader(reader, "id"),
+                        serial = DbCommHelper.GetStringFromReader(reader, "serial"),
+                        detail_amount = DbCommHelper.GetDecimalFromReader(reader, "amount"),
+                        serial_due_date_dt = DbCommHelper.GetDateTimeNullableFromReader(reader, "serial_due_date"),
+                        serial_lot = DbCommHelper.GetStringFromReader(reader, "serial_lot")
+                    });
                 }
             }
 
