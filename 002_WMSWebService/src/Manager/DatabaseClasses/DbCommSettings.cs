@@ -1184,9 +1184,10 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@is_active", 1);
 
-                // A NULL licence_count becomes 0 through Convert.ToInt32, and an empty
-                // general_setting table gives a null scalar, which also converts to 0.
-                freeLicenceCount = Convert.ToInt32(command.ExecuteScalar());
+                // A NULL licence_count counts as 0, and an empty general_setting table gives a
+                // null scalar, which Convert.ToInt32 also turns into 0.
+                object licenceCount = command.ExecuteScalar();
+                freeLicenceCount = licenceCount == DBNull.Value ? 0 : Convert.ToInt32(licenceCount);
             }
 
             return freeLicenceCount;
