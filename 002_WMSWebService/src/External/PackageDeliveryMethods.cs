@@ -13,13 +13,15 @@ using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.Properties;
 using WMS.WebService.SupportClasses;
 using static WMS.Domain.IFC;
+using CarrierStandIn;
 
 namespace WMS.WebService.External
 {
     /// <summary>
     /// The carrier integrations (labels, cancellations, close of day) and the Metakocka sales
     /// orders. Only the members its callers use are declared here. GLS Slovenija is reached
-    /// through its SOAP proxy (glsApiSlovenija_v2).
+    /// through its SOAP proxy (glsApiSlovenija_v2), the other carriers and Metakocka through the
+    /// carrier stand-in (stubs/Carriers), whose protocols the first commit does not hold.
     /// </summary>
     public class PackageDeliveryMethods
     {
@@ -106,7 +108,7 @@ namespace WMS.WebService.External
                 if (!string.IsNullOrEmpty(documentHead.courier_package_number))
                 {
                     string parcelNumbers = documentHead.courier_package_number.Replace(";", ",");
-                    if (!cancelAtCarrier(command, documentHeadId, documentHead.delivery_method_id, parcelNumbers).All(p => p.Value == "CANCELLED"))
+                    if (!cancelAtCarrier(command, documentHeadId, documentHead.delivery_method_id, parcelNumbers)?.All(p => p.Value == "CANCELLED") ?? true)
                         return false;
                     if (!new DbCommOther().UpdateCanceledLabels(parcelNumbers, documentHeadId, userId, command))
                         return false;
@@ -147,7 +149,7 @@ namespace WMS.WebService.External
                 List<string> services = new DbCommDocumentHead().GetDocumentServices(command, documentHeadId).Select(s => s.ServiceId).ToList();
 
                 List<KeyValuePair<string, byte[]>> labels = new List<KeyValuePair<string, byte[]>>();
-                if (setting.Id_delivery_carrier == (int)DELIVERY_CARRIER.GLS_SLOVENIJA)
+                if (folder == "GLS")
                 {
                     printlabel_result result;
                     using (ApplicationServicesPortTypeClient client = glsClient(setting))
@@ -159,8 +161,21 @@ namespace WMS.WebService.External
                     byte[] pdf = Convert.FromBase64String(result.pdfdata);
                     labels.AddRange(result.pcls.Select(p => new KeyValuePair<string, byte[]>(p, pdf)));
                 }
+                else
+                {
+                    labels.AddRange(CarrierClient.Labels(new Shipment
+                    {
+                        Carrier = folder, Account = setting.Username, Reference = reference, Note = documentHead.note,
+                        Sender = string.Join(", ", setting.SenderName, setting.Address, setting.Postal_code + " " + setting.City, setting.Country),
+                        Name = consignee[0], Street = consignee[1], City = consignee[2], PostalCode = consignee[3], Country = consignee[4], Contact = consignee[5], Phone = consignee[6], Email = consignee[7],
+                        Packages = packages, Weight = documentHead.delivery_weight, CodAmount = codAmount, Services = services,
+                        PackageNumbers = numbersItself(setting.Id_delivery_carrier) ? nextPackageNumbers(command, setting, packages) : null
+                    }));
+                }
 
-                Func<string, string> labelFile = parcel => Path.Combine(Settings.Default.LabelToFilePath, folder, printer.Printer_name, parcel + ".pdf");
+                // Posta Slovenije's labels lie one folder deeper, by the consignee's country.
+                string region = folder.StartsWith("PostaSlovenije") ? (consignee[4] == "SI" ? "Slovenija" : "Tujina") : "";
+                Func<string, string> labelFile = parcel => Path.Combine(Settings.Default.LabelToFilePath, folder, printer.Printer_name, region, parcel + ".pdf");
                 foreach (var label in labels)
                     SaveToFile(label.Value, labelFile(label.Key));
                 // A carrier that gives one PDF for all parcels has it saved once per parcel and printed once.
@@ -175,6 +190,27 @@ namespace WMS.WebService.External
                 command.ExecuteNonQuery();
                 Log.Information($"sendPackageLabels -> DocumentHead ID: {documentHeadId}, uporabnik: {userId}, paketi: {string.Join(";", labels.Select(l => l.Key))}");
 
+                if (numbersItself(setting.Id_delivery_carrier))
+                {
+                    // The row that reprint copies and the close of day lists.
+                    command.CommandText = @"INSERT INTO delivery_custom_delivery_data (id_document_head, id_delivery_carrier_setting, pack_number, weight, sender_name, sender_street, sender_zipcode, sender_city,
+                                            sender_country, sender_phone, sender_email, recipient_name, recipient_street, recipient_city, recipient_zipcode, recipient_country, recipient_contact, recipient_phone,
+                                            recipient_email, services, note, customer_reference, cod, cod_amount, number_of_packages, reprint)
+                                            VALUES (@id_document_head, @id_delivery_carrier_setting, @pack_number, @weight, @sender_name, @sender_street, @sender_zipcode, @sender_city,
+                                            @sender_country, @sender_phone, @sender_email, @recipient_name, @recipient_street, @recipient_city, @recipient_zipcode, @recipient_country, @recipient_contact, @recipient_phone,
+                                            @recipient_email, @services, @note, @customer_reference, @cod, @cod_amount, @number_of_packages, @reprint)";
+                    command.Parameters.Clear();
+                    object[] values = { documentHeadId, setting.Id, string.Join(";", labels.Select(l => l.Key)), documentHead.delivery_weight, setting.SenderName, setting.Address, setting.Postal_code, setting.City,
+                        setting.Country, setting.Phone, setting.Email, consignee[0], consignee[1], consignee[2], consignee[3], consignee[4], consignee[5], consignee[6],
+                        consignee[7], string.Join(",", services), documentHead.note, reference, codAmount > 0, codAmount, packages, true };
+                    string[] names = { "id_document_head", "id_delivery_carrier_setting", "pack_number", "weight", "sender_name", "sender_street", "sender_zipcode", "sender_city",
+                        "sender_country", "sender_phone", "sender_email", "recipient_name", "recipient_street", "recipient_city", "recipient_zipcode", "recipient_country", "recipient_contact", "recipient_phone",
+                        "recipient_email", "services", "note", "customer_reference", "cod", "cod_amount", "number_of_packages", "reprint" };
+                    for (int i = 0; i < names.Length; i++)
+                        command.Parameters.AddWithValue("@" + names[i], values[i] ?? DBNull.Value);
+                    command.ExecuteNonQuery();
+                }
+
                 createXMLToUpdateERPWithPackageNumbers(command, documentHeadId);
                 return true;
             }
@@ -187,17 +223,25 @@ namespace WMS.WebService.External
         }
 
         /// <summary>
-        /// Cancels the parcels at the carrier of the delivery method; answers each parcel's state,
-        /// CANCELLED when it is cancelled. A failure is logged for the document.
+        /// Cancels the parcels at the carrier of the delivery method (else the document's); answers
+        /// each parcel's state, CANCELLED when it is cancelled, or null when the carrier fails. A
+        /// failure or a parcel left uncancelled is logged for the document.
         /// </summary>
         private Dictionary<string, string> cancelAtCarrier(SqlCommand command, int documentHeadId, int? deliveryMethodId, string parcelNumbers)
         {
             Dictionary<string, string> states = new Dictionary<string, string>();
             try
             {
+                if (deliveryMethodId == null)
+                {
+                    command.CommandText = "SELECT id_delivery_method FROM document_head WHERE id = @id";
+                    command.Parameters.Clear();
+                    command.Parameters.AddWithValue("@id", documentHeadId);
+                    deliveryMethodId = command.ExecuteScalar() as int?;
+                }
                 DeliveryCarrierSetting setting = getDeliveryCarrierSetting(command, deliveryMethodId);
-                string[] parcels = parcelNumbers.Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
-                if (setting.Id_delivery_carrier == (int)DELIVERY_CARRIER.GLS_SLOVENIJA)
+                string[] parcels = (parcelNumbers ?? "").Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
+                if (carrierFolder(setting.Id_delivery_carrier) == "GLS")
                 {
                     printlabel_result result;
                     using (ApplicationServicesPortTypeClient client = glsClient(setting))
@@ -207,15 +251,58 @@ namespace WMS.WebService.External
                     foreach (string parcel in parcels)
                         states[parcel] = "CANCELLED";
                 }
-                Log.Information($"cancelAtCarrier -> DocumentHead ID: {documentHeadId}, paketi: {parcelNumbers}");
+                else
+                {
+                    states = CarrierClient.Cancel(carrierFolder(setting.Id_delivery_carrier), setting.Username, parcels);
+                }
+                Log.Information($"cancelAtCarrier -> DocumentHead ID: {documentHeadId}, paketi: {string.Join(", ", states.Select(p => p.Key + " " + p.Value))}");
+                if (states.Any(p => p.Value != "CANCELLED"))
+                    logCarrierError(command, documentHeadId, "Not cancelled: " + string.Join(", ", states.Where(p => p.Value != "CANCELLED").Select(p => p.Key + " " + p.Value)));
+                return states;
             }
             catch (Exception ex)
             {
                 Log.Error($"cancelAtCarrier -> DocumentHead ID: {documentHeadId} napaka: {ex}");
                 logCarrierError(command, documentHeadId, (ex.InnerException ?? ex).Message);
-                states[parcelNumbers] = "ERROR";
             }
-            return states;
+            return null;
+        }
+
+        /// <summary>
+        /// Cancels at the carrier; true when every parcel is cancelled.
+        /// </summary>
+        private Task<bool> cancelled(SqlCommand command, int documentHeadId, int? deliveryMethodId, string parcelNumbers)
+        {
+            return Task.FromResult(cancelAtCarrier(command, documentHeadId, deliveryMethodId, parcelNumbers)?.All(p => p.Value == "CANCELLED") ?? false);
+        }
+
+        /// <summary>
+        /// PPL CZ, Melnenia and Interna dostava: the web service numbers their packages itself.
+        /// </summary>
+        private static bool numbersItself(int idDeliveryCarrier)
+        {
+            return idDeliveryCarrier == (int)DELIVERY_CARRIER.PPL_CZ || idDeliveryCarrier == (int)DELIVERY_CARRIER.MELNENIA || idDeliveryCarrier == (int)DELIVERY_CARRIER.INTERNA_DOSTAVA;
+        }
+
+        /// <summary>
+        /// The next package numbers after the setting's current_package_number, within its
+        /// min_package_number..max_package_number; the last one becomes the current one.
+        /// </summary>
+        private List<string> nextPackageNumbers(SqlCommand command, DeliveryCarrierSetting setting, int count)
+        {
+            long min, max, current;
+            if (!long.TryParse(setting.Min_package_number, out min) || !long.TryParse(setting.Max_package_number, out max))
+                throw new Exception($"{setting.Name}: the carrier setting has no package number range");
+            if (!long.TryParse(setting.Current_package_number, out current) || current < min)
+                current = min - 1;
+            if (current + count > max)
+                throw new Exception($"{setting.Name}: the package numbers {min}..{max} are used up");
+            command.CommandText = "UPDATE delivery_carrier_setting SET current_package_number = @current_package_number WHERE id = @id";
+            command.Parameters.Clear();
+            command.Parameters.AddWithValue("@current_package_number", (current + count).ToString());
+            command.Parameters.AddWithValue("@id", setting.Id);
+            command.ExecuteNonQuery();
+            return Enumerable.Range(1, count).Select(i => (current + i).ToString()).ToList();
         }
 
         /// <summary>
@@ -234,7 +321,51 @@ namespace WMS.WebService.External
             switch ((DELIVERY_CARRIER)idDeliveryCarrier)
             {
                 case DELIVERY_CARRIER.GLS_SLOVENIJA:
+                case DELIVERY_CARRIER.GLS_upo:
+                case DELIVERY_CARRIER.GLS_gdcup:
+                case DELIVERY_CARRIER.GLS_UPO_IKEA:
+                case DELIVERY_CARRIER.GLS_gdcup_IKEA:
+                case DELIVERY_CARRIER.GLS_upo_WOO:
+                case DELIVERY_CARRIER.DPD_SLO_GLS:
+                case DELIVERY_CARRIER.TNT_GLS:
+                case DELIVERY_CARRIER.MELNENIA_GLS:
+                case DELIVERY_CARRIER.MONDIAL_GLS:
+                case DELIVERY_CARRIER.ASENDIA_GLS:
                     return "GLS";
+                case DELIVERY_CARRIER.GLS_POLAND:
+                    return "GLS Poljska";
+                case DELIVERY_CARRIER.GLS_AUSTRIA:
+                    return "GLS Avstrija";
+                case DELIVERY_CARRIER.GLS_SPAIN:
+                    return "GLS Španija";
+                case DELIVERY_CARRIER.MYGLS:
+                    return "MyGLS";
+                case DELIVERY_CARRIER.POSTA_SLOVENIJA:
+                    return "PostaSlovenije";
+                case DELIVERY_CARRIER.POSTA_SLOVENIJA_MOJPAKET:
+                    return "PostaSlovenije_MojPaket";
+                case DELIVERY_CARRIER.DPD:
+                    return "DPD";
+                case DELIVERY_CARRIER.TNT:
+                    return "TNT";
+                case DELIVERY_CARRIER.PPL_CZ:
+                    return "PPLCZ";
+                case DELIVERY_CARRIER.DHL:
+                    return "DHL";
+                case DELIVERY_CARRIER.INTERNA_DOSTAVA:
+                    return "InternaDostava";
+                case DELIVERY_CARRIER.MELNENIA:
+                    return "Melnenia";
+                case DELIVERY_CARRIER.ASENDIA:
+                    return "Asendia";
+                case DELIVERY_CARRIER.MONDIAL:
+                    return "Mondial";
+                case DELIVERY_CARRIER.FAN_COURIER:
+                    return "FAN courier";
+                case DELIVERY_CARRIER.METAKOCKA:
+                    return "Metakocka";
+                case DELIVERY_CARRIER.INPOST:
+                    return "InPost";
             }
             return null;
         }
@@ -280,9 +411,39 @@ namespace WMS.WebService.External
             return value != null && value != DBNull.Value && !string.IsNullOrWhiteSpace(value.ToString());
         }
 
+        /// <summary>
+        /// Closes the work day at the setting's carrier: for the carriers numbered here, the chosen
+        /// delivery data rows (else all since the last close), for the others all its open parcels.
+        /// The carrier's list is saved in LabelToFilePath/setting name/Popis, where the print
+        /// history reads it; answers the message the close-of-day screen shows.
+        /// </summary>
         public Task<string> CloseWorkDayByShipmentNumber(string connectionString, int deliveryCarrierSettingId, List<int> deliveryCustomDeliveryDataIdList, int userId)
         {
-            throw new NotImplementedException();
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            using (SqlCommand command = new SqlCommand("", connection))
+            {
+                connection.Open();
+                DeliveryCarrierSetting setting = new DbCommOther().GetDeliveryCarriersSettings(command).First(s => s.Id == deliveryCarrierSettingId);
+                List<string> parcels = null;
+                if (numbersItself(setting.Id_delivery_carrier))
+                    parcels = getDeliveryCustomDeliveryData(command, null, deliveryCarrierSettingId)
+                        .Where(d => deliveryCustomDeliveryDataIdList == null || deliveryCustomDeliveryDataIdList.Count == 0 || deliveryCustomDeliveryDataIdList.Contains(d.Id))
+                        .SelectMany(d => (d.Pack_number ?? "").Split(';')).ToList();
+
+                byte[] list;
+                List<string> closed = CarrierClient.CloseDay(carrierFolder(setting.Id_delivery_carrier), setting.Username, parcels, out list);
+                DateTime now = DateTime.Now;
+                string file = Path.Combine(Settings.Default.LabelToFilePath, setting.Name, "Popis", "Popis_" + now.ToString("yyyyMMdd_HHmmss") + ".pdf");
+                SaveToFile(list, file);
+
+                command.CommandText = "UPDATE delivery_carrier_setting SET close_work_day = @close_work_day WHERE id = @id";
+                command.Parameters.Clear();
+                command.Parameters.AddWithValue("@close_work_day", now.ToString("yyyy-MM-dd HH:mm:ss"));
+                command.Parameters.AddWithValue("@id", deliveryCarrierSettingId);
+                command.ExecuteNonQuery();
+                Log.Information($"CloseWorkDayByShipmentNumber -> nastavitev: {setting.Name}, uporabnik: {userId}, paketi: {string.Join(",", closed)}");
+                return Task.FromResult($"Zaključenih paketov: {closed.Count}. Popis: {Path.GetFileName(file)}");
+            }
         }
 
         /// <summary>
@@ -328,47 +489,60 @@ namespace WMS.WebService.External
 
         public Task<bool> cancelParcelsDPD(string parcelNumbers, int documentHeadId, SqlCommand command, int userId)
         {
-            throw new NotImplementedException();
+            return cancelled(command, documentHeadId, null, parcelNumbers);
         }
 
+        /// <summary>
+        /// Cancels the document's parcels; answers each one's result in their order, null when the carrier fails.
+        /// </summary>
         public Task<List<GLSAvstrijaCancelParcelResponse>> cancelParcelsGLSAustria(int documentHeadId, SqlCommand command, int userId)
         {
-            throw new NotImplementedException();
+            command.CommandText = "SELECT courier_package_number FROM document_head WHERE id = @id";
+            command.Parameters.Clear();
+            command.Parameters.AddWithValue("@id", documentHeadId);
+            Dictionary<string, string> states = cancelAtCarrier(command, documentHeadId, null, command.ExecuteScalar() as string);
+            return Task.FromResult(states?.Select(p => new GLSAvstrijaCancelParcelResponse { TrackID = p.Key, result = p.Value }).ToList());
         }
 
+        /// <summary>
+        /// Its caller does not update the document, so the cancelled parcels are taken off it here.
+        /// </summary>
         public Task<bool> cancelParcelsFanCourier(int documentHeadId, string parcelNumbers, SqlCommand command, int userId)
         {
-            throw new NotImplementedException();
+            return Task.FromResult(cancelled(command, documentHeadId, null, parcelNumbers).Result && new DbCommOther().UpdateCanceledLabels(parcelNumbers, documentHeadId, userId, command));
         }
 
+        /// <summary>
+        /// Its caller does not update the document, so the cancelled parcels are taken off it here.
+        /// </summary>
         public Task<bool> cancelParcelsPplCz(int documentHeadId, string parcelNumbers, SqlCommand command, int userId)
         {
-            throw new NotImplementedException();
+            return Task.FromResult(cancelled(command, documentHeadId, null, parcelNumbers).Result && new DbCommOther().UpdateCanceledLabels(parcelNumbers, documentHeadId, userId, command));
         }
 
         public Task<bool> cancelParcelsDHL(string parcelNumbers, int documentHeadId, SqlCommand command, int userId)
         {
-            throw new NotImplementedException();
+            return cancelled(command, documentHeadId, null, parcelNumbers);
         }
 
         public Task<bool> cancelParcelsAsendia(string parcelNumbers, int? deliveryMethodId, int documentHeadId, SqlCommand command, int userId)
         {
-            throw new NotImplementedException();
+            return cancelled(command, documentHeadId, deliveryMethodId, parcelNumbers);
         }
 
         public Task<bool> cancelParcelsPostaSlovenija(string parcelNumbers, int documentHeadId, SqlCommand command, int userId)
         {
-            throw new NotImplementedException();
+            return cancelled(command, documentHeadId, null, parcelNumbers);
         }
 
         public Task<bool> cancelParcelsMelnenia(string parcelNumbers, int documentHeadId, SqlCommand command, int userId)
         {
-            throw new NotImplementedException();
+            return cancelled(command, documentHeadId, null, parcelNumbers);
         }
 
         public Task<bool> cancelParcelsInPost(RequestCloseParcel cancelParcels, SqlCommand command, int userId)
         {
-            throw new NotImplementedException();
+            return cancelled(command, cancelParcels.document_head_id, cancelParcels.deliveryMethodId, cancelParcels.parcelNumbers);
         }
 
         /// <summary>
@@ -427,7 +601,8 @@ namespace WMS.WebService.External
                 {
                     erpPackageNumber.erp_head_number = DbCommHelper.GetStringFromReader(reader, "erp_head_number");
                     erpPackageNumber.courier_package_number = DbCommHelper.GetStringFromReader(reader, "courier_package_number");
-                    erpPackageNumber.canceled_courier_package_number = DbCommHelper.GetStringFromReader(reader, "canceled_courier_package_number");
+                    // Stored as ',' + each cancel's numbers, as GetDocumentHead reads it.
+                    erpPackageNumber.canceled_courier_package_number = DbCommHelper.GetStringFromReader(reader, "canceled_courier_package_number")?.TrimStart(',');
                     erpPackageNumber.gls_spain_codexp = DbCommHelper.GetStringFromReader(reader, "gls_spain_codexp");
                     erpPackageNumber.gls_spain_uid = DbCommHelper.GetStringFromReader(reader, "gls_spain_uid");
                 }
@@ -482,14 +657,38 @@ namespace WMS.WebService.External
             return command.ExecuteScalar() as string;
         }
 
+        /// <summary>
+        /// The sales order at Metakocka; a failure is logged for the document and thrown.
+        /// </summary>
         public Task<MetakockaGetSalesOrderResponse> getSalesOrder(MetakockaGetSalesOrderRequest request, string url, int documentHeadId, SqlCommand command)
         {
-            throw new NotImplementedException();
+            try
+            {
+                return Task.FromResult(CarrierClient.GetSalesOrder(url, request));
+            }
+            catch (Exception ex)
+            {
+                Log.Error($"getSalesOrder -> DocumentHead ID: {documentHeadId} napaka: {ex.Message}");
+                logCarrierError(command, documentHeadId, ex.Message);
+                throw;
+            }
         }
 
+        /// <summary>
+        /// Updates the sales order at Metakocka; a failure is logged for the document and thrown.
+        /// </summary>
         public Task<MetakockaUpdateSalesOrderResponse> updateSalesOrder(MetakockaUpdateSalesOrderRequest request, string url, int documentHeadId, SqlCommand command)
         {
-            throw new NotImplementedException();
+            try
+            {
+                return Task.FromResult(CarrierClient.UpdateSalesOrder(url, request));
+            }
+            catch (Exception ex)
+            {
+                Log.Error($"updateSalesOrder -> DocumentHead ID: {documentHeadId} napaka: {ex.Message}");
+                logCarrierError(command, documentHeadId, ex.Message);
+                throw;
+            }
         }
     }
 }

@@ -45,11 +45,11 @@ namespace WMS.Tests.Carriers
 
     // Through the host, as the Manager closes a sale document and recreates or cancels its parcels.
     [Collection("Carriers")]
-    public class GlsSlovenijaTests : IClassFixture<RunningWebService>, IClassFixture<GlsStandIn>
+    public class CarrierTests : IClassFixture<RunningWebService>, IClassFixture<GlsStandIn>
     {
         private readonly RunningWebService service;
         private readonly GlsStandIn gls;
-        public GlsSlovenijaTests(RunningWebService service, GlsStandIn gls) { this.service = service; this.gls = gls; }
+        public CarrierTests(RunningWebService service, GlsStandIn gls) { this.service = service; this.gls = gls; }
 
         // A call as the Manager's ApiService makes it, as worker 1; a body is sent as JSON.
         internal static string Call(RunningWebService service, string path, string json = null)
@@ -93,9 +93,6 @@ namespace WMS.Tests.Carriers
         // A sale document of 2 packages to a delivery address, its delivery method on a carrier setting at url, labels on.
         internal static int SaleDocument(int carrier, string url)
         {
-            foreach (string hidden in new[] { "RENTATO_SEND_DOCUMENT_TO_OPAL", "RENTATO_CHANGE_PRODUCT_CODE_WITH_COMPARISON_CODE_FOR_ISSUE" })
-                if (Convert.ToInt64(Scalar("SELECT COUNT(*) FROM general_setting_hidden WHERE name = @p0", hidden)) == 0)
-                    Scalar("INSERT INTO general_setting_hidden (name, int_value) VALUES (@p0, 0)", hidden);
             Scalar("UPDATE worker SET id_printer = @p0 WHERE id = 1", Convert.ToInt32(Scalar("INSERT INTO printer (name, is_default) OUTPUT INSERTED.id VALUES ('ZEBRA-1', false)")));
             int setting = Convert.ToInt32(Scalar("INSERT INTO delivery_carrier_setting (id_delivery_carrier, name, username, password, senderid, sendername, address, city, postal_code, country, url) OUTPUT INSERTED.id VALUES (@p0, @p2, 'user', 'secret', '100', 'Warehouse Ltd', 'Road 1', 'Ljubljana', '1000', 'SI', @p1)", carrier, url, "Carrier " + Guid.NewGuid().ToString("N")));
             int method = Convert.ToInt32(Scalar("INSERT INTO delivery_method (code, name, id_delivery_carrier_setting, id_status) OUTPUT INSERTED.id VALUES ('C', 'Courier', @p0, 1201)", setting));
@@ -144,7 +141,33 @@ namespace WMS.Tests.Carriers
             string cancel = "{\"document_head_id\":" + head + ",\"parcelNumbers\":\"" + second.Replace(";", ",") + "\"}";
             Assert.Equal("true", Call(service, "ManagerApi.svc/package-delivery-methods/cancel-parcels", Newtonsoft.Json.JsonConvert.SerializeObject(cancel)));
             Assert.IsType<DBNull>(Scalar("SELECT courier_package_number FROM document_head WHERE id = @p0", head));
-            Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM transfer_out WHERE id_document_head = @p0", head)));
+            Assert.Equal(4L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM transfer_out WHERE id_document_head = @p0", head)));
+        }
+
+        [Fact]
+        public void ClosingWithPplCz_NumbersItsPackagesFromTheSettingsRangeForReprintAndTheCloseOfDay()
+        {
+            int head = SaleDocument(15, null);
+            object setting = Scalar("SELECT id_delivery_carrier_setting FROM delivery_method WHERE id = (SELECT id_delivery_method FROM document_head WHERE id = @p0)", head);
+            Scalar("UPDATE delivery_carrier_setting SET min_package_number = '500', max_package_number = '599' WHERE id = @p0", setting);
+            Call(service, "ManagerApi.svc/document_head/1/" + head);
+
+            Assert.Equal("500;501", Scalar("SELECT courier_package_number FROM document_head WHERE id = @p0", head));
+            Assert.Equal("501", Scalar("SELECT current_package_number FROM delivery_carrier_setting WHERE id = @p0", setting));
+            Assert.Equal("500;501", Scalar("SELECT pack_number FROM delivery_custom_delivery_data WHERE id_document_head = @p0", head));
+        }
+
+        [Fact]
+        public void TheCloseOfDay_ListsTheDaysDpdParcelsInAPdfThatThePrintHistoryShows()
+        {
+            int head = SaleDocument(2, null);
+            object setting = Scalar("SELECT id_delivery_carrier_setting FROM delivery_method WHERE id = (SELECT id_delivery_method FROM document_head WHERE id = @p0)", head);
+            Call(service, "ManagerApi.svc/document_head/1/" + head);
+            Assert.Equal(2, Call(service, "ManagerMasterDataApi.svc/print-history/pdf-data/document_head/get/" + head).Split(new[] { "\"JVBERi" }, StringSplitOptions.None).Length - 1);
+
+            string closeWorkDay = Newtonsoft.Json.JsonConvert.SerializeObject("{\"Id\":" + setting + "}");
+            Assert.StartsWith("\"Zaključenih paketov: 2.", Call(service, "ManagerApi.svc/package-delivery-methods/close-work-day", closeWorkDay));
+            Assert.Contains("\"file_name\":\"Popis_", Call(service, "ManagerMasterDataApi.svc/print-history/files/get?searchText=Popis&deliveryCarrierSettingId=" + setting));
         }
     }
 }
