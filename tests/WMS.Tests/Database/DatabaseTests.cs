@@ -112,6 +112,7 @@ namespace WMS.Tests.Database
         [Fact]
         public void ScannerPinLogin_SeededWorker_GetsTheAdminPermissions()
         {
+            SeededWebService.Scalar("UPDATE general_setting SET licence_count = 1"); // the scanner's licence, in this test's own database
             string body;
             Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/worker/1234", out body, scanner: true));
             Assert.Contains("\"full_name\":\"Admin\"", body);
