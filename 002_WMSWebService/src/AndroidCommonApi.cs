@@ -186,7 +186,7 @@ namespace WMS.WebService
                         if (result.mobile_device_setting != null)
                             socket = result.mobile_device_setting.OutputSocketIp;
                         else
-                            socket = getGeneralSetting(Domain.Manager.Manager.GeneralSettings.DefaultSocket.ToString());
+                            socket = LoginMethods.getGeneralSetting(Domain.Manager.Manager.GeneralSettings.DefaultSocket.ToString(), connectionString);
 
                         if (string.IsNullOrEmpty(socket))
                             return;
@@ -196,7 +196,7 @@ namespace WMS.WebService
                         {
                             packageidList = result.createdPackages.Select(p => p.id).ToList();
                         }
-                        CommonFunctions.printDocumentLabels(Convert.ToInt32(document_head_id), socket, packageidList, worker_id, defaultNumberOfPackages, documentHeadIdList);
+                        CommonFunctions.printDocumentLabels(Convert.ToInt32(document_head_id), socket, packageidList, worker_id, defaultNumberOfPackages, documentHeadIdList, connectionString);
 
                     }
                 });

@@ -150,14 +150,48 @@ namespace WMS.WebService.External
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Hands the PDF in destFile to the named printer: an IPP Print-Job (RFC 8010/8011) to the
+        /// printer's queue on the print server that the PrintServerUrl setting names, at
+        /// PrintServerUrl/printer name. A status other than successful throws.
+        /// </summary>
         public void PrintToPdf(int documentHeadId, string destFile, Printer printer, SqlCommand command)
         {
-            throw new NotImplementedException();
+            string printerUri = Properties.Settings.Default.PrintServerUrl.TrimEnd('/') + "/" + Uri.EscapeDataString(printer.Printer_name);
+            var request = new System.IO.MemoryStream();
+            // IPP 1.1, operation Print-Job (0x0002), request id 1, operation attributes
+            request.Write(new byte[] { 1, 1, 0, 2, 0, 0, 0, 1, 1 }, 0, 9);
+            foreach (var attribute in new[] { Tuple.Create(0x47, "attributes-charset", "utf-8"), Tuple.Create(0x48, "attributes-natural-language", "en"), Tuple.Create(0x45, "printer-uri", printerUri),
+                Tuple.Create(0x42, "job-name", System.IO.Path.GetFileName(destFile)), Tuple.Create(0x49, "document-format", "application/pdf") })
+            {
+                byte[] name = System.Text.Encoding.UTF8.GetBytes(attribute.Item2), value = System.Text.Encoding.UTF8.GetBytes(attribute.Item3);
+                request.WriteByte((byte)attribute.Item1);
+                request.Write(new byte[] { (byte)(name.Length >> 8), (byte)name.Length }, 0, 2);
+                request.Write(name, 0, name.Length);
+                request.Write(new byte[] { (byte)(value.Length >> 8), (byte)value.Length }, 0, 2);
+                request.Write(value, 0, value.Length);
+            }
+            request.WriteByte(3);
+            byte[] pdf = System.IO.File.ReadAllBytes(destFile);
+            request.Write(pdf, 0, pdf.Length);
+
+            using (var client = new System.Net.WebClient())
+            {
+                client.Headers[System.Net.HttpRequestHeader.ContentType] = "application/ipp";
+                byte[] response = client.UploadData(printerUri, request.ToArray());
+                int status = response.Length < 4 ? -1 : response[2] << 8 | response[3];
+                if (status < 0 || status > 0xFF)
+                    throw new Exception($"PrintToPdf -> DocumentHead ID: {documentHeadId}, printer {printer.Printer_name}: IPP status {status}");
+            }
         }
 
+        /// <summary>
+        /// Writes the bytes to the given path, making its folder.
+        /// </summary>
         public void SaveToFile(byte[] data, string fullFilePath)
         {
-            throw new NotImplementedException();
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fullFilePath));
+            System.IO.File.WriteAllBytes(fullFilePath, data);
         }
 
         public void createXMLToUpdateERPWithPackageNumbers(SqlCommand command, int documentHeadId)

@@ -25,5 +25,15 @@ namespace WMS.WebService.Properties {
                 return ((string)(this["LabelToFilePath"]));
             }
         }
+        
+        /// <summary>
+        /// The print server's printer queues (IPP): a printer is PrintServerUrl/printer name.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string PrintServerUrl {
+            get {
+                return ((string)(this["PrintServerUrl"]));
+            }
+        }
     }
 }

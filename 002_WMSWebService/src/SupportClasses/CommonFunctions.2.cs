@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Net.Sockets;
 using WMS.Domain.Response;
 using WMS.Domain.Enumerators;
+using WMS.Domain.Manager.Print.Enums;
+using WMS.WebService.Android.DatabaseClasses;
+using WMS.WebService.Manager.DatabaseClasses;
 
 namespace WMS.WebService.SupportClasses
 {
@@ -27,15 +32,46 @@ namespace WMS.WebService.SupportClasses
         }
 
         /// <summary>
-        /// Prints the labels of a closed document on the label printer at the given socket. The
-        /// first commit holds neither the label layout nor the printer protocol, and this member
-        /// gets no connection string, so it can take none of the printing paths that go through
-        /// the database (print_label rows, print templates); it throws NotImplementedException,
-        /// and the caller runs it in a background task.
+        /// Prints the labels of a closed document on the label printer at socket (host:port): the
+        /// default label templates of the document's type (DbCommLabelPrinter.GetDocumentLabelList)
+        /// rendered with the document's data to PDF, one label per package of packageIdList, else
+        /// defaultNumberOfPackages, for the document and each of documentHeadIdList. Each label is
+        /// sent on a connection of its own. The caller runs it in a background task, so errors are
+        /// logged.
         /// </summary>
-        public static void printDocumentLabels(int documentHeadId, string socket, List<string> packageIdList, string workerId, string defaultNumberOfPackages, List<string> documentHeadIdList)
+        public static void printDocumentLabels(int documentHeadId, string socket, List<string> packageIdList, string workerId, string defaultNumberOfPackages, List<string> documentHeadIdList, string connectionString)
         {
-            throw new NotImplementedException();
+            try
+            {
+                string[] hostPort = socket.Split(':');
+                int labelCount = packageIdList != null ? packageIdList.Count : Convert.ToInt32(defaultNumberOfPackages);
+                List<int> documentHeadIds = new List<int> { documentHeadId };
+                if (documentHeadIdList != null)
+                    documentHeadIds.AddRange(documentHeadIdList.Select(int.Parse));
+
+                using (SqlConnection connection = new SqlConnection(connectionString))
+                using (SqlCommand command = connection.CreateCommand())
+                {
+                    connection.Open();
+                    foreach (int id in documentHeadIds)
+                    {
+                        foreach (DbCommLabelPrinter.DocumentLabel label in DbCommLabelPrinter.GetDocumentLabelList("all", id, true, command).list_of_values)
+                        {
+                            byte[] pdf = Convert.FromBase64String(new DbCommOther().GetGeneratedReportPDF(id, label.template_id, (int)PrintTemplateTypes.DOCUMENT, Convert.ToInt32(workerId), command).Result);
+                            if (pdf.Length == 0)
+                                continue;
+                            for (int i = 0; i < labelCount; i++)
+                                using (TcpClient printer = new TcpClient(hostPort[0], Convert.ToInt32(hostPort[1])))
+                                    printer.GetStream().Write(pdf, 0, pdf.Length);
+                            Serilog.Log.Information($"printDocumentLabels -> DocumentHead ID: {id}, template {label.template_id}: {labelCount} labels sent to {socket}");
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Serilog.Log.Error($"printDocumentLabels -> DocumentHead ID: {documentHeadId}, error: {getAllExceptions(ex)}");
+            }
         }
 
         /// <summary>

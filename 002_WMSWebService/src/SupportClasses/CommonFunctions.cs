@@ -1077,11 +1077,11 @@ namespace WMS.WebService.SupportClasses
                                         erpHead = wmsHead;
                                     }
 
-                                    string fullFilePath = (Properties.Settings.Default.LabelToFilePath.EndsWith("\\") ? Properties.Settings.Default.LabelToFilePath : Properties.Settings.Default.LabelToFilePath + "\\") + title + @"\";
+                                    string fullFilePath = Path.Combine(Properties.Settings.Default.LabelToFilePath, title) + Path.DirectorySeparatorChar;
 
                                     if (printer != null && !string.IsNullOrEmpty(printer.Printer_name))
                                     {
-                                        fullFilePath = fullFilePath + printer.Printer_name + @"\";
+                                        fullFilePath = fullFilePath + printer.Printer_name + Path.DirectorySeparatorChar;
                                     }
 
                                     // File.Exists is false for directories, so this always calls

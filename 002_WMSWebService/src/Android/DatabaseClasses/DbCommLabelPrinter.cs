@@ -120,9 +120,9 @@ namespace WMS.WebService.Android.DatabaseClasses
                 }
             }
 
-            string fullFilePath = (Settings.Default.LabelToFilePath.EndsWith("\\") ? Settings.Default.LabelToFilePath : Settings.Default.LabelToFilePath + "\\") + title + @"\";
+            string fullFilePath = Path.Combine(Settings.Default.LabelToFilePath, title) + Path.DirectorySeparatorChar;
             if (!string.IsNullOrEmpty(printerName))
-                fullFilePath = fullFilePath + printerName + @"\";
+                fullFilePath = fullFilePath + printerName + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(fullFilePath);
 
             fullFilePath = fullFilePath + (erpHead ?? "").Replace("\"", "_").Replace(" ", "_").Replace("/", "_") + ".pdf";
@@ -142,7 +142,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             report.CreateDocument();
             if (print)
             {
-                report.ExportToPdf((Settings.Default.LabelToFilePath.EndsWith("\\") ? Settings.Default.LabelToFilePath : Settings.Default.LabelToFilePath + "\\") + fileName + ".pdf");
+                report.ExportToPdf(Path.Combine(Settings.Default.LabelToFilePath, fileName + ".pdf"));
             }
             return new PrintResult { printed = print };
         }

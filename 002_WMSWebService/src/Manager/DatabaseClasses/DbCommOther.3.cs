@@ -158,7 +158,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 					}
 					else
 					{
-						string dirPath = $@"{Settings.Default.LabelToFilePath}\{deliveryCarrier}\";
+						string dirPath = Path.Combine(Settings.Default.LabelToFilePath, deliveryCarrier) + Path.DirectorySeparatorChar;
 						string[] labels = Directory.GetFiles(dirPath, "*.pdf", SearchOption.AllDirectories);
 
 						// Resolved once before the loop, so every parcel of the document goes to
@@ -181,20 +181,20 @@ namespace WMS.WebService.Manager.DatabaseClasses
 										// Posta Slovenije labels sit one folder deeper than other
 										// carriers, so the printer folder is resolved two levels
 										// up instead of one.
-										printerDirectory = Path.GetFullPath(Path.Combine(printerDirectory, "..\\..\\"));
+										printerDirectory = Path.GetFullPath(Path.Combine(printerDirectory, "..", "..")) + Path.DirectorySeparatorChar;
 										// A label in neither a Slovenija nor a Tujina folder gets
 										// no printer name appended and is copied into the carrier
 										// root itself.
-										if (label.Contains("Slovenija\\"))
+										if (label.Contains("Slovenija" + Path.DirectorySeparatorChar))
 										{
 											// The printer folder is appended to the carrier root
 											// two levels above the stored label, keeping the
 											// Slovenija or Tujina subfolder the label came from.
-											printerDirectory += $@"{printer.Printer_name}\Slovenija\";
+											printerDirectory += Path.Combine(printer.Printer_name, "Slovenija") + Path.DirectorySeparatorChar;
 										}
-										else if(label.Contains("Tujina\\"))
+										else if(label.Contains("Tujina" + Path.DirectorySeparatorChar))
 										{
-											printerDirectory += $@"{printer.Printer_name}\Tujina\";
+											printerDirectory += Path.Combine(printer.Printer_name, "Tujina") + Path.DirectorySeparatorChar;
 										}
 									}
 									else
@@ -202,8 +202,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
 										// For every other carrier the label's parent folder is
 										// replaced by a sibling folder named after the chosen
 										// printer.
-										printerDirectory = Path.GetFullPath(Path.Combine(printerDirectory, "..\\"));
-										printerDirectory += $@"{printer.Printer_name}\";
+										printerDirectory = Path.GetFullPath(Path.Combine(printerDirectory, "..")) + Path.DirectorySeparatorChar;
+										printerDirectory += printer.Printer_name + Path.DirectorySeparatorChar;
 									}
 
 									string labelFullPath = Path.GetFullPath(label);

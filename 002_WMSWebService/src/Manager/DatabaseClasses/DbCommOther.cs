@@ -65,7 +65,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
         // If the carrier id has no row, carrierName stays empty and the listing falls back to
         // "<LabelToFilePath>\\Popis\\". A missing folder throws, which is logged and yields an
         // empty list.
-        string currentDir = (Settings.Default.LabelToFilePath.EndsWith("\\") ? Settings.Default.LabelToFilePath : Settings.Default.LabelToFilePath + "\\") + carrierName + "\\Popis\\";
+        string currentDir = Path.Combine(Settings.Default.LabelToFilePath, carrierName, "Popis") + Path.DirectorySeparatorChar;
         DirectoryInfo d = new DirectoryInfo(currentDir);
         FileInfo[] files = d.GetFiles("*.pdf").OrderByDescending(f => f.LastWriteTime).ToArray();
         foreach (FileInfo file in files) {
@@ -97,7 +97,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
             carrierName = DbCommHelper.GetStringFromReader(reader, "name");
           }
         }
-        string currentDir = (Settings.Default.LabelToFilePath.EndsWith("\\") ? Settings.Default.LabelToFilePath : Settings.Default.LabelToFilePath + "\\") + carrierName + "\\Popis\\";
+        string currentDir = Path.Combine(Settings.Default.LabelToFilePath, carrierName, "Popis") + Path.DirectorySeparatorChar;
         string baseDir = Path.GetFullPath(currentDir);
         // Path.GetFullPath keeps the trailing separator from currentDir, so this append only runs
         // if that changes; the prefix check below relies on the separator being there.
@@ -233,7 +233,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
           } else {
             // Searches every subfolder of the carrier folder, so labels sorted into per-printer or
             // per-region subfolders are still found.
-            var myPath = Settings.Default.LabelToFilePath + "\\" + currentDir + "\\";
+            var myPath = Path.Combine(Settings.Default.LabelToFilePath, currentDir) + Path.DirectorySeparatorChar;
             string[] fileNames = System.IO.Directory.GetFiles(myPath, "*.pdf", SearchOption.AllDirectories);
 
             Printer printer = getWorkersPrinter(command, documentHeadId, currentUserId);
