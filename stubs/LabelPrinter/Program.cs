@@ -21,9 +21,10 @@ namespace LabelPrinterStandIn
             {
                 using (TcpClient client = listener.AcceptTcpClient())
                 {
+                    var received = new MemoryStream();
+                    client.GetStream().CopyTo(received);
                     string file = Path.Combine(folder, (Directory.GetFiles(folder).Length + 1) + ".prn");
-                    using (FileStream output = File.Create(file))
-                        client.GetStream().CopyTo(output);
+                    File.WriteAllBytes(file, received.ToArray());
                     Console.WriteLine("job " + file);
                 }
             }

@@ -12,19 +12,22 @@ namespace WMS.Tests.WebServiceHost
     // Starts the web service's host program (002_WMSWebService/Host, built in the same configuration
     // as the tests) under Mono from a copy with its own App.config: its own database made by
     // create.sh, a free port. The tests ask it over HTTP as the Manager's ApiService does.
-    public sealed class RunningWebService : IDisposable
+    public class RunningWebService : IDisposable
     {
         public const string Database = "wms_host_test";
         public readonly string Url;
         private readonly Process process;
         private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
 
-        public RunningWebService()
+        public RunningWebService() : this(Database) { }
+
+        // A fixture of its own database; Configure changes the host's configuration before it starts.
+        protected RunningWebService(string database)
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
             while (!Directory.Exists(Path.Combine(root, "002_WMSWebService"))) root = Path.GetDirectoryName(root);
             string host = Path.Combine(root, "002_WMSWebService", "Host", "bin", new DirectoryInfo(bin).Parent.Name, "net48");
-            var create = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" " + Database) { UseShellExecute = false });
+            var create = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" " + database) { UseShellExecute = false });
             create.WaitForExit();
             Assert.Equal(0, create.ExitCode);
 
@@ -36,7 +39,8 @@ namespace WMS.Tests.WebServiceHost
             XDocument config = XDocument.Load(Path.Combine(host, "WMS.WebService.Host.exe.config"));
             config.Descendants("add").Single(e => (string)e.Attribute("key") == "Port").SetAttributeValue("value", port);
             config.Descendants("add").Single(e => (string)e.Attribute("name") == "CloudEntryPoint")
-                .SetAttributeValue("connectionString", "Server=127.0.0.1;Database=" + Database + ";Uid=postgres;Pwd=postgres");
+                .SetAttributeValue("connectionString", "Server=127.0.0.1;Database=" + database + ";Uid=postgres;Pwd=postgres");
+            Configure(config);
             config.Save(Path.Combine(folder, "WMS.WebService.Host.exe.config"));
             File.Copy(Path.Combine(host, "WMS.WebService.Host.exe"), Path.Combine(folder, "WMS.WebService.Host.exe"));
 
@@ -60,7 +64,7 @@ namespace WMS.Tests.WebServiceHost
         }
 
         // The headers of 007's ApiService for the seeded routing row (admin, MD5 of "admin").
-        public HttpStatusCode Send(string path, bool managerHeaders, out string body, string passwordMD5 = "21232f297a57a5a743894a0e4a801fc3", string method = "GET")
+        public HttpStatusCode Send(string path, bool managerHeaders, out string body, string passwordMD5 = "21232f297a57a5a743894a0e4a801fc3", string method = "GET", string json = null)
         {
             var request = (HttpWebRequest)WebRequest.Create(Url + path);
             request.Method = method;
@@ -73,6 +77,12 @@ namespace WMS.Tests.WebServiceHost
                 request.Headers.Add("Ver", "1.0");
                 request.Headers.Add("User-Id", "0");
             }
+            if (json != null)
+            {
+                request.ContentType = "application/json";
+                using (var writer = new StreamWriter(request.GetRequestStream()))
+                    writer.Write(json);
+            }
             HttpWebResponse response;
             try { response = (HttpWebResponse)request.GetResponse(); }
             catch (WebException ex) when (ex.Response != null) { response = (HttpWebResponse)ex.Response; }
@@ -84,7 +94,9 @@ namespace WMS.Tests.WebServiceHost
             }
         }
 
-        public void Dispose()
+        protected virtual void Configure(XDocument config) { }
+
+        public virtual void Dispose()
         {
             if (!process.HasExited)
                 process.Kill();
