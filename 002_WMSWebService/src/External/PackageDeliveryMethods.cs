@@ -118,9 +118,9 @@ namespace WMS.WebService.External
         }
 
         /// <summary>
-        /// The labels of one shipment: the parcel numbers on the document joined by ';', each
-        /// label saved as LabelToFilePath/carrier/printer/parcel.pdf. A failure is logged in
-        /// delivery_carrier_errors_log and answers false.
+        /// The labels of one shipment: the parcel numbers on the document joined by ';', then each
+        /// label saved as LabelToFilePath/carrier/printer/parcel.pdf and printed. A failure is
+        /// logged in delivery_carrier_errors_log and answers false.
         /// </summary>
         private bool sendPackageLabels(SqlCommand command, int documentHeadId, int userId, int printQuantity)
         {
@@ -173,16 +173,6 @@ namespace WMS.WebService.External
                     }));
                 }
 
-                // Posta Slovenije's labels lie one folder deeper, by the consignee's country.
-                string region = folder.StartsWith("PostaSlovenije") ? (consignee[4] == "SI" ? "Slovenija" : "Tujina") : "";
-                Func<string, string> labelFile = parcel => Path.Combine(Settings.Default.LabelToFilePath, folder, printer.Printer_name, region, parcel + ".pdf");
-                foreach (var label in labels)
-                    SaveToFile(label.Value, labelFile(label.Key));
-                // A carrier that gives one PDF for all parcels has it saved once per parcel and printed once.
-                foreach (var label in labels.GroupBy(l => l.Value).Select(g => g.First()))
-                    for (int i = 0; i < printQuantity; i++)
-                        PrintToPdf(documentHeadId, labelFile(label.Key), printer, command);
-
                 command.CommandText = "UPDATE document_head SET courier_package_number = @courier_package_number WHERE id = @id";
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@courier_package_number", string.Join(";", labels.Select(l => l.Key)));
@@ -212,6 +202,16 @@ namespace WMS.WebService.External
                 }
 
                 createXMLToUpdateERPWithPackageNumbers(command, documentHeadId);
+
+                // Posta Slovenije's labels lie one folder deeper, by the consignee's country.
+                string region = folder.StartsWith("PostaSlovenije") ? (consignee[4] == "SI" ? "Slovenija" : "Tujina") : "";
+                Func<string, string> labelFile = parcel => Path.Combine(Settings.Default.LabelToFilePath, folder, printer.Printer_name, region, parcel + ".pdf");
+                foreach (var label in labels)
+                    SaveToFile(label.Value, labelFile(label.Key));
+                // A carrier that gives one PDF for all parcels has it saved once per parcel and printed once.
+                foreach (var label in labels.GroupBy(l => l.Value).Select(g => g.First()))
+                    for (int i = 0; i < printQuantity; i++)
+                        PrintToPdf(documentHeadId, labelFile(label.Key), printer, command);
                 return true;
             }
             catch (Exception ex)
