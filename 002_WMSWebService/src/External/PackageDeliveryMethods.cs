@@ -108,7 +108,7 @@ namespace WMS.WebService.External
                 if (!string.IsNullOrEmpty(documentHead.courier_package_number))
                 {
                     string parcelNumbers = documentHead.courier_package_number.Replace(";", ",");
-                    if (!cancelAtCarrier(command, documentHeadId, documentHead.delivery_method_id, parcelNumbers)?.All(p => p.Value == "CANCELLED") ?? true)
+                    if (!(cancelAtCarrier(command, documentHeadId, documentHead.delivery_method_id, parcelNumbers)?.All(p => p.Value == "CANCELLED") ?? false))
                         return false;
                     if (!new DbCommOther().UpdateCanceledLabels(parcelNumbers, documentHeadId, userId, command))
                         return false;
