@@ -407,7 +407,7 @@ namespace System.Data.SqlClient
         {
             if (v == null || v == DBNull.Value) return "\\N";
             string s;
-            if (v is bool b) s = b ? "t" : "f";
+            if (v is bool b) s = b ? "1" : "0"; // as SQL Server's bulk copy converts a bool: an integer or a boolean column takes it
             else if (v is DateTime d) s = d.ToString("yyyy-MM-dd HH:mm:ss.ffffff", CultureInfo.InvariantCulture);
             else if (v is byte[] bytes) s = "\\x" + BitConverter.ToString(bytes).Replace("-", "");
             else if (v is IFormattable f) s = f.ToString(null, CultureInfo.InvariantCulture);

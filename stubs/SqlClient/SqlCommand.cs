@@ -479,7 +479,15 @@ namespace System.Data.SqlClient
         public override object GetValue(int ordinal) => inner.GetValue(ordinal);
         public override int GetValues(object[] values) => inner.GetValues(values);
         public override bool IsDBNull(int ordinal) => inner.IsDBNull(ordinal);
-        public override DataTable GetSchemaTable() => inner.GetSchemaTable();
+        public override DataTable GetSchemaTable()
+        {
+            // An unbounded text or binary column has ColumnSize -1 here; SQL Server gives its (max) columns 2147483647.
+            DataTable schema = inner.GetSchemaTable();
+            foreach (DataRow row in schema.Rows)
+                if (row["ColumnSize"] is int size && size == -1 && (row["DataType"] == (object)typeof(string) || row["DataType"] == (object)typeof(byte[])))
+                    row["ColumnSize"] = int.MaxValue;
+            return schema;
+        }
         public override IEnumerator GetEnumerator() => new DbEnumerator(this, false);
 
         public override bool GetBoolean(int ordinal) => Convert.ToBoolean(GetValue(ordinal));

@@ -264,9 +264,8 @@ namespace WMS.WebService.Komunikator
 
                 colName = colName.ToUpper();
                 // A too-long value is cut to size minus one character. For example, with size 500
-                // a 600-character message keeps 499 characters. A size of -1 (max) leaves the
-                // value untouched, because the length is always greater than -1 and Substring then
-                // throws, which the catch logs.
+                // a 600-character message keeps 499 characters. A (max) column's size is
+                // 2147483647, so its value is left whole.
                 if (dictLength.ContainsKey(colName) && value.Length > dictLength[colName])
                     value = value.Substring(0, dictLength[colName] - 1);
 
