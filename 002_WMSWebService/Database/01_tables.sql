@@ -127,7 +127,7 @@ CREATE TABLE database_backup_log (
     id_database_backup_setting integer,
     message text,
     start timestamp,
-    status integer
+    status varchar
 );
 
 CREATE TABLE database_backup_setting (

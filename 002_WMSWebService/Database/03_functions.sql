@@ -173,6 +173,43 @@ BEGIN
 END
 $$;
 
+-- The Database backup screen's backup (DbCommOther.CreateDatabaseBackup): pg_dump writes the
+-- database to backup_name in its custom format (pg_restore reads it back), run by the server as its
+-- own user, which must be able to write to the directory; the caller's backslashes are path
+-- separators. Then the backups in the directory (WMSBackup_*.bak) older than the setting's number of
+-- days are dropped, the log gets a row (success with the file name, or error with the message), and
+-- the setting its last and next backup times.
+CREATE OR REPLACE FUNCTION shell_quote(word varchar) RETURNS varchar
+LANGUAGE sql IMMUTABLE AS $$
+    SELECT '''' || replace(word, '''', '''"''"''') || ''''
+$$;
+
+CREATE OR REPLACE FUNCTION quanevel_custom_createdatabasebackup(
+    id_database_backup_setting integer, backup_name varchar, database varchar, directory varchar,
+    start timestamp, time_of_next_backup timestamp, delete_backup_older_than_n_days integer) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE
+    file varchar := replace(backup_name, '\', '/');
+    setting integer := id_database_backup_setting;
+BEGIN
+    BEGIN
+        EXECUTE format('COPY (SELECT 1 WHERE false) TO PROGRAM %L', 'pg_dump -p ' || current_setting('port') || ' -Fc -f '
+                       || shell_quote(file) || ' ' || shell_quote(database));
+        IF delete_backup_older_than_n_days > 0 THEN
+            EXECUTE format('COPY (SELECT 1 WHERE false) TO PROGRAM %L', 'find ' || shell_quote(replace(directory, '\', '/'))
+                           || ' -maxdepth 1 -name ''WMSBackup_*.bak'' -mmin +' || delete_backup_older_than_n_days * 1440 || ' -delete');
+        END IF;
+        INSERT INTO database_backup_log (id_database_backup_setting, start, finish, message, status)
+        VALUES (setting, start, clock_timestamp()::timestamp, file, 'success');
+        UPDATE database_backup_setting SET time_of_last_backup = start WHERE id = setting;
+    EXCEPTION WHEN OTHERS THEN
+        INSERT INTO database_backup_log (id_database_backup_setting, start, finish, message, status)
+        VALUES (setting, start, clock_timestamp()::timestamp, SQLERRM, 'error');
+    END;
+    UPDATE database_backup_setting SET time_of_next_backup = quanevel_custom_createdatabasebackup.time_of_next_backup WHERE id = setting;
+END
+$$;
+
 -- Customer hooks: a site adds its own logic to these. On a site that adds none they do nothing.
 CREATE OR REPLACE FUNCTION quanevel_custom_aftercreatedocument(id_document_head integer) RETURNS void
 LANGUAGE sql AS $$ $$;
@@ -184,11 +221,6 @@ CREATE OR REPLACE FUNCTION quanevel_custom_printsscclabel(id_sscc varchar) RETUR
 LANGUAGE sql AS $$ $$;
 
 CREATE OR REPLACE FUNCTION quanevel_custom_issuelinkssccrequest(id_document_head integer, id_document_position integer) RETURNS void
-LANGUAGE sql AS $$ $$;
-
-CREATE OR REPLACE FUNCTION quanevel_custom_createdatabasebackup(
-    id_database_backup_setting integer, backup_name varchar, database varchar, directory varchar,
-    start timestamp, time_of_next_backup timestamp, delete_backup_older_than_n_days integer) RETURNS void
 LANGUAGE sql AS $$ $$;
 
 CREATE OR REPLACE FUNCTION leoss_custom_beforeexporttoerp(id_document_head integer) RETURNS void
