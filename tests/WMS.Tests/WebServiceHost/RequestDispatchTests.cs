@@ -28,12 +28,7 @@ namespace WMS.Tests.WebServiceHost
             Assert.Equal(HttpStatusCode.BadRequest, service.Send("ManagerApi.svc/exportDocument?documentId=", true, out body));
             Assert.Contains("\"eCode\":\"Input string was not in a correct format.\"", body);
             foreach (string json in new[] { "{\"full_name\":\"Admin\"}", "{full_name" })
-            {
-                var client = new WebClient();
-                client.Headers[HttpRequestHeader.ContentType] = "application/json";
-                var error = Assert.Throws<WebException>(() => client.UploadString(service.Url + "ManagerApi.svc/worker/insert", json));
-                Assert.Equal(HttpStatusCode.BadRequest, ((HttpWebResponse)error.Response).StatusCode);
-            }
+                Assert.Equal(HttpStatusCode.BadRequest, service.Send("ManagerApi.svc/worker/insert", true, out body, method: "POST", json: json));
             Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/ping", false, out body));
             Assert.Equal("true", body);
         }
