@@ -76,17 +76,19 @@ namespace WMS.Manager.Warehouse
 
         private async void ConnectToAPI()
         {            
-            string url = "http://pricer.example:3333/api/public/";
-            string username = "<username>";
-            string password = "<password>";
+            // The Pricer's address and login are in Settings.config.
+            string url = _settings.GetSettings("PricerAddress");
+            string username = _settings.GetProtectedSetting("PricerUsername");
+            string password = _settings.GetProtectedSetting("PricerPassword");
 
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            apiService.Client.BaseAddress = new Uri(url);
+            HttpClient pricerClient = new HttpClient();
+            pricerClient.BaseAddress = new Uri(url);
             byte[] byteArray = Encoding.ASCII.GetBytes(username + ":" + password);
-            apiService.Client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Basic", Convert.ToBase64String(byteArray));
-            apiService.Client.DefaultRequestHeaders.Date = DateTime.Now;
-            apiService.Client.DefaultRequestHeaders.Accept.Clear();
-            apiService.Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            pricerClient.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Basic", Convert.ToBase64String(byteArray));
+            pricerClient.DefaultRequestHeaders.Date = DateTime.Now;
+            pricerClient.DefaultRequestHeaders.Accept.Clear();
+            pricerClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             ApiPublicCoreV1FlashConfiguration config = new ApiPublicCoreV1FlashConfiguration { duration=4, flashType=10, realTime=true };
             List<string> items = new List<string>();
             items.Add("Krog1");
@@ -111,7 +113,7 @@ namespace WMS.Manager.Warehouse
                 configuration = config,
                 itemIds = items
             };
-            HttpResponseMessage response = await apiService.Client.PostAsJsonAsync("core/v1/flash/items", flash);
+            HttpResponseMessage response = await pricerClient.PostAsJsonAsync("core/v1/flash/items", flash);
             if (response.IsSuccessStatusCode)
             {
                 string responseData = response.Content.ReadAsStringAsync().Result;
