@@ -167,3 +167,9 @@ BEGIN
     END LOOP;
 END
 $$;
+
+-- The devices the scanner's trigger reaches (ExternalSystemsRequestsHandler): each one's address and
+-- login, empty until a site sets them, and the Pricer's flash duration in seconds (IFC.PRICER.FLASHING_DURATION).
+INSERT INTO general_setting_hidden (name, int_value, string_value) VALUES
+    ('PRICER_FLASHING_DURATION', 0, '4'), ('PRICER_URL', 0, NULL), ('PRICER_USERNAME', 0, NULL), ('PRICER_PASSWORD', 0, NULL),
+    ('PICKTOLIGHT_URL', 0, NULL), ('JUNGHEINRICH_URL', 0, NULL);
