@@ -890,9 +890,13 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 throw new BusinessLogicException(EnumErrorMsg.OPTIMIZE_ROUTE_OVER_ADDRESS_LIMIT, null);
             }
 
+            // The routing service's address is the hidden setting GOOGLE_ROUTES_API_URL, else Google's.
+            string url = CommonFunctions.GetGeneralSettingHiddenEntry(command, "GOOGLE_ROUTES_API_URL")?.String_value;
+            if (string.IsNullOrEmpty(url))
+                url = "https://routes.googleapis.com/directions/v2:computeRoutes";
+
             using (var client = new System.Net.Http.HttpClient())
             {
-                string url = "https://routes.googleapis.com/directions/v2:computeRoutes";
                 client.DefaultRequestHeaders.Add("X-Goog-Api-Key", googleApiKey);
                 // The field mask limits the response to duration, distance, polyline, optimized
                 // waypoint order and legs. The parsing below reads only these fields.
