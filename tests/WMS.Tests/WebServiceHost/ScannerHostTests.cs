@@ -1,0 +1,211 @@
+extern alias webservice;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Xml.Linq;
+using Xunit;
+using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
+using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
+
+namespace WMS.Tests.WebServiceHost
+{
+    // The host program on a database of its own (wms_scanner_test) and a free port, as in
+    // WebServiceHostTests.cs, asked as the scanner and the Manager ask it.
+    public sealed class ScannerWebService : IDisposable
+    {
+        public readonly string ConnectionString = "Server=127.0.0.1;Database=wms_scanner_test;Uid=postgres;Pwd=postgres";
+        private readonly string url;
+        private readonly Process process;
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+
+        public ScannerWebService()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
+            while (!Directory.Exists(Path.Combine(root, "002_WMSWebService"))) root = Path.GetDirectoryName(root);
+            string host = Path.Combine(root, "002_WMSWebService", "Host", "bin", new DirectoryInfo(bin).Parent.Name, "net48");
+            var create = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" wms_scanner_test") { UseShellExecute = false });
+            create.WaitForExit();
+            Assert.Equal(0, create.ExitCode);
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
+            free.Stop();
+            url = "http://127.0.0.1:" + port + "/";
+            XDocument config = XDocument.Load(Path.Combine(host, "WMS.WebService.Host.exe.config"));
+            config.Descendants("add").Single(e => (string)e.Attribute("key") == "Port").SetAttributeValue("value", port);
+            config.Descendants("add").Single(e => (string)e.Attribute("name") == "CloudEntryPoint").SetAttributeValue("connectionString", ConnectionString);
+            config.Save(Path.Combine(folder, "WMS.WebService.Host.exe.config"));
+            File.Copy(Path.Combine(host, "WMS.WebService.Host.exe"), Path.Combine(folder, "WMS.WebService.Host.exe"));
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "WMS.WebService.Host.exe") + "\"") { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["MONO_PATH"] = host;
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            process = Process.Start(start);
+            process.BeginOutputReadLine();
+            for (int i = 0; i < 120 && !process.HasExited; i++, Thread.Sleep(500))
+                try { if (new WebClient().DownloadString(url + "AndroidCommonApi.svc/ping") == "true") return; }
+                catch (WebException) { }
+            throw new Exception("The web service did not start");
+        }
+
+        // With a device id the scanner's headers, without one the Manager's.
+        public HttpStatusCode Send(string path, out string body, string deviceId = null, string method = "GET", string json = null)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(url + path);
+            request.Method = method;
+            request.Headers.Add("Username", "admin");
+            request.Headers.Add("PasswordMD5", "21232f297a57a5a743894a0e4a801fc3");
+            request.Headers.Add("User-Id", "1");
+            request.UserAgent = deviceId == null ? "MANAGER" : "ANDROID";
+            if (deviceId != null)
+            {
+                request.Headers.Add("Device-Id", deviceId);
+                request.Headers.Add("Device-Type", "android");
+            }
+            if (json != null)
+            {
+                request.ContentType = "application/json";
+                using (var stream = request.GetRequestStream())
+                    stream.Write(Encoding.UTF8.GetBytes(json), 0, Encoding.UTF8.GetByteCount(json));
+            }
+            HttpWebResponse response;
+            try { response = (HttpWebResponse)request.GetResponse(); }
+            catch (WebException ex) when (ex.Response != null) { response = (HttpWebResponse)ex.Response; }
+            using (response)
+            using (var reader = new StreamReader(response.GetResponseStream()))
+            {
+                body = reader.ReadToEnd();
+                return response.StatusCode;
+            }
+        }
+
+        public object Sql(string sql, params object[] values)
+        {
+            using (var connection = new SqlConnection(ConnectionString))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                return command.ExecuteScalar();
+            }
+        }
+
+        public void Dispose()
+        {
+            if (!process.HasExited)
+                process.Kill();
+            process.WaitForExit();
+            Directory.Delete(folder, true);
+        }
+    }
+
+    public class ScannerHostTests : IClassFixture<ScannerWebService>
+    {
+        private readonly ScannerWebService service;
+        public ScannerHostTests(ScannerWebService service) { this.service = service; }
+
+        // A receive (document type 2) on a location of its own for one product; returns the document's id.
+        private int NewReceive(string code, out int product, out int location)
+        {
+            int setting = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_wms_num, title, wms_mask) OUTPUT INSERTED.id VALUES (@p0, 2, 601, 0, @p0, 'XXXX')", code));
+            product = Convert.ToInt32(service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES (@p0, @p0, 1, 1, 701)", code));
+            location = Convert.ToInt32(service.Sql("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES (@p0, @p0, @p0, 1, 801, false, 1)", code));
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/document_head/request", out body, method: "POST",
+                json: "{\"worker_id\":1,\"document_type_id\":2,\"document_erp_setting_id\":" + setting + ",\"id_location_to\":" + location + "}"));
+            return Convert.ToInt32(service.Sql("SELECT id FROM document_head WHERE id_document_erp_setting = @p0", setting));
+        }
+
+        private HttpStatusCode Book(int head, int product, int location, int amount, out string body)
+        {
+            return service.Send("AndroidCommonApi.svc/document_position/position", out body, method: "POST",
+                json: "{\"id_document_head\":" + head + ",\"id_product\":" + product + ",\"id_product_type\":1,\"new_amount\":" + amount + ",\"id_location_to\":" + location + ",\"id_worker\":1,\"id_status\":201,\"barcode\":\"x\"}");
+        }
+
+        [Fact]
+        public void Bookings_AnswerTheIdsOfTheDetailsWritten()
+        {
+            int product, location, head = NewReceive("BOOK", out product, out location);
+            string[] answers = new string[3];
+            for (int i = 0; i < 3; i++)
+                Assert.Equal(HttpStatusCode.OK, Book(head, product, location, i + 1, out answers[i]));
+
+            for (int i = 0; i < 3; i++)
+            {
+                object written = service.Sql("SELECT d.id FROM document_position_detail d JOIN document_position p ON p.id = d.id_document_position WHERE p.id_document_head = @p0 AND d.amount = @p1", head, i + 1);
+                Assert.Contains("\"id\":" + written + ",", answers[i]);
+            }
+        }
+
+        [Fact]
+        public void PalletFromReceive_HoldsTheReceivedPieces()
+        {
+            service.Sql("UPDATE general_setting SET sscc_reuse_time_period = 30");
+            int product, location, head = NewReceive("PALLET", out product, out location);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, Book(head, product, location, 4, out body));
+            object position = service.Sql("SELECT id FROM document_position WHERE id_document_head = @p0", head);
+
+            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/sscc/create/receive", out body, method: "POST",
+                json: "{\"sscc\":\"003870000000000017\",\"id_document_head\":" + head + ",\"id_document_position_list\":[" + position + "],\"id_location\":" + location + "}"));
+
+            Assert.Contains("\"Amount\":4,", body);
+            Assert.Equal(4m, Convert.ToDecimal(service.Sql("SELECT SUM(stock.amount) FROM stock JOIN sscc ON sscc.id = stock.id_sscc WHERE sscc.code = '003870000000000017' AND stock.id_product = @p0", product)));
+        }
+
+        // Without the hidden settings on, the Manager's export is refused with a note; with
+        // RENTATO_CHANGE_PRODUCT_CODE_WITH_COMPARISON_CODE_FOR_ISSUE on, the closed document is queued for the ERP.
+        [Fact]
+        public void Export_OfAClosedDocument_IsRefusedWithItsNoteOrQueuedInTransferOut()
+        {
+            service.Sql("DELETE FROM general_setting_hidden WHERE name LIKE 'RENTATO%'");
+            service.Sql("INSERT INTO general_setting_hidden (name, int_value) VALUES ('RENTATO_SEND_DOCUMENT_TO_OPAL', 0), ('RENTATO_CHANGE_PRODUCT_CODE_WITH_COMPARISON_CODE_FOR_ISSUE', 0)");
+            int product, location, head = NewReceive("EXPORT", out product, out location);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, Book(head, product, location, 2, out body));
+            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/document_head/close/1/" + head, out body, method: "PATCH"));
+
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/exportDocument?documentId=" + head, out body));
+            Assert.Equal("Naročilo ni izvoženo zaradi vezave na WMS Naročilo", service.Sql("SELECT message FROM document_export_note WHERE id_document_head = @p0", head));
+
+            service.Sql("UPDATE general_setting_hidden SET int_value = 1 WHERE name = 'RENTATO_CHANGE_PRODUCT_CODE_WITH_COMPARISON_CODE_FOR_ISSUE'");
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/exportDocument?documentId=" + head, out body));
+            object queued = null;
+            for (int i = 0; i < 40 && queued == null; i++, Thread.Sleep(250))
+                queued = service.Sql("SELECT id_document_head FROM transfer_out WHERE id_document_head = @p0", head);
+            Assert.Equal(head, Convert.ToInt32(queued));
+        }
+
+        // Each scanner is registered on its first request and takes one terminal licence
+        // (general_setting.licence_count) while the Manager has it switched on.
+        [Fact]
+        public void ScannerDevices_AreRegisteredAndHeldToTheTerminalLicenceCount()
+        {
+            const string request = "AndroidCommonApi.svc/get_stock_data_all_serials/1/1/search";
+            string body;
+            Assert.Equal(HttpStatusCode.InternalServerError, service.Send(request, out body, "device-1"));
+            Assert.Contains("\"eCode\":\"BLX_75\"", body);
+            Assert.Equal(HttpStatusCode.InternalServerError, service.Send(request, out body, "device-1"));
+            Assert.Contains("\"eCode\":\"BLX_74\"", body);
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/deviceLicence/list", out body));
+            Assert.Contains("\"Device_id\":\"device-1\",\"Device_type\":\"android\",\"Id\":", body);
+            int id = Convert.ToInt32(service.Sql("SELECT id FROM device_licence WHERE device_id = 'device-1'"));
+
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/settings/generalSettings/updateLicenceCount", out body, method: "POST", json: "{\"Licence_count\":1}"));
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/deviceLicence/update", out body, method: "POST", json: "{\"Id\":" + id + ",\"Name\":\"first\",\"Is_active\":true}"));
+            Assert.Equal(HttpStatusCode.OK, service.Send(request, out body, "device-1"));
+            Assert.Equal(HttpStatusCode.InternalServerError, service.Send(request, out body, "device-2"));
+            Assert.Contains("\"eCode\":\"BLX_75\"", body);
+
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/deviceLicence/update", out body, method: "POST", json: "{\"Id\":" + id + ",\"Name\":\"first\",\"Is_active\":false}"));
+            Assert.Equal(HttpStatusCode.InternalServerError, service.Send(request, out body, "device-1"));
+            Assert.Contains("\"eCode\":\"BLX_74\"", body);
+            Assert.Equal(HttpStatusCode.OK, service.Send(request, out body));
+        }
+    }
+}
