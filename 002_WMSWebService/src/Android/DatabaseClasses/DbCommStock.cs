@@ -306,7 +306,8 @@ namespace WMS.WebService.Android.DatabaseClasses
         }
 
         /// <summary>
-        /// One entry per stock row of the product on the location that holds stock, with its serial and amount.
+        /// One entry per stock row of the product on the location that holds stock: its serial,
+        /// amount, due date and lot.
         /// </summary>
         public List<ResponseStockAllSerials> getStockDataAllSerials(SqlCommand command, int product_id, int location_id, bool useUpdlock)
         {
