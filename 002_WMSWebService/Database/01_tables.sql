@@ -1673,3 +1673,6 @@ BEGIN
 END
 $$;
 CREATE TRIGGER transfer_out_history AFTER DELETE ON transfer_out FOR EACH ROW EXECUTE FUNCTION transfer_out_to_history();
+
+-- A pallet is made editable and not broken down, as insertSscc answers a new one: read back, it stays so.
+ALTER TABLE sscc ALTER COLUMN editable SET DEFAULT true, ALTER COLUMN breakdown SET DEFAULT false;

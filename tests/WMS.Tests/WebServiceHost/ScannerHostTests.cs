@@ -145,26 +145,24 @@ namespace WMS.Tests.WebServiceHost
         [Fact]
         public void PalletFromReceive_HoldsTheReceivedPieces()
         {
-            service.Sql("UPDATE general_setting SET sscc_reuse_time_period = 30");
             int product, location, head = NewReceive("PALLET", out product, out location);
             string body;
             Assert.Equal(HttpStatusCode.OK, Book(head, product, location, 4, out body));
-            object position = service.Sql("SELECT id FROM document_position WHERE id_document_head = @p0", head);
+            Assert.Equal(HttpStatusCode.OK, Book(head, product, location, 3, out body));
+            string positions = service.Sql("SELECT MIN(id) FROM document_position WHERE id_document_head = @p0", head) + "," + service.Sql("SELECT MAX(id) FROM document_position WHERE id_document_head = @p0", head);
 
             Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/sscc/create/receive", out body, method: "POST",
-                json: "{\"sscc\":\"003870000000000017\",\"id_document_head\":" + head + ",\"id_document_position_list\":[" + position + "],\"id_location\":" + location + "}"));
+                json: "{\"sscc\":\"003870000000000017\",\"id_document_head\":" + head + ",\"id_document_position_list\":[" + positions + "],\"id_location\":" + location + "}"));
 
             Assert.Contains("\"Amount\":4,", body);
-            Assert.Equal(4m, Convert.ToDecimal(service.Sql("SELECT SUM(stock.amount) FROM stock JOIN sscc ON sscc.id = stock.id_sscc WHERE sscc.code = '003870000000000017' AND stock.id_product = @p0", product)));
+            Assert.Equal(7m, Convert.ToDecimal(service.Sql("SELECT SUM(stock.amount) FROM stock JOIN sscc ON sscc.id = stock.id_sscc WHERE sscc.code = @p0 AND stock.id_product = @p1", "003870000000000017", product)));
         }
 
-        // Without the hidden settings on, the Manager's export is refused with a note; with
+        // With the hidden settings off (as seeded), the Manager's export is refused with a note; with
         // RENTATO_CHANGE_PRODUCT_CODE_WITH_COMPARISON_CODE_FOR_ISSUE on, the closed document is queued for the ERP.
         [Fact]
         public void Export_OfAClosedDocument_IsRefusedWithItsNoteOrQueuedInTransferOut()
         {
-            service.Sql("DELETE FROM general_setting_hidden WHERE name LIKE 'RENTATO%'");
-            service.Sql("INSERT INTO general_setting_hidden (name, int_value) VALUES ('RENTATO_SEND_DOCUMENT_TO_OPAL', 0), ('RENTATO_CHANGE_PRODUCT_CODE_WITH_COMPARISON_CODE_FOR_ISSUE', 0)");
             int product, location, head = NewReceive("EXPORT", out product, out location);
             string body;
             Assert.Equal(HttpStatusCode.OK, Book(head, product, location, 2, out body));
@@ -194,7 +192,7 @@ namespace WMS.Tests.WebServiceHost
             Assert.Contains("\"eCode\":\"BLX_74\"", body);
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/deviceLicence/list", out body));
             Assert.Contains("\"Device_id\":\"device-1\",\"Device_type\":\"android\",\"Id\":", body);
-            int id = Convert.ToInt32(service.Sql("SELECT id FROM device_licence WHERE device_id = 'device-1'"));
+            int id = Convert.ToInt32(service.Sql("SELECT id FROM device_licence WHERE device_id = @p0", "device-1"));
 
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/settings/generalSettings/updateLicenceCount", out body, method: "POST", json: "{\"Licence_count\":1}"));
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/deviceLicence/update", out body, method: "POST", json: "{\"Id\":" + id + ",\"Name\":\"first\",\"Is_active\":true}"));
