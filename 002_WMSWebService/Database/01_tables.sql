@@ -1677,3 +1677,6 @@ CREATE TRIGGER transfer_out_history AFTER DELETE ON transfer_out FOR EACH ROW EX
 -- Carrier parcels: UpdateCanceledLabels appends ',' + the cancelled numbers and GetDocumentHead drops the
 -- first character, so the cancelled numbers start from an empty text
 ALTER TABLE document_head ALTER COLUMN canceled_courier_package_number SET DEFAULT '';
+
+-- A pallet is made editable and not broken down, as insertSscc answers a new one: read back, it stays so.
+ALTER TABLE sscc ALTER COLUMN editable SET DEFAULT true, ALTER COLUMN breakdown SET DEFAULT false;
