@@ -77,7 +77,7 @@ namespace WMS.Manager.Settings
             {
                 etWorker.Text = worker.full_name;
                 etPin.Text = worker.pin;
-                etErpId.Text = worker.erp_id.ToString();
+                etErpId.Text = worker.erp_id;
                 teDomainWorker.Text = worker.domain_name;
                 ceDisableWorker.Checked = worker.is_disabled == 1 ? true : false;
 
@@ -266,7 +266,7 @@ namespace WMS.Manager.Settings
                 Cursor = Cursors.AppStarting;
 
                 bool success = false;
-                var wsRequest = worker;
+                var wsRequest = JsonConvert.SerializeObject(worker);
                 var response = await apiService.Client.PostAsJsonAsync(string.Format("worker/insert"), wsRequest);
 
                 if (response.IsSuccessStatusCode)
@@ -319,7 +319,7 @@ namespace WMS.Manager.Settings
                 Cursor = Cursors.AppStarting;
 
                 bool success = false;
-                var wsRequest = worker;
+                var wsRequest = JsonConvert.SerializeObject(worker);
                 var response = await apiService.Client.PostAsJsonAsync(string.Format("worker/update"), wsRequest);
 
                 if (response.IsSuccessStatusCode)

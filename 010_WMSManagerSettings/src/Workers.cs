@@ -381,7 +381,7 @@ namespace WMS.Manager.Settings
 
                         Worker wsRequest = selWorkerList[i];
 
-                        var response = await apiService.Client.PostAsJsonAsync(string.Format("worker/update"), wsRequest);
+                        var response = await apiService.Client.PostAsJsonAsync(string.Format("worker/update"), JsonConvert.SerializeObject(wsRequest));
                         if (response.IsSuccessStatusCode)
                         {
                             try
