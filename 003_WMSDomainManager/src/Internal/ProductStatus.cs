@@ -9,7 +9,7 @@ namespace WMS.Domain.Manager.Internal
         public string LocalisedName { get; set; }
         public string Name { get; set; }
 
-        public const int PRODUCT_ACTIVE = 1;
-        public const int PRODUCT_INACTIVE = 2;
+        public const int PRODUCT_ACTIVE = Enumerators.EnumStatus.ACTIVE_PRODUCT;
+        public const int PRODUCT_INACTIVE = Enumerators.EnumStatus.INACTIVE_PRODUCT;
     }
 }
