@@ -873,7 +873,7 @@ namespace WMS.Manager.Documents
                     e.Cancel = true;
                 }
 
-                if (_position.product.product_type_id != PRODUCT_TYPE.N && amount != 0)
+                if (_position.product.product_type_id == PRODUCT_TYPE.N && amount != 0)
                 {
                     await updateDocumentPosition();
                     this.FormClosing -= DocumentListAddItem_FormClosing;
