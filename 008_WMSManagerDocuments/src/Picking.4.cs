@@ -199,7 +199,7 @@ namespace WMS.Manager.Documents
             {
                 // A null department id would format as an empty query value, and the bool formats
                 // as True or False.
-                var response = await apiService.Client.GetAsync(string.Format("pickingdocuments/foravailablestock?id_warehouse={0}&documentErpSettingsId={1}&id_department={2}&returnUnconfirmed={3}", idWarehouse, idDocumentErpSetting, idDepartment, returnUnconfirmed));
+                var response = await apiService.Client.GetAsync(string.Format("pickingdocuments/foravailablestock?id_warehouse={0}&documentErpSettingsId={1}&id_department={2}&returnUnconfirmed={3}", idWarehouse, JsonConvert.SerializeObject(new List<int> { idDocumentErpSetting }), idDepartment, returnUnconfirmed));
                 if (response.IsSuccessStatusCode)
                 {
                     string responseData = response.Content.ReadAsStringAsync().Result;
