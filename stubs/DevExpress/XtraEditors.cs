@@ -53,14 +53,20 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+        /// <summary>One button for each answer the caller offers; answers with the button pressed.</summary>
         public static DialogResult Show(XtraMessageBoxArgs args)
         {
-            var b = args.Buttons ?? new[] { DialogResult.OK };
-            MessageBoxButtons mb = MessageBoxButtons.OK;
-            if (b.Contains(DialogResult.Yes) && b.Contains(DialogResult.No)) mb = b.Contains(DialogResult.Cancel) ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo;
-            else if (b.Contains(DialogResult.Retry)) mb = MessageBoxButtons.RetryCancel;
-            else if (b.Contains(DialogResult.Cancel)) mb = MessageBoxButtons.OKCancel;
-            return args.Owner != null ? MessageBox.Show(args.Owner, args.Text, args.Caption, mb, args.Icon) : MessageBox.Show(args.Text, args.Caption, mb, args.Icon);
+            using (var form = new Form { Text = args.Caption, FormBorderStyle = FormBorderStyle.FixedDialog, MaximizeBox = false, MinimizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink })
+            {
+                var panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(12) };
+                var buttons = new FlowLayoutPanel { AutoSize = true };
+                foreach (DialogResult answer in args.Buttons ?? new[] { DialogResult.OK })
+                    buttons.Controls.Add(new Button { Text = answer.ToString(), DialogResult = answer });
+                panel.Controls.Add(new Label { Text = args.Text, AutoSize = true, MaximumSize = new Size(600, 0), Margin = new Padding(3, 3, 3, 12) });
+                panel.Controls.Add(buttons);
+                form.Controls.Add(panel);
+                return form.ShowDialog(args.Owner);
+            }
         }
     }
 
@@ -538,6 +544,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)PropertiesBase;
         internal decimal Value { get { try { return Convert.ToDecimal(EditValue); } catch (Exception) { return 0m; } } set { EditValue = value; } }
         internal override object ParseText(string text) { decimal d; return decimal.TryParse(text, out d) ? d : EditValue; }
+        /// <summary>A text that is no number leaves the value as it was; the control shows its value.</summary>
+        public override string Text { get { return base.Text; } set { base.Text = value; UpdateDisplay(); } }
         internal override void PerformClick(EditorButton button)
         {
             if (button.Kind == ButtonPredefines.Up || button.Kind == ButtonPredefines.Down)
