@@ -63,13 +63,3 @@ namespace DevExpress.XtraPrinting.BarCode
     }
 }
 
-namespace DevExpress.XtraPrinting.Preview
-{
-    public partial class PrintPreviewFormEx
-    {
-        public PrintPreviewFormEx() { }
-        public void ShowDialog() { }
-        public DevExpress.XtraPrinting.PrintingSystemBase PrintingSystem { get; set; } = new DevExpress.XtraPrinting.PrintingSystemBase();
-    }
-}
-
