@@ -1,7 +1,11 @@
 // Stand-in for DevExpress.XtraMap (DevExpress WinForms suite): the types and members this
-// project's files use whose work the screens do not rest on. Each keeps what the code sets and gives it
-// back; a method does nothing or returns an empty value. Members listed from the callers.
+// project's files use. MapControl draws the custom elements of its layers that stand at a GeoPoint (a dot
+// and the element's text), fitted to the control with no background map; shapes read from files are not
+// drawn. The other types keep what the code sets and give it back. Members listed from the callers.
 #pragma warning disable CS0067
+using System;
+using System.Drawing;
+using System.Linq;
 
 namespace DevExpress.XtraMap
 {
@@ -18,11 +22,29 @@ namespace DevExpress.XtraMap
 
     public partial class MapControl : System.Windows.Forms.Control, System.ComponentModel.ISupportInitialize
     {
-        public MapControl() { }
+        public MapControl() { DoubleBuffered = true; BackColor = Color.White; }
         public event DevExpress.XtraMap.MapItemClickEventHandler MapItemClick;
         public void ZoomToFit(System.Collections.IEnumerable a0) { }
         public void ZoomToFit(object[] a0) { }
-        public void ZoomToFitLayerItems() { }
+        public void ZoomToFitLayerItems() { Invalidate(); }
+
+        /// <summary>Each element at a GeoPoint as a dot with its text, the points' extent fitted to the control.</summary>
+        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var items = Layers.SelectMany(l => l.Data.Items).OfType<DevExpress.XtraMap.MapCustomElement>().Where(i => i.Visible && i.Location is DevExpress.XtraMap.GeoPoint).ToList();
+            if (items.Count == 0) return;
+            var points = items.Select(i => (DevExpress.XtraMap.GeoPoint)i.Location).ToList();
+            double west = points.Min(p => p.Longitude), east = points.Max(p => p.Longitude), south = points.Min(p => p.Latitude), north = points.Max(p => p.Latitude);
+            double scale = Math.Min(Width - 120, Height - 120) / Math.Max(Math.Max(east - west, north - south), 0.01);
+            for (int i = 0; i < items.Count; i++)
+            {
+                float x = (float)(Width / 2.0 + (points[i].Longitude - (west + east) / 2) * scale), y = (float)(Height / 2.0 - (points[i].Latitude - (south + north) / 2) * scale);
+                e.Graphics.FillEllipse(Brushes.Red, x - 5, y - 5, 10, 10);
+                using (var brush = new SolidBrush(items[i].TextColor.IsEmpty ? Color.Black : items[i].TextColor))
+                    e.Graphics.DrawString(items[i].Text, Font, brush, x + 8, y - 7);
+            }
+        }
         public DevExpress.XtraMap.GeoMapCoordinateSystem CoordinateSystem { get; set; } = new DevExpress.XtraMap.GeoMapCoordinateSystem();
         public bool EnableRotation { get; set; }
         public bool EnableScrolling { get; set; }
@@ -52,7 +74,15 @@ namespace DevExpress.XtraMap
         public string Text { get; set; }
         public System.Drawing.Color TextColor { get; set; }
         public System.Drawing.Color TextGlowColor { get; set; }
-        public bool Visible { get; set; }
+        public bool Visible { get; set; } = true;
+    }
+
+    /// <summary>A point on the earth, in degrees.</summary>
+    public partial class GeoPoint
+    {
+        public GeoPoint(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
     }
 
     public partial class MapItem

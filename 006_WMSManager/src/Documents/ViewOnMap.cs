@@ -1,17 +1,16 @@
-using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
+using DevExpress.XtraMap;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common.Settings;
 
 namespace WMS.Manager.Documents
 {
     /// <summary>
-    /// Where the documents were handed over: the proofs of delivery with the GPS position the
-    /// terminal recorded. A row opens its position on a map in the web browser.
+    /// Where the documents were handed over: each proof of delivery with a GPS position the terminal
+    /// recorded stands on the map at that position, labelled with its document and receiver.
     /// </summary>
     public partial class ViewOnMap : XtraForm
     {
@@ -26,23 +25,18 @@ namespace WMS.Manager.Documents
             _mainRibbonControl = ribbonControl;
             ls = new LocalisedString(_settings.CInfo);
             this.Text = ls.GetString("ViewOnMap_FormTitle");
-            btnShowOnMap.Text = ls.GetString("ViewOnMap_FormTitle");
-            gcProofOfDelivery.DataSource = proofOfDeliveryList ?? new List<ResponseProofOfDelivery>();
-        }
 
-        private void gv_DoubleClick(object sender, EventArgs e)
-        {
-            btnShowOnMap_Click(sender, e);
-        }
-
-        private void btnShowOnMap_Click(object sender, EventArgs e)
-        {
-            ResponseProofOfDelivery proofOfDelivery = gvProofOfDelivery.GetFocusedRow() as ResponseProofOfDelivery;
-            if (proofOfDelivery == null || string.IsNullOrEmpty(proofOfDelivery.Gps_latitude) || string.IsNullOrEmpty(proofOfDelivery.Gps_longitude))
-                return;
-            string latitude = proofOfDelivery.Gps_latitude.Replace(",", ".");
-            string longitude = proofOfDelivery.Gps_longitude.Replace(",", ".");
-            Process.Start(string.Format(CultureInfo.InvariantCulture, "https://www.openstreetmap.org/?mlat={0}&mlon={1}#map=17/{0}/{1}", latitude, longitude));
+            mapControl.CoordinateSystem = new GeoMapCoordinateSystem();
+            VectorItemsLayer itemsLayer = new VectorItemsLayer();
+            foreach (ResponseProofOfDelivery proofOfDelivery in proofOfDeliveryList ?? new List<ResponseProofOfDelivery>())
+            {
+                double latitude, longitude;
+                if (double.TryParse(proofOfDelivery.Gps_latitude?.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out latitude) &&
+                    double.TryParse(proofOfDelivery.Gps_longitude?.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out longitude))
+                    itemsLayer.Data.Items.Add(new MapCustomElement { Location = new GeoPoint(latitude, longitude), Text = proofOfDelivery.Wms_number + " - " + proofOfDelivery.Receiver_name, Tag = proofOfDelivery });
+            }
+            mapControl.Layers.Add(itemsLayer);
+            mapControl.ZoomToFitLayerItems();
         }
     }
 }
