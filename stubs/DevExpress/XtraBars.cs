@@ -253,7 +253,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageCategory() { Pages.Changed += () => { foreach (var p in Pages) p.Category = this; owner?.Rebuild(); }; }
         public string Text { get { return text; } set { text = value; owner?.Rebuild(); } }
         public string Name { get; set; }
-        public bool Visible { get { return visible; } set { visible = value; owner?.Rebuild(); } }
+        /// <summary>Showing or hiding the category shows or hides its (contextual) pages, which the code then selects.</summary>
+        public bool Visible { get { return visible; } set { visible = value; foreach (var p in Pages) p.Visible = value; owner?.Rebuild(); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
     }
