@@ -118,6 +118,17 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
         public string ToolTip { get; set; }
         public BorderStyles ButtonStyle { get; set; }
+        // Mono's button leaves out a text taller than its inner box (a 9pt text on a 22px button), which this
+        // button draws in its whole face.
+        bool painting;
+        public override string Text { get { return painting ? "" : base.Text; } set { base.Text = value; } }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (Image != null) { base.OnPaint(e); return; }
+            painting = true;
+            try { base.OnPaint(e); } finally { painting = false; }
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+        }
     }
 
     public partial class ButtonImageOptions : ImageOptions
