@@ -21,25 +21,27 @@ namespace WMS.Tests.Manager
 {
     // The web service's host program from its build output, on its own database and a free port (as in
     // WebServiceHost/WebServiceHostTests.cs), and the Manager's settings pointing at it.
-    public sealed class ManagerWebService : IDisposable
+    public class ManagerWebService : IDisposable
     {
         private readonly Process process;
         private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
         public readonly WmsSettings Settings;
 
-        public ManagerWebService()
+        public ManagerWebService() : this("wms_manager_test") { }
+
+        protected ManagerWebService(string database)
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
             while (!Directory.Exists(Path.Combine(root, "002_WMSWebService"))) root = Path.GetDirectoryName(root);
             string host = Path.Combine(root, "002_WMSWebService", "Host", "bin", new DirectoryInfo(bin).Parent.Name, "net48");
-            Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" wms_manager_test") { UseShellExecute = false }).WaitForExit();
+            Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" " + database) { UseShellExecute = false }).WaitForExit();
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
             free.Stop();
             XDocument config = XDocument.Load(Path.Combine(host, "WMS.WebService.Host.exe.config"));
             config.Descendants("add").Single(e => (string)e.Attribute("key") == "Port").SetAttributeValue("value", port);
-            config.Descendants("add").Single(e => (string)e.Attribute("name") == "CloudEntryPoint").SetAttributeValue("connectionString", "Server=127.0.0.1;Database=wms_manager_test;Uid=postgres;Pwd=postgres");
+            config.Descendants("add").Single(e => (string)e.Attribute("name") == "CloudEntryPoint").SetAttributeValue("connectionString", "Server=127.0.0.1;Database=" + database + ";Uid=postgres;Pwd=postgres");
             config.Save(Path.Combine(folder, "WMS.WebService.Host.exe.config"));
             File.Copy(Path.Combine(host, "WMS.WebService.Host.exe"), Path.Combine(folder, "WMS.WebService.Host.exe"));
             var start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "WMS.WebService.Host.exe") + "\"") { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true };
