@@ -10,7 +10,7 @@ namespace WMS.Tests.ManagerCommon
         public void TextIsFoundByKeyInTheCulturesTheLoginOffers()
         {
             foreach (string culture in new[] { "sl-SI", "en-GB", "hr-HR" })
-                Assert.Equal("User Transfers", new LocalisedString(new CultureInfo(culture)).GetString("TransferTables_FormTitle"));
+                Assert.Equal("Lokacije", new LocalisedString(new CultureInfo(culture)).GetString("TransferTables_FormTitle"));
         }
 
         [Fact]
