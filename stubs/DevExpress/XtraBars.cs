@@ -313,7 +313,7 @@ namespace DevExpress.XtraBars.Ribbon
                 foreach (var g in p.Groups.Where(g => g.Visible))
                 {
                     var box = new GroupBox { Text = g.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(3) };
-                    var row = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
+                    var row = new FlowLayoutPanel { Location = new Point(3, 16), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
                     foreach (var l in g.ItemLinks.Where(l => l.Visible && l.Item.IsVisible)) row.Controls.Add(ButtonFor(l));
                     box.Controls.Add(row);
                     flow.Controls.Add(box);
