@@ -82,7 +82,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
-        public DevExpress.XtraGrid.Views.Grid.NewItemRowPosition NewItemRowPosition { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowDetailButtons { get; set; }

@@ -27,22 +27,28 @@ namespace DevExpress.XtraGrid
     public partial class GridControl : UserControl, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int AutoFilterRowHandle = int.MinValue + 1;
-        public const int NewItemRowHandle = int.MinValue + 2;
-        internal readonly DataGridView grid = new DataGridView
+        public const int NewItemRowHandle = int.MinValue + 1;
+        public const int AutoFilterRowHandle = int.MinValue + 2;
+        internal readonly DataGridView grid = new SelectionKeepingGrid
         {
             Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, ReadOnly = true,
             AutoGenerateColumns = false, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, BorderStyle = System.Windows.Forms.BorderStyle.None
         };
+        /// <summary>The new-item row, shown above or below the rows as the view's NewItemRowPosition says.</summary>
+        internal readonly Label newItemRow = new Label { Text = "Click here to add a new row", Height = 22, TextAlign = ContentAlignment.MiddleLeft, Visible = false, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
         object dataSource;
         BaseView mainView;
         public GridControl()
         {
             Controls.Add(grid);
+            Controls.Add(newItemRow);
             grid.KeyDown += (s, e) => ProcessGridKey?.Invoke(this, e);
+            grid.DoubleClick += (s, e) => OnDoubleClick(e);
             grid.DataError += (s, e) => e.ThrowException = false;
         }
+        /// <summary>A right click leaves the selection to the view (it keeps the selected rows for its context menu).</summary>
+        class SelectionKeepingGrid : DataGridView { protected override void OnMouseDown(MouseEventArgs e) { if (e.Button != MouseButtons.Right) base.OnMouseDown(e); } }
         public event KeyEventHandler ProcessGridKey;
         public object DataSource { get { return dataSource; } set { dataSource = value; (mainView as ColumnView)?.Bind(); } }
         internal string DataMember { get; set; }
@@ -211,6 +217,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         internal IList rows = new ArrayList();
         bool attached; int lastFocused = GridControl.InvalidRowHandle; int updateLock;
+        internal bool newItemFocused;
         public ColumnView()
         {
             Columns = new GridColumnCollection(this);
@@ -291,9 +298,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int FocusedRowHandle
         {
-            get { var g = Grid; if (g != null && attached) return g.CurrentCell?.RowIndex ?? GridControl.InvalidRowHandle; return rows.Count > 0 ? 0 : GridControl.InvalidRowHandle; }
+            get { var g = Grid; if (newItemFocused) return GridControl.NewItemRowHandle; if (g != null && attached) return g.CurrentCell?.RowIndex ?? GridControl.InvalidRowHandle; return rows.Count > 0 ? 0 : GridControl.InvalidRowHandle; }
             set
             {
+                newItemFocused = value == GridControl.NewItemRowHandle && GridControl?.newItemRow.Visible == true;
                 var g = Grid;
                 if (g == null || value < 0 || value >= g.Rows.Count) return;
                 var col = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
@@ -390,8 +398,9 @@ namespace DevExpress.XtraGrid.Views.Base
             var info = new GridHitInfo();
             var g = Grid;
             if (g == null) return info;
-            var h = g.HitTest(p.X, p.Y);
             info.HitPoint = p;
+            if (GridControl.newItemRow.Visible && GridControl.newItemRow.Bounds.Contains(p)) { info.RowHandle = GridControl.NewItemRowHandle; info.InRow = info.InRowCell = true; return info; }
+            var h = g.HitTest(p.X - g.Left, p.Y - g.Top);
             if (h.RowIndex >= 0) { info.RowHandle = h.RowIndex; info.InRow = true; }
             if (h.ColumnIndex >= 0) info.Column = g.Columns[h.ColumnIndex].Tag as GridColumn;
             info.InRowCell = h.Type == DataGridViewHitTestType.Cell;
@@ -436,9 +445,35 @@ namespace DevExpress.XtraGrid.Views.Base
                 e.Cancel = !v.Valid;
             };
             g.RowValidated += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < rows.Count) RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, rows[e.RowIndex])); };
-            g.DoubleClick += (s, e) => { var p = g.PointToClient(Control.MousePosition); DoubleClick?.Invoke(this, new DXMouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0)); };
-            g.Click += (s, e) => { var p = g.PointToClient(Control.MousePosition); Click?.Invoke(this, new DXMouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0)); };
+            EventHandler doubleClick = (s, e) => { var p = GridControl.PointToClient(Control.MousePosition); DoubleClick?.Invoke(this, new DXMouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0)); };
+            EventHandler click = (s, e) => { var p = GridControl.PointToClient(Control.MousePosition); Click?.Invoke(this, new DXMouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0)); };
+            g.DoubleClick += doubleClick; GridControl.newItemRow.DoubleClick += doubleClick;
+            g.Click += click;
+            g.MouseDown += (s, e) => newItemFocused = false;
+            GridControl.newItemRow.Click += (s, e) => { newItemFocused = true; click(s, e); };
             g.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
+            // A column's button editor (RepositoryItemButtonEdit) shows its buttons in the focused cell; a click raises its ButtonClick.
+            var cellButtons = new FlowLayoutPanel { WrapContents = false, Visible = false, Padding = Padding.Empty };
+            g.Controls.Add(cellButtons);
+            EventHandler showCellButtons = (s, e) =>
+            {
+                var cell = g.CurrentCell;
+                var col = cell == null ? null : g.Columns[cell.ColumnIndex].Tag as GridColumn;
+                var edit = col?.ColumnEdit as RepositoryItemButtonEdit;
+                cellButtons.Visible = edit != null && edit.GetType() == typeof(RepositoryItemButtonEdit) && col.OptionsColumn.AllowEdit && OptionsBehaviorBase.Editable;
+                if (!cellButtons.Visible) return;
+                var r = g.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+                cellButtons.Controls.Clear();
+                foreach (var eb in edit.Buttons.Count > 0 ? edit.Buttons.ToArray() : new[] { new DevExpress.XtraEditors.Controls.EditorButton() })
+                {
+                    var btn = new Button { Text = eb.Caption ?? "...", Width = 22, Height = r.Height, Margin = Padding.Empty };
+                    btn.Click += (s2, e2) => edit.RaiseButtonClick(GridControl, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(eb));
+                    cellButtons.Controls.Add(btn);
+                }
+                cellButtons.Bounds = new Rectangle(r.Right - 22 * cellButtons.Controls.Count, r.Top, 22 * cellButtons.Controls.Count, r.Height);
+            };
+            g.CurrentCellChanged += showCellButtons;
+            g.Scroll += (s, e) => showCellButtons(s, e);
             g.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
             g.ColumnWidthChanged += (s, e) => { if (!building && e.Column.Tag is GridColumn c) { c.Width = e.Column.Width; ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(c)); } };
             AttachView(g);
@@ -653,8 +688,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public partial class GridOptionsView
     {
-        bool showIndicator = true, columnAutoWidth = true;
+        bool showIndicator = true, columnAutoWidth = true; NewItemRowPosition newItemRowPosition;
         internal Action Changed;
+        public NewItemRowPosition NewItemRowPosition { get { return newItemRowPosition; } set { newItemRowPosition = value; Changed?.Invoke(); } }
         internal bool ShowIndicator { get { return showIndicator; } set { showIndicator = value; Changed?.Invoke(); } }
         public bool ColumnAutoWidth { get { return columnAutoWidth; } set { columnAutoWidth = value; Changed?.Invoke(); } }
     }
@@ -700,10 +736,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.SelectionMode = OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             g.RowHeadersVisible = OptionsView.ShowIndicator;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            GridControl.newItemRow.Visible = OptionsView.NewItemRowPosition != NewItemRowPosition.None;
+            GridControl.newItemRow.Dock = OptionsView.NewItemRowPosition == NewItemRowPosition.Bottom ? DockStyle.Bottom : DockStyle.Top;
+            newItemFocused &= GridControl.newItemRow.Visible;
         }
 
         internal override void AttachView(DataGridView g)
         {
+            GridControl.newItemRow.Click += (s, e) => RowClick?.Invoke(this, new RowClickEventArgs(new DXMouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), GridControl.NewItemRowHandle));
             g.CellMouseClick += (s, e) =>
             {
                 if (e.RowIndex < 0) return;
@@ -715,7 +755,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.MouseUp += (s, e) =>
             {
                 if (e.Button != MouseButtons.Right) return;
-                var hit = HitAt(e.Location);
+                var hit = HitAt(e.Location + (Size)g.Location);
                 if (hit.RowHandle >= 0 && !IsRowSelected(hit.RowHandle)) { ClearSelection(); FocusedRowHandle = hit.RowHandle; SelectRow(hit.RowHandle); }
                 var menu = new DevExpress.XtraGrid.Menu.GridViewMenu(this);
                 var args = new PopupMenuShowingEventArgs(menu, hit.InColumnPanel ? GridMenuType.Column : hit.RowHandle >= 0 ? GridMenuType.Row : GridMenuType.User, hit, e.Location);
