@@ -57,7 +57,7 @@ namespace DevExpress.XtraPrinting.Preview
                 {
                     var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.DimGray };
                     foreach (string page in Directory.GetFiles(folder, "page*.png").OrderBy(f => f))
-                        pages.Controls.Add(new PictureBox { Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(page))), SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(12) });
+                        pages.Controls.Add(new PictureBox { Image = new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(page)))), SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(12) });
                     form.Controls.Add(pages);
                     form.ShowDialog();
                 }
