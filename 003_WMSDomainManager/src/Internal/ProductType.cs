@@ -8,5 +8,7 @@ namespace WMS.Domain.Manager.Internal
         public int Id { get; set; }
         public string LocalisedName { get; set; }
         public string Short_code { get; set; }
+        // The type lists (ComboBoxEdit items) show an item by its text.
+        public override string ToString() => LocalisedName;
     }
 }
