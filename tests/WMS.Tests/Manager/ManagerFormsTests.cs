@@ -107,5 +107,35 @@ namespace WMS.Tests.Manager
             Assert.Equal(109, ManagerFormsWebService.Scalar("SELECT id_status FROM document_head WHERE id = 1"));
             Assert.Equal(12m, ManagerFormsWebService.Scalar("SELECT SUM(amount) FROM stock WHERE id_location = 1"));
         }
+
+        // On an open receive the positions grid offers its new-item row: a double click on it opens
+        // the product dialog for a new position.
+        [Fact]
+        public void Receive_NewItemRowDoubleClicked_OpensTheProductDialog()
+        {
+            ManagerFormsWebService.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES (50, 'PRN', 2, 601, 'Prevzem N', 'PRNXXXXXXXX');
+                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, custom_field_1, insert_date) VALUES (50, 50, 101, 'PRN00000050', '77', now())");
+
+            bool clicked = false, opened = false;
+            ManagerWebService.Run(() => { var r = new Receive(service.Settings, new RibbonControl()); r.showSpecificHeadId(50, 50); return r; }, f =>
+            {
+                Label row = (Label)typeof(GridControl).GetField("newItemRow", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<GridControl>(f, "gcPosition"));
+                if (!clicked && row.Visible && Field<DocumentHead>(f, "_documentHead")?.document_head_id == 50)
+                {
+                    clicked = true;
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        Cursor.Position = row.PointToScreen(new System.Drawing.Point(row.Width / 2, row.Height / 2));
+                        typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { System.EventArgs.Empty });
+                    }));
+                }
+                // The dialog is closed first, as the screen under a dialog does not close.
+                Form dialog = Application.OpenForms.OfType<DocumentAddItem>().FirstOrDefault();
+                if (dialog != null) { opened = true; dialog.Close(); }
+                return opened && dialog == null;
+            }, f => f.ShowDialog());
+
+            Assert.True(opened);
+        }
     }
 }
