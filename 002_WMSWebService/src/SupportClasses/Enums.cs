@@ -118,7 +118,7 @@ namespace WMS.WebService
 
     public enum ENUM_SCANNED_CODE_TYPE
     {
-        ACTIVE = EnumStatus.SSCC_ACTIVE,
+        ACTIVE = -2, // what getOrCreateSSCC answers for a pallet active on another document
         NEW = EnumSsccStatus.SSCC_STATUS_PRODUCED,
         FULL_DECLARED = EnumSsccStatus.Active
     }

@@ -1,0 +1,63 @@
+extern alias webservice;
+using System;
+using System.Net;
+using Xunit;
+using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
+using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
+
+namespace WMS.Tests.WebServiceHost
+{
+    // The host program on a database of its own (wms_pallet_issue_test).
+    public sealed class PalletOnIssueWebService : RunningWebService
+    {
+        public PalletOnIssueWebService() : base("wms_pallet_issue_test") { }
+
+        public object Sql(string sql, params object[] values)
+        {
+            using (var connection = new SqlConnection("Server=127.0.0.1;Database=wms_pallet_issue_test;Uid=postgres;Pwd=postgres"))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                return command.ExecuteScalar();
+            }
+        }
+    }
+
+    public class PalletOnIssueTests : IClassFixture<PalletOnIssueWebService>
+    {
+        private readonly PalletOnIssueWebService service;
+        public PalletOnIssueTests(PalletOnIssueWebService service) { this.service = service; }
+
+        // An issue (document type 1) from the location with 3 pieces of the product booked; returns the document's id.
+        private int IssueOfThree(string code, int product, int location)
+        {
+            int setting = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_wms_num, title, wms_mask) OUTPUT INSERTED.id VALUES (@p0, 1, 601, 0, @p0, 'XXXX')", code));
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/document_head/request", true, out body, method: "POST",
+                json: "{\"worker_id\":1,\"document_type_id\":1,\"document_erp_setting_id\":" + setting + ",\"id_location_from\":" + location + "}"));
+            int head = Convert.ToInt32(service.Sql("SELECT id FROM document_head WHERE id_document_erp_setting = @p0", setting));
+            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/document_position/position", true, out body, method: "POST",
+                json: "{\"id_document_head\":" + head + ",\"id_product\":" + product + ",\"id_product_type\":1,\"new_amount\":3,\"id_location_from\":" + location + ",\"id_worker\":1,\"id_status\":201,\"barcode\":\"x\"}"));
+            return head;
+        }
+
+        [Fact]
+        public void PalletOnIssue_HoldsTheIssuedStock_AndIsRefusedOnAnotherIssue()
+        {
+            int product = Convert.ToInt32(service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('ISSUE', 'ISSUE', 1, 1, 701)"));
+            int location = Convert.ToInt32(service.Sql("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES ('ISSUE', 'ISSUE', 'ISSUE', 1, 801, false, 1)"));
+            service.Sql("INSERT INTO stock (id_product, id_location, amount) VALUES (@p0, @p1, 10)", product, location);
+            int first = IssueOfThree("FIRST", product, location), second = IssueOfThree("SECOND", product, location);
+            string body, pallet = "{\"sscc\":\"003870000000000024\",\"id_document_head\":";
+
+            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/sscc/create/on-issue", true, out body, method: "POST", json: pallet + first + "}"));
+            Assert.Contains("\"boolVal\":true", body);
+            Assert.Equal(3m, Convert.ToDecimal(service.Sql("SELECT SUM(d.amount) FROM document_position_detail d JOIN stock ON stock.id = d.id_stock_from JOIN sscc ON sscc.id = stock.id_sscc WHERE sscc.code = @p0", "003870000000000024")));
+
+            Assert.Equal(HttpStatusCode.InternalServerError, service.Send("AndroidCommonApi.svc/sscc/create/on-issue", true, out body, method: "POST", json: pallet + second + "}"));
+            Assert.Contains("\"eCode\":\"BLX_120\"", body);
+        }
+    }
+}
