@@ -173,3 +173,7 @@ $$;
 INSERT INTO general_setting_hidden (name, int_value, string_value) VALUES
     ('PRICER_FLASHING_DURATION', 0, '4'), ('PRICER_URL', 0, NULL), ('PRICER_USERNAME', 0, NULL), ('PRICER_PASSWORD', 0, NULL),
     ('PICKTOLIGHT_URL', 0, NULL), ('JUNGHEINRICH_URL', 0, NULL);
+
+-- The Manager's system log filtered by a carrier (DbCommSettings.getSystemLogs): the carrier's
+-- '|'-separated LIKE patterns of the log's messages, here its name.
+UPDATE delivery_carrier SET sys_log_search = '%' || name || '%';

@@ -7,14 +7,14 @@ using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
 namespace WMS.Tests.WebServiceHost
 {
-    // The host program on a database of its own (wms_pallet_issue_test).
-    public sealed class PalletOnIssueWebService : RunningWebService
+    // The host program on a database of its own (wms_followup_test).
+    public sealed class FollowupWebService : RunningWebService
     {
-        public PalletOnIssueWebService() : base("wms_pallet_issue_test") { }
+        public FollowupWebService() : base("wms_followup_test") { }
 
         public object Sql(string sql, params object[] values)
         {
-            using (var connection = new SqlConnection("Server=127.0.0.1;Database=wms_pallet_issue_test;Uid=postgres;Pwd=postgres"))
+            using (var connection = new SqlConnection("Server=127.0.0.1;Database=wms_followup_test;Uid=postgres;Pwd=postgres"))
             using (var command = new SqlCommand(sql, connection))
             {
                 connection.Open();
@@ -25,10 +25,10 @@ namespace WMS.Tests.WebServiceHost
         }
     }
 
-    public class PalletOnIssueTests : IClassFixture<PalletOnIssueWebService>
+    public class HostFollowupTests : IClassFixture<FollowupWebService>
     {
-        private readonly PalletOnIssueWebService service;
-        public PalletOnIssueTests(PalletOnIssueWebService service) { this.service = service; }
+        private readonly FollowupWebService service;
+        public HostFollowupTests(FollowupWebService service) { this.service = service; }
 
         // An issue (document type 1) from the location with 3 pieces of the product booked; returns the document's id.
         private int IssueOfThree(string code, int product, int location)
@@ -58,6 +58,17 @@ namespace WMS.Tests.WebServiceHost
 
             Assert.Equal(HttpStatusCode.InternalServerError, service.Send("AndroidCommonApi.svc/sscc/create/on-issue", true, out body, method: "POST", json: pallet + second + "}"));
             Assert.Contains("\"eCode\":\"BLX_120\"", body);
+        }
+
+        // The Manager's system log filtered by a carrier (2, DPD, as seeded) keeps that carrier's messages.
+        [Fact]
+        public void SystemLog_FilteredByACarrier_KeepsItsMessages()
+        {
+            service.Sql("INSERT INTO system_log (level, message, timestamp) VALUES ('Information', 'DPD: parcel 1', GETDATE()), ('Information', 'GLS_SLOVENIJA: parcel 2', GETDATE())");
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerMasterDataApi.svc/system-logs/search?rowCount=100&courier=2", true, out body));
+            Assert.Contains("DPD: parcel 1", body);
+            Assert.DoesNotContain("GLS_SLOVENIJA", body);
         }
     }
 }
