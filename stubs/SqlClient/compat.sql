@@ -26,6 +26,10 @@ CREATE OR REPLACE FUNCTION int_eq_varchar(integer, varchar) RETURNS boolean
 DO $$ BEGIN CREATE OPERATOR = (LEFTARG = integer, RIGHTARG = varchar, FUNCTION = int_eq_varchar); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 DO $$ BEGIN CREATE CAST (varchar AS integer) WITH INOUT AS ASSIGNMENT; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 
+-- CONVERT(varchar(max), varbinary) gives the bytes as text (the transfer tables' UTF-8 xmldata), not hex
+CREATE OR REPLACE FUNCTION bytea_text(bytea) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS 'SELECT convert_from($1, ''UTF8'')';
+DO $$ BEGIN CREATE CAST (bytea AS text) WITH FUNCTION bytea_text(bytea) AS ASSIGNMENT; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
+
 -- `+` on strings
 CREATE OR REPLACE FUNCTION text_plus(text, text) RETURNS text
     LANGUAGE sql IMMUTABLE AS 'SELECT $1 || $2';

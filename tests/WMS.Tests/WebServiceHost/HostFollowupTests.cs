@@ -1,6 +1,7 @@
 extern alias webservice;
 using System;
 using System.Net;
+using System.Text;
 using Xunit;
 using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
 using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
@@ -69,6 +70,16 @@ namespace WMS.Tests.WebServiceHost
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerMasterDataApi.svc/system-logs/search?rowCount=100&courier=2", true, out body));
             Assert.Contains("DPD: parcel 1", body);
             Assert.DoesNotContain("GLS_SLOVENIJA", body);
+        }
+
+        [Fact]
+        public void TransferSearch_FindsTheTextOfTheExchangedXml()
+        {
+            service.Sql("INSERT INTO transfer_in_history (xmldata) VALUES (@p0), (@p1)", Encoding.UTF8.GetBytes("<Document>T-100</Document>"), Encoding.UTF8.GetBytes("<Document>T-200</Document>"));
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerMasterDataApi.svc/transfer/search?transferType=IN&fromDt=2000-01-01%2000:00:00&srch=T-100", true, out body));
+            Assert.Contains("T-100", body);
+            Assert.DoesNotContain("T-200", body);
         }
     }
 }
