@@ -15,7 +15,7 @@ namespace WMS.WebService.Host
 {
     /// <summary>
     /// Does IIS's part for the web service: one WebServiceHost (webHttp) per service class, reached
-    /// at http://127.0.0.1:&lt;Port&gt;/&lt;Class&gt;.svc/; Serilog to the console and to logs/ beside
+    /// at http://127.0.0.1:&lt;Port&gt;/&lt;Class&gt;.svc/; Serilog to the console, to system_log and to logs/ beside
     /// the program; up until Ctrl+C or the process is ended. What Web.config held is in this
     /// program's App.config. Under Mono the services listen on a free loopback port behind
     /// MethodGateway (see MonoHttp.cs).
@@ -35,8 +35,12 @@ namespace WMS.WebService.Host
             Log.Logger = new LoggerConfiguration()
                 .WriteTo.Console()
                 .WriteTo.File(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs", "WMS.WebService-.log"), rollingInterval: RollingInterval.Day)
+                .WriteTo.Sink(new SystemLogSink(ConfigurationManager.ConnectionStrings["CloudEntryPoint"].ConnectionString))
                 .CreateLogger();
 
+            // Each service's listener holds thread-pool threads in blocking waits, and Mono adds threads
+            // slowly: without spare threads the first database calls wait many seconds for one.
+            ThreadPool.SetMinThreads(64, 64);
             string port = ConfigurationManager.AppSettings["Port"] ?? "8080";
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();

@@ -137,6 +137,16 @@ namespace WMS.Tests.WebServiceHost
             Assert.Contains("\"eCode\":\"BLX_20\"", body);
         }
 
+        // The host's log reaches system_log, which the Manager's system log lists.
+        [Fact]
+        public void SystemLog_ListsTheHostsLog()
+        {
+            string body = "";
+            for (int i = 0; i < 60 && !body.Contains("WMS web service"); i++, System.Threading.Thread.Sleep(500))
+                Assert.Equal(HttpStatusCode.OK, service.Send("ManagerMasterDataApi.svc/system-logs/search?rowCount=10", true, out body));
+            Assert.Contains("\"Level\":\"Information\",\"Message\":\"WMS web service: 16 services", body);
+        }
+
         // Mono's own HTTP transport for WCF leaves PATCH and DELETE unanswered; the host passes them on.
         [Fact]
         public void PatchAndDelete_ReachTheirOperations()
