@@ -1,107 +1,23 @@
-extern alias webservice;
 using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using System.Xml.Linq;
+using WMS.Tests.WebServiceHost;
 using Xunit;
-using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
-using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
 namespace WMS.Tests.Database
 {
     // The web service's host program on a database of its own made by create.sh (as in
     // WebServiceHost/WebServiceHostTests.cs); the tests call it as the Manager and the scanner do.
-    public sealed class SeededWebService : IDisposable
+    public sealed class SeededWebService : RunningWebService
     {
-        public const string ConnectionString = "Server=127.0.0.1;Database=wms_database_test;Uid=postgres;Pwd=postgres";
-        private readonly Process process;
-        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
-        private readonly string url;
-
-        public SeededWebService()
-        {
-            string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
-            while (!Directory.Exists(Path.Combine(root, "002_WMSWebService"))) root = Path.GetDirectoryName(root);
-            string host = Path.Combine(root, "002_WMSWebService", "Host", "bin", new DirectoryInfo(bin).Parent.Name, "net48");
-            var create = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" wms_database_test") { UseShellExecute = false });
-            create.WaitForExit();
-            Assert.Equal(0, create.ExitCode);
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
-            free.Stop();
-            url = "http://127.0.0.1:" + port + "/";
-            XDocument config = XDocument.Load(Path.Combine(host, "WMS.WebService.Host.exe.config"));
-            config.Descendants("add").Single(e => (string)e.Attribute("key") == "Port").SetAttributeValue("value", port);
-            config.Descendants("add").Single(e => (string)e.Attribute("name") == "CloudEntryPoint").SetAttributeValue("connectionString", ConnectionString);
-            config.Save(Path.Combine(folder, "WMS.WebService.Host.exe.config"));
-            File.Copy(Path.Combine(host, "WMS.WebService.Host.exe"), Path.Combine(folder, "WMS.WebService.Host.exe"));
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "WMS.WebService.Host.exe") + "\"") { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true };
-            start.EnvironmentVariables["MONO_PATH"] = host;
-            start.EnvironmentVariables["MONO_IOMAP"] = "all";
-            process = Process.Start(start);
-            process.BeginOutputReadLine();
-            for (int i = 0; i < 120 && !process.HasExited; i++, System.Threading.Thread.Sleep(500))
-                try { if (new WebClient().DownloadString(url + "AndroidCommonApi.svc/ping") == "true") return; }
-                catch (WebException) { }
-            throw new Exception("The web service did not start");
-        }
+        public SeededWebService() : base("wms_database_test") { }
 
         // The routing row's headers; the scanner sends its device, the Manager its user agent.
         public HttpStatusCode Send(string path, out string body, string json = null, bool scanner = false)
-        {
-            var request = (HttpWebRequest)WebRequest.Create(url + path);
-            request.Headers.Add("Username", "admin");
-            request.Headers.Add("PasswordMD5", "21232f297a57a5a743894a0e4a801fc3");
-            request.Headers.Add("Ver", "1.0");
-            request.Headers.Add("User-Id", "1");
-            request.UserAgent = scanner ? "ANDROID" : "MANAGER";
-            if (scanner)
-            {
-                request.Headers.Add("Device-Id", "test-device");
-                request.Headers.Add("Device-Type", "1");
-            }
-            if (json != null)
-            {
-                request.Method = "POST";
-                request.ContentType = "application/json";
-                using (var writer = new StreamWriter(request.GetRequestStream()))
-                    writer.Write(json);
-            }
-            HttpWebResponse response;
-            try { response = (HttpWebResponse)request.GetResponse(); }
-            catch (WebException ex) when (ex.Response != null) { response = (HttpWebResponse)ex.Response; }
-            using (response)
-            using (var reader = new StreamReader(response.GetResponseStream()))
-            {
-                body = reader.ReadToEnd();
-                return response.StatusCode;
-            }
-        }
-
-        public static object Scalar(string sql, params object[] values)
-        {
-            using (var connection = new SqlConnection(ConnectionString))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                return command.ExecuteScalar();
-            }
-        }
-
-        public void Dispose()
-        {
-            if (!process.HasExited)
-                process.Kill();
-            process.WaitForExit();
-            Directory.Delete(folder, true);
-        }
+            => Send(path, true, out body, method: json != null ? "POST" : "GET", json: json, deviceId: scanner ? "test-device" : null);
     }
 
     public class DatabaseTests : IClassFixture<SeededWebService>
@@ -112,7 +28,7 @@ namespace WMS.Tests.Database
         [Fact]
         public void ScannerPinLogin_SeededWorker_GetsTheAdminPermissions()
         {
-            SeededWebService.Scalar("UPDATE general_setting SET licence_count = 1"); // the scanner's licence, in this test's own database
+            service.Sql("UPDATE general_setting SET licence_count = 1"); // the scanner's licence, in this test's own database
             string body;
             Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/worker/1234", out body, scanner: true));
             Assert.Contains("\"full_name\":\"Admin\"", body);
@@ -123,20 +39,20 @@ namespace WMS.Tests.Database
         [Fact]
         public void Storno_OfAClosedIssue_PutsTheStockBack()
         {
-            int product = Convert.ToInt32(SeededWebService.Scalar("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('ST-1', 'Storno product', 3, 1, 701)"));
-            int shelf = Convert.ToInt32(SeededWebService.Scalar("INSERT INTO location (hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES ('/1/9/', 'ST-L', 'ST-L', 'ST-L', 1, 801, false, 1)"));
-            int stock = Convert.ToInt32(SeededWebService.Scalar("INSERT INTO stock (id_product, id_location, amount) OUTPUT INSERTED.id VALUES (@p0, @p1, 7)", product, shelf));
-            int setting = Convert.ToInt32(SeededWebService.Scalar("INSERT INTO document_erp_setting (id_document_type, id_status, title, wms_mask, last_used_wms_num) OUTPUT INSERTED.id VALUES (1, 601, 'Issue', 'ST-XXXX', 0)"));
-            int head = Convert.ToInt32(SeededWebService.Scalar("INSERT INTO document_head (id_document_erp_setting, wms_head_number, id_status, id_location_from) OUTPUT INSERTED.id VALUES (@p0, 'ST-0000', 101, 1)", setting));
-            int position = Convert.ToInt32(SeededWebService.Scalar("INSERT INTO document_position (id_document_head, id_product, id_status) OUTPUT INSERTED.id VALUES (@p0, @p1, 201)", head, product));
-            SeededWebService.Scalar("INSERT INTO document_position_detail (id_document_position, amount, id_stock_from, id_worker) VALUES (@p0, 3, @p1, 1)", position, stock);
+            int product = Convert.ToInt32(service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('ST-1', 'Storno product', 3, 1, 701)"));
+            int shelf = Convert.ToInt32(service.Sql("INSERT INTO location (hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES ('/1/9/', 'ST-L', 'ST-L', 'ST-L', 1, 801, false, 1)"));
+            int stock = Convert.ToInt32(service.Sql("INSERT INTO stock (id_product, id_location, amount) OUTPUT INSERTED.id VALUES (@p0, @p1, 7)", product, shelf));
+            int setting = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (id_document_type, id_status, title, wms_mask, last_used_wms_num) OUTPUT INSERTED.id VALUES (1, 601, 'Issue', 'ST-XXXX', 0)"));
+            int head = Convert.ToInt32(service.Sql("INSERT INTO document_head (id_document_erp_setting, wms_head_number, id_status, id_location_from) OUTPUT INSERTED.id VALUES (@p0, 'ST-0000', 101, 1)", setting));
+            int position = Convert.ToInt32(service.Sql("INSERT INTO document_position (id_document_head, id_product, id_status) OUTPUT INSERTED.id VALUES (@p0, @p1, 201)", head, product));
+            service.Sql("INSERT INTO document_position_detail (id_document_position, amount, id_stock_from, id_worker) VALUES (@p0, 3, @p1, 1)", position, stock);
 
             string body;
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/document_head/1/" + head, out body));
             Assert.Equal("true", body);
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/create_document_reversal/1/" + head + "/", out body));
             Assert.True(int.Parse(body) > head);
-            Assert.Equal(10m, Convert.ToDecimal(SeededWebService.Scalar("SELECT SUM(amount) FROM stock WHERE id_product = @p0", product)));
+            Assert.Equal(10m, Convert.ToDecimal(service.Sql("SELECT SUM(amount) FROM stock WHERE id_product = @p0", product)));
         }
 
         // The ERP side's queue: imports answer their ids; an exported document is counted, handed
@@ -168,15 +84,15 @@ namespace WMS.Tests.Database
         [Fact]
         public void PickingDelegation_ListsTheAvailableStock_AndSavesIt()
         {
-            int product = Convert.ToInt32(SeededWebService.Scalar("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('PD-1', 'Delegated product', 3, 1, 701)"));
-            int shelf = Convert.ToInt32(SeededWebService.Scalar("INSERT INTO location (hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES ('/1/8/', 'PD-L', 'PD-L', 'PD-L', 1, 801, false, 1)"));
-            SeededWebService.Scalar("INSERT INTO stock (id_product, id_location, amount) VALUES (@p0, @p1, 10)", product, shelf);
-            int setting = Convert.ToInt32(SeededWebService.Scalar("INSERT INTO document_erp_setting (id_document_type, id_status, title, wms_mask, last_used_wms_num) OUTPUT INSERTED.id VALUES (30, 601, 'Order', 'PD-XXXX', 0)"));
+            int product = Convert.ToInt32(service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('PD-1', 'Delegated product', 3, 1, 701)"));
+            int shelf = Convert.ToInt32(service.Sql("INSERT INTO location (hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES ('/1/8/', 'PD-L', 'PD-L', 'PD-L', 1, 801, false, 1)"));
+            service.Sql("INSERT INTO stock (id_product, id_location, amount) VALUES (@p0, @p1, 10)", product, shelf);
+            int setting = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (id_document_type, id_status, title, wms_mask, last_used_wms_num) OUTPUT INSERTED.id VALUES (30, 601, 'Order', 'PD-XXXX', 0)"));
             var heads = new[] { 4, 8 }.Select((amount, i) =>
             {
-                int head = Convert.ToInt32(SeededWebService.Scalar("INSERT INTO picking_head (id_status, id_document_erp_setting, id_location_from, confirmed, allow_partial, erp_head, erp_insert_date) OUTPUT INSERTED.id VALUES (101, @p0, 1, 0, 0, 'PD', @p1)", setting, DateTime.Now.AddDays(i - 2)));
-                int position = Convert.ToInt32(SeededWebService.Scalar("INSERT INTO picking_position (id_picking_head, id_product, confirmed, allow_partial) OUTPUT INSERTED.id VALUES (@p0, @p1, 0, 0)", head, product));
-                SeededWebService.Scalar("INSERT INTO picking_position_detail (id_picking_position, expected_amount, ordered_amount, available_amount) VALUES (@p0, @p1, @p1, 0)", position, amount);
+                int head = Convert.ToInt32(service.Sql("INSERT INTO picking_head (id_status, id_document_erp_setting, id_location_from, confirmed, allow_partial, erp_head, erp_insert_date) OUTPUT INSERTED.id VALUES (101, @p0, 1, 0, 0, 'PD', @p1)", setting, DateTime.Now.AddDays(i - 2)));
+                int position = Convert.ToInt32(service.Sql("INSERT INTO picking_position (id_picking_head, id_product, confirmed, allow_partial) OUTPUT INSERTED.id VALUES (@p0, @p1, 0, 0)", head, product));
+                service.Sql("INSERT INTO picking_position_detail (id_picking_position, expected_amount, ordered_amount, available_amount) VALUES (@p0, @p1, @p1, 0)", position, amount);
                 return head;
             }).ToList();
 
@@ -186,8 +102,8 @@ namespace WMS.Tests.Database
             Assert.Equal(new[] { 4m, 6m }, orders.Select(h => (decimal)h["documentPositionList"][0]["PositionDetailsDataList"][0]["Available_amount"]));
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/pickingdocuments/updateavailablestock", out saved, Newtonsoft.Json.JsonConvert.SerializeObject(new Newtonsoft.Json.Linq.JArray(orders).ToString())));
             Assert.Equal("true", saved);
-            Assert.Equal(1, Convert.ToInt32(SeededWebService.Scalar("SELECT confirmed FROM picking_head WHERE id = @p0", heads[0])));
-            Assert.Equal(0, Convert.ToInt32(SeededWebService.Scalar("SELECT confirmed FROM picking_head WHERE id = @p0", heads[1])));
+            Assert.Equal(1, Convert.ToInt32(service.Sql("SELECT confirmed FROM picking_head WHERE id = @p0", heads[0])));
+            Assert.Equal(0, Convert.ToInt32(service.Sql("SELECT confirmed FROM picking_head WHERE id = @p0", heads[1])));
         }
 
         // The Database backup screen saves a setting and starts a backup: the file is written, a
@@ -201,7 +117,7 @@ namespace WMS.Tests.Database
             File.SetLastWriteTime(old, DateTime.Now.AddDays(-10));
             var setting = new Newtonsoft.Json.Linq.JObject { ["Id"] = 0, ["Name"] = "Test", ["Active"] = true, ["Directory"] = folder, ["Delete_backup_older_than_n_days"] = 7, ["Backup_every_n_days"] = 1, ["Hour_of_backup"] = DateTime.Today.AddHours(2) };
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/database_backup/update", out body, Newtonsoft.Json.JsonConvert.SerializeObject(setting.ToString())));
-            setting["Id"] = Convert.ToInt32(SeededWebService.Scalar("SELECT id FROM database_backup_setting WHERE directory = @p0", folder));
+            setting["Id"] = Convert.ToInt32(service.Sql("SELECT id FROM database_backup_setting WHERE directory = @p0", folder));
 
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/database_backup/create_backup", out body, Newtonsoft.Json.JsonConvert.SerializeObject(setting.ToString())));
             Assert.Equal("true", body);
@@ -211,7 +127,7 @@ namespace WMS.Tests.Database
             Assert.Equal("success", (string)log["Status"]);
             Assert.Equal(new[] { (string)log["Message"] }, Directory.GetFiles(folder));
             Assert.True(new FileInfo((string)log["Message"]).Length > 0);
-            Assert.NotEqual(DBNull.Value, SeededWebService.Scalar("SELECT time_of_last_backup FROM database_backup_setting WHERE id = @p0", (int)setting["Id"]));
+            Assert.NotEqual(DBNull.Value, service.Sql("SELECT time_of_last_backup FROM database_backup_setting WHERE id = @p0", (int)setting["Id"]));
             Directory.Delete(folder, true);
         }
     }

@@ -1,10 +1,7 @@
-extern alias webservice;
 using System;
 using System.Net;
 using System.Text;
 using Xunit;
-using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
-using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
 namespace WMS.Tests.WebServiceHost
 {
@@ -12,18 +9,6 @@ namespace WMS.Tests.WebServiceHost
     public sealed class FollowupWebService : RunningWebService
     {
         public FollowupWebService() : base("wms_followup_test") { }
-
-        public object Sql(string sql, params object[] values)
-        {
-            using (var connection = new SqlConnection("Server=127.0.0.1;Database=wms_followup_test;Uid=postgres;Pwd=postgres"))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                return command.ExecuteScalar();
-            }
-        }
     }
 
     public class HostFollowupTests : IClassFixture<FollowupWebService>

@@ -1,107 +1,19 @@
-extern alias webservice;
 using System;
-using System.Diagnostics;
-using System.IO;
-using System.Linq;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading;
-using System.Xml.Linq;
 using Xunit;
-using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
-using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
 namespace WMS.Tests.WebServiceHost
 {
     // The host program on a database of its own (wms_scanner_test) and a free port, as in
     // WebServiceHostTests.cs, asked as the scanner and the Manager ask it.
-    public sealed class ScannerWebService : IDisposable
+    public sealed class ScannerWebService : RunningWebService
     {
-        public readonly string ConnectionString = "Server=127.0.0.1;Database=wms_scanner_test;Uid=postgres;Pwd=postgres";
-        private readonly string url;
-        private readonly Process process;
-        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
-
-        public ScannerWebService()
-        {
-            string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
-            while (!Directory.Exists(Path.Combine(root, "002_WMSWebService"))) root = Path.GetDirectoryName(root);
-            string host = Path.Combine(root, "002_WMSWebService", "Host", "bin", new DirectoryInfo(bin).Parent.Name, "net48");
-            var create = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" wms_scanner_test") { UseShellExecute = false });
-            create.WaitForExit();
-            Assert.Equal(0, create.ExitCode);
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
-            free.Stop();
-            url = "http://127.0.0.1:" + port + "/";
-            XDocument config = XDocument.Load(Path.Combine(host, "WMS.WebService.Host.exe.config"));
-            config.Descendants("add").Single(e => (string)e.Attribute("key") == "Port").SetAttributeValue("value", port);
-            config.Descendants("add").Single(e => (string)e.Attribute("name") == "CloudEntryPoint").SetAttributeValue("connectionString", ConnectionString);
-            config.Save(Path.Combine(folder, "WMS.WebService.Host.exe.config"));
-            File.Copy(Path.Combine(host, "WMS.WebService.Host.exe"), Path.Combine(folder, "WMS.WebService.Host.exe"));
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "WMS.WebService.Host.exe") + "\"") { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true };
-            start.EnvironmentVariables["MONO_PATH"] = host;
-            start.EnvironmentVariables["MONO_IOMAP"] = "all";
-            process = Process.Start(start);
-            process.BeginOutputReadLine();
-            for (int i = 0; i < 120 && !process.HasExited; i++, Thread.Sleep(500))
-                try { if (new WebClient().DownloadString(url + "AndroidCommonApi.svc/ping") == "true") return; }
-                catch (WebException) { }
-            throw new Exception("The web service did not start");
-        }
+        public ScannerWebService() : base("wms_scanner_test") { }
 
         // With a device id the scanner's headers, without one the Manager's.
         public HttpStatusCode Send(string path, out string body, string deviceId = null, string method = "GET", string json = null)
-        {
-            var request = (HttpWebRequest)WebRequest.Create(url + path);
-            request.Method = method;
-            request.Headers.Add("Username", "admin");
-            request.Headers.Add("PasswordMD5", "21232f297a57a5a743894a0e4a801fc3");
-            request.Headers.Add("User-Id", "1");
-            request.UserAgent = deviceId == null ? "MANAGER" : "ANDROID";
-            if (deviceId != null)
-            {
-                request.Headers.Add("Device-Id", deviceId);
-                request.Headers.Add("Device-Type", "android");
-            }
-            if (json != null)
-            {
-                request.ContentType = "application/json";
-                using (var stream = request.GetRequestStream())
-                    stream.Write(Encoding.UTF8.GetBytes(json), 0, Encoding.UTF8.GetByteCount(json));
-            }
-            HttpWebResponse response;
-            try { response = (HttpWebResponse)request.GetResponse(); }
-            catch (WebException ex) when (ex.Response != null) { response = (HttpWebResponse)ex.Response; }
-            using (response)
-            using (var reader = new StreamReader(response.GetResponseStream()))
-            {
-                body = reader.ReadToEnd();
-                return response.StatusCode;
-            }
-        }
-
-        public object Sql(string sql, params object[] values)
-        {
-            using (var connection = new SqlConnection(ConnectionString))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                return command.ExecuteScalar();
-            }
-        }
-
-        public void Dispose()
-        {
-            if (!process.HasExited)
-                process.Kill();
-            process.WaitForExit();
-            Directory.Delete(folder, true);
-        }
+            => Send(path, true, out body, method: method, json: json, deviceId: deviceId, deviceType: "android");
     }
 
     public class ScannerHostTests : IClassFixture<ScannerWebService>

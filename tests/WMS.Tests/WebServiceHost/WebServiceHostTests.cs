@@ -1,3 +1,4 @@
+extern alias webservice;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -6,6 +7,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Xml.Linq;
 using Xunit;
+using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
+using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
 namespace WMS.Tests.WebServiceHost
 {
@@ -15,7 +18,7 @@ namespace WMS.Tests.WebServiceHost
     public class RunningWebService : IDisposable
     {
         public const string Database = "wms_host_test";
-        public readonly string Url;
+        public readonly string Url, ConnectionString;
         private readonly Process process;
         private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
 
@@ -36,10 +39,11 @@ namespace WMS.Tests.WebServiceHost
             string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
             free.Stop();
             Url = "http://127.0.0.1:" + port + "/";
+            ConnectionString = "Server=127.0.0.1;Database=" + database + ";Uid=postgres;Pwd=postgres";
             XDocument config = XDocument.Load(Path.Combine(host, "WMS.WebService.Host.exe.config"));
             config.Descendants("add").Single(e => (string)e.Attribute("key") == "Port").SetAttributeValue("value", port);
             config.Descendants("add").Single(e => (string)e.Attribute("name") == "CloudEntryPoint")
-                .SetAttributeValue("connectionString", "Server=127.0.0.1;Database=" + database + ";Uid=postgres;Pwd=postgres");
+                .SetAttributeValue("connectionString", ConnectionString);
             Configure(config);
             config.Save(Path.Combine(folder, "WMS.WebService.Host.exe.config"));
             File.Copy(Path.Combine(host, "WMS.WebService.Host.exe"), Path.Combine(folder, "WMS.WebService.Host.exe"));
@@ -63,8 +67,9 @@ namespace WMS.Tests.WebServiceHost
             throw new Exception("The web service did not answer /AndroidCommonApi.svc/ping");
         }
 
-        // The headers of 007's ApiService for the seeded routing row (admin, MD5 of "admin").
-        public HttpStatusCode Send(string path, bool managerHeaders, out string body, string passwordMD5 = "21232f297a57a5a743894a0e4a801fc3", string method = "GET", string json = null)
+        // The headers of 007's ApiService for the seeded routing row (admin, MD5 of "admin"); with a
+        // device id, the scanner's.
+        public HttpStatusCode Send(string path, bool managerHeaders, out string body, string passwordMD5 = "21232f297a57a5a743894a0e4a801fc3", string method = "GET", string json = null, string deviceId = null, string deviceType = "1")
         {
             var request = (HttpWebRequest)WebRequest.Create(Url + path);
             request.Method = method;
@@ -73,9 +78,14 @@ namespace WMS.Tests.WebServiceHost
             {
                 request.Headers.Add("Username", "admin");
                 request.Headers.Add("PasswordMD5", passwordMD5);
-                request.UserAgent = "MANAGER";
+                request.UserAgent = deviceId == null ? "MANAGER" : "ANDROID";
                 request.Headers.Add("Ver", "1.0");
-                request.Headers.Add("User-Id", "0");
+                request.Headers.Add("User-Id", "1");
+            }
+            if (deviceId != null)
+            {
+                request.Headers.Add("Device-Id", deviceId);
+                request.Headers.Add("Device-Type", deviceType);
             }
             if (json != null)
             {
@@ -91,6 +101,18 @@ namespace WMS.Tests.WebServiceHost
             {
                 body = reader.ReadToEnd();
                 return response.StatusCode;
+            }
+        }
+
+        public object Sql(string sql, params object[] values)
+        {
+            using (var connection = new SqlConnection(ConnectionString))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                return command.ExecuteScalar();
             }
         }
 
