@@ -29,25 +29,6 @@ namespace WMS.Tests.Carriers
             printServer = StandIn("PrintServer", PrintServerPort + " \"" + Path.Combine(Folder, "jobs") + "\"");
         }
 
-        private static int FreePort()
-        {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            return port;
-        }
-
-        private static Process StandIn(string name, string arguments)
-        {
-            string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
-            while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
-            string exe = Path.Combine(root, "stubs", name, "bin", new DirectoryInfo(bin).Parent.Name, "net48", name + ".exe");
-            var process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments) { UseShellExecute = false, RedirectStandardOutput = true });
-            process.StandardOutput.ReadLine(); // it is listening
-            return process;
-        }
-
         protected override void Configure(XDocument config)
         {
             config.Descendants("setting").Single(e => (string)e.Attribute("name") == "LabelToFilePath").Element("value").Value = Path.Combine(Folder, "labels");
@@ -65,31 +46,19 @@ namespace WMS.Tests.Carriers
             Directory.Delete(Folder, true);
         }
 
-        public static object Scalar(string sql, params object[] values)
-        {
-            using (var connection = new SqlConnection("Server=127.0.0.1;Database=" + Name + ";Uid=postgres;Pwd=postgres"))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                return command.ExecuteScalar();
-            }
-        }
-
         // A sale document of 2 packages to an order's delivery address; its delivery method's carrier
         // setting has the carrier and url given; labels are on for its document type.
         public int SaleDocument(int carrier, string url)
         {
-            Scalar("INSERT INTO printer (name, is_default) VALUES ('ZEBRA-1', 1)");
-            int setting = Convert.ToInt32(Scalar("INSERT INTO delivery_carrier_setting (id_delivery_carrier, name, username, password, senderid, sendername, address, city, postal_code, country, url) OUTPUT INSERTED.id VALUES (@p0, @p2, 'user', 'secret', '100', 'Warehouse Ltd', 'Road 1', 'Ljubljana', '1000', 'SI', @p1)", carrier, url, "Carrier " + Guid.NewGuid().ToString("N")));
-            int method = Convert.ToInt32(Scalar("INSERT INTO delivery_method (code, name, id_delivery_carrier_setting, id_status) OUTPUT INSERTED.id VALUES ('C', 'Courier', @p0, 1201)", setting));
-            int type = Convert.ToInt32(Scalar("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, title) OUTPUT INSERTED.id VALUES ('DOB', 1, 601, 'Sale')"));
-            Scalar("INSERT INTO document_setting (id_document_erp_setting, id_setting_type, int_value) VALUES (@p0, 3061, 1)", type); // GENERATE_LABEL_CHECK
-            int order = Convert.ToInt32(Scalar("INSERT INTO picking_head (erp_head) OUTPUT INSERTED.id VALUES ('ORDER')"));
-            Scalar("INSERT INTO picking_head_delivery (id_picking_head, name, address, city, postal_code, country_code) VALUES (@p0, 'Ana Novak', 'Street 2', 'Maribor', '2000', 'SI')", order);
-            int head = Convert.ToInt32(Scalar("INSERT INTO document_head (wms_head_number, id_document_erp_setting, id_status, id_delivery_method, number_of_packages) OUTPUT INSERTED.id VALUES ('SALE', @p0, 101, @p1, 2)", type, method));
-            Scalar("INSERT INTO picking_head_link (id_document_head, id_picking_head) VALUES (@p0, @p1)", head, order);
+            Sql("INSERT INTO printer (name, is_default) VALUES ('ZEBRA-1', 1)");
+            int setting = Convert.ToInt32(Sql("INSERT INTO delivery_carrier_setting (id_delivery_carrier, name, username, password, senderid, sendername, address, city, postal_code, country, url) OUTPUT INSERTED.id VALUES (@p0, @p2, 'user', 'secret', '100', 'Warehouse Ltd', 'Road 1', 'Ljubljana', '1000', 'SI', @p1)", carrier, url, "Carrier " + Guid.NewGuid().ToString("N")));
+            int method = Convert.ToInt32(Sql("INSERT INTO delivery_method (code, name, id_delivery_carrier_setting, id_status) OUTPUT INSERTED.id VALUES ('C', 'Courier', @p0, 1201)", setting));
+            int type = Convert.ToInt32(Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, title) OUTPUT INSERTED.id VALUES ('DOB', 1, 601, 'Sale')"));
+            Sql("INSERT INTO document_setting (id_document_erp_setting, id_setting_type, int_value) VALUES (@p0, 3061, 1)", type); // GENERATE_LABEL_CHECK
+            int order = Convert.ToInt32(Sql("INSERT INTO picking_head (erp_head) OUTPUT INSERTED.id VALUES ('ORDER')"));
+            Sql("INSERT INTO picking_head_delivery (id_picking_head, name, address, city, postal_code, country_code) VALUES (@p0, 'Ana Novak', 'Street 2', 'Maribor', '2000', 'SI')", order);
+            int head = Convert.ToInt32(Sql("INSERT INTO document_head (wms_head_number, id_document_erp_setting, id_status, id_delivery_method, number_of_packages) OUTPUT INSERTED.id VALUES ('SALE', @p0, 101, @p1, 2)", type, method));
+            Sql("INSERT INTO picking_head_link (id_document_head, id_picking_head) VALUES (@p0, @p1)", head, order);
             return head;
         }
 
@@ -108,7 +77,7 @@ namespace WMS.Tests.Carriers
         private readonly CarrierWebService service;
         public CarrierTests(CarrierWebService service) { this.service = service; }
 
-        private static object Parcels(int head) => CarrierWebService.Scalar("SELECT courier_package_number FROM document_head WHERE id = @p0", head);
+        private object Parcels(int head) => service.Sql("SELECT courier_package_number FROM document_head WHERE id = @p0", head);
 
         [Fact]
         public void ClosingASaleDocumentWithGlsSlovenija_LeavesTwoParcelNumbersAndTheirLabelPdfs()
@@ -129,7 +98,7 @@ namespace WMS.Tests.Carriers
 
             Assert.IsType<DBNull>(Parcels(head));
             Assert.Equal("false", service.Call("ManagerApi.svc/package-delivery-methods/check-and-send-package-labels", head.ToString()));
-            Assert.Equal(2L, Convert.ToInt64(CarrierWebService.Scalar("SELECT COUNT(*) FROM delivery_carrier_errors_log WHERE id_document_head = @p0", head)));
+            Assert.Equal(2L, Convert.ToInt64(service.Sql("SELECT COUNT(*) FROM delivery_carrier_errors_log WHERE id_document_head = @p0", head)));
         }
 
         [Fact]
@@ -144,21 +113,21 @@ namespace WMS.Tests.Carriers
             Assert.DoesNotContain(first.Split(';')[0], second);
 
             Assert.Equal("true", service.Call("ManagerApi.svc/package-delivery-methods/cancel-parcels", new { document_head_id = head, parcelNumbers = second.Replace(";", ",") }));
-            Assert.Equal("," + first.Replace(";", ",") + "," + second.Replace(";", ","), CarrierWebService.Scalar("SELECT canceled_courier_package_number FROM document_head WHERE id = @p0", head));
-            Assert.Equal(4L, Convert.ToInt64(CarrierWebService.Scalar("SELECT COUNT(*) FROM transfer_out WHERE id_document_head = @p0", head)));
+            Assert.Equal("," + first.Replace(";", ",") + "," + second.Replace(";", ","), service.Sql("SELECT canceled_courier_package_number FROM document_head WHERE id = @p0", head));
+            Assert.Equal(4L, Convert.ToInt64(service.Sql("SELECT COUNT(*) FROM transfer_out WHERE id_document_head = @p0", head)));
         }
 
         [Fact]
         public void ClosingWithPplCz_NumbersItsPackagesFromTheSettingsRangeForReprintAndTheCloseOfDay()
         {
             int head = service.SaleDocument(15, null);
-            object setting = CarrierWebService.Scalar("SELECT id_delivery_carrier_setting FROM delivery_method WHERE id = (SELECT id_delivery_method FROM document_head WHERE id = @p0)", head);
-            CarrierWebService.Scalar("UPDATE delivery_carrier_setting SET min_package_number = '500', max_package_number = '599' WHERE id = @p0", setting);
+            object setting = service.Sql("SELECT id_delivery_carrier_setting FROM delivery_method WHERE id = (SELECT id_delivery_method FROM document_head WHERE id = @p0)", head);
+            service.Sql("UPDATE delivery_carrier_setting SET min_package_number = '500', max_package_number = '599' WHERE id = @p0", setting);
             service.Call("ManagerApi.svc/document_head/1/" + head);
 
             Assert.Equal("500;501", Parcels(head));
-            Assert.Equal("501", CarrierWebService.Scalar("SELECT current_package_number FROM delivery_carrier_setting WHERE id = @p0", setting));
-            Assert.Equal("500;501", CarrierWebService.Scalar("SELECT pack_number FROM delivery_custom_delivery_data WHERE id_document_head = @p0", head));
+            Assert.Equal("501", service.Sql("SELECT current_package_number FROM delivery_carrier_setting WHERE id = @p0", setting));
+            Assert.Equal("500;501", service.Sql("SELECT pack_number FROM delivery_custom_delivery_data WHERE id_document_head = @p0", head));
             Assert.True(File.Exists(Path.Combine(service.Folder, "labels", "PPLCZ", "ZEBRA-1", "501.pdf")));
         }
 
@@ -166,7 +135,7 @@ namespace WMS.Tests.Carriers
         public void TheCloseOfDay_ListsTheDaysDpdParcelsInAPdfThatThePrintHistoryShows()
         {
             int head = service.SaleDocument(2, null);
-            object setting = CarrierWebService.Scalar("SELECT id_delivery_carrier_setting FROM delivery_method WHERE id = (SELECT id_delivery_method FROM document_head WHERE id = @p0)", head);
+            object setting = service.Sql("SELECT id_delivery_carrier_setting FROM delivery_method WHERE id = (SELECT id_delivery_method FROM document_head WHERE id = @p0)", head);
             service.Call("ManagerApi.svc/document_head/1/" + head);
             Assert.Equal(2, ((string)Parcels(head)).Split(';').Length);
 

@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
+using WMS.Tests.WebServiceHost;
 using Xunit;
 using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
 using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
@@ -22,7 +23,7 @@ namespace WMS.Tests.Devices
     {
         public readonly string ConnectionString = "Server=127.0.0.1;Database=wms_devices_test;Uid=postgres;Pwd=postgres";
         public readonly string Flashes = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        public readonly int PricerPort = FreePort(), TextScalePort = FreePort(), ModbusScalePort = FreePort(), SilentPort = FreePort();
+        public readonly int PricerPort = RunningWebService.FreePort(), TextScalePort = RunningWebService.FreePort(), ModbusScalePort = RunningWebService.FreePort(), SilentPort = RunningWebService.FreePort();
         private readonly Process[] standIns;
 
         public DevicesDatabase()
@@ -46,15 +47,6 @@ namespace WMS.Tests.Devices
                 start("Scale", "text " + TextScalePort + " 12.34", TextScalePort),
                 start("Scale", "modbus " + ModbusScalePort + " 7.5", ModbusScalePort)
             };
-        }
-
-        static int FreePort()
-        {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            return port;
         }
 
         public void Dispose()

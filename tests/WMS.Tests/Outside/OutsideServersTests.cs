@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using WMS.Domain.Manager.Request;
+using WMS.Tests.WebServiceHost;
 using Xunit;
 using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
 using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
@@ -31,20 +32,11 @@ namespace WMS.Tests.Outside
             create.WaitForExit();
             Assert.Equal(0, create.ExitCode);
 
-            int opalPort = FreePort(), routesPort = FreePort();
+            int opalPort = RunningWebService.FreePort(), routesPort = RunningWebService.FreePort();
             opal = Start(Path.Combine(root, "stubs/Opal/bin", config, "net48/OpalStandIn.exe"), opalPort + " opal secret \"" + orders + "\" OPAL-1,OPAL-2", opalPort);
             routes = Start(Path.Combine(root, "stubs/Routes/bin", config, "net48/RoutesStandIn.exe"), routesPort.ToString(), routesPort);
             OpalUrl = "http://127.0.0.1:" + opalPort + "/";
             RoutesUrl = "http://127.0.0.1:" + routesPort + "/directions/v2:computeRoutes";
-        }
-
-        static int FreePort()
-        {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            return port;
         }
 
         static Process Start(string exe, string args, int port)

@@ -26,27 +26,8 @@ namespace WMS.Tests.Printing
 
         public PrintingWebService() : base(Name)
         {
-            printServer = StandIn("PrintServer", PrintServerPort, "jobs");
-            labelPrinter = StandIn("LabelPrinter", LabelPrinterPort, "labeljobs");
-        }
-
-        private static int FreePort()
-        {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            return port;
-        }
-
-        private Process StandIn(string name, int port, string jobs)
-        {
-            string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
-            while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
-            string exe = Path.Combine(root, "stubs", name, "bin", new DirectoryInfo(bin).Parent.Name, "net48", name + ".exe");
-            var process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + Path.Combine(Folder, jobs) + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            process.StandardOutput.ReadLine(); // it is listening
-            return process;
+            printServer = StandIn("PrintServer", PrintServerPort + " \"" + Path.Combine(Folder, "jobs") + "\"");
+            labelPrinter = StandIn("LabelPrinter", LabelPrinterPort + " \"" + Path.Combine(Folder, "labeljobs") + "\"");
         }
 
         protected override void Configure(XDocument config)

@@ -34,10 +34,7 @@ namespace WMS.Tests.WebServiceHost
             create.WaitForExit();
             Assert.Equal(0, create.ExitCode);
 
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
-            free.Stop();
+            string port = FreePort().ToString();
             Url = "http://127.0.0.1:" + port + "/";
             ConnectionString = "Server=127.0.0.1;Database=" + database + ";Uid=postgres;Pwd=postgres";
             XDocument config = XDocument.Load(Path.Combine(host, "WMS.WebService.Host.exe.config"));
@@ -114,6 +111,26 @@ namespace WMS.Tests.WebServiceHost
                     command.Parameters.AddWithValue("@p" + i, values[i]);
                 return command.ExecuteScalar();
             }
+        }
+
+        public static int FreePort()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            return port;
+        }
+
+        // A stand-in of stubs/ (built in the same configuration), once it says it is listening.
+        protected static Process StandIn(string name, string arguments)
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
+            while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
+            string exe = Path.Combine(root, "stubs", name, "bin", new DirectoryInfo(bin).Parent.Name, "net48", name + ".exe");
+            var process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments) { UseShellExecute = false, RedirectStandardOutput = true });
+            process.StandardOutput.ReadLine();
+            return process;
         }
 
         protected virtual void Configure(XDocument config) { }
