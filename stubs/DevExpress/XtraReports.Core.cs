@@ -1,7 +1,8 @@
 // Stand-in for the report classes of DevExpress.XtraReports (XtraReport, ReportPrintTool and the report
 // designer's controller), written from the calls in this project's files. Reports are not laid out: a
 // report keeps its layout as given and round-trips it; CreateDocument writes the report's name and its data
-// source's values as lines of a one-page PDF, which ExportToPdf and PrintingSystem.SaveDocument write out.
+// source's values (and those of the objects and lists it holds, two levels down) as lines of a PDF, which
+// ExportToPdf and PrintingSystem.SaveDocument write out.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -50,9 +51,27 @@ namespace DevExpress.XtraReports.UI
                 object v; try { v = p.GetValue(data); } catch (Exception) { continue; }
                 if (v is IEnumerable e && !(v is string)) lines.Add(p.Name + ": " + e.Cast<object>().Count() + " rows");
                 else lines.Add(p.Name + ": " + v);
+                Values(lines, p.Name, v, 2);
             }
             return lines;
         }
+        /// <summary>
+        /// The simple, non-empty properties of an object value as "Parent.Property: value", and in turn those of
+        /// the objects it holds, down to depth levels; a list's items stand at the list's level as "List[i]".
+        /// </summary>
+        static void Values(List<string> lines, string parent, object value, int depth)
+        {
+            if (value == null || depth == 0 || Simple(value)) return;
+            if (value is IEnumerable e) { int i = 0; foreach (var item in e) Values(lines, parent + "[" + i++ + "]", item, depth); return; }
+            foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(value))
+            {
+                object v; try { v = p.GetValue(value); } catch (Exception) { continue; }
+                if (v == null || v as string == "") continue;
+                if (Simple(v)) lines.Add(parent + "." + p.Name + ": " + v);
+                else Values(lines, parent + "." + p.Name, v, depth - 1);
+            }
+        }
+        static bool Simple(object v) => v is string || v is decimal || v is DateTime || v.GetType().IsPrimitive || v.GetType().IsEnum;
         public void CreateDocument() { PrintingSystem.document = Pdf.Write(Lines()); }
         public void ExportToPdf(Stream stream)
         {
@@ -103,33 +122,35 @@ namespace DevExpress.XtraReports.UI
         public void Dispose() { }
     }
 
-    /// <summary>A one-page PDF holding lines of text.</summary>
+    /// <summary>A PDF holding lines of text, 64 lines a page.</summary>
     internal static class Pdf
     {
         internal static byte[] Write(IEnumerable<string> lines)
         {
-            var text = new StringBuilder("BT /F1 10 Tf 40 800 Td 12 TL\n");
-            foreach (var l in lines) text.Append("(" + (l ?? "").Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)").Replace("\r", " ").Replace("\n", " ") + ") '\n");
-            text.Append("ET");
-            var content = text.ToString();
-            var objs = new[]
-            {
-                "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
-                "<< /Length " + Encoding.GetEncoding(1252).GetByteCount(content) + " >>\nstream\n" + content + "\nendstream",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>"
-            };
+            var all = lines.ToList();
             var enc = Encoding.GetEncoding(1252);
+            var objs = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>" };
+            var kids = new List<string>();
+            for (int start = 0; start == 0 || start < all.Count; start += 64)
+            {
+                var text = new StringBuilder("BT /F1 10 Tf 40 800 Td 12 TL\n");
+                foreach (var l in all.Skip(start).Take(64)) text.Append("(" + (l ?? "").Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)").Replace("\r", " ").Replace("\n", " ") + ") '\n");
+                text.Append("ET");
+                var content = text.ToString();
+                kids.Add((objs.Count + 1) + " 0 R");
+                objs.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents " + (objs.Count + 2) + " 0 R /Resources << /Font << /F1 3 0 R >> >> >>");
+                objs.Add("<< /Length " + enc.GetByteCount(content) + " >>\nstream\n" + content + "\nendstream");
+            }
+            objs[1] = "<< /Type /Pages /Kids [" + string.Join(" ", kids) + "] /Count " + kids.Count + " >>";
             var ms = new MemoryStream();
             Action<string> put = s => { var b = enc.GetBytes(s); ms.Write(b, 0, b.Length); };
             put("%PDF-1.4\n");
             var offsets = new List<long>();
-            for (int i = 0; i < objs.Length; i++) { offsets.Add(ms.Position); put((i + 1) + " 0 obj\n" + objs[i] + "\nendobj\n"); }
+            for (int i = 0; i < objs.Count; i++) { offsets.Add(ms.Position); put((i + 1) + " 0 obj\n" + objs[i] + "\nendobj\n"); }
             long xref = ms.Position;
-            put("xref\n0 " + (objs.Length + 1) + "\n0000000000 65535 f \n");
+            put("xref\n0 " + (objs.Count + 1) + "\n0000000000 65535 f \n");
             foreach (var o in offsets) put(o.ToString("D10") + " 00000 n \n");
-            put("trailer\n<< /Size " + (objs.Length + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+            put("trailer\n<< /Size " + (objs.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
             return ms.ToArray();
         }
     }
