@@ -242,6 +242,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler ColumnFilterChanged;
         public event EventHandler DoubleClick;
         public event EventHandler Click;
+        internal bool HandlesClick => Click != null;
         public event KeyEventHandler KeyDown;
         public event EventHandler EndSorting;
         public event ColumnEventHandler ColumnWidthChanged;
@@ -743,7 +744,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override void AttachView(DataGridView g)
         {
-            GridControl.newItemRow.Click += (s, e) => RowClick?.Invoke(this, new RowClickEventArgs(new DXMouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), GridControl.NewItemRowHandle));
+            GridControl.newItemRow.Click += (s, e) =>
+            {
+                RowClick?.Invoke(this, new RowClickEventArgs(new DXMouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), GridControl.NewItemRowHandle));
+                // As the real grid, an editable view that handles no click itself starts a new row.
+                if (RowClick == null && RowCellClick == null && !HandlesClick && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && OptionsBehavior.AllowAddRows != DefaultBoolean.False) AddNewRow();
+            };
             g.CellMouseClick += (s, e) =>
             {
                 if (e.RowIndex < 0) return;
