@@ -527,6 +527,7 @@ namespace DevExpress.XtraEditors
             if (!(value is DateTime d)) return value == null ? "" : value.ToString();
             var f = Properties.DisplayFormat.FormatString;
             if (string.IsNullOrEmpty(f)) f = Properties.Mask.EditMask;
+            if (string.IsNullOrEmpty(f)) f = Properties.MaskSettings.Get("mask") as string;
             try { return string.IsNullOrEmpty(f) ? d.ToShortDateString() : (f.Contains("{") ? string.Format(f, d) : d.ToString(f)); } catch (FormatException) { return d.ToString(); }
         }
         internal override Control CreatePopupControl()
