@@ -198,11 +198,29 @@ namespace WMS.Manager.Documents
             return items;
         }
 
+        private DXMenuItem CreateSubMenuPrintHistory(BindingList<PickingHead> selDocumentList)
+        {
+            var item = new DXMenuItem(ls.GetString("Picking_printHistory"), PrintHistory_Click);
+            item.Tag = selDocumentList;
+            return item;
+        }
+
         private DXMenuItem CreateSubMenuCancelDocument(BindingList<PickingHead> selDocumentList)
         {
             DXMenuItem items = new DXMenuItem(ls.GetString("Picking_cancelDocument"), CancelDocumentItem_Click);
             items.Tag = selDocumentList;
             return items;
+        }
+
+        /// <summary>
+        /// The selected grid row handles are captured in the closure so the rows can be redrawn
+        /// after the delivery method has been changed.
+        /// </summary>
+        private DXMenuItem CreateSubMenuChangeDelivery(BindingList<PickingHead> selDocumentList, int[] selectedRows)
+        {
+            var item = new DXMenuItem(ls.GetString("Picking_changeDocumentDelivery"), (sender,e) => ChangeDocumentDeliveryItem_Click(sender, e, selectedRows));
+            item.Tag = selDocumentList;
+            return item;
         }
 
         /// <summary>
@@ -242,6 +260,45 @@ namespace WMS.Manager.Documents
             items.Tag = selDocumentList;
             items.BeginGroup = true;
             return items;
+        }
+
+        /// <summary>
+        /// Disabled as soon as any selected document already has a route plan id above zero, so the
+        /// action only applies when no document in the selection is planned.
+        /// </summary>
+        private DXMenuItem CreateSubMenuAddToRoutePlan(BindingList<PickingHead> selDocumentList)
+        {
+            var item = new DXMenuItem(ls.GetString("Picking_AddToRoutePlan"), AddToRoutePlanItem_Click);
+            foreach (PickingHead document in selDocumentList)
+            {
+                if (document.id_route_plan != null && document.id_route_plan > 0)
+                {
+                    item.Enabled = false;
+                    break;
+                }
+            }
+            item.Tag = selDocumentList;
+            item.BeginGroup = true;
+            return item;
+        }
+
+        /// <summary>
+        /// Disabled if any selected document has no route plan, so removal only applies when every
+        /// selected document has one.
+        /// </summary>
+        private DXMenuItem CreateSubMenuRemoveFromRoutePlan(BindingList<PickingHead> selDocumentList)
+        {
+            var item = new DXMenuItem(ls.GetString("Picking_RemoveFromRoutePlan"), RemoveFromRoutePlanItem_Click);
+            foreach (PickingHead document in selDocumentList)
+            {
+                if (document.id_route_plan == null)
+                {
+                    item.Enabled = false;
+                    break;
+                }
+            }
+            item.Tag = selDocumentList;
+            return item;
         }
 
         private DXMenuItem CreateSubMenuProcessOrder(BindingList<PickingHead> selDocumentList)
@@ -291,6 +348,23 @@ namespace WMS.Manager.Documents
                     }
                 }
                 Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Only the first selected document is used for the history view, and nothing opens for an
+        /// empty selection.
+        /// </summary>
+        private async void PrintHistory_Click(object sender, EventArgs e)
+        {
+            DXMenuItem item = sender as DXMenuItem;
+            BindingList<PickingHead> docList = (BindingList<PickingHead>)item.Tag;
+
+            if (docList != null && docList.Count > 0)
+            {
+                WMS.Manager.Settings.ViewPrintingHistory viewPrintingHistory = new WMS.Manager.Settings.ViewPrintingHistory(_settings, _mainRibbonControl, docList[0]);
+                viewPrintingHistory.MdiParent = this.MdiParent;
+                viewPrintingHistory.Show();
             }
         }
 
@@ -362,6 +436,51 @@ namespace WMS.Manager.Documents
                     DevExpress.XtraEditors.XtraMessageBox.Show(ls.GetString("workerGroupPermissions_UNLOCK_ORDER_IN_ERP"));
             else
                 DevExpress.XtraEditors.XtraMessageBox.Show(ls.GetString("workerGroupPermissions_UNLOCK_ORDER_IN_ERP"));
+        }
+
+        /// <summary>
+        /// Requires the permission entry at index 20. The delivery method is picked once in a
+        /// dialog and then applied to every selected document.
+        /// </summary>
+        private async void ChangeDocumentDeliveryItem_Click(object sender, EventArgs e, int[] selectedRows)
+        {
+            if (_settings != null && _settings.WorkerGroupPermissions != null && _settings.WorkerGroupPermissions.Count > 0 && _settings.WorkerGroupPermissions[20].Bit_value.Value)
+            {
+                using (WMS.Manager.Common.SearchDeliveryMethod searchDialog = new WMS.Manager.Common.SearchDeliveryMethod(_settings))
+                {
+                    if (searchDialog.ShowDialog(this) == DialogResult.OK)
+                    {
+                        WMS.Domain.Manager.Internal.DeliveryMethod newDeliveryMethod = searchDialog._selectedDeliveryMethod;
+
+                        DXMenuItem item = sender as DXMenuItem;
+                        BindingList<PickingHead> docList = (BindingList<PickingHead>)item.Tag;
+
+                        this.Cursor = Cursors.AppStarting;
+                        foreach (PickingHead document in docList)
+                        {
+                            try
+                            {
+                                await changeDocumentDelivery(document, newDeliveryMethod);
+                            }
+                            catch (Exception exDoc) //Reject singular document
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(string.Format(ls.GetString("ChangeDocumentDelivery_errorMsg"), document.erp_head.ToString() + System.Environment.NewLine + exDoc.Message));
+                            }
+                        }
+                        // The documents were updated in place by changeDocumentDelivery, so only
+                        // the captured rows need redrawing to show the new method.
+                        for (int i = 0; i < selectedRows.Length; i++)
+                        {
+                            gvPickingDocuments.RefreshRow(selectedRows[i]);
+                        }
+                    }
+                    this.Cursor = Cursors.Default;
+                }
+            }
+            else
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ls.GetString("workerGroupPermissions_ALLOW_CHANGE_ORDER_DELIVERY"));
+            }
         }
 
         /// <summary>
@@ -595,6 +714,78 @@ namespace WMS.Manager.Documents
                 _cancelDocumentSuccess = false;
                 Cursor = Cursors.Default;
                 XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex));
+            }
+        }
+
+        /// <summary>
+        /// Sends only the id and the new delivery method id. The local document is updated only
+        /// when the server returns true, so the grid never shows a change the server did not
+        /// accept.
+        /// </summary>
+        private async Task changeDocumentDelivery(PickingHead pickingDocument, WMS.Domain.Manager.Internal.DeliveryMethod newDeliveryMethod)
+        {
+            try
+            {
+                //call server online
+                PickingHead tmpHead = new PickingHead() { picking_head_id = pickingDocument.picking_head_id, id_delivery_method = newDeliveryMethod.Id };
+                // The head is serialized to a JSON string first and that string is posted as JSON,
+                // so the body is a quoted JSON string rather than a JSON object.
+                HttpResponseMessage response = await apiService.Client.PostAsJsonAsync<String>("picking/updateDeliveryMethod", JsonConvert.SerializeObject(tmpHead));
+
+                if (response.IsSuccessStatusCode)
+                {
+                    string responseData = response.Content.ReadAsStringAsync().Result;
+                    _changeDocumentDeliverySuccess = JsonConvert.DeserializeObject<bool>(responseData);
+                    if (_changeDocumentDeliverySuccess)
+                    {
+                        pickingDocument.id_delivery_method = newDeliveryMethod.Id;
+                        pickingDocument.delivery_method = newDeliveryMethod.Name;
+                    }
+                    this.Cursor = Cursors.Default;
+                }
+                else
+                {
+                    _changeDocumentDeliverySuccess = false;
+                    CustomHTTPErrorDetail errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(errorDetail.eCode);
+                    this.Cursor = Cursors.Default;
+                }
+            }
+            catch (Exception ex)
+            {
+                _changeDocumentDeliverySuccess = false;
+                this.Cursor = Cursors.Default;
+                DevExpress.XtraEditors.XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "cancelDocument"));
+            }
+        }
+
+        /// <summary>
+        /// Stores the server's linked flag on the head. On any failure IsLinked keeps its previous
+        /// value.
+        /// </summary>
+        private async Task checkDocumentLinked(PickingHead pickingHead)
+        {
+            try
+            {
+                HttpResponseMessage response;
+                response = await apiService.Client.GetAsync("checkDocumentLinked" + String.Format("?id_picking_head={0}",pickingHead.picking_head_id));
+
+                if (response.IsSuccessStatusCode)
+                {
+                    string responseData = response.Content.ReadAsStringAsync().Result;
+                    pickingHead.IsLinked = JsonConvert.DeserializeObject<bool>(responseData);
+                }
+                else
+                {
+                    CustomHTTPErrorDetail errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(errorDetail.eCode);
+                    this.Cursor = Cursors.Default;
+                }
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                DevExpress.XtraEditors.XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "cancelDocument"));
             }
         }
 

@@ -35,6 +35,7 @@ using DevExpress.Map;
 using DevExpress.XtraMap;
 using WMS.Domain.Manager;
 using DevExpress.Utils.Internal;
+using static WMS.Domain.IFC;
 
 namespace WMS.Manager.Documents
 {
@@ -78,6 +79,214 @@ namespace WMS.Manager.Documents
             }
             // Reloads after the dialog closes, whatever the user did in it.
             await getPickingDocuments(ParseFilterQueryForUrl());
+        }
+
+        /// <summary>
+        /// Adds every selected picking head to one route plan chosen in a single-row search dialog.
+        /// Nothing is sent unless the dialog returns OK with at least one route.
+        /// </summary>
+        private async void AddToRoutePlanItem_Click(object sender, EventArgs e)
+        {
+            var item = sender as DevExpress.Utils.Menu.DXMenuItem;
+
+            try
+            {
+                using (var searchRoutePlan = new SearchRoutePlan(_settings, "", ROW_SELECTION_MODE.SINGLE_ROW))
+                {
+                    searchRoutePlan.ShowDialog();
+                    if (searchRoutePlan.DialogResult == DialogResult.OK && searchRoutePlan.Route != null && searchRoutePlan.Route.Count > 0)
+                    {
+                        // When the route request fails, getRouteData returns an empty RouteData
+                        // after showing the error, so routeData.route may be null here and the
+                        // catch below reports it.
+                        RouteData routeData = await getRouteData(searchRoutePlan.Route[0]);
+                        List<PickingProofOfDelivery> pickingProofOfDeliveryList = new List<PickingProofOfDelivery>();
+                        // Delivery_order follows the order of the selected heads, starting at 1:
+                        // three selected heads get 1, 2 and 3.
+                        int counter = 1;
+                        foreach (var head in ((BindingList<PickingHead>)item.Tag).ToList())
+                        {
+                            DateTime routeDate = routeData.route.route_date;
+                            // The route's worker is recorded as both assignee and creator, and the
+                            // expected delivery time is the route date with the time part dropped.
+                            PickingProofOfDelivery pickingProofOfDelivery = new PickingProofOfDelivery { Id_route_plan = routeData.route.id, Id_picking_head = head.picking_head_id, Id_worker_assignee = routeData.route.id_worker, Id_worker_create = routeData.route.id_worker, Delivery_order = counter++, Expected_delivery_time = routeDate.Date, Created_date_time = DateTime.Now };
+                            // Only heads in status 109 carry their document head id into the
+                            // proof-of-delivery row.
+                            if (head.id_status == 109) pickingProofOfDelivery.Id_document_head = head.document_head_id;
+                            pickingProofOfDeliveryList.Add(pickingProofOfDelivery);
+                        }
+                        // Not awaited, so this handler returns at once; insert errors are reported
+                        // by the insert method itself, not by the catch here.
+                        insertIntoPickingHeadProofOfDelivery(pickingProofOfDeliveryList);
+                    }
+                }
+
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex));
+            }
+        }
+
+        /// <summary>
+        /// Fetches the route plan details for one route. On any failure it shows the error and
+        /// returns a new, empty RouteData rather than null or an exception.
+        /// </summary>
+        private async Task<RouteData> getRouteData(Route route)
+        {
+            try
+            {
+                var response = await apiServiceMaster.Client.GetAsync(String.Format("route-plan/picking/get/{0}", route.id));
+                if (response.IsSuccessStatusCode)
+                {
+                    // Result blocks on the content read; the response headers have already arrived
+                    // at this point.
+                    String responseData = response.Content.ReadAsStringAsync().Result;
+                    RouteData routeData = JsonConvert.DeserializeObject<RouteData>(responseData);
+                    return routeData;
+                }
+                else
+                {
+                    CustomHTTPErrorDetail errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
+                    XtraMessageBox.Show(errorDetail.eCode);
+                }
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex));
+            }
+            return new RouteData();
+        }
+
+        /// <summary>
+        /// Posts the proof-of-delivery rows for insertion. The server replies with a JSON string
+        /// that is empty on success and holds an error text otherwise. The method returns false on
+        /// every path, so its result carries no meaning.
+        /// </summary>
+        private async Task<bool> insertIntoPickingHeadProofOfDelivery(List<PickingProofOfDelivery> pickingProofOfDeliveryList)
+        {
+            try
+            {
+                string pickingProofOfDeliveryListJson = JsonConvert.SerializeObject(pickingProofOfDeliveryList);
+                // The list is serialized to a string first and that string is posted as JSON, so
+                // the body is a JSON string that contains the JSON array, not the array itself.
+                var response = await apiServiceMaster.Client.PostAsJsonAsync(String.Format("route-plan/proof-of-delivery/picking/insert"), pickingProofOfDeliveryListJson);
+                if (response.IsSuccessStatusCode)
+                {
+                    try
+                    {
+                        string responseData = response.Content.ReadAsStringAsync().Result;
+                        string error = JsonConvert.DeserializeObject<String>(responseData);
+
+                        Cursor = Cursors.Default;
+
+                        if (!string.IsNullOrEmpty(error))
+                        {
+                            XtraMessageBox.Show(ls.GetString("ViewRoutes_insert_failure") + " " + error);
+                        }
+                        else
+                        {
+                            // The grid is reloaded only when the server reports no error.
+                            await getPickingDocuments(ParseFilterQueryForUrl());
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                    }
+                }
+                else
+                {
+                    CustomHTTPErrorDetail errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
+                    XtraMessageBox.Show(errorDetail.eCode);
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex));
+            }
+
+            Cursor = Cursors.Default;
+            return false;
+        }
+
+        /// <summary>
+        /// Removes the selected heads from the route plan each one is on, after a Yes/No
+        /// confirmation. Every selected head must have id_route_plan set, or .Value throws before
+        /// the question is shown.
+        /// </summary>
+        private async void RemoveFromRoutePlanItem_Click(object sender, EventArgs e)
+        {
+            var item = sender as DevExpress.Utils.Menu.DXMenuItem;
+            try
+            {
+                List<PickingProofOfDelivery> pickingProofOfDeliveryList = new List<PickingProofOfDelivery>();
+                foreach (var head in ((BindingList<PickingHead>)item.Tag).ToList())
+                {
+                    PickingProofOfDelivery pickingProofOfDelivery = new PickingProofOfDelivery { Id_route_plan = head.id_route_plan.Value, Id_picking_head = head.picking_head_id };
+                    pickingProofOfDeliveryList.Add(pickingProofOfDelivery);
+                }
+                DevExpress.XtraEditors.XtraMessageBoxArgs args = new DevExpress.XtraEditors.XtraMessageBoxArgs();
+                args.Caption = "";
+                args.Text = ls.GetString("RoutePlan_RemoveFromRoutePlan_question");
+                args.Buttons = new DialogResult[] { DialogResult.Yes, DialogResult.No };
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(args) == DialogResult.Yes)
+                {
+                    // Fire-and-forget: the async void method reports its own errors, and the catch
+                    // here does not see them.
+                    removeFromPickingHeadProofOfDelivery(pickingProofOfDeliveryList);
+                }
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex));
+            }
+        }
+
+        /// <summary>
+        /// Counterpart of the insert method, posting to the delete endpoint. The same
+        /// double-encoded JSON string body and the same empty-string-means-success reply apply.
+        /// </summary>
+        private async void removeFromPickingHeadProofOfDelivery(List<PickingProofOfDelivery> pickingProofOfDeliveryList)
+        {
+            try
+            {
+                string pickingProofOfDeliveryListJson = JsonConvert.SerializeObject(pickingProofOfDeliveryList);
+                var response = await apiServiceMaster.Client.PostAsJsonAsync(String.Format("route-plan/proof-of-delivery/picking/delete"), pickingProofOfDeliveryListJson);
+                if (response.IsSuccessStatusCode)
+                {
+                    try
+                    {
+                        string responseData = response.Content.ReadAsStringAsync().Result;
+                        string error = JsonConvert.DeserializeObject<String>(responseData);
+
+                        if (!string.IsNullOrEmpty(error))
+                        {
+                            XtraMessageBox.Show(ls.GetString("ViewRoutes_delete_failure") + " " + error);
+                        }
+                        else
+                        {
+                            await getPickingDocuments(ParseFilterQueryForUrl());
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                    }
+                }
+                else
+                {
+                    CustomHTTPErrorDetail errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
+                    XtraMessageBox.Show(errorDetail.eCode);
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex));
+            }
         }
         private async void OpenWorkerDelegationDialog(object sender, EventArgs e)
         {
@@ -493,55 +702,87 @@ namespace WMS.Manager.Documents
         }
 
         #region Popup Menu
-        void gvPickingDocuments_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
+        private async void gvPickingDocuments_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
         {
             if (e.MenuType == GridMenuType.Row)
             {
-                GridViewMenu menu = e.Menu as GridViewMenu;
+                GridViewMenu menu = e.Menu;
+                // The default row menu is replaced completely by the order actions built below.
                 menu.Items.Clear();
-                // The menu is built from all selected rows, not just the row under the mouse.
+
                 int[] selectedRows = gvPickingDocuments.GetSelectedRows();
-                BindingList<PickingHead> tmpList = new BindingList<PickingHead>();
+
+                BindingList<PickingHead> selDocumentsList = new BindingList<PickingHead>();
+
                 for (int i = 0; i < selectedRows.Length; i++)
                 {
-                    tmpList.Add((PickingHead)gvPickingDocuments.GetRow(selectedRows[i]));
+                    selDocumentsList.Add((PickingHead)gvPickingDocuments.GetRow(selectedRows[i]));
                 }
-                // With exactly one row selected the menu offers more actions. For a closed order
-                // those actions stay visible but are disabled.
-                if (tmpList.Count == 1)
+
+                // With a single order the full set of actions is shown. With several orders only
+                // the actions that apply to a batch are shown.
+                if (selDocumentsList.Count == 1)
                 {
-                    DXMenuItem submenuChangeNote = CreateSubMenuChangeNote(tmpList);
-                    DXMenuItem submenuMarkAsClosed = CreateSubMenuMarkDocumentAsClosed(tmpList);
-                    DXMenuItem submenuProcessOrder = CreateSubMenuProcessOrder(tmpList);
-                    if (tmpList[0] != null && tmpList[0].id_status == (int)WMS.Domain.Enumerators.EnumStatus.CLOSED_DOCUMENT)
+                    DXMenuItem subMenuChangeNote = CreateSubMenuChangeNote(selDocumentsList);
+                    DXMenuItem subMenuMarkDocumentAsClosed = CreateSubMenuMarkDocumentAsClosed(selDocumentsList);
+                    DXMenuItem subMenuProcessOrder = CreateSubMenuProcessOrder(selDocumentsList);
+
+                    // Preveri, če je potrjen. Če je, ne dovoli izvajanja funkcij, ki so možne samo na nepotrjenih dokumentih.
+                    if (selDocumentsList[0] != null && selDocumentsList[0].id_status == 109)
                     {
-                        submenuChangeNote.Enabled = false;
-                        submenuMarkAsClosed.Enabled = false;
-                        submenuProcessOrder.Enabled = false;
+                        subMenuChangeNote.Enabled = false;
+                        subMenuMarkDocumentAsClosed.Enabled = false;
+                        subMenuProcessOrder.Enabled = false;
                     }
-                    menu.Items.Add(submenuChangeNote);
-                    menu.Items.Add(submenuMarkAsClosed);
-                    menu.Items.Add(submenuProcessOrder);
 
-                    menu.Items.Add(CreateSubMenuCancelDocument(tmpList));
-                    DXMenuItem submenuOpenWorkerDelegationDialog = CreateSubMenuWorkerDelegation(tmpList);
-                    if (tmpList[0] != null && tmpList[0].id_status == (int)WMS.Domain.Enumerators.EnumStatus.CLOSED_DOCUMENT)
+                    menu.Items.Add(subMenuChangeNote);
+                    menu.Items.Add(subMenuMarkDocumentAsClosed);
+                    menu.Items.Add(subMenuProcessOrder);
+                    menu.Items.Add(CreateSubMenuCancelDocument(selDocumentsList));
+                    DXMenuItem subMenuWorkerDelegation = CreateSubMenuWorkerDelegation(selDocumentsList);
+                    if (selDocumentsList[0] != null && selDocumentsList[0].id_status == 109)
                     {
-                        submenuOpenWorkerDelegationDialog.Enabled = false;
+                        subMenuWorkerDelegation.Enabled = false;
                     }
-                    menu.Items.Add(submenuOpenWorkerDelegationDialog);
-
-
+                    menu.Items.Add(subMenuWorkerDelegation);
+                    menu.Items.Add(CreateSubMenuPrintHistory(selDocumentsList));
                 }
-                else if (tmpList.Count > 1)
+                else if (selDocumentsList.Count > 1)
                 {
-                    menu.Items.Add(CreateSubMenuMarkDocumentAsClosed(tmpList));
-                    menu.Items.Add(CreateSubMenuWorkerDelegation(tmpList));
-                    menu.Items.Add(CreateSubMenuCancelDocument(tmpList));
+                    menu.Items.Add(CreateSubMenuMarkDocumentAsClosed(selDocumentsList));
+                    menu.Items.Add(CreateSubMenuWorkerDelegation(selDocumentsList));
+                    menu.Items.Add(CreateSubMenuCancelDocument(selDocumentsList));
                 }
 
-                menu.Items.Add(CreateSubMenuPrintDocuments(tmpList));
-                menu.Items.Add(CreateSubMenuPrintProducts(tmpList));
+                // Change delivery is enabled only if no selected order has status 109 and none is
+                // linked. If nothing is selected the flag stays true.
+                var canChangeDelivery = true;
+                foreach (var document in selDocumentsList)
+                {
+                    if (!canChangeDelivery)
+                        break;
+
+                    // Preveri, če je potrjen. Če je, ne dovoli izvajanja funkcij, ki so možne samo na nepotrjenih dokumentih.
+                    if (document != null && document.id_status == 109)
+                        canChangeDelivery = false;
+
+                    if (document != null && document.IsLinked)
+                        canChangeDelivery = false;
+                }
+                
+                // The change delivery, print and route plan entries are added for any selection
+                // count, including none. They come after the count-specific entries, so they
+                // always appear last.
+                DXMenuItem subMenuChangeDelivery = CreateSubMenuChangeDelivery(selDocumentsList, selectedRows);
+                subMenuChangeDelivery.Enabled = canChangeDelivery;
+
+                menu.Items.Add(subMenuChangeDelivery);
+                menu.Items.Add(CreateSubMenuPrintDocuments(selDocumentsList));
+                menu.Items.Add(CreateSubMenuPrintProducts(selDocumentsList));
+                menu.Items.Add(CreateSubMenuAddToRoutePlan(selDocumentsList));
+                menu.Items.Add(CreateSubMenuRemoveFromRoutePlan(selDocumentsList));
+
+                e.Menu = menu;
             }
         }
 

@@ -144,14 +144,14 @@ namespace WMS.Manager.Documents
             }
         }
 
-        private void txtDelegationDocument_ButtonClick(object sender, ButtonPressedEventArgs e)
+        private void txtDelegationDocument_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            using (SearchDocumentErpSetting searchDocumentErpSetting = new SearchDocumentErpSetting(_settings, txtDelegationDocument.Text, -1, (int)EnumDocumentType.PICKING_ORDER))
+            using (SearchDocumentErpSetting documentList = new SearchDocumentErpSetting(_settings, "", 0, (int)EnumDocumentTypes.OUTGOING_GOODS_ORDER, true))
             {
-                if (searchDocumentErpSetting.ShowDialog(this) == DialogResult.OK)
+                if (documentList.ShowDialog(this) == DialogResult.OK)
                 {
-                    txtDelegationDocument.Tag = searchDocumentErpSetting._selectedDocument;
-                    txtDelegationDocument.Text = searchDocumentErpSetting._selectedDocument.title;
+                    txtDelegationDocument.Tag = documentList._selectedDocumentList;
+                    txtDelegationDocument.Text = string.Join("; ", documentList._selectedDocumentList.Select(doc => doc.erp_document_type));
                 }
             }
         }
@@ -170,143 +170,142 @@ namespace WMS.Manager.Documents
 
         private async void btnCalculateStockDelegation_Click(object sender, EventArgs e)
         {
-            // All three pickers must have a selection, because each Tag holds the selected object,
-            // not the displayed text.
-            if (txtDelegationWarehouse.Tag != null && txtDelegationDocument.Tag != null && txtDelegationDepartment.Tag != null)
+            // All three selections are required, so the null branch for the department below is
+            // never taken here.
+            if (txtDelegationWarehouse.Tag != null &&
+                txtDelegationDocument.Tag != null &&
+                txtDelegationDepartment.Tag != null)
             {
-                // The department Tag was already checked above, so departmentId always has a value
-                // here.
-                int? departmentId = txtDelegationDepartment.Tag == null ? null : (int?)(((Customer)txtDelegationDepartment.Tag).customer_id);
+                int? departmentId = txtDelegationDepartment.Tag == null ? (int?) null : ((Customer)txtDelegationDepartment.Tag).customer_id;
 
-                // The unconfirmed checkbox is passed as returnUnconfirmed, letting the server
-                // decide whether unconfirmed orders come back.
-                await GetPickingOrdersForAvailableStock(((Location)txtDelegationWarehouse.Tag).location_id, ((Document)txtDelegationDocument.Tag).erp_setting_id, departmentId, ceReturnUnconfirmed.Checked);
+                await GetPickingOrdersForAvailableStock(
+                    ((Location)txtDelegationWarehouse.Tag).location_id,
+                    GetDelegationDocumentList((List<Document>)txtDelegationDocument.Tag),
+                    departmentId,
+                    ceReturnUnconfirmed.Checked);
             }
             else
             {
-                XtraMessageBox.Show("Izberite skladišče, oddelek in tip naročila");
+                XtraMessageBox.Show(ls.GetString("Picking_btnCalculateStockDelegation_Click"));
             }
         }
 
-        /// <summary>
-        /// Loads the department's picking orders for one warehouse and order type, with stock
-        /// already allocated by the server.
-        /// </summary>
-        private async Task GetPickingOrdersForAvailableStock(int idWarehouse, int idDocumentErpSetting, int? idDepartment, bool? returnUnconfirmed)
+        private string GetDelegationDocumentList(List<Document> delegationDocumentList)
+        {
+            // The selected document settings are sent as a JSON array of their erp_setting_id
+            // values, for example [3,7], inside the query string.
+            return JsonConvert.SerializeObject(new List<int>(delegationDocumentList.Select(doc => doc.erp_setting_id).ToList()));
+        }
+
+        private async Task GetPickingOrdersForAvailableStock(int idWarehouse, string idDocumentErpSetting, int? idDepartment, bool? returnUnconfirmed)
         {
             Cursor = Cursors.AppStarting;
+
             try
             {
-                // A null department id would format as an empty query value, and the bool formats
-                // as True or False.
-                var response = await apiService.Client.GetAsync(string.Format("pickingdocuments/foravailablestock?id_warehouse={0}&documentErpSettingsId={1}&id_department={2}&returnUnconfirmed={3}", idWarehouse, JsonConvert.SerializeObject(new List<int> { idDocumentErpSetting }), idDepartment, returnUnconfirmed));
+                HttpResponseMessage response = await apiService.Client.GetAsync(String.Format("pickingdocuments/foravailablestock?id_warehouse={0}&documentErpSettingsId={1}&id_department={2}&returnUnconfirmed={3}", idWarehouse, idDocumentErpSetting, idDepartment, returnUnconfirmed));
+                
                 if (response.IsSuccessStatusCode)
                 {
+                    // Result blocks this thread until the body has been read. The response has
+                    // already arrived at this point because GetAsync was awaited.
                     string responseData = response.Content.ReadAsStringAsync().Result;
 
-                    // A body of "null" deserialises to null, so an empty list is substituted to
-                    // keep later lookups from failing.
+                    // The full responses are kept so that a double-click on a document number can
+                    // find its document later. A null body becomes an empty list.
                     _responsePickingDocumentList = JsonConvert.DeserializeObject<List<ResponseDocumentFull>>(responseData);
                     if (_responsePickingDocumentList == null)
                         _responsePickingDocumentList = new List<ResponseDocumentFull>();
-
                     BindingList<PickingHead> pickingHeadList = new BindingList<PickingHead>();
-
-                    foreach (ResponseDocumentFull pickingHead in _responsePickingDocumentList)
+                    
+                    foreach (ResponseDocumentFull pickingHead in _responsePickingDocumentList) 
                     {
-                        // Only entries that carry a picking head are shown. The full list is still
-                        // kept for head-number lookups.
-                        if (pickingHead.pickingHead != null)
+                        // Responses without a picking head are left out of the grid but remain
+                        // searchable.
+                        if (pickingHead.pickingHead != null) 
                         {
                             pickingHeadList.Add(pickingHead.pickingHead);
                         }
                     }
 
-                    // The user may have left delegation mode while the request was running. In
-                    // that case the result is not shown, so it cannot replace the normal list.
+                    // The result is shown only if delegation mode is still on. If the user left
+                    // the mode while the request was running, the filtered list is not
+                    // overwritten.
                     if (pnlStockDelegation.Enabled)
                     {
                         gcViewPickingDocuments.DataSource = pickingHeadList;
-                        // Clears any sort so rows keep the server's order.
+                        // Server order is kept as the picking order, so any saved sort is removed.
                         gvPickingDocuments.ClearSorting();
+
                         MainRibbonFunctions.SetRowCount(_mainRibbonControl, ls, gvPickingDocuments);
 
-                        // The column layout file is named after the grid, so each grid keeps its
-                        // own captions and hidden columns.
                         string xmlFilePath = "Picking\\" + gvPickingDocuments.Name + ".xml";
                         new GridLocalisation().RenameAndHideColumns(gvPickingDocuments, columnCaptions, hiddenColumns, xmlFilePath);
                     }
 
                     Cursor = Cursors.Default;
                 }
-                else
+                else 
                 {
-                    CustomHTTPErrorDetail errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
-                    XtraMessageBox.Show(errorDetail.eCode);
+                    // A non-success status shows the server error code. The grid keeps its
+                    // previous rows.
+                    CustomHTTPErrorDetail data = new ExceptionDeserializer(ls).getErrorDetail(response);
+                    XtraMessageBox.Show(data.eCode);
                     Cursor = Cursors.Default;
                 }
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
+                // The cursor is reset on every path because the await above can throw.
                 Cursor = Cursors.Default;
-                XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(e, null, "getPickingDocuments"));
-            }
+                XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "getPickingDocuments"));
+            }            
         }
 
         private async void btnConfirmStockDelegation_Click(object sender, EventArgs e)
         {
-            await UpdateAvailableStock(getCurrentViewDocuments());
+            await SaveAvailableStock(getCurrentViewDocuments());
         }
 
-        /// <summary>
-        /// Marks every row in the view as unconfirmed, sets each head, position and detail to
-        /// unconfirmed with no available amount, and then sends the list to the server.
-        /// </summary>
         private async void btnResetToUnconfirmed_Click(object sender, EventArgs e)
         {
             XtraMessageBoxArgs args = new XtraMessageBoxArgs();
             args.Caption = "Resetiraj prikazane?";
             args.Text = "Naročila iz seznama se spremenijo v nepotrjena.";
-            args.Buttons = new DialogResult[] { DialogResult.Yes, System.Windows.Forms.DialogResult.Cancel };
-            DialogResult result = XtraMessageBox.Show(args);
+            args.Buttons = new DialogResult[] { DialogResult.Yes, DialogResult.Cancel };
 
+            DialogResult result = XtraMessageBox.Show(args);
             if (result == DialogResult.Yes)
             {
+                // All visible rows are marked unconfirmed and their available amounts are cleared
+                // locally before the reset request is sent. The grid therefore shows the reset
+                // even if the request later fails.
                 BindingList<PickingHead> currentViewDocuments = new BindingList<PickingHead>();
-                PickingHead currHead;
-                // DataRowCount counts only rows that pass the current grid filter, so rows hidden
-                // by a filter are neither reset nor sent.
                 for (int i = 0; i < gvPickingDocuments.DataRowCount; i++)
                 {
-                    currHead = gvPickingDocuments.GetRow(i) as PickingHead;
-                    if(currHead != null)
+                    PickingHead currHead = gvPickingDocuments.GetRow(i) as PickingHead;
+                    if (currHead != null)
                     {
                         currHead.confirmed = false;
                         if (currHead.documentPositionList != null)
                         {
-                            currHead.documentPositionList
-                                .ToList()
-                                .ForEach(p =>
-                                {
-                                    p.Confirmed = false;
-                                    p.PositionDetailsDataList
-                                        .ToList()
-                                        .ForEach(d => {
-                                            // Null is the "not allocated" state, which the cell
-                                            // styling below counts as zero available.
-                                            d.Available_amount = null;
-                                        });
-                                });
+                            currHead.documentPositionList.ToList().ForEach(p =>
+                            {
+                                p.Confirmed = false;
+                                // Each position detail gets a null available amount, which clears
+                                // the amount rather than setting it to zero.
+                                p.PositionDetailsDataList.ToList().ForEach(d => d.Available_amount = null);
+                            });
                         }
-
                         currentViewDocuments.Add(currHead);
-                        // Refreshes the row so the cleared confirmed flag shows at once, before
-                        // the server answers.
                         gvPickingDocuments.RefreshRow(i);
-                        currHead.documentPositionList.ResetBindings();
+                        // The position lists are re-bound so that expanded detail grids also show
+                        // the cleared values.
+                        currHead.documentPositionList?.ResetBindings();
                     }
                 }
-                await UpdateAvailableStock(currentViewDocuments);
+
+                await ResetAvailableStock(currentViewDocuments);
             }
         }
         /// <summary>
@@ -369,6 +368,92 @@ namespace WMS.Manager.Documents
                 }
             }
 
+        }
+
+        private async Task SaveAvailableStock(BindingList<WMS.Domain.Manager.Internal.PickingHead> currentViewDocuments)
+        {
+            if (currentViewDocuments.Count > 0)
+            {
+                try
+                {
+                    this.Cursor = Cursors.AppStarting;
+
+                    HttpResponseMessage response = await apiService.Client.PostAsJsonAsync("pickingdocuments/updateavailablestock/save", JsonConvert.SerializeObject(currentViewDocuments));
+
+                    if (response.IsSuccessStatusCode)
+                    {
+                        string responseData = response.Content.ReadAsStringAsync().Result;
+                        var success = JsonConvert.DeserializeObject<bool>(responseData);
+
+                        if (success)
+                        {
+                            XtraMessageBox.Show("Dodeljevanje zaloge na naročila je bilo uspešno!");
+                        }
+                        else
+                        {
+                            XtraMessageBox.Show("Dodeljevanje zaloge na naročila ni uspelo");
+                        }
+
+                        this.Cursor = Cursors.Default;
+                    }
+                    else
+                    {
+                        var errorDetail = new WMS.Manager.Common.SupportClasses.ExceptionDeserializer(ls).getErrorDetail(response);
+                        XtraMessageBox.Show(errorDetail.eCode);
+
+                        this.Cursor = Cursors.Default;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(new WMS.Manager.Common.SupportClasses.ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "MergeDocumentNote"));
+
+                    this.Cursor = Cursors.Default;
+                }
+            }
+        }
+
+        private async Task ResetAvailableStock(BindingList<WMS.Domain.Manager.Internal.PickingHead> currentViewDocuments)
+        {
+            if (currentViewDocuments.Count > 0)
+            {
+                try
+                {
+                    this.Cursor = Cursors.AppStarting;
+
+                    HttpResponseMessage response = await apiService.Client.PostAsJsonAsync("pickingdocuments/updateavailablestock/reset", JsonConvert.SerializeObject(currentViewDocuments));
+
+                    if (response.IsSuccessStatusCode)
+                    {
+                        string responseData = response.Content.ReadAsStringAsync().Result;
+                        var success = JsonConvert.DeserializeObject<bool>(responseData);
+
+                        if (success)
+                        {
+                            XtraMessageBox.Show("Dodeljevanje zaloge na naročila je bilo uspešno!");
+                        }
+                        else
+                        {
+                            XtraMessageBox.Show("Dodeljevanje zaloge na naročila ni uspelo");
+                        }
+
+                        this.Cursor = Cursors.Default;
+                    }
+                    else
+                    {
+                        var errorDetail = new WMS.Manager.Common.SupportClasses.ExceptionDeserializer(ls).getErrorDetail(response);
+                        XtraMessageBox.Show(errorDetail.eCode);
+
+                        this.Cursor = Cursors.Default;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(new WMS.Manager.Common.SupportClasses.ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "MergeDocumentNote"));
+
+                    this.Cursor = Cursors.Default;
+                }
+            }
         }
         #endregion
         /// <summary>

@@ -79,6 +79,7 @@ namespace WMS.Manager.Documents
         private System.ComponentModel.IContainer components = null;
 
         ApiService apiService = null;
+        ApiService apiServiceMaster = null;
         WmsSettings _settings = null;
         private const string FormName = "Picking";
         List<ResponseDocumentFull> _responsePickingDocumentList = null;
@@ -97,6 +98,7 @@ namespace WMS.Manager.Documents
         bool _sort_order_change_success = false;
         bool _closeDocumentSuccess = false;
         bool _cancelDocumentSuccess = false;
+        bool _changeDocumentDeliverySuccess = false;
         bool firstLoad = true;
         private List<Printer> printerList = null;
         public Picking(WmsSettings settings, DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl)
@@ -116,6 +118,7 @@ namespace WMS.Manager.Documents
             new GridLocalisation().InitGrid(gcViewPickingDocuments, FormName, gcViewPickingDocuments.Name + ".xml");
             // The API client must exist before the initial query below is issued.
             apiService = new ApiService(_settings, "/ManagerApi.svc/");
+            apiServiceMaster = new ApiService(_settings, "/ManagerMasterDataApi.svc/");
             LocaliseFormControls();
 
             FillControls();

@@ -1009,6 +1009,11 @@ namespace WMS.Domain.Manager.Internal
 
             set => _isLinked = value;
         }
+        /// <summary>
+        /// The same flag under the name the order screen reads; not written to JSON twice.
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public bool IsLinked { get => _isLinked; set => _isLinked = value; }
         private bool _status_change;
         public bool status_change
         {
