@@ -1,0 +1,108 @@
+extern alias webservice;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using WMS.Domain.Manager.Internal;
+using WMS.Domain.Manager.Request;
+using WMS.Manager.Common;
+using WMS.Manager.Common.Settings;
+using WMS.Manager.Documents;
+using Xunit;
+using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
+using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
+
+namespace WMS.Tests.Manager
+{
+    // The host on a database of its own for the Orders screen.
+    public class PickingFormWebService : ManagerWebService
+    {
+        public const string ConnectionString = "Server=127.0.0.1;Database=wms_picking_form_test;Uid=postgres;Pwd=postgres";
+        public PickingFormWebService() : base("wms_picking_form_test") { }
+
+        public static object Scalar(string sql)
+        {
+            using (var connection = new SqlConnection(ConnectionString))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+    }
+
+    [Collection("Manager forms")]
+    public class PickingFormTests : IClassFixture<PickingFormWebService>
+    {
+        private readonly PickingFormWebService service;
+        public PickingFormTests(PickingFormWebService service) { this.service = service; service.Settings.UserIdx = 1; }
+
+        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        // Two orders made as the Order screen makes them; after the login, on the Orders screen (as MainForm opens it) the
+        // first order's context menu changes its delivery: the method chosen in the dialog is stored on
+        // that order only.
+        [Fact]
+        public void Orders_ChangeDeliveryFromTheContextMenu_StoresTheChosenMethodOnTheOrder()
+        {
+            PickingFormWebService.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask, last_used_wms_num) VALUES (10, 'NAR', 31, 601, 'Narocilo', 'NARXXXXXXXX', 0);
+                INSERT INTO delivery_method (id, code, id_status, name) VALUES (1, 'OSE', 1201, 'Osebni prevzem'), (2, 'DOS', 1201, 'Dostava')");
+            var api = new ApiService(service.Settings, "/ManagerApi.svc/");
+            for (int i = 0; i < 2; i++)
+                Assert.True(api.Client.PostAsJsonAsync("picking/new", new RequestInsertPickingHead { Id_worker = 1, Id_document_erp_setting = 10 }).Result.IsSuccessStatusCode);
+            PickingFormWebService.Scalar("UPDATE picking_head SET id_status = 101, id_delivery_method = 1");
+            // Logged in as the Manager starts, so that the worker's permissions are set.
+            ManagerWebService.Run(() => new WMS.Manager.Login(null, service.Settings), f => false, f =>
+            {
+                f.Shown += (s, e) =>
+                {
+                    Field<TextEdit>(f, "teName").Text = "Admin";
+                    Field<TextEdit>(f, "tePin").Text = "1234";
+                    Field<SimpleButton>(f, "btnLogin").PerformClick();
+                };
+                ((WMS.Manager.Login)f).ShowForm();
+            });
+            string caption = new LocalisedString(service.Settings.CInfo).GetString("Picking_changeDocumentDelivery");
+
+            bool clicked = false, chosen = false;
+            ManagerWebService.Run(() => new Picking(service.Settings, new RibbonControl()), f =>
+            {
+                var grid = Field<GridControl>(f, "gcViewPickingDocuments");
+                var rows = grid.DataSource as BindingList<PickingHead>;
+                if (!clicked && rows?.Count == 2)
+                {
+                    clicked = true;
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        DXMenuItem change = null;
+                        Field<GridView>(f, "gvPickingDocuments").PopupMenuShowing += (s, e) => change = e.Menu.Items.Single(i => i.Caption == caption);
+                        DataGridView table = All(grid).OfType<DataGridView>().First();
+                        var cell = table.GetCellDisplayRectangle(0, rows.IndexOf(rows.Single(h => h.erp_head == "NAR00000001")), false);
+                        typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
+                        typeof(DXMenuItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(change, null);
+                    }));
+                }
+                var dialog = Application.OpenForms.OfType<SearchDeliveryMethod>().FirstOrDefault();
+                var methods = dialog == null ? null : Field<GridControl>(dialog, "gcSearchDeliveryMethod").DataSource as List<DeliveryMethod>;
+                if (!chosen && methods?.Count == 2)
+                {
+                    chosen = true;
+                    Field<GridView>(dialog, "gvSearchDeliveryMethod").FocusedRowHandle = methods.FindIndex(m => m.Name == "Dostava");
+                    dialog.BeginInvoke((System.Action)(() => Field<SimpleButton>(dialog, "btnSelect").PerformClick()));
+                }
+                return chosen && rows.Single(h => h.erp_head == "NAR00000001").id_delivery_method == 2;
+            }, f => f.ShowDialog());
+
+            Assert.Equal(2, PickingFormWebService.Scalar("SELECT id_delivery_method FROM picking_head WHERE erp_head = 'NAR00000001'"));
+            Assert.Equal(1, PickingFormWebService.Scalar("SELECT id_delivery_method FROM picking_head WHERE erp_head = 'NAR00000002'"));
+        }
+    }
+}
