@@ -162,7 +162,7 @@ namespace WMS.Manager.Documents
         private void ctrlTehtnica_e_WeightReceived(string strWeight)
         {
             // Turns a decimal point into a comma so the later float.Parse and the label formatting
-            // see one separator. Parsing then relies on the current culture accepting a comma.
+            // see one separator. Parsing then takes the site's culture (Localisation), which reads a comma.
             if (strWeight.IndexOf(".") > -1)
                 strWeight = strWeight.Replace(".", ",");
 
@@ -214,7 +214,7 @@ namespace WMS.Manager.Documents
                 bool isKg = myUtils.CheckUnit(strWeight);
                 if (!isKg)
                 {
-                    fWeight = myUtils.ConvertGToKg(strWeight);
+                    fWeight = myUtils.ConvertGToKg(strWeight, _settings.CInfo);
                     strWeight = fWeight.ToString();
                 }
                 else
@@ -227,7 +227,7 @@ namespace WMS.Manager.Documents
 
                     strWeight = strWeight.Substring(0, iIndex);
                     strWeight = strWeight.Trim();
-                    fWeight = (float)(float.Parse(strWeight) / 1.000000);
+                    fWeight = (float)(float.Parse(strWeight, _settings.CInfo) / 1.000000);
                 }
 
                 // Readings of 0.5 kg or less need confirmation, except for samples, which always

@@ -1,5 +1,6 @@
 using System;
 using System.IO.Ports;
+using System.Threading;
 using DevExpress.XtraEditors;
 using WMS.Manager.Common.Settings;
 
@@ -16,7 +17,6 @@ namespace WMS.Manager.Common.RS232Devices
 
         // SerialPort for receiving data
         SerialPort serialPort = null;
-        SerialDataReceivedEventHandler readEvent = null;
 
         //*******************************************************
         public MTOLEDOCtrl(WmsSettings _settings)
@@ -30,10 +30,10 @@ namespace WMS.Manager.Common.RS232Devices
             serialPort.ReadTimeout = 3000;
             // The scale ends each weight with CR LF.
             serialPort.NewLine = "\r\n";
-            readEvent = new SerialDataReceivedEventHandler(serialPort_DataReceived);
-            serialPort.DataReceived += readEvent;
             // Open failures reach the caller, which marks the scale as not connected.
             serialPort.Open();
+            // Mono never raises DataReceived: a background thread reads the lines as they come.
+            new Thread(ReadLines) { IsBackground = true }.Start();
         }
 
         /// <summary>
@@ -44,26 +44,28 @@ namespace WMS.Manager.Common.RS232Devices
             Close();
         }
 
-        private void serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        private void ReadLines()
         {
-            try
+            // Runs until the port closes; the handler must hand the weight over to the UI thread
+            // itself.
+            while (this.serialPort.IsOpen)
             {
-                // SerialPort raises this event on a secondary thread; the handler must hand the
-                // weight over to the UI thread itself.
-                while (this.serialPort.IsOpen && this.serialPort.BytesToRead != 0)
+                try
                 {
                     string strWeight = this.serialPort.ReadLine().Trim();
                     if (strWeight != "" && e_WeightReceived != null)
                         e_WeightReceived(strWeight);
                 }
-            }
-            catch (InvalidOperationException ex)
-            {
-                XtraMessageBox.Show("Napaka pri branju podatkov s tehtnice! Napaka: " + ex.Message);
-            }
-            catch (TimeoutException ex)
-            {
-                XtraMessageBox.Show("Napaka pri branju podatkov s tehtnice! Napaka: " + ex.Message);
+                catch (TimeoutException)
+                {
+                    // No weighing within ReadTimeout: wait on.
+                }
+                catch (Exception ex) when (ex is InvalidOperationException || ex is System.IO.IOException || ex is ObjectDisposedException)
+                {
+                    // Close ends a waiting read.
+                    if (this.serialPort.IsOpen)
+                        XtraMessageBox.Show("Napaka pri branju podatkov s tehtnice! Napaka: " + ex.Message);
+                }
             }
         }
 
@@ -77,8 +79,6 @@ namespace WMS.Manager.Common.RS232Devices
                     if (serialPort.IsOpen)
                     {
                         serialPort.Close();
-                        if (readEvent != null)
-                            serialPort.DataReceived -= readEvent;
                     }
                 }
             }

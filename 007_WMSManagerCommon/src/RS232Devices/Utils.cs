@@ -23,7 +23,7 @@ namespace WMS.Manager.Common.RS232Devices
                 return true;
         }
 
-        public float ConvertGToKg(string strWeight)
+        public float ConvertGToKg(string strWeight, IFormatProvider provider = null)
         {
             // Only a lowercase "g" is matched. Without it IndexOf returns -1 and Substring throws.
             int iIndex = strWeight.IndexOf("g", 0, strWeight.Length);
@@ -31,11 +31,11 @@ namespace WMS.Manager.Common.RS232Devices
             strWeight.TrimStart();
             strWeight.TrimEnd();
             Debug.WriteLine(strWeight);
-            // float.Parse uses the current culture, so the dot is swapped for a comma to suit
-            // comma-decimal cultures. Example: "1500.0g" becomes "1500,0" and returns 1.5.
+            // float.Parse uses the given culture (else the current one), so the dot is swapped for a
+            // comma to suit comma-decimal cultures. Example: "1500.0g" becomes "1500,0" and returns 1.5.
             strWeight = strWeight.Replace(".", ",");
             Debug.WriteLine(strWeight);
-            return float.Parse(strWeight) / 1000;
+            return float.Parse(strWeight, provider) / 1000;
         }
 
         public float ConvertKgToG(string strWeight)
