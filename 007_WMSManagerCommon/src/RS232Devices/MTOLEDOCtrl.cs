@@ -33,7 +33,7 @@ namespace WMS.Manager.Common.RS232Devices
             // Open failures reach the caller, which marks the scale as not connected.
             serialPort.Open();
             // Mono never raises DataReceived: a background thread reads the lines as they come.
-            new Thread(ReadLines) { IsBackground = true }.Start();
+            new Thread(() => { while (serialPort.IsOpen) { serialPort_DataReceived(serialPort, null); Thread.Sleep(50); } }) { IsBackground = true }.Start();
         }
 
         /// <summary>
@@ -44,28 +44,26 @@ namespace WMS.Manager.Common.RS232Devices
             Close();
         }
 
-        private void ReadLines()
+        private void serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // Runs until the port closes; the handler must hand the weight over to the UI thread
-            // itself.
-            while (this.serialPort.IsOpen)
+            try
             {
-                try
+                // This runs on the reader thread; the handler must hand the weight over to the UI
+                // thread itself.
+                while (this.serialPort.IsOpen && this.serialPort.BytesToRead != 0)
                 {
                     string strWeight = this.serialPort.ReadLine().Trim();
                     if (strWeight != "" && e_WeightReceived != null)
                         e_WeightReceived(strWeight);
                 }
-                catch (TimeoutException)
-                {
-                    // No weighing within ReadTimeout: wait on.
-                }
-                catch (Exception ex) when (ex is InvalidOperationException || ex is System.IO.IOException || ex is ObjectDisposedException)
-                {
-                    // Close ends a waiting read.
-                    if (this.serialPort.IsOpen)
-                        XtraMessageBox.Show("Napaka pri branju podatkov s tehtnice! Napaka: " + ex.Message);
-                }
+            }
+            catch (InvalidOperationException ex)
+            {
+                XtraMessageBox.Show("Napaka pri branju podatkov s tehtnice! Napaka: " + ex.Message);
+            }
+            catch (TimeoutException ex)
+            {
+                XtraMessageBox.Show("Napaka pri branju podatkov s tehtnice! Napaka: " + ex.Message);
             }
         }
 

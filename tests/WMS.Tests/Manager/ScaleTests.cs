@@ -42,6 +42,8 @@ namespace WMS.Tests.Manager
         [Fact]
         public void DocumentAddItem_WeighingsFromTheSerialScale_AreStoredAndLabelled()
         {
+            // Without the shim the ports don't open and the dialog's error box would wait for an answer.
+            Assert.Contains("ptyshim", System.Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "");
             ScaleWebService.Rows(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (1, 1, 'kilogram', 'KG');
                 INSERT INTO product (code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES ('M100', 'Meso', 2, 701, 1, 1);
                 INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, title, wms_mask) VALUES ('PRE', 2, 601, 'Prevzem', 'PREXXXXXXXX');
