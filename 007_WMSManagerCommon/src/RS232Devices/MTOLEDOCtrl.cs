@@ -1,5 +1,6 @@
 using System;
 using System.IO.Ports;
+using System.Threading;
 using DevExpress.XtraEditors;
 using WMS.Manager.Common.Settings;
 
@@ -16,7 +17,6 @@ namespace WMS.Manager.Common.RS232Devices
 
         // SerialPort for receiving data
         SerialPort serialPort = null;
-        SerialDataReceivedEventHandler readEvent = null;
 
         //*******************************************************
         public MTOLEDOCtrl(WmsSettings _settings)
@@ -30,10 +30,10 @@ namespace WMS.Manager.Common.RS232Devices
             serialPort.ReadTimeout = 3000;
             // The scale ends each weight with CR LF.
             serialPort.NewLine = "\r\n";
-            readEvent = new SerialDataReceivedEventHandler(serialPort_DataReceived);
-            serialPort.DataReceived += readEvent;
             // Open failures reach the caller, which marks the scale as not connected.
             serialPort.Open();
+            // Mono never raises DataReceived: a background thread reads the lines as they come.
+            new Thread(() => { while (serialPort.IsOpen) { serialPort_DataReceived(serialPort, null); Thread.Sleep(50); } }) { IsBackground = true }.Start();
         }
 
         /// <summary>
@@ -48,8 +48,8 @@ namespace WMS.Manager.Common.RS232Devices
         {
             try
             {
-                // SerialPort raises this event on a secondary thread; the handler must hand the
-                // weight over to the UI thread itself.
+                // This runs on the reader thread; the handler must hand the weight over to the UI
+                // thread itself.
                 while (this.serialPort.IsOpen && this.serialPort.BytesToRead != 0)
                 {
                     string strWeight = this.serialPort.ReadLine().Trim();
@@ -77,8 +77,6 @@ namespace WMS.Manager.Common.RS232Devices
                     if (serialPort.IsOpen)
                     {
                         serialPort.Close();
-                        if (readEvent != null)
-                            serialPort.DataReceived -= readEvent;
                     }
                 }
             }
