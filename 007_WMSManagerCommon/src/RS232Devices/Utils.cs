@@ -25,8 +25,8 @@ namespace WMS.Manager.Common.RS232Devices
 
         public float ConvertGToKg(string strWeight, IFormatProvider provider = null)
         {
-            // Only a lowercase "g" is matched. Without it IndexOf returns -1 and Substring throws.
-            int iIndex = strWeight.IndexOf("g", 0, strWeight.Length);
+            // "g" is matched in any case (the caller upper-cases the reading). Without it IndexOf returns -1 and Substring throws.
+            int iIndex = strWeight.ToLower().IndexOf("g", 0, strWeight.Length);
             strWeight = strWeight.Substring(0, iIndex);
             strWeight.TrimStart();
             strWeight.TrimEnd();
