@@ -1260,7 +1260,11 @@ CREATE TABLE product_serial (
     quarantine boolean,
     serial varchar,
     serial_due_date timestamp,
-    serial_lot varchar
+    serial_lot varchar,
+    -- The code finds a product's serial by product and serial alone; the due date and the lot are
+    -- the serial's data. A serial row holds a serial (MergeProductSerials sends a missing one as '').
+    CONSTRAINT "CK_stock_unique_serial_for_product" UNIQUE (id_product, serial),
+    CONSTRAINT "CK_check_product_serial_requirements" CHECK (serial IS NOT NULL AND serial <> '')
 );
 
 CREATE TABLE product_type (

@@ -86,7 +86,6 @@ VALUES (1, '/1/', 'W1', 'Warehouse', 'W1', 1, 801, false, 1, 1);
 INSERT INTO general_setting_hidden (name, int_value) VALUES
     ('ROUTE_CALENDAR_FILTER_STOCK_BY_ERP_BOOKKEEPING_TYPE', 0), ('PRICER_FLASH_LED', 0), ('PRICER_FLASH_TYPE_VALUE', 0),
     ('RENTATO_SEND_DOCUMENT_TO_OPAL', 0), ('RENTATO_CHANGE_PRODUCT_CODE_WITH_COMPARISON_CODE_FOR_ISSUE', 0),
-    ('ATEA_SEND_DOCUMENT_TO_OPAL', 0), ('ATEA_CHANGE_PRODUCT_CODE_WITH_COMPARISON_CODE_FOR_ISSUE', 0),
     ('EMAIL_SECURE_SOCKET_OPTIONS', 0), ('SEND_TO_ERP_SCANNED_BARCODE_FULL', 0), ('USE_RECEIVE_AS_INVENTORY', 0),
     ('USE_STOCK_ID_FOR_FIFO', 0), ('INVOICING_METHOD_PREVENTS_CREATION_OF_RECEIPT', 0),
     ('PRONET_ALLOW_ONLY_CONNECTED_DEPARTMENTS', 0), ('DRARODEX_ALLOW_ONLY_CONNECTED_DEPARTMENTS', 0),
@@ -169,10 +168,11 @@ END
 $$;
 
 -- The devices the scanner's trigger reaches (ExternalSystemsRequestsHandler): each one's address and
--- login, empty until a site sets them, and the Pricer's flash duration in seconds (IFC.PRICER.FLASHING_DURATION).
+-- login, empty until a site sets them, and the Pricer's flash duration in seconds (IFC.PRICER.FLASHING_DURATION);
+-- the route optimisation's address (DbCommRoutePlan: Google's when it is empty), empty as well.
 INSERT INTO general_setting_hidden (name, int_value, string_value) VALUES
     ('PRICER_FLASHING_DURATION', 0, '4'), ('PRICER_URL', 0, NULL), ('PRICER_USERNAME', 0, NULL), ('PRICER_PASSWORD', 0, NULL),
-    ('PICKTOLIGHT_URL', 0, NULL), ('JUNGHEINRICH_URL', 0, NULL);
+    ('PICKTOLIGHT_URL', 0, NULL), ('JUNGHEINRICH_URL', 0, NULL), ('GOOGLE_ROUTES_API_URL', 0, NULL);
 
 -- The Manager's system log filtered by a carrier (DbCommSettings.getSystemLogs): the carrier's
 -- '|'-separated LIKE patterns of the log's messages, here its name.

@@ -8,7 +8,7 @@
 //     {"result":[...]}, one entry (Result, SenderId, DocumentNumber, Messages) per document. An unknown or
 //     expired token gets 403, a missing company header or a body with no documents 400.
 // An item it can't take: one with no Ident, an Ident missing from the item list it was started with (if
-// any), or a LeossKol quantity that is not a positive number.
+// any), or a LeossKol quantity that is not a number or is zero (a reversal's lines come negative).
 // Usage: mono OpalStandIn.exe <port> <username> <password> [<folder, default orders>] [<ident,ident,...>]
 using System;
 using System.Collections.Generic;
@@ -122,8 +122,8 @@ namespace OpalStandIn
                         errors.Add(new { Code = "E002", Message = "Postavka " + line + " nima identa." });
                     else if (idents != null && !idents.Contains(ident))
                         errors.Add(new { Code = "E003", Message = "Ident " + ident + " ne obstaja." });
-                    if (!decimal.TryParse((string)item.GetValue("LeossKol", StringComparison.OrdinalIgnoreCase), NumberStyles.Number, CultureInfo.InvariantCulture, out quantity) || quantity <= 0)
-                        errors.Add(new { Code = "E004", Message = "Postavka " + line + " (" + ident + ") nima pozitivne količine." });
+                    if (!decimal.TryParse((string)item.GetValue("LeossKol", StringComparison.OrdinalIgnoreCase), NumberStyles.Number, CultureInfo.InvariantCulture, out quantity) || quantity == 0)
+                        errors.Add(new { Code = "E004", Message = "Postavka " + line + " (" + ident + ") nima količine." });
                 }
 
                 string number = null;

@@ -3,7 +3,7 @@
 // points at it). With no map data here, each waypoint's address is placed at a point taken from its text
 // (an MD5 of the trimmed, lower-cased address, spread over 45.5-46.8 N, 13.5-16.5 E), and roads are the
 // straight line times 1.3 driven at 50 km/h. With optimizeWaypointOrder the intermediates are ordered by
-// nearest neighbour and then 2-opt between origin and destination. The answer holds the fields the
+// nearest neighbour from the origin. The answer holds the fields the
 // code's field mask asks for: routes[0] with legs (distanceMeters, duration, staticDuration, startLocation,
 // endLocation), distanceMeters, duration, polyline.encodedPolyline and optimizedIntermediateWaypointIndex.
 // A missing X-Goog-Api-Key or X-Goog-FieldMask header, a waypoint without an address or more than 25
@@ -71,7 +71,7 @@ namespace RoutesStandIn
             List<int> order = Enumerable.Range(0, intermediates.Count).ToList();
             bool optimize = (bool?)request["optimizeWaypointOrder"] == true;
             if (optimize)
-                order = Optimise(origin, intermediates, destination);
+                order = Optimise(origin, intermediates);
 
             var points = new List<double[]> { origin };
             points.AddRange(order.Select(i => intermediates[i]));
@@ -122,8 +122,8 @@ namespace RoutesStandIn
             return RoadFactor * 2 * 6371000 * Math.Asin(Math.Sqrt(h));
         }
 
-        // Nearest neighbour from the origin, then 2-opt until no reversal of a stretch shortens the path.
-        static List<int> Optimise(double[] origin, List<double[]> stops, double[] destination)
+        // Nearest neighbour from the origin.
+        static List<int> Optimise(double[] origin, List<double[]> stops)
         {
             var order = new List<int>();
             double[] at = origin;
@@ -136,28 +136,6 @@ namespace RoutesStandIn
                 at = stops[next];
             }
 
-            Func<List<int>, double> length = o =>
-            {
-                var path = new List<double[]> { origin };
-                path.AddRange(o.Select(i => stops[i]));
-                path.Add(destination);
-                return Enumerable.Range(1, path.Count - 1).Sum(i => Road(path[i - 1], path[i]));
-            };
-            for (bool better = true; better;)
-            {
-                better = false;
-                for (int i = 0; i < order.Count - 1; i++)
-                    for (int j = i + 1; j < order.Count; j++)
-                    {
-                        var tried = new List<int>(order);
-                        tried.Reverse(i, j - i + 1);
-                        if (length(tried) < length(order) - 0.5)
-                        {
-                            order = tried;
-                            better = true;
-                        }
-                    }
-            }
             return order;
         }
 

@@ -173,6 +173,7 @@ namespace WMS.WebService.External
                                     client.Authenticate(_serverUserName, _serverPassword);
 
                                 // The address is used as both the display name and the mailbox.
+                                message.To.Clear();
                                 message.To.Add(new MimeKit.MailboxAddress(addressArray[i], addressArray[i]));
 
                                 client.Send(message);
@@ -289,6 +290,7 @@ namespace WMS.WebService.External
                                 if (generalSettings.AuthenticateUser)
                                     client.Authenticate(_serverUserName, _serverPassword);
 
+                                message.To.Clear();
                                 message.To.Add(new MimeKit.MailboxAddress(addressArray[i], addressArray[i]));
 
                                 client.Send(message);

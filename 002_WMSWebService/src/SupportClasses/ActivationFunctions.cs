@@ -18,8 +18,8 @@ namespace WMS.WebService
     /// <summary>
     /// Checks the licence hashes stored in hash_table against this database's company_id. The
     /// check stays in force; this build holds no key to validate a hash with, so no hash passes:
-    /// every hash counts as invalid, and the terminal count falls back to
-    /// general_setting.licence_count.
+    /// every hash counts as invalid. The terminal count is general_setting.licence_count only
+    /// where no terminal licence hash is stored; with one stored, no terminal is counted.
     /// </summary>
     public static class ActivationFunctions
     {

@@ -1,21 +1,23 @@
 using System.Data.SqlClient;
+using WMS.Domain.Enumerators;
 
 namespace WMS.WebService.SupportClasses
 {
     /// <summary>
-    /// Writes an event of the given type (EnumEventType) to the event log (sys_event_log) on the
-    /// caller's command, so inside its transaction.
+    /// Writes an event of the given type (EnumEventType) to the event log the Manager's Events screen
+    /// reads (log_event), as unprocessed, on the caller's command, so inside its transaction.
+    /// log_event has no column for the error code.
     /// </summary>
     public static class LogWriter
     {
         public static void WriteLog(int eventType, string message, string errorCode, SqlCommand command)
         {
-            command.CommandText = "INSERT INTO sys_event_log (id_event_type, source, event_start_datetime, message) " +
-                                  "VALUES (@id_event_type, @source, GETDATE(), @message)";
+            command.CommandText = "INSERT INTO log_event (id_type, event_datetime, message, id_status) " +
+                                  "VALUES (@id_type, GETDATE(), @message, @id_status)";
             command.Parameters.Clear();
-            command.Parameters.AddWithValue("@id_event_type", eventType);
-            command.Parameters.AddWithValue("@source", "LogWriter " + errorCode);
+            command.Parameters.AddWithValue("@id_type", eventType);
             command.Parameters.AddWithValue("@message", message);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.UNPROCESSED_LOG_EVENT);
             command.ExecuteNonQuery();
         }
     }

@@ -118,7 +118,7 @@ namespace WMS.Tests.Outside
         {
             DateTime day = DateTime.Today.AddDays(1);
             db.Scalar("UPDATE general_setting SET google_api_key = 'key', proof_of_delivery_delivery_delay = 10");
-            db.Scalar("INSERT INTO general_setting_hidden (name, string_value) VALUES ('GOOGLE_ROUTES_API_URL', @p0)", db.RoutesUrl);
+            db.Scalar("UPDATE general_setting_hidden SET string_value = @p0 WHERE name = 'GOOGLE_ROUTES_API_URL'", db.RoutesUrl);
             db.Scalar("UPDATE worker SET address = 'Dunajska cesta 1, Ljubljana', working_hours_start = '06:00' WHERE id = 1");
             int route = Convert.ToInt32(db.Scalar("INSERT INTO route_plan (id_worker, name, route_date) OUTPUT INSERTED.id VALUES (1, 'Route', @p0)", day));
             var picking = new int[2];
