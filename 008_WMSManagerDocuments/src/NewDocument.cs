@@ -139,6 +139,7 @@ namespace WMS.Manager.Documents
                         DocumentHead documentHead = new DocumentHead
                         {
                             document_head_id = responseDocumentHead.id,
+                            document_type_id = _documentTypeId,
                             customer_receiver = responseDocumentHead.customer_receiver,
                             document_erp_setting_id = responseDocumentHead.document_erp_setting_id,
                             Status = responseDocumentHead.id_status,

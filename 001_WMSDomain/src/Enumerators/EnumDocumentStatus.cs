@@ -2,7 +2,8 @@ namespace WMS.Domain.Enumerators
 {
     /// <summary>
     /// Document head and position status codes under the names the callers use, each one of the
-    /// codes of EnumStatus. Loaded on a vehicle and delivered are the proof-of-delivery codes.
+    /// codes of EnumStatus. Loaded on a vehicle is a proof-of-delivery code; delivered is the
+    /// closed status the issue screen offers and closes with.
     /// </summary>
     public class EnumDocumentStatus
     {
@@ -20,6 +21,6 @@ namespace WMS.Domain.Enumerators
         public const int historyRecord = EnumStatus.HISTORY_DOCUMENT;
         public const int waiting = EnumStatus.ONHOLD_DOCUMENT;
         public const int WMSNalozNaVozilo = EnumStatus.POD_PACKAGES_ON_TRUCK;
-        public const int Delivered = EnumStatus.POD_SIGNED_AND_FULLY_DELIVERED;
+        public const int Delivered = EnumStatus.CLOSED_DOCUMENT;
     }
 }

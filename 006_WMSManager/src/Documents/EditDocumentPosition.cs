@@ -292,16 +292,16 @@ namespace WMS.Manager.Documents
                             {
                                 detail.id_document_position = _position.position_id.Value;
                             }
-                            // The chosen stock's location goes to the same side that was used to
-                            // search, so the detail and the search agree on which location it
-                            // comes from.
+                            // An issue-like document takes the chosen stock away, so its location
+                            // is the detail's source (location_from_id), as the scanner's issue
+                            // sends it to document_position/position.
                             if (_documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.RECEIPT || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.INVENTORY_INPUT || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_RECEIPT || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_COMPLIANCE)
                             {
                                 detail.location_from_id = stock.Location_id;
                             }
                             else if (_documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.ISSUE || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.STATUS_CHANGE || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.INVENTORY_OUTPUT || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_ISSUE)
                             {
-                                detail.location_to_id = stock.Location_id;
+                                detail.location_from_id = stock.Location_id;
                             }
                             CreateUpdatePositionDetail(_position, detail);
                         }

@@ -342,6 +342,9 @@ namespace WMS.Manager.Documents {
             gcPositionDocumentLink.RefreshDataSource();
             gcDeliveryCarrierServices.RefreshDataSource();
 
+            // Save follows the same status 101 rule that ControlsReadOnly uses to unlock fields.
+            btnSave.Enabled = _documentHead.Status == 101;
+
             // This reads _documentHead.Status, so it runs after the head and grids are in place.
             ControlsReadOnly();
 

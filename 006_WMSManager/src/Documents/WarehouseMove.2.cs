@@ -274,6 +274,9 @@ namespace WMS.Manager.Documents
             gcPositionDocumentLink.RefreshDataSource();
             gcDeliveryCarrierServices.RefreshDataSource();
 
+            // Save follows the same status 101 rule that ControlsReadOnly uses to unlock fields.
+            btnSave.Enabled = _documentHead.Status == 101;
+
             // ControlsReadOnly depends on Status, so it must run after the head has been filled.
             ControlsReadOnly();
 
