@@ -1,0 +1,113 @@
+extern alias webservice;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using WMS.Domain.Android.Request;
+using WMS.Domain.Manager.Internal;
+using WMS.Manager.Common;
+using WMS.Manager.Documents;
+using Xunit;
+using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
+using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
+
+namespace WMS.Tests.Manager
+{
+    // The host on a database of its own with stock received on W1 (P-100 x6, P-200 x4), an issue
+    // (head 10) and a warehouse move (head 20) from W1 to W1-A, as the scanner books them.
+    public class DocumentScreensWebService : ManagerWebService
+    {
+        public const string ConnectionString = "Server=127.0.0.1;Database=wms_document_screens_test;Uid=postgres;Pwd=postgres";
+        public DocumentScreensWebService() : base("wms_document_screens_test")
+        {
+            Scalar(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (1, 0, 'kos', 'KOS');
+                INSERT INTO product (id, code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES (1, 'P-100', 'Vijak', 1, 701, 1, 1), (2, 'P-200', 'Matica', 1, 701, 1, 1);
+                INSERT INTO customer (buyer, supplier, department, id_status, erp_code, name) VALUES (1, 1, 0, 501, 'C1', 'Kupec');
+                INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root, idt) VALUES (2, '/1/2/', 'W1-A', 'Polica A', 'W1-A', 1, 801, false, 1, 1);
+                INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES (1, 'PRE', 2, 601, 'Prevzem', 'PREXXXXXXXX'), (2, 'IZD', 1, 601, 'Izdaja', 'IZDXXXXXXXX'), (3, 'MED', 3, 601, 'Medskladiscnica', 'MEDXXXXXXXX');
+                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, id_customer, id_location_from, id_location_to, insert_date) VALUES
+                    (1, 1, 101, 'PRE00000001', 1, NULL, 1, now()), (10, 2, 101, 'IZD00000001', 1, 1, NULL, now()), (20, 3, 101, 'MED00000001', 1, 1, 2, now())");
+            var api = new ApiService(Settings, "/AndroidCommonApi.svc/");
+            foreach (var position in new[] {
+                new RequestDocumentPosition { id_document_head = 1, id_product = 1, new_amount = 6, id_location_to = 1 },
+                new RequestDocumentPosition { id_document_head = 1, id_product = 2, new_amount = 4, id_location_to = 1 },
+                new RequestDocumentPosition { id_document_head = 10, id_product = 1, new_amount = 1, id_location_from = 1 },
+                new RequestDocumentPosition { id_document_head = 10, id_product = 2, new_amount = 1, id_location_from = 1 },
+                new RequestDocumentPosition { id_document_head = 20, id_product = 1, new_amount = 2, id_location_from = 1, id_location_to = 2 } })
+            {
+                position.id_worker = 1;
+                position.id_status = 101;
+                Assert.True(api.Client.PostAsJsonAsync("document_position/position", position).Result.IsSuccessStatusCode);
+            }
+        }
+
+        public static object Scalar(string sql)
+        {
+            using (var connection = new SqlConnection(ConnectionString))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+    }
+
+    [Collection("Manager forms")]
+    public class DocumentScreensTests : IClassFixture<DocumentScreensWebService>
+    {
+        private readonly DocumentScreensWebService service;
+        public DocumentScreensTests(DocumentScreensWebService service) { this.service = service; service.Settings.UserIdx = 1; }
+
+        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        // A document screen opened on an active head as the document list opens it: once Save is
+        // enabled, Status closed (109) and Save, the closing question answered Yes. Returns whether
+        // it was asked.
+        private static bool CloseOnItsScreen(Form screen, int head)
+        {
+            bool asked = false;
+            DocumentHead saved = null;
+            ManagerWebService.Run(() => screen, f =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o != f);
+                Button yes = box == null ? null : All(box).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+                if (yes != null) { asked = true; yes.PerformClick(); }
+                else if (saved == null && Field<DocumentHead>(f, "_documentHead")?.document_head_id == head && Field<SimpleButton>(f, "btnSave").Enabled)
+                {
+                    // Outside the timer's tick, whose handler the question would otherwise hold.
+                    saved = Field<DocumentHead>(f, "_documentHead");
+                    f.BeginInvoke((System.Action)(() => { Field<LookUpEdit>(f, "lueStatus").EditValue = 109; Field<SimpleButton>(f, "btnSave").PerformClick(); }));
+                }
+                // Done once the head is reloaded after the save.
+                return saved != null && Field<DocumentHead>(f, "_documentHead") != saved;
+            }, f => f.ShowDialog());
+            return asked;
+        }
+
+        // The issue that took P-100 x1 and P-200 x1 from W1 is closed on the Issue screen.
+        [Fact]
+        public void Sale_ClosedAfterItsYesConfirmation_IsClosed()
+        {
+            var sale = new Sale(service.Settings, new RibbonControl());
+            sale.showSpecificHeadId(2, 10);
+
+            Assert.True(CloseOnItsScreen(sale, 10));
+            Assert.Equal(109, DocumentScreensWebService.Scalar("SELECT id_status FROM document_head WHERE id = 10"));
+        }
+
+        // The move of P-100 x2 from W1 to W1-A is closed on the Warehouse move screen.
+        [Fact]
+        public void WarehouseMove_ClosedAfterItsYesConfirmation_IsClosed()
+        {
+            var move = new WarehouseMove(service.Settings, new RibbonControl());
+            move.showSpecificHeadId(3, 20);
+
+            Assert.True(CloseOnItsScreen(move, 20));
+            Assert.Equal(109, DocumentScreensWebService.Scalar("SELECT id_status FROM document_head WHERE id = 20"));
+        }
+    }
+}
