@@ -26,6 +26,7 @@ namespace WMS.Tests.Manager
         private readonly Process process;
         private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
         public readonly WmsSettings Settings;
+        private readonly TcpListener relay;
 
         public ManagerWebService() : this("wms_manager_test") { }
 
@@ -49,10 +50,13 @@ namespace WMS.Tests.Manager
             process = Process.Start(start);
             process.BeginOutputReadLine();
 
-            // The settings file the Manager ships beside its exe, with this host's address.
+            // The settings file the Manager ships beside its exe, with the address of a relay to this host.
             File.Copy(Path.Combine(root, "006_WMSManager", "Settings.config"), Path.Combine(folder, "Settings.config"));
             Settings = new WmsSettings(Path.Combine(folder, "Settings.config"));
-            Settings.WebServiceAddress = "http://127.0.0.1:" + port;
+            relay = new TcpListener(IPAddress.Loopback, 0);
+            relay.Start();
+            new Thread(() => Relay(int.Parse(port))) { IsBackground = true }.Start();
+            Settings.WebServiceAddress = "http://127.0.0.1:" + ((IPEndPoint)relay.LocalEndpoint).Port;
             for (int i = 0; i < 120 && !process.HasExited; i++, Thread.Sleep(500))
                 try { if (new WebClient().DownloadString("http://127.0.0.1:" + port + "/AndroidCommonApi.svc/ping") == "true") return; }
                 catch (WebException) { }
@@ -72,23 +76,84 @@ namespace WMS.Tests.Manager
             return control;
         }
 
-        // Shows a form modally on the UI thread until done() holds or 30 seconds pass.
+        // The Manager reaches the host through this relay, which sees each request and its answer: a
+        // connection waits from the Manager's bytes until the host's come back.
+        private static readonly object relayed = new object();
+        private static int waiting;
+        private static long moved;
+        private void Relay(int port)
+        {
+            while (true)
+            {
+                TcpClient manager, host;
+                try { manager = relay.AcceptTcpClient(); }
+                catch (Exception) { return; }
+                try { host = new TcpClient("127.0.0.1", port); }
+                catch (Exception) { manager.Close(); continue; }
+                var asking = new bool[1];
+                new Thread(() => Pump(manager, host, asking, true)) { IsBackground = true }.Start();
+                new Thread(() => Pump(host, manager, asking, false)) { IsBackground = true }.Start();
+            }
+        }
+
+        private static void Pump(TcpClient from, TcpClient to, bool[] asking, bool request)
+        {
+            var buffer = new byte[65536];
+            try
+            {
+                for (int n; (n = from.GetStream().Read(buffer, 0, buffer.Length)) > 0; )
+                {
+                    lock (relayed) { if (asking[0] != request) waiting += request ? 1 : -1; asking[0] = request; moved++; }
+                    to.GetStream().Write(buffer, 0, n);
+                }
+            }
+            catch (Exception) { }
+            lock (relayed) { if (asking[0]) waiting--; asking[0] = false; moved++; }
+            from.Close();
+            to.Close();
+        }
+
+        // Shows a form modally on the UI thread until done() holds or 30 seconds pass. Then its forms
+        // are closed one by one, the topmost first (message boxes too), each once the loads have
+        // answered: no request to a host waits and nothing has moved for three ticks of the UI thread.
+        // What a late answer opens after that is closed the same way before Run returns.
         public static void Run(Func<Form> make, Func<Form, bool> done, Action<Form> show)
         {
             ui.Invoke((Action)(() =>
             {
                 Form form = make();
                 var watch = Stopwatch.StartNew();
+                bool closing = false;
+                int quiet = 0;
+                long seen = -1;
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) => { if (done(form) || watch.Elapsed.TotalSeconds > 30) { timer.Stop(); foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); } };
+                timer.Tick += (s, e) =>
+                {
+                    lock (relayed) { quiet = waiting == 0 && moved == seen ? quiet + 1 : 0; seen = moved; }
+                    closing = closing || done(form) || watch.Elapsed.TotalSeconds > 30;
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
+                    if (closing && top != null && (quiet >= 3 || watch.Elapsed.TotalSeconds > 45))
+                    {
+                        // Outside the tick, whose handler a message box of the closing would otherwise hold.
+                        quiet = 0;
+                        ui.BeginInvoke((Action)top.Close);
+                    }
+                };
                 timer.Start();
                 show(form);
+                closing = true;
+                while ((quiet < 3 || Application.OpenForms.Count > 0) && watch.Elapsed.TotalSeconds < 60)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
                 timer.Dispose();
             }));
         }
 
         public void Dispose()
         {
+            relay.Stop();
             if (!process.HasExited)
                 process.Kill();
             process.WaitForExit();
@@ -96,6 +161,7 @@ namespace WMS.Tests.Manager
         }
     }
 
+    [Collection("Manager forms")]
     public class ManagerTests : IClassFixture<ManagerWebService>
     {
         private readonly ManagerWebService service;
