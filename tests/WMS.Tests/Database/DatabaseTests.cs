@@ -15,9 +15,9 @@ namespace WMS.Tests.Database
     {
         public SeededWebService() : base("wms_database_test") { }
 
-        // The routing row's headers; the scanner sends its device, the Manager its user agent.
-        public HttpStatusCode Send(string path, out string body, string json = null, bool scanner = false)
-            => Send(path, true, out body, method: json != null ? "POST" : "GET", json: json, deviceId: scanner ? "test-device" : null);
+        // The routing row's headers, the Manager's user agent.
+        public HttpStatusCode Send(string path, out string body, string json = null)
+            => Send(path, true, out body, method: json != null ? "POST" : "GET", json: json);
     }
 
     public class DatabaseTests : IClassFixture<SeededWebService>
@@ -28,9 +28,8 @@ namespace WMS.Tests.Database
         [Fact]
         public void ScannerPinLogin_SeededWorker_GetsTheAdminPermissions()
         {
-            service.Sql("UPDATE general_setting SET licence_count = 1"); // the scanner's licence, in this test's own database
             string body;
-            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/worker/1234", out body, scanner: true));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/worker/1234", out body));
             Assert.Contains("\"full_name\":\"Admin\"", body);
             Assert.Contains("{\"bit_value\":true,\"decimal_value\":0,\"id\":26,\"id_permission_type\":31,\"id_worker_group\":1,\"int_value\":0,\"string_value\":\"\"}", body);
         }

@@ -4,35 +4,29 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
+using Newtonsoft.Json;
 using WMS.Domain.Enumerators;
-using WMS.Domain.Exceptions;
 using WMS.Tests.WebServiceHost;
 using Xunit;
 using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
 using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 using DocumentPositionDetailMethods = webservice::WMS.WebService.Android.BusinessLogic.DocumentPositionDetailMethods;
-using ExternalDevicesMethods = webservice::WMS.WebService.Android.ExternalDevicesMethods;
 using ResponseConversionWeightToProduct = WMS.Domain.Android.Response.ResponseConversionWeightToProduct;
 
 namespace WMS.Tests.Devices
 {
-    // A database of its own (create.sh) and the devices' stand-ins from stubs/, each on a free port:
-    // the Pricer server, a text scale weighing 12.34 kg and a Modbus TCP scale weighing 7.5.
-    public sealed class DevicesDatabase : IDisposable
+    // The host on a database of its own (wms_devices_test) and the devices' stand-ins from stubs/,
+    // each on a free port: the Pricer server, a text scale weighing 12.34 kg and a Modbus TCP scale weighing 7.5.
+    public sealed class DevicesDatabase : RunningWebService
     {
-        public readonly string ConnectionString = "Server=127.0.0.1;Database=wms_devices_test;Uid=postgres;Pwd=postgres";
         public readonly string Flashes = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        public readonly int PricerPort = RunningWebService.FreePort(), TextScalePort = RunningWebService.FreePort(), ModbusScalePort = RunningWebService.FreePort(), SilentPort = RunningWebService.FreePort();
+        public readonly int PricerPort = FreePort(), TextScalePort = FreePort(), ModbusScalePort = FreePort(), SilentPort = FreePort();
         private readonly Process[] standIns;
 
-        public DevicesDatabase()
+        public DevicesDatabase() : base("wms_devices_test")
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
             while (!Directory.Exists(Path.Combine(root, "002_WMSWebService"))) root = Path.GetDirectoryName(root);
-            var p = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" wms_devices_test") { UseShellExecute = false });
-            p.WaitForExit();
-            Assert.Equal(0, p.ExitCode);
             Func<string, string, int, Process> start = (name, args, port) =>
             {
                 string exe = Path.Combine(root, "stubs", name, "bin", new DirectoryInfo(bin).Parent.Name, "net48", name + ".exe");
@@ -49,13 +43,14 @@ namespace WMS.Tests.Devices
             };
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             foreach (var process in standIns)
             {
                 process.Kill();
                 process.WaitForExit();
             }
+            base.Dispose();
             File.Delete(Flashes);
         }
     }
@@ -108,14 +103,9 @@ namespace WMS.Tests.Devices
             Assert.Equal(new[] { "{\"configuration\":{\"duration\":30,\"flashType\":3,\"realTime\":true},\"itemIds\":[\"A-01\"]}" }, File.ReadAllLines(db.Flashes));
         }
 
-        static ResponseConversionWeightToProduct ConvertWeight(int scale, string connectionString)
-        {
-            try
-            {
-                return (ResponseConversionWeightToProduct)typeof(ExternalDevicesMethods).GetMethod("GetProductConversionForWeight", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { scale, 1, connectionString });
-            }
-            catch (TargetInvocationException ex) { throw ex.InnerException; }
-        }
+        // The scanner's weighing on a scale: its weight as the product of that weight band.
+        HttpStatusCode Weigh(int scale, out string body)
+            => db.Scan("ExternalApi.svc/GetConversionProductToWeight?scale_id=" + scale + "&warehouse_id=1", out body);
 
         // A weight read from the text scale and from the Modbus one becomes the product of its
         // weight band; a scale that does not answer is a scale malfunction.
@@ -137,12 +127,16 @@ namespace WMS.Tests.Devices
                     Scalar(command, "INSERT INTO conversion_weight_to_product (id_scale, id_product, weight_to, amount) VALUES (@p0, @p1, @p2, 1)", band.Item1, product(band.Item2), band.Item3);
             }
 
-            var fromText = ConvertWeight(text, db.ConnectionString);
-            var fromModbus = ConvertWeight(modbus, db.ConnectionString);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, Weigh(text, out body));
+            var fromText = JsonConvert.DeserializeObject<ResponseConversionWeightToProduct>(body);
+            Assert.Equal(HttpStatusCode.OK, Weigh(modbus, out body));
+            var fromModbus = JsonConvert.DeserializeObject<ResponseConversionWeightToProduct>(body);
 
             Assert.Equal((12.34m, "kg", "LARGE"), (fromText.weight.weight, fromText.weight.unitOfWeight, fromText.product.code));
             Assert.Equal((7.5m, "HEAVY"), (fromModbus.weight.weight, fromModbus.product.code));
-            Assert.Equal(EnumErrorMsg.EXTERNAL_SCALE_MALFUNCTION, Assert.Throws<BusinessLogicException>(() => ConvertWeight(silent, db.ConnectionString)).Message);
+            Assert.Equal(HttpStatusCode.InternalServerError, Weigh(silent, out body));
+            Assert.Contains("\"eCode\":\"" + EnumErrorMsg.EXTERNAL_SCALE_MALFUNCTION + "\"", body);
         }
     }
 }

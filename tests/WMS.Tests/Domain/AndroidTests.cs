@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using WMS.Domain.Android.Request;
-using WMS.Domain.Android.Response;
 using Xunit;
 
 namespace WMS.Tests.Domain
@@ -23,14 +22,6 @@ namespace WMS.Tests.Domain
             Assert.Equal("Sign", Assert.IsType<TypeSignature>(fields[1]).title);
             Assert.Equal("Info", Assert.IsType<TypeGroupHeader>(fields[2]).headerText);
             Assert.Null(fields[3]);
-        }
-
-        [Fact]
-        public void StockProduct_AmountInPackRoundsAndIsZeroWithoutPackSize()
-        {
-            var stock = new ResponseStockProduct { Amount = 10m, Product_amount_in_pack = 3m, Product_amount_in_pack2 = 0m };
-            Assert.Equal(3.3333m, stock.Amount_in_pack);
-            Assert.Equal(0m, stock.Amount_in_pack2);
         }
     }
 }

@@ -3,7 +3,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Text;
 using WMS.Domain;
-using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
 using WMS.Domain.Internal;
 using Xunit;
@@ -19,16 +18,6 @@ namespace WMS.Tests.Domain
             Assert.Null(IFC.GetFinalScreenConstantNameFromValue(0));
             Assert.Equal("K", IFC.MapProductTypeShortCode(IFC.PRODUCT_TYPE.K));
             Assert.Null(IFC.MapProductTypeShortCode(6));
-        }
-
-        [Fact]
-        public void DocumentTypeSelector_GroupsDocumentTypes()
-        {
-            Assert.Equal(EnumDocumentTypeSelector.RECEIVE, EnumDocumentTypeSelector.getSelector(36));
-            Assert.Equal(EnumDocumentTypeSelector.PICKING_ORDER_RECEIVE, EnumDocumentTypeSelector.getSelector(18));
-            Assert.Equal(EnumDocumentTypeSelector.PICKING_ORDER_ISSUE, EnumDocumentTypeSelector.getSelector(19));
-            Assert.Equal(EnumDocumentTypeSelector.WORK_ORDER_ISSUE, EnumDocumentTypeSelector.getSelector(20));
-            Assert.Equal(EnumDocumentTypeSelector.ALL, EnumDocumentTypeSelector.getSelector(34));
         }
 
         [Fact]

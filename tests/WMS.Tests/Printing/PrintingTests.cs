@@ -95,7 +95,7 @@ namespace WMS.Tests.Printing
             int head = Insert("INSERT INTO document_head (id_document_erp_setting, wms_head_number, id_status) OUTPUT INSERTED.id VALUES (@p0, 'W-2', 101)", type);
 
             string body;
-            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/document_head/close/1/" + head + "?defaultNumberOfPackages=3", true, out body, method: "PATCH"));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/close/1/" + head + "?defaultNumberOfPackages=3", out body, method: "PATCH"));
             Assert.Contains("\"boolVal\":true", body);
             // The labels are printed in a background task after the answer.
             string folder = Path.Combine(service.Folder, "labeljobs");

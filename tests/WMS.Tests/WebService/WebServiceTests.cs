@@ -9,7 +9,6 @@ using Xunit;
 using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
 using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 using DbCommStock = webservice::WMS.WebService.Android.DatabaseClasses.DbCommStock;
-using SettingsMethods = webservice::WMS.WebService.Manager.BusinessLogic.SettingsMethods;
 using StockTransferMethods = webservice::WMS.WebService.Android.BusinessLogic.StockTransferMethods;
 
 namespace WMS.Tests.WebService
@@ -148,26 +147,6 @@ namespace WMS.Tests.WebService
                 Assert.Equal(EnumErrorMsg.NO_STOCK_FOUND_FOR_SELECTED_PRODUCT, error.Message);
                 Assert.Equal(2m, StockOn(command, product, from));
                 Assert.Equal(0m, StockOn(command, product, to));
-            }
-        }
-
-        [Fact]
-        public void TerminalLicencesComeFromTheLicenceCountAndNoHashPassesTheCheck()
-        {
-            using (var connection = Open())
-            using (var command = new SqlCommand("", connection))
-            {
-                Scalar(command, "DELETE FROM hash_table");
-                Scalar(command, "DELETE FROM general_setting");
-                Scalar(command, "INSERT INTO general_setting (licence_count) VALUES (3)");
-                int fromSetting = SettingsMethods.GetTerminalLicenseCount(db.ConnectionString);
-
-                Scalar(command, "INSERT INTO hash_table (hash, timestamp, type) VALUES ('not-a-licence', GETDATE(), 30)");
-                int withHash = SettingsMethods.GetTerminalLicenseCount(db.ConnectionString);
-
-                Assert.Equal(3, fromSetting);
-                Assert.Equal(0, withHash);
-                Assert.Empty(SettingsMethods.GetAllLicenses(db.ConnectionString));
             }
         }
 

@@ -21,10 +21,10 @@ namespace WMS.Tests.WebServiceHost
         {
             int setting = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_wms_num, title, wms_mask) OUTPUT INSERTED.id VALUES (@p0, 1, 601, 0, @p0, 'XXXX')", code));
             string body;
-            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/document_head/request", true, out body, method: "POST",
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/request", out body, method: "POST",
                 json: "{\"worker_id\":1,\"document_type_id\":1,\"document_erp_setting_id\":" + setting + ",\"id_location_from\":" + location + "}"));
             int head = Convert.ToInt32(service.Sql("SELECT id FROM document_head WHERE id_document_erp_setting = @p0", setting));
-            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/document_position/position", true, out body, method: "POST",
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_position/position", out body, method: "POST",
                 json: "{\"id_document_head\":" + head + ",\"id_product\":" + product + ",\"id_product_type\":1,\"new_amount\":3,\"id_location_from\":" + location + ",\"id_worker\":1,\"id_status\":201,\"barcode\":\"x\"}"));
             return head;
         }
@@ -38,11 +38,11 @@ namespace WMS.Tests.WebServiceHost
             int first = IssueOfThree("FIRST", product, location), second = IssueOfThree("SECOND", product, location);
             string body, pallet = "{\"sscc\":\"003870000000000024\",\"id_document_head\":";
 
-            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/sscc/create/on-issue", true, out body, method: "POST", json: pallet + first + "}"));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/sscc/create/on-issue", out body, method: "POST", json: pallet + first + "}"));
             Assert.Contains("\"boolVal\":true", body);
             Assert.Equal(3m, Convert.ToDecimal(service.Sql("SELECT SUM(d.amount) FROM document_position_detail d JOIN stock ON stock.id = d.id_stock_from JOIN sscc ON sscc.id = stock.id_sscc WHERE sscc.code = @p0", "003870000000000024")));
 
-            Assert.Equal(HttpStatusCode.InternalServerError, service.Send("AndroidCommonApi.svc/sscc/create/on-issue", true, out body, method: "POST", json: pallet + second + "}"));
+            Assert.Equal(HttpStatusCode.InternalServerError, service.Scan("AndroidCommonApi.svc/sscc/create/on-issue", out body, method: "POST", json: pallet + second + "}"));
             Assert.Contains("\"eCode\":\"BLX_120\"", body);
         }
 

@@ -12,10 +12,10 @@ namespace WMS.Tests.WebServiceHost
         {
             string body;
             // GetUserLockSetting, not GetDocumentHeads (document_heads/{worker_id}/{document_erp_setting_id})
-            Assert.Equal(HttpStatusCode.InternalServerError, service.Send("AndroidCommonApi.svc/document_heads/user_lock_setting/999", true, out body));
+            Assert.Equal(HttpStatusCode.InternalServerError, service.Scan("AndroidCommonApi.svc/document_heads/user_lock_setting/999", out body));
             Assert.Contains("\"eCode\":\"BLX_88\"", body);
             // ConfirmPickingHead (PATCH), not getOrderDocumentList (GET) of the same template
-            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/order/1/999", true, out body, method: "PATCH"));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/order/1/999", out body, method: "PATCH"));
             Assert.Contains("\"boolVal\":true", body);
             // product/search as the Manager's product search spells it
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerMasterDataApi.svc/Product/search?id_status=1", true, out body));

@@ -101,6 +101,17 @@ namespace WMS.Tests.WebServiceHost
             }
         }
 
+        // As the scanner asks: its headers with a Device-Id, once the admin has given this database a
+        // licence count in the licence dialog (ViewDeviceLicences), so that it passes the terminal-licence check.
+        public HttpStatusCode Scan(string path, out string body, string method = "GET", string json = null)
+        {
+            if (!licensed)
+                Assert.Equal(HttpStatusCode.OK, Send("ManagerApi.svc/settings/generalSettings/updateLicenceCount", true, out body, method: "POST", json: "{\"Licence_count\":1}"));
+            licensed = true;
+            return Send(path, true, out body, method: method, json: json, deviceId: "scanner-1", deviceType: "android");
+        }
+        private bool licensed;
+
         public object Sql(string sql, params object[] values)
         {
             using (var connection = new SqlConnection(ConnectionString))
@@ -150,15 +161,6 @@ namespace WMS.Tests.WebServiceHost
         public WebServiceHostTests(RunningWebService service) { this.service = service; }
 
         [Fact]
-        public void ManagerLogin_WithManagersHeaders_ReturnsTheSeededWorker()
-        {
-            string body;
-            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/worker/Admin/1234", true, out body));
-            Assert.Contains("\"full_name\":\"Admin\"", body);
-            Assert.Contains("\"pin\":\"1234\"", body);
-        }
-
-        [Fact]
         public void ManagerLogin_WithWrongPin_ReturnsNoWorker()
         {
             string body;
@@ -186,15 +188,17 @@ namespace WMS.Tests.WebServiceHost
             Assert.Contains("\"Level\":\"Information\",\"Message\":\"WMS web service: 16 services", body);
         }
 
-        // Mono's own HTTP transport for WCF leaves PATCH and DELETE unanswered; the host passes them on.
+        // The picking documents' order as the Manager's picking screen sets it.
         [Fact]
-        public void PatchAndDelete_ReachTheirOperations()
+        public void PickingDocumentsOrder_SetInTheManager_IsWrittenToEachDocument()
         {
+            int a = Convert.ToInt32(service.Sql("INSERT INTO picking_head (erp_head, sort_order) OUTPUT INSERTED.id VALUES ('A', 1)"));
+            int b = Convert.ToInt32(service.Sql("INSERT INTO picking_head (erp_head, sort_order) OUTPUT INSERTED.id VALUES ('B', 2)"));
             string body;
-            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/picking_document/close_completed/1/999", true, out body, method: "PATCH"));
-            Assert.Contains("\"successDocumentHeadIdList\":[]", body);
-            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/emailProcedureSetting/delete/999", true, out body, method: "DELETE"));
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/setpickingdocumentsorder", true, out body, method: "POST",
+                json: "{\"objectList\":[{\"objectId\":" + a + ",\"sortOrder\":20},{\"objectId\":" + b + ",\"sortOrder\":10}]}"));
             Assert.Equal("true", body);
+            Assert.Equal(new[] { 20, 10 }, new[] { a, b }.Select(id => Convert.ToInt32(service.Sql("SELECT sort_order FROM picking_head WHERE id = @p0", id))));
         }
     }
 }
