@@ -128,7 +128,6 @@ namespace WMS.Tests.WebServiceHost
                 queued = service.Sql("SELECT id_document_head FROM transfer_out WHERE id_document_head = @p0", head);
             Assert.Equal(head, Convert.ToInt32(queued));
         }
-
     }
 
     public class TerminalLicenceTests : IClassFixture<TerminalLicenceWebService>
