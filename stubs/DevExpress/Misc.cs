@@ -60,6 +60,7 @@ namespace DevExpress.Images
 namespace DevExpress.Data.Mask
 {
     public partial class RegExpMaskManager { }
+    public partial class NumericMaskManager { }
 }
 
 namespace DevExpress.XtraEditors.Controls

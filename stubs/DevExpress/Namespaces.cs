@@ -8,6 +8,7 @@ namespace DevExpress.DataAccess.Json { internal static class NamespaceMarker { }
 namespace DevExpress.DataAccess.Sql { internal static class NamespaceMarker { } }
 namespace DevExpress.Map { internal static class NamespaceMarker { } }
 namespace DevExpress.Printing.Core { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Controls { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Drawing { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Extensions { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Internal { internal static class NamespaceMarker { } }
@@ -32,6 +33,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid { internal static class Namespace
 namespace DevExpress.XtraGrid.Views.Layout { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraLayout.Frames { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraMap.Native { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraMap.ViewController { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraPivotGrid { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraPivotGrid.Printing { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraPrintingLinks { internal static class NamespaceMarker { } }
@@ -40,5 +42,7 @@ namespace DevExpress.XtraReports.Parameters { internal static class NamespaceMar
 namespace DevExpress.XtraReports.Serialization { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraReports.Service { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraReports.UI.PivotGrid { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraScheduler.Drawing { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraScheduler.Localization { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraScheduler.UI { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraSplashScreen { internal static class NamespaceMarker { } }

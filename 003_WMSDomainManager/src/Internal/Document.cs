@@ -261,5 +261,17 @@ namespace WMS.Domain.Manager.Internal
             // empty piece, but calling a member on it throws.
             return this.title;
         }
+
+        /// <summary>
+        /// The document types EditDocument pairs a picking order with its output document by
+        /// (document_type_id), with the numbers the 010 EditDocument uses for them.
+        /// </summary>
+        public enum DOCUMENT_TYPE
+        {
+            SALE = 11,
+            SHOPPING = 12,
+            PICKING_OUT = 16,
+            SHOPPING_PICKING_OUT = 17
+        }
     }
 }

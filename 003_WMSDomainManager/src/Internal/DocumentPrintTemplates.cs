@@ -19,5 +19,6 @@ namespace WMS.Domain.Manager.Internal
 		public string print_template_name { get => _print_template_name; set => _print_template_name = value; }
 		public bool default_print_template { get => _default_print_template; set => _default_print_template = value; }
 		public bool optional_print_template { get => _optional_print_template; set => _optional_print_template = value; }
+		public string erp_document_type { get; set; }
 	}
 }

@@ -35,5 +35,19 @@ namespace WMS.Domain.Manager.Internal
 		public decimal? decimal_value { get => _decimal_value; set => _decimal_value = value; }
 		public bool int_value_bool { get => _int_value_bool; set => _int_value_bool = value; }
 		public int? output_id_document_erp_setting { get => _output_id_document_erp_setting; set => _output_id_document_erp_setting = value; }
+
+		/// <summary>
+		/// The setting types EditDocument writes under these names (id_setting_type), as
+		/// IFC.DOCUMENT_SETTING numbers them.
+		/// </summary>
+		public enum SETTINGS_TYPE
+		{
+			BLOCK_EXPORT = IFC.DOCUMENT_SETTING.BLOCK_EXPORT,
+			ENABLE_ADD_POSITION = IFC.DOCUMENT_SETTING.ENABLE_ADD_POSITION,
+			MTOA_INPUT_NOT_ALLOWED = IFC.DOCUMENT_SETTING.ALLOW_MORE_THAN_ORDERED_AMOUNT_INPUT,
+			ORDER_REQUIRED_CONFIRMATION = IFC.DOCUMENT_SETTING.DEFAULT_ORDER_CONFIRM_STATUS,
+			RECEIPT_CONFIRMED_COLUMN = IFC.DOCUMENT_SETTING.USE_CONFIRMED_COLUMN,
+			CONVERT_RECEIPT_TO_SALE_ON_EXPORT = IFC.DOCUMENT_SETTING.CONVERT_RECEIVE_TO_SALE_ON_EXPORT
+		}
 	}
 }

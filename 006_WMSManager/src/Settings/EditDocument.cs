@@ -345,8 +345,6 @@ namespace WMS.Manager.Settings
         /// </summary>
         private int _numOfSelectedElementsInLinkedTabel = 0;
 
-        private IContainer components = null;
-
         /// <summary>
         /// Returns the document passed to the constructor. This may be null when the form was
         /// opened without a document.
