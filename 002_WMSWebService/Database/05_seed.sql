@@ -99,6 +99,15 @@ INSERT INTO general_setting_hidden (name, int_value) VALUES
 INSERT INTO print_template_type (id, description) VALUES
     (1, 'PROOF_OF_DELIVERY'), (2, 'DOCUMENT'), (3, 'INVENTORY'), (4, 'LABEL');
 
+-- The final screen's fields (IFC.FINAL_SCREEN), titled as EditDocument's final-screen grids
+-- translate them. A field may be made mandatory (allow_mandatory 1) where the terminal asks for
+-- a value: not the group name, the order information or the print actions.
+INSERT INTO final_screen_setting (id, title, allow_mandatory) VALUES
+    (1, 'Group name', 0), (2, 'Basic order information', 0), (3, 'Note', 1), (4, 'Internal note', 1),
+    (5, 'Number of packages', 1), (6, 'Delivery method', 1), (7, 'Custom field 1', 1), (8, 'Custom field 1 date', 1),
+    (9, 'Custom field 2', 1), (10, 'Custom field 2 date', 1), (11, 'Signature', 1), (12, 'Weight of package', 1),
+    (13, 'Delivery address', 1), (14, 'Print from WMS', 0), (15, 'Print from ERP', 0), (16, 'Print declaration label', 0);
+
 -- The single general-settings row (id 0, as MergeGeneralSettings keys it) with the document
 -- lists' default start date (0: today), which the list screens parse as a number, and the values
 -- the Manager's General settings save writes for the columns the code converts without a null

@@ -54,6 +54,9 @@ namespace WMS.Manager.Settings
                     {
                         var responseData = response.Content.ReadAsStringAsync().Result;
                         gcPrintTemplate.DataSource = JsonConvert.DeserializeObject<List<DocumentPrintTemplates>>(responseData);
+                        // The designer binds this grid to the warehouses' binding source: its
+                        // columns are made again for the templates.
+                        gvPrintTemplate.PopulateColumns();
 
                         // Only the default and optional flags are edited here.
                         foreach (GridColumn column in gvPrintTemplate.Columns)

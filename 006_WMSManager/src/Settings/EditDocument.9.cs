@@ -430,12 +430,6 @@ namespace WMS.Manager.Settings
                     {
                         string responseData = response.Content.ReadAsStringAsync().Result;
                         bool success = JsonConvert.DeserializeObject<bool>(responseData);
-                        if (success)
-                        {
-                            // This flag belongs to the final screen ordering, yet a successful
-                            // filter update clears it here as well.
-                            _linkedFinalScreenSettingDisplayOrderValueChanged = false;
-                        }
                         Cursor = Cursors.Default;
                         return true;
                     }
