@@ -1,0 +1,90 @@
+extern alias webservice;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Navigation;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using WMS.Domain.Manager.Internal;
+using WMS.Manager.Settings;
+using Xunit;
+using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
+using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
+
+namespace WMS.Tests.Manager
+{
+    // The host on a database of its own for the document settings form.
+    public class EditDocumentFormWebService : ManagerWebService
+    {
+        public EditDocumentFormWebService() : base("wms_manager_edit_document_test") { }
+
+        public static object Scalar(string sql)
+        {
+            using (var connection = new SqlConnection("Server=127.0.0.1;Database=wms_manager_edit_document_test;Uid=postgres;Pwd=postgres"))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+    }
+
+    [Collection("Manager forms")]
+    public class EditDocumentFormTests : IClassFixture<EditDocumentFormWebService>
+    {
+        private readonly EditDocumentFormWebService service;
+        public EditDocumentFormTests(EditDocumentFormWebService service) { this.service = service; service.Settings.UserIdx = 1; }
+
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        // A click on a grid's cell, as the user's mouse gives it.
+        private static void ClickCell(GridControl grid, int row, string fieldName)
+        {
+            var view = grid.Controls.OfType<DataGridView>().First();
+            int column = view.Columns.Cast<DataGridViewColumn>().First(c => (c.Tag as GridColumn)?.FieldName == fieldName).Index;
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(view, new object[] { new DataGridViewCellMouseEventArgs(column, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+        }
+
+        // An order search type opened from Document settings: its final-screen tab offers the sixteen
+        // settings; the note and the internal note ticked and moved onto the document are stored as
+        // its links, in order and not mandatory.
+        [Fact]
+        public void EditDocument_TwoFinalScreenSettingsMovedOntoTheDocument_AreStoredAsItsLinks()
+        {
+            EditDocumentFormWebService.Scalar("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_erp_num, last_used_wms_num, title, wms_mask) VALUES ('ISK', 80, 601, 0, 0, 'Iskanje narocil', 'ISKXXXX')");
+            Document document = null;
+            ManagerWebService.Run(() => new DocumentSettings(service.Settings, new RibbonControl()),
+                f => (document = (Field<GridControl>(f, "gcDocuments").DataSource as IEnumerable<Document>)?.FirstOrDefault()) != null, f => f.ShowDialog());
+
+            int offered = 0;
+            ManagerWebService.Run(() => new EditDocument(document, service.Settings), f => Field<List<FinalScreenSetting>>(f, "_linkedFinalScreenSettingList").Count == 2, f =>
+            {
+                var timer = new Timer { Interval = 500 };
+                timer.Tick += (s, e) =>
+                {
+                    // An error's message box is answered, so that a failed save ends the test.
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x != f).ToList()) box.Close();
+                    var offer = Field<List<FinalScreenSetting>>(f, "_unlinkedFinalScreenSettingList");
+                    if (offer.Count == 0 || offered > 0) return;
+                    offered = offer.Count;
+                    Field<TabPane>(f, "tpDocumentSettings").SelectedPage = Field<TabNavigationPage>(f, "tabFinalScreenSetting");
+                    foreach (int id in new[] { 3, 4 })
+                        ClickCell(Field<GridControl>(f, "gcFinalScreenSettings"), offer.FindIndex(x => x.id_final_screen_setting == id), "is_selected");
+                    Field<SimpleButton>(f, "btnMoveSettingToDocument").PerformClick();
+                };
+                timer.Start();
+                f.ShowDialog();
+                timer.Dispose();
+            });
+
+            Assert.Equal(16, offered);
+            Assert.Equal("3,4 1:false,2:false", EditDocumentFormWebService.Scalar(
+                "SELECT string_agg('' || id_final_screen_setting, ',' ORDER BY id_final_screen_setting) || ' ' || string_agg(display_order || ':' || is_mandatory, ',' ORDER BY display_order) FROM document_erp_setting_final_screen_setting_link"));
+        }
+    }
+}
