@@ -662,15 +662,15 @@ namespace WMS.WebService.Android.DatabaseClasses
                         item.location_from_id = Convert.ToInt32(myDataReader["location_to_id"]);
                     }
 
-                    // These columns are converted without a DBNull check, so a NULL in any of them
-                    // throws while reading.
+                    // The worker, product and product type are converted without a DBNull check, so a
+                    // NULL in any of them throws while reading; a product's amount_in_pack may be NULL.
                     item.id_worker = Convert.ToInt32(myDataReader["id_worker"]);
 
                     item.id_product = Convert.ToInt32(myDataReader["id_product"]);
 
                     item.id_product_type = Convert.ToInt32(myDataReader["id_product_type"]);
 
-                    item.amount_in_pack = Convert.ToInt32(myDataReader["amount_in_pack"]);
+                    item.amount_in_pack = DbCommHelper.GetIntNullableFromReader(myDataReader, "amount_in_pack");
 
                     item.sscc = DbCommHelper.GetStringFromReader(myDataReader, "sscc_code");
 
