@@ -216,11 +216,12 @@ namespace WMS.Manager
     }
 
     /// <summary>
-    /// Document type of the ERP settings a picking import is written to.
+    /// Document type of the ERP settings a picking import is written to: the picking (cargo)
+    /// list's, whose heads ImportPicking writes and CargoList reads.
     /// </summary>
     public enum EnumDocumentAliasId
     {
-        PA = EnumDocumentType.PICKING_ORDER
+        PA = EnumDocumentType.PickingList
     }
 
     public enum DOCUMENT_TYPES

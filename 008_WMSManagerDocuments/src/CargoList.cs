@@ -288,7 +288,7 @@ namespace WMS.Manager.Documents
                 this.Cursor = Cursors.AppStarting;
 
                 int documentTypeSelector = _listDocType == EnumDocumentType.SHIPPING_CARGO_LIST ? 10 : 9;
-                HttpResponseMessage response = await new ApiService(_settings, "/ManagerDocumentSettingApi.svc/").Client.GetAsync(String.Format("documents/list/search?documentTypeSelector={0}", documentTypeSelector));
+                HttpResponseMessage response = await new ApiService(_settings, "/ManagerDocumentSettingApi.svc/").Client.GetAsync(String.Format("documents/list/search?documentTypeSelector={0}&showOnlyPickingOrders={1}", documentTypeSelector, "True"));
                 if (response.IsSuccessStatusCode)
                 {
 

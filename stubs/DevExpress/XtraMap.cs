@@ -1,11 +1,14 @@
 // Stand-in for DevExpress.XtraMap (DevExpress WinForms suite): the types and members this
 // project's files use. MapControl draws the custom elements of its layers that stand at a GeoPoint (a dot
 // and the element's text), fitted to the control with no background map; shapes read from files are not
-// drawn. The other types keep what the code sets and give it back. Members listed from the callers.
+// drawn. An SVG file's rect, polygon and path elements become its adapter's items (with the element's
+// attributes), and a layer given a file adapter raises DataLoaded once the screen's code has run on.
+// The other types keep what the code sets and give it back. Members listed from the callers.
 #pragma warning disable CS0067
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Xml.Linq;
 
 namespace DevExpress.XtraMap
 {
@@ -141,19 +144,58 @@ namespace DevExpress.XtraMap
 
     public partial class MapShape : DevExpress.XtraMap.MapItem
     {
-        public object GetCenter() => default(object);
+        /// <summary>The middle of the shape's points, as a GeoPoint (SVG's y grows downwards).</summary>
+        internal GeoPoint Center;
+        public object GetCenter() => Center;
     }
 
     public partial class SvgFileDataAdapter : DevExpress.XtraMap.MapItemStorage
     {
-        public System.Uri FileUri { get; set; }
+        System.Uri fileUri;
+        public System.Uri FileUri { get => fileUri; set { fileUri = value; Load(); } }
+
+        void Load()
+        {
+            Items.Clear();
+            foreach (var e in XDocument.Load(fileUri.LocalPath).Descendants())
+            {
+                string name = e.Name.LocalName;
+                if (name != "rect" && name != "polygon" && name != "path") continue;
+                MapShape shape = name == "rect" ? (MapShape)new MapRectangle() : new MapPath();
+                foreach (var a in e.Attributes())
+                    shape.Attributes.Add(new MapItemAttribute { Name = a.Name.LocalName, Value = a.Value });
+                try { shape.Fill = ColorTranslator.FromHtml((string)e.Attribute("fill") ?? ""); } catch (Exception) { }
+                double[] n = name == "rect"
+                    ? new[] { Number(e, "x"), Number(e, "y"), Number(e, "x") + Number(e, "width"), Number(e, "y") + Number(e, "height") }
+                    : System.Text.RegularExpressions.Regex.Matches((string)e.Attribute(name == "path" ? "d" : "points") ?? "", @"-?\d*\.?\d+(?:[eE][-+]?\d+)?")
+                        .Cast<System.Text.RegularExpressions.Match>().Select(m => double.Parse(m.Value, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                var xs = n.Where((v, i) => i % 2 == 0).DefaultIfEmpty(0); var ys = n.Where((v, i) => i % 2 == 1).DefaultIfEmpty(0);
+                shape.Center = new GeoPoint(-(ys.Min() + ys.Max()) / 2, (xs.Min() + xs.Max()) / 2);
+                Items.Add(shape);
+            }
+        }
+
+        static double Number(XElement e, string name) =>
+            double.TryParse((string)e.Attribute(name), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double v) ? v : 0;
     }
 
     public partial class VectorItemsLayer
     {
         public event DevExpress.XtraMap.DataLoadedEventHandler DataLoaded;
         public void ExportToKml(string a0) { }
-        public DevExpress.XtraMap.MapItemStorage Data { get; set; } = new DevExpress.XtraMap.MapItemStorage();
+        DevExpress.XtraMap.MapItemStorage data = new DevExpress.XtraMap.MapItemStorage();
+
+        /// <summary>A file adapter's items are loaded: DataLoaded follows on the UI thread's next turn.</summary>
+        public DevExpress.XtraMap.MapItemStorage Data
+        {
+            get => data;
+            set
+            {
+                data = value;
+                if (value is SvgFileDataAdapter || value is KmlFileDataAdapter)
+                    (System.Threading.SynchronizationContext.Current ?? new System.Threading.SynchronizationContext()).Post(_ => DataLoaded?.Invoke(this, new DevExpress.XtraMap.DataLoadedEventArgs()), null);
+            }
+        }
         public DevExpress.XtraMap.MapItem SelectedItem { get; set; } = new DevExpress.XtraMap.MapItem();
     }
 }
