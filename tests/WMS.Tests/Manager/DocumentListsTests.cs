@@ -1,0 +1,154 @@
+extern alias webservice;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraMap;
+using WMS.Domain.Android.Request;
+using WMS.Domain.Enumerators;
+using WMS.Domain.Manager.Internal;
+using WMS.Domain.Manager.Response;
+using WMS.Manager;
+using WMS.Manager.Common;
+using WMS.Manager.Documents;
+using WMS.Manager.Warehouse;
+using Xunit;
+using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
+using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
+
+namespace WMS.Tests.Manager
+{
+    // The host on a database of its own for the cargo lists, import previews, stock log and warehouse view.
+    public class DocumentListsWebService : ManagerWebService
+    {
+        public DocumentListsWebService() : base("wms_document_lists_test") { }
+
+        public static object Scalar(string sql)
+        {
+            using (var connection = new SqlConnection("Server=127.0.0.1;Database=wms_document_lists_test;Uid=postgres;Pwd=postgres"))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+    }
+
+    [Collection("Manager forms")]
+    public class DocumentListsTests : IClassFixture<DocumentListsWebService>
+    {
+        private readonly DocumentListsWebService service;
+        // Logged in as MainForm does (Login.ShowForm), which gives the screens the worker's permissions.
+        public DocumentListsTests(DocumentListsWebService service)
+        {
+            this.service = service;
+            if (service.Settings.WorkerGroupPermissions != null) return;
+            ManagerWebService.Run(() => new Login(null, service.Settings), f => false, f =>
+            {
+                f.Shown += (s, e) =>
+                {
+                    Field<TextEdit>(f, "teName").Text = "Admin";
+                    Field<TextEdit>(f, "tePin").Text = "1234";
+                    Field<SimpleButton>(f, "btnLogin").PerformClick();
+                };
+                ((Login)f).ShowForm();
+            });
+        }
+
+        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        private static void Settings() => DocumentListsWebService.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask)
+            VALUES (60, 'NAK', 18, 601, 'Nakladalni list', 'NAKXXXXXXXX'), (61, 'ODP', 19, 601, 'Odpremni list', 'ODPXXXXXXXX'), (62, 'IZD', 1, 601, 'Izdaja', 'IZDXXXXXXXX')
+            ON CONFLICT (id) DO NOTHING");
+
+        // The cargo list and the shipping list, as MainForm opens them: each one's setting lookup
+        // offers its own setting alone.
+        [Fact]
+        public void CargoListAndShippingList_SettingLookup_OffersTheirOwnSetting()
+        {
+            Settings();
+            foreach (var type in new[] { EnumDocumentType.CargoList, EnumDocumentType.ShippingList })
+            {
+                List<Document> offered = null;
+                ManagerWebService.Run(() => new CargoList(service.Settings, new RibbonControl(), type),
+                    f => (offered = Field<LookUpEdit>(f, "lueDocumentErpSetting").Properties.DataSource as List<Document>) != null,
+                    f => f.ShowDialog());
+                Assert.Equal(type == EnumDocumentType.CargoList ? "Nakladalni list" : "Odpremni list", offered.Single().title);
+            }
+        }
+
+        // The picking import preview, as MainForm opens it: its setting button's search lists the
+        // picking list's setting the import writes to.
+        [Fact]
+        public void ImportPickingPreview_SettingSearch_ListsThePickingListSetting()
+        {
+            Settings();
+            List<Document> listed = null;
+            bool pressed = false;
+            ManagerWebService.Run(() => new ImportPickingPreview(service.Settings, new RibbonControl(), null, EnumDocumentType.CargoList), f =>
+            {
+                if (!pressed)
+                {
+                    pressed = true;
+                    f.BeginInvoke((System.Action)(() => All(Field<ButtonEdit>(f, "beDocumentErpSetting")).OfType<Button>().First().PerformClick()));
+                }
+                Form search = Application.OpenForms.OfType<SearchDocumentErpSetting>().FirstOrDefault();
+                var rows = search == null ? null : Field<DevExpress.XtraGrid.GridControl>(search, "gcSearchDocumentErpSetting").DataSource as List<Document>;
+                if (rows?.Count > 0) { listed = rows; search.Close(); }
+                return listed != null && search == null;
+            }, f => f.ShowDialog());
+            Assert.Equal("Nakladalni list", listed?.Single().title);
+        }
+
+        // P-100 received (6) and issued (1) through the scanner's route: the stock product log, as
+        // MainForm opens it, lists both moves.
+        [Fact]
+        public void StockProductLog_AfterAReceiptAndAnIssue_ListsBoth()
+        {
+            DocumentListsWebService.Scalar(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (1, 0, 'kos', 'KOS') ON CONFLICT DO NOTHING;
+                INSERT INTO product (id, code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES (100, 'P-100', 'Vijak', 1, 701, 1, 1);
+                INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (70, '/1/70/', 'R1', 'Regal 1', 'R1', 2, 801, false, 1);
+                INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES (70, 'PRE', 2, 601, 'Prevzem', 'PREXXXXXXXX'), (71, 'IZS', 1, 601, 'Izdaja S', 'IZSXXXXXXXX');
+                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, id_location_to, insert_date) VALUES (70, 70, 101, 'PRE00000070', 1, now());
+                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, id_location_from, insert_date) VALUES (71, 71, 101, 'IZS00000071', 1, now())");
+            var api = new ApiService(service.Settings, "/AndroidCommonApi.svc/");
+            Assert.True(api.Client.PostAsJsonAsync("document_position/position", new RequestDocumentPosition { id_worker = 1, id_status = 101, new_amount = 6, id_document_head = 70, id_product = 100, id_location_to = 70 }).Result.IsSuccessStatusCode);
+            Assert.True(api.Client.PostAsJsonAsync("document_position/position", new RequestDocumentPosition { id_worker = 1, id_status = 101, new_amount = 1, id_document_head = 71, id_product = 100, id_location_from = 70 }).Result.IsSuccessStatusCode);
+
+            List<ResponseStockProductLog> log = null;
+            ManagerWebService.Run(() => new ViewStockProductLog(service.Settings, new RibbonControl()),
+                f => (log = Field<List<ResponseStockProductLog>>(f, "_stockProductLogList")) != null, f => f.ShowDialog());
+            Assert.Equal(new decimal?[] { -1, 6 }, log.Where(l => l.Product_code == "P-100").Select(l => l.Source_changed_amount).OrderBy(a => a));
+        }
+
+        // A saved SVG layout of W1 with two locations: the warehouse view, as MainForm opens it,
+        // lists it, and loading it shows both locations' labels.
+        [Fact]
+        public void WarehouseVisualization_SavedLayoutLoaded_ShowsItsLocations()
+        {
+            DocumentListsWebService.Scalar(@"INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (80, '/1/80/', 'A1', 'A1', 'A1', 2, 801, false, 1), (81, '/1/81/', 'A2', 'A2', 'A2', 2, 801, false, 1);
+                INSERT INTO warehouse_layout (id_location, name, layout_svg) VALUES (1, 'Warehouse', convert_to('<svg xmlns=""http://www.w3.org/2000/svg""><rect LocationCode=""A1"" x=""0"" y=""0"" width=""10"" height=""10""/><path LocationCode=""A2"" d=""M 20 0 L 30 0 L 30 10 Z""/></svg>', 'UTF8'))");
+
+            bool clicked = false;
+            List<string> labels = null;
+            ManagerWebService.Run(() => new ViewWarehouseVisualization(service.Settings, new RibbonControl(), null, null), f =>
+            {
+                var menu = Field<DropDownButton>(f, "ddbLoadLayout").DropDownControl as PopupMenu;
+                if (!clicked && menu?.ItemLinks.Count > 0)
+                {
+                    clicked = true;
+                    typeof(BarItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic, null, new System.Type[0], null).Invoke(menu.ItemLinks[0].Item, null);
+                }
+                labels = Field<MapItemStorage>(f, "_mapItemStorage").Items.OfType<MapCustomElement>().Select(e => e.Text).ToList();
+                return labels.Count > 0;
+            }, f => f.ShowDialog());
+            Assert.Equal(new[] { "A1", "A2" }, labels);
+        }
+    }
+}
