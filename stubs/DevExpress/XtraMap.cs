@@ -2,7 +2,8 @@
 // project's files use. MapControl draws the custom elements of its layers that stand at a GeoPoint (a dot
 // and the element's text), fitted to the control with no background map; shapes read from files are not
 // drawn. An SVG file's rect, polygon and path elements become its adapter's items (with the element's
-// attributes), and a layer given a file adapter raises DataLoaded once the screen's code has run on.
+// attributes), a layer exports its shapes as KML placemarks (centre and attributes) and reads them back,
+// and a layer given a file adapter raises DataLoaded once the screen's code has run on.
 // The other types keep what the code sets and give it back. Members listed from the callers.
 #pragma warning disable CS0067
 using System;
@@ -18,9 +19,28 @@ namespace DevExpress.XtraMap
 
     public partial class GeoMapCoordinateSystem { }
 
+    /// <summary>Reads back what ExportToKml writes: one shape a placemark, with its attributes and centre.</summary>
     public partial class KmlFileDataAdapter : DevExpress.XtraMap.MapItemStorage
     {
-        public System.Uri FileUri { get; set; }
+        System.Uri fileUri;
+        public System.Uri FileUri
+        {
+            get => fileUri;
+            set
+            {
+                fileUri = value;
+                Items.Clear();
+                foreach (var p in XDocument.Load(value.LocalPath).Descendants().Where(e => e.Name.LocalName == "Placemark"))
+                {
+                    var shape = new MapPath();
+                    foreach (var d in p.Descendants().Where(e => e.Name.LocalName == "Data"))
+                        shape.Attributes.Add(new MapItemAttribute { Name = (string)d.Attribute("name"), Value = d.Value });
+                    double[] c = (p.Descendants().FirstOrDefault(e => e.Name.LocalName == "coordinates")?.Value ?? "0,0").Split(',').Select(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                    shape.Center = new GeoPoint(c[1], c[0]);
+                    Items.Add(shape);
+                }
+            }
+        }
     }
 
     public partial class MapControl : System.Windows.Forms.Control, System.ComponentModel.ISupportInitialize
@@ -182,7 +202,14 @@ namespace DevExpress.XtraMap
     public partial class VectorItemsLayer
     {
         public event DevExpress.XtraMap.DataLoadedEventHandler DataLoaded;
-        public void ExportToKml(string a0) { }
+        /// <summary>Each shape as a placemark at its centre, its attributes as ExtendedData.</summary>
+        public void ExportToKml(string a0)
+        {
+            XNamespace k = "http://www.opengis.net/kml/2.2";
+            new XDocument(new XElement(k + "kml", new XElement(k + "Document", Data.Items.OfType<MapShape>().Select(i => new XElement(k + "Placemark",
+                new XElement(k + "ExtendedData", i.Attributes.Select(a => new XElement(k + "Data", new XAttribute("name", a.Name ?? ""), a.Value ?? ""))),
+                new XElement(k + "Point", new XElement(k + "coordinates", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", i.Center?.Longitude ?? 0, i.Center?.Latitude ?? 0)))))))).Save(a0);
+        }
         DevExpress.XtraMap.MapItemStorage data = new DevExpress.XtraMap.MapItemStorage();
 
         /// <summary>A file adapter's items are loaded: DataLoaded follows on the UI thread's next turn.</summary>

@@ -128,27 +128,38 @@ namespace WMS.Tests.Manager
         }
 
         // A saved SVG layout of W1 with two locations: the warehouse view, as MainForm opens it,
-        // lists it, and loading it shows both locations' labels.
+        // lists it, and loading it shows both locations' labels; saved again (as KML) and loaded, it
+        // shows them again.
         [Fact]
         public void WarehouseVisualization_SavedLayoutLoaded_ShowsItsLocations()
         {
             DocumentListsWebService.Scalar(@"INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (80, '/1/80/', 'A1', 'A1', 'A1', 2, 801, false, 1), (81, '/1/81/', 'A2', 'A2', 'A2', 2, 801, false, 1);
                 INSERT INTO warehouse_layout (id_location, name, layout_svg) VALUES (1, 'Warehouse', convert_to('<svg xmlns=""http://www.w3.org/2000/svg""><rect LocationCode=""A1"" x=""0"" y=""0"" width=""10"" height=""10""/><path LocationCode=""A2"" d=""M 20 0 L 30 0 L 30 10 Z""/></svg>', 'UTF8'))");
 
-            bool clicked = false;
-            List<string> labels = null;
+            int step = 0;
+            PopupMenu first = null;
+            var shown = new List<List<string>>();
             ManagerWebService.Run(() => new ViewWarehouseVisualization(service.Settings, new RibbonControl(), null, null), f =>
             {
                 var menu = Field<DropDownButton>(f, "ddbLoadLayout").DropDownControl as PopupMenu;
-                if (!clicked && menu?.ItemLinks.Count > 0)
+                var labels = Field<MapItemStorage>(f, "_mapItemStorage").Items.OfType<MapCustomElement>().Select(e => e.Text).ToList();
+                // Saved once the layouts are read again into a new menu.
+                bool saved = step == 2 && menu != first && DocumentListsWebService.Scalar("SELECT layout_kml IS NOT NULL FROM warehouse_layout") as bool? == true;
+                if (step % 2 == 0 && menu?.ItemLinks.Count > 0 && (step == 0 || saved))
                 {
-                    clicked = true;
+                    step++;
+                    first = first ?? menu;
                     typeof(BarItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic, null, new System.Type[0], null).Invoke(menu.ItemLinks[0].Item, null);
                 }
-                labels = Field<MapItemStorage>(f, "_mapItemStorage").Items.OfType<MapCustomElement>().Select(e => e.Text).ToList();
-                return labels.Count > 0;
+                else if (step % 2 == 1 && labels.Count > 0 && Field<WarehouseLayout>(f, "_currentLayout").FileType == (step == 1 ? LayoutFileType.SVG : LayoutFileType.KML))
+                {
+                    shown.Add(labels);
+                    if (step++ == 1) Field<SimpleButton>(f, "btnExportLayout").PerformClick();
+                }
+                return step == 4;
             }, f => f.ShowDialog());
-            Assert.Equal(new[] { "A1", "A2" }, labels);
+            Assert.Equal(new[] { "A1", "A2" }, shown.ElementAtOrDefault(0));
+            Assert.Equal(new[] { "A1", "A2" }, shown.ElementAtOrDefault(1));
         }
     }
 }
