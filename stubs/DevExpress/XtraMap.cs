@@ -202,12 +202,12 @@ namespace DevExpress.XtraMap
     public partial class VectorItemsLayer
     {
         public event DevExpress.XtraMap.DataLoadedEventHandler DataLoaded;
-        /// <summary>Each shape as a placemark at its centre, its attributes as ExtendedData.</summary>
+        /// <summary>Each shape as a placemark at its centre, its attributes as ExtendedData (the last of a name).</summary>
         public void ExportToKml(string a0)
         {
             XNamespace k = "http://www.opengis.net/kml/2.2";
             new XDocument(new XElement(k + "kml", new XElement(k + "Document", Data.Items.OfType<MapShape>().Select(i => new XElement(k + "Placemark",
-                new XElement(k + "ExtendedData", i.Attributes.Select(a => new XElement(k + "Data", new XAttribute("name", a.Name ?? ""), a.Value ?? ""))),
+                new XElement(k + "ExtendedData", i.Attributes.GroupBy(a => a.Name).Select(g => g.Last()).Select(a => new XElement(k + "Data", new XAttribute("name", a.Name ?? ""), a.Value ?? ""))),
                 new XElement(k + "Point", new XElement(k + "coordinates", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", i.Center?.Longitude ?? 0, i.Center?.Latitude ?? 0)))))))).Save(a0);
         }
         DevExpress.XtraMap.MapItemStorage data = new DevExpress.XtraMap.MapItemStorage();
