@@ -36,10 +36,7 @@ namespace WMS.Tests.Manager
             while (!Directory.Exists(Path.Combine(root, "002_WMSWebService"))) root = Path.GetDirectoryName(root);
             string host = Path.Combine(root, "002_WMSWebService", "Host", "bin", new DirectoryInfo(bin).Parent.Name, "net48");
             Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" " + database) { UseShellExecute = false }).WaitForExit();
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
-            free.Stop();
+            string port = WMS.Tests.WebServiceHost.RunningWebService.FreePort().ToString();
             XDocument config = XDocument.Load(Path.Combine(host, "WMS.WebService.Host.exe.config"));
             config.Descendants("add").Single(e => (string)e.Attribute("key") == "Port").SetAttributeValue("value", port);
             config.Descendants("add").Single(e => (string)e.Attribute("name") == "CloudEntryPoint").SetAttributeValue("connectionString", "Server=127.0.0.1;Database=" + database + ";Uid=postgres;Pwd=postgres");

@@ -1,5 +1,6 @@
 extern alias webservice;
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -124,13 +125,23 @@ namespace WMS.Tests.WebServiceHost
             }
         }
 
+        // A free port below the ephemeral range (32768 on), from which the tests' many short connections
+        // take their local ports: one of those could take a port between its choice and the host's start.
+        // Each port is given out once.
+        private static readonly HashSet<int> given = new HashSet<int>();
+        private static readonly Random random = new Random();
         public static int FreePort()
         {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            return port;
+            lock (given)
+                while (true)
+                {
+                    int port = random.Next(20000, 32768);
+                    var free = new TcpListener(IPAddress.Loopback, port);
+                    try { free.Start(); free.Stop(); }
+                    catch (SocketException) { continue; }
+                    if (given.Add(port))
+                        return port;
+                }
         }
 
         // A stand-in of stubs/ (built in the same configuration), once it says it is listening.
