@@ -1,4 +1,3 @@
-extern alias webservice;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,8 +17,6 @@ using WMS.Manager.Common;
 using WMS.Manager.Documents;
 using WMS.Manager.Warehouse;
 using Xunit;
-using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
-using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
 namespace WMS.Tests.Manager
 {
@@ -28,15 +25,6 @@ namespace WMS.Tests.Manager
     {
         public DocumentListsWebService() : base("wms_document_lists_test") { }
 
-        public static object Scalar(string sql)
-        {
-            using (var connection = new SqlConnection("Server=127.0.0.1;Database=wms_document_lists_test;Uid=postgres;Pwd=postgres"))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
     }
 
     [Collection("Manager forms")]
@@ -47,23 +35,14 @@ namespace WMS.Tests.Manager
         public DocumentListsTests(DocumentListsWebService service)
         {
             this.service = service;
-            if (service.Settings.WorkerGroupPermissions != null) return;
-            ManagerWebService.Run(() => new Login(null, service.Settings), f => false, f =>
-            {
-                f.Shown += (s, e) =>
-                {
-                    Field<TextEdit>(f, "teName").Text = "Admin";
-                    Field<TextEdit>(f, "tePin").Text = "1234";
-                    Field<SimpleButton>(f, "btnLogin").PerformClick();
-                };
-                ((Login)f).ShowForm();
-            });
+            if (service.Settings.WorkerGroupPermissions == null)
+                service.LogIn();
         }
 
         private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-        private static void Settings() => DocumentListsWebService.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask)
+        private void Settings() => service.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask)
             VALUES (60, 'NAK', 18, 601, 'Nakladalni list', 'NAKXXXXXXXX'), (61, 'ODP', 19, 601, 'Odpremni list', 'ODPXXXXXXXX'), (62, 'IZD', 1, 601, 'Izdaja', 'IZDXXXXXXXX')
             ON CONFLICT (id) DO NOTHING");
 
@@ -111,7 +90,7 @@ namespace WMS.Tests.Manager
         [Fact]
         public void StockProductLog_AfterAReceiptAndAnIssue_ListsBoth()
         {
-            DocumentListsWebService.Scalar(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (1, 0, 'kos', 'KOS') ON CONFLICT DO NOTHING;
+            service.Scalar(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (1, 0, 'kos', 'KOS') ON CONFLICT DO NOTHING;
                 INSERT INTO product (id, code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES (100, 'P-100', 'Vijak', 1, 701, 1, 1);
                 INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (70, '/1/70/', 'R1', 'Regal 1', 'R1', 2, 801, false, 1);
                 INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES (70, 'PRE', 2, 601, 'Prevzem', 'PREXXXXXXXX'), (71, 'IZS', 1, 601, 'Izdaja S', 'IZSXXXXXXXX');
@@ -133,7 +112,7 @@ namespace WMS.Tests.Manager
         [Fact]
         public void WarehouseVisualization_SavedLayoutLoaded_ShowsItsLocations()
         {
-            DocumentListsWebService.Scalar(@"INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (80, '/1/80/', 'A1', 'A1', 'A1', 2, 801, false, 1), (81, '/1/81/', 'A2', 'A2', 'A2', 2, 801, false, 1);
+            service.Scalar(@"INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (80, '/1/80/', 'A1', 'A1', 'A1', 2, 801, false, 1), (81, '/1/81/', 'A2', 'A2', 'A2', 2, 801, false, 1);
                 INSERT INTO warehouse_layout (id_location, name, layout_svg) VALUES (1, 'Warehouse', convert_to('<svg xmlns=""http://www.w3.org/2000/svg""><rect LocationCode=""A1"" x=""0"" y=""0"" width=""10"" height=""10""/><path LocationCode=""A2"" d=""M 20 0 L 30 0 L 30 10 Z""/></svg>', 'UTF8'))");
 
             int step = 0;
@@ -144,7 +123,7 @@ namespace WMS.Tests.Manager
                 var menu = Field<DropDownButton>(f, "ddbLoadLayout").DropDownControl as PopupMenu;
                 var labels = Field<MapItemStorage>(f, "_mapItemStorage").Items.OfType<MapCustomElement>().Select(e => e.Text).ToList();
                 // Saved once the layouts are read again into a new menu.
-                bool saved = step == 2 && menu != first && DocumentListsWebService.Scalar("SELECT layout_kml IS NOT NULL FROM warehouse_layout") as bool? == true;
+                bool saved = step == 2 && menu != first && service.Scalar("SELECT layout_kml IS NOT NULL FROM warehouse_layout") as bool? == true;
                 if (step % 2 == 0 && menu?.ItemLinks.Count > 0 && (step == 0 || saved))
                 {
                     step++;

@@ -1,4 +1,3 @@
-extern alias webservice;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
@@ -11,8 +10,6 @@ using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Documents;
 using Xunit;
-using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
-using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
 namespace WMS.Tests.Manager
 {
@@ -20,7 +17,6 @@ namespace WMS.Tests.Manager
     // (head 10) and a warehouse move (head 20) from W1 to W1-A, as the scanner books them.
     public class DocumentScreensWebService : ManagerWebService
     {
-        public const string ConnectionString = "Server=127.0.0.1;Database=wms_document_screens_test;Uid=postgres;Pwd=postgres";
         public DocumentScreensWebService() : base("wms_document_screens_test")
         {
             Scalar(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (1, 0, 'kos', 'KOS');
@@ -44,15 +40,6 @@ namespace WMS.Tests.Manager
             }
         }
 
-        public static object Scalar(string sql)
-        {
-            using (var connection = new SqlConnection(ConnectionString))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
     }
 
     [Collection("Manager forms")]
@@ -96,7 +83,7 @@ namespace WMS.Tests.Manager
             sale.showSpecificHeadId(2, 10);
 
             Assert.True(CloseOnItsScreen(sale, 10));
-            Assert.Equal(109, DocumentScreensWebService.Scalar("SELECT id_status FROM document_head WHERE id = 10"));
+            Assert.Equal(109, service.Scalar("SELECT id_status FROM document_head WHERE id = 10"));
         }
 
         // The move of P-100 x2 from W1 to W1-A is closed on the Warehouse move screen.
@@ -107,7 +94,7 @@ namespace WMS.Tests.Manager
             move.showSpecificHeadId(3, 20);
 
             Assert.True(CloseOnItsScreen(move, 20));
-            Assert.Equal(109, DocumentScreensWebService.Scalar("SELECT id_status FROM document_head WHERE id = 20"));
+            Assert.Equal(109, service.Scalar("SELECT id_status FROM document_head WHERE id = 20"));
         }
     }
 }

@@ -1,4 +1,3 @@
-extern alias webservice;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,8 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Settings;
 using Xunit;
-using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
-using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
 namespace WMS.Tests.Manager
 {
@@ -22,15 +19,6 @@ namespace WMS.Tests.Manager
     {
         public EditDocumentFormWebService() : base("wms_manager_edit_document_test") { }
 
-        public static object Scalar(string sql)
-        {
-            using (var connection = new SqlConnection("Server=127.0.0.1;Database=wms_manager_edit_document_test;Uid=postgres;Pwd=postgres"))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
     }
 
     [Collection("Manager forms")]
@@ -56,7 +44,7 @@ namespace WMS.Tests.Manager
         [Fact]
         public void EditDocument_TwoFinalScreenSettingsMovedOntoTheDocument_AreStoredAsItsLinks()
         {
-            EditDocumentFormWebService.Scalar("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_erp_num, last_used_wms_num, title, wms_mask) VALUES ('ISK', 80, 601, 0, 0, 'Iskanje narocil', 'ISKXXXX')");
+            service.Scalar("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_erp_num, last_used_wms_num, title, wms_mask) VALUES ('ISK', 80, 601, 0, 0, 'Iskanje narocil', 'ISKXXXX')");
             Document document = null;
             ManagerWebService.Run(() => new DocumentSettings(service.Settings, new RibbonControl()),
                 f => (document = (Field<GridControl>(f, "gcDocuments").DataSource as IEnumerable<Document>)?.FirstOrDefault()) != null, f => f.ShowDialog());
@@ -83,7 +71,7 @@ namespace WMS.Tests.Manager
             });
 
             Assert.Equal(16, offered);
-            Assert.Equal("3,4 1:false,2:false", EditDocumentFormWebService.Scalar(
+            Assert.Equal("3,4 1:false,2:false", service.Scalar(
                 "SELECT string_agg('' || id_final_screen_setting, ',' ORDER BY id_final_screen_setting) || ' ' || string_agg(display_order || ':' || is_mandatory, ',' ORDER BY display_order) FROM document_erp_setting_final_screen_setting_link"));
         }
     }

@@ -1,4 +1,3 @@
-extern alias webservice;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -14,26 +13,14 @@ using WMS.Manager.Common;
 using WMS.Manager.Documents;
 using WMS.Manager.Settings;
 using Xunit;
-using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
-using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
 namespace WMS.Tests.Manager
 {
     // The host on a database of its own, so that these forms' data stays apart from ManagerTests'.
     public class ManagerFormsWebService : ManagerWebService
     {
-        public const string ConnectionString = "Server=127.0.0.1;Database=wms_manager_forms_test;Uid=postgres;Pwd=postgres";
         public ManagerFormsWebService() : base("wms_manager_forms_test") { }
 
-        public static object Scalar(string sql)
-        {
-            using (var connection = new SqlConnection(ConnectionString))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
     }
 
     // Alone, as the forms share one UI thread and each test closes every open form when done.
@@ -78,7 +65,7 @@ namespace WMS.Tests.Manager
         [Fact]
         public void Receive_ClosedAfterItsYesConfirmation_IsClosedWithItsStock()
         {
-            ManagerFormsWebService.Scalar(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (1, 0, 'kos', 'KOS');
+            service.Scalar(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (1, 0, 'kos', 'KOS');
                 INSERT INTO product (code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES ('A100', 'Vijak', 1, 701, 1, 1), ('A200', 'Matica', 1, 701, 1, 1);
                 INSERT INTO customer (buyer, supplier, department, id_status, erp_code, name) VALUES (0, 1, 0, 501, 'C1', 'Dobavitelj');
                 INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_erp_num, last_used_wms_num, title, wms_mask) VALUES ('PRE', 2, 601, 0, 0, 'Prevzem', 'PREXXXXXXXX');
@@ -104,8 +91,8 @@ namespace WMS.Tests.Manager
             }, f => f.ShowDialog());
 
             Assert.True(confirmed);
-            Assert.Equal(109, ManagerFormsWebService.Scalar("SELECT id_status FROM document_head WHERE id = 1"));
-            Assert.Equal(12m, ManagerFormsWebService.Scalar("SELECT SUM(amount) FROM stock WHERE id_location = 1"));
+            Assert.Equal(109, service.Scalar("SELECT id_status FROM document_head WHERE id = 1"));
+            Assert.Equal(12m, service.Scalar("SELECT SUM(amount) FROM stock WHERE id_location = 1"));
         }
 
         // On an open receive the positions grid offers its new-item row: a double click on it opens
@@ -113,7 +100,7 @@ namespace WMS.Tests.Manager
         [Fact]
         public void Receive_NewItemRowDoubleClicked_OpensTheProductDialog()
         {
-            ManagerFormsWebService.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES (50, 'PRN', 2, 601, 'Prevzem N', 'PRNXXXXXXXX');
+            service.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES (50, 'PRN', 2, 601, 'Prevzem N', 'PRNXXXXXXXX');
                 INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, custom_field_1, insert_date) VALUES (50, 50, 101, 'PRN00000050', '77', now())");
 
             bool clicked = false, opened = false;

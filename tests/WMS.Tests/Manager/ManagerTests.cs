@@ -1,3 +1,4 @@
+extern alias webservice;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -16,6 +17,8 @@ using WMS.Domain.Manager.Internal;
 using WMS.Manager;
 using WMS.Manager.Common.Settings;
 using Xunit;
+using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
+using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
 namespace WMS.Tests.Manager
 {
@@ -26,6 +29,7 @@ namespace WMS.Tests.Manager
         private readonly Process process;
         private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
         public readonly WmsSettings Settings;
+        private readonly string connectionString;
         private readonly TcpListener relay;
 
         public ManagerWebService() : this("wms_manager_test") { }
@@ -39,7 +43,8 @@ namespace WMS.Tests.Manager
             string port = WMS.Tests.WebServiceHost.RunningWebService.FreePort().ToString();
             XDocument config = XDocument.Load(Path.Combine(host, "WMS.WebService.Host.exe.config"));
             config.Descendants("add").Single(e => (string)e.Attribute("key") == "Port").SetAttributeValue("value", port);
-            config.Descendants("add").Single(e => (string)e.Attribute("name") == "CloudEntryPoint").SetAttributeValue("connectionString", "Server=127.0.0.1;Database=" + database + ";Uid=postgres;Pwd=postgres");
+            connectionString = "Server=127.0.0.1;Database=" + database + ";Uid=postgres;Pwd=postgres";
+            config.Descendants("add").Single(e => (string)e.Attribute("name") == "CloudEntryPoint").SetAttributeValue("connectionString", connectionString);
             config.Save(Path.Combine(folder, "WMS.WebService.Host.exe.config"));
             File.Copy(Path.Combine(host, "WMS.WebService.Host.exe"), Path.Combine(folder, "WMS.WebService.Host.exe"));
             var start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "WMS.WebService.Host.exe") + "\"") { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true };
@@ -148,6 +153,37 @@ namespace WMS.Tests.Manager
             }));
         }
 
+        // A value read from, or a change made to, this host's database.
+        public object Scalar(string sql)
+        {
+            using (var connection = new SqlConnection(connectionString))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        // The login as MainForm runs it: Login.ShowForm with the seeded worker's name and PIN, through
+        // ApiService, which gives the screens the worker's group and permissions.
+        public Worker LogIn()
+        {
+            Worker worker = null;
+            Run(() => new Login(null, Settings), f => false, f =>
+            {
+                f.Shown += (s, e) =>
+                {
+                    Field<TextEdit>(f, "teName").Text = "Admin";
+                    Field<TextEdit>(f, "tePin").Text = "1234";
+                    Field<SimpleButton>(f, "btnLogin").PerformClick();
+                };
+                worker = ((Login)f).ShowForm();
+            });
+            return worker;
+        }
+
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
         public void Dispose()
         {
             relay.Stop();
@@ -170,17 +206,7 @@ namespace WMS.Tests.Manager
         [Fact]
         public void Login_WithTheSeededWorkersNameAndPin_ReturnsHimWithHisGroupsPermissions()
         {
-            Worker worker = null;
-            ManagerWebService.Run(() => new Login(null, service.Settings), f => false, f =>
-            {
-                f.Shown += (s, e) =>
-                {
-                    Field<TextEdit>(f, "teName").Text = "Admin";
-                    Field<TextEdit>(f, "tePin").Text = "1234";
-                    Field<SimpleButton>(f, "btnLogin").PerformClick();
-                };
-                worker = ((Login)f).ShowForm();
-            });
+            Worker worker = service.LogIn();
 
             Assert.Equal("1234", worker?.pin);
             Assert.Equal(1, service.Settings.WorkerGroupId);

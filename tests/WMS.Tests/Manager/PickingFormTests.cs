@@ -1,4 +1,3 @@
-extern alias webservice;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -16,26 +15,14 @@ using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Documents;
 using Xunit;
-using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
-using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
 namespace WMS.Tests.Manager
 {
     // The host on a database of its own for the Orders screen.
     public class PickingFormWebService : ManagerWebService
     {
-        public const string ConnectionString = "Server=127.0.0.1;Database=wms_picking_form_test;Uid=postgres;Pwd=postgres";
         public PickingFormWebService() : base("wms_picking_form_test") { }
 
-        public static object Scalar(string sql)
-        {
-            using (var connection = new SqlConnection(ConnectionString))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
     }
 
     [Collection("Manager forms")]
@@ -53,23 +40,14 @@ namespace WMS.Tests.Manager
         [Fact]
         public void Orders_ChangeDeliveryFromTheContextMenu_StoresTheChosenMethodOnTheOrder()
         {
-            PickingFormWebService.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask, last_used_wms_num) VALUES (10, 'NAR', 31, 601, 'Narocilo', 'NARXXXXXXXX', 0);
+            service.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask, last_used_wms_num) VALUES (10, 'NAR', 31, 601, 'Narocilo', 'NARXXXXXXXX', 0);
                 INSERT INTO delivery_method (id, code, id_status, name) VALUES (1, 'OSE', 1201, 'Osebni prevzem'), (2, 'DOS', 1201, 'Dostava')");
             var api = new ApiService(service.Settings, "/ManagerApi.svc/");
             for (int i = 0; i < 2; i++)
                 Assert.True(api.Client.PostAsJsonAsync("picking/new", new RequestInsertPickingHead { Id_worker = 1, Id_document_erp_setting = 10 }).Result.IsSuccessStatusCode);
-            PickingFormWebService.Scalar("UPDATE picking_head SET id_status = 101, id_delivery_method = 1");
+            service.Scalar("UPDATE picking_head SET id_status = 101, id_delivery_method = 1");
             // Logged in as the Manager starts, so that the worker's permissions are set.
-            ManagerWebService.Run(() => new WMS.Manager.Login(null, service.Settings), f => false, f =>
-            {
-                f.Shown += (s, e) =>
-                {
-                    Field<TextEdit>(f, "teName").Text = "Admin";
-                    Field<TextEdit>(f, "tePin").Text = "1234";
-                    Field<SimpleButton>(f, "btnLogin").PerformClick();
-                };
-                ((WMS.Manager.Login)f).ShowForm();
-            });
+            service.LogIn();
             string caption = new LocalisedString(service.Settings.CInfo).GetString("Picking_changeDocumentDelivery");
 
             bool clicked = false, chosen = false;
@@ -101,8 +79,8 @@ namespace WMS.Tests.Manager
                 return chosen && rows.Single(h => h.erp_head == "NAR00000001").id_delivery_method == 2;
             }, f => f.ShowDialog());
 
-            Assert.Equal(2, PickingFormWebService.Scalar("SELECT id_delivery_method FROM picking_head WHERE erp_head = 'NAR00000001'"));
-            Assert.Equal(1, PickingFormWebService.Scalar("SELECT id_delivery_method FROM picking_head WHERE erp_head = 'NAR00000002'"));
+            Assert.Equal(2, service.Scalar("SELECT id_delivery_method FROM picking_head WHERE erp_head = 'NAR00000001'"));
+            Assert.Equal(1, service.Scalar("SELECT id_delivery_method FROM picking_head WHERE erp_head = 'NAR00000002'"));
         }
     }
 }

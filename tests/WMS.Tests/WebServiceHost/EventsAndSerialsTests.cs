@@ -26,7 +26,6 @@ namespace WMS.Tests.WebServiceHost
         public void OrderConfirmedShort_IsListedAsNewEventAndMarkedProcessed()
         {
             string body;
-            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/settings/generalSettings/updateLicenceCount", true, out body, method: "POST", json: "{\"Licence_count\":1}"));
             int setting = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, title) OUTPUT INSERTED.id VALUES ('IZD', 1, 601, 'Issue')"));
             int order = Convert.ToInt32(service.Sql("INSERT INTO picking_head (erp_head, id_document_erp_setting, id_status) OUTPUT INSERTED.id VALUES ('NAR-7', @p0, 1)", setting));
             int head = Convert.ToInt32(service.Sql("INSERT INTO document_head (wms_head_number, id_document_erp_setting, id_status) OUTPUT INSERTED.id VALUES ('IZD-7', @p0, 101)", setting));
@@ -43,7 +42,7 @@ namespace WMS.Tests.WebServiceHost
                 }
             }
 
-            Assert.Equal(HttpStatusCode.OK, service.Send("AndroidCommonApi.svc/document_head/close/1/" + head, true, out body, method: "PATCH", deviceId: "scanner-7", deviceType: "android"));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/close/1/" + head, out body, method: "PATCH"));
 
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/getEventLogList?statusUnprocessed=901&typeIncomplete=7&rowCount=1000", true, out body));
             JObject shortOrder = Assert.Single(JArray.Parse(body).Children<JObject>());
