@@ -272,12 +272,12 @@ namespace WMS.WebService
     }
 
     /// <summary>
-    /// A location's blockade as the location filter gives it.
+    /// A location's status (location.id_status), as the location filter gives it.
     /// </summary>
     public enum EnumLocationStatus
     {
-        AVAILABLE = 0,
-        BLOCKED = 1
+        AVAILABLE = EnumStatus.ACTIVE_LOCATION,
+        BLOCKED = EnumStatus.INACTIVE_LOCATION
     }
 
     public enum enum_location_status

@@ -305,7 +305,7 @@ namespace WMS.Manager.Documents
             // instead of keeping values from the previous document.
             if (_documentHead == null)
             {
-                _documentHead = new DocumentHead();
+                _documentHead = new DocumentHead { document_erp_setting_id = _currDocumentErpSetting };
             }
 
             teDocumentHead.Text = _documentHead.wms_head_number ?? "";

@@ -248,10 +248,8 @@ namespace WMS.Manager.Documents
                         // reads customer_payer does not see null.
                         _documentHead.customer_payer = _documentHead.customer_payer ?? _documentHead.customer_receiver;
                         await getProofOfDelivery(_documentHead.document_head_id);
+                        await getDeliveryMethodsAsync(_documentHead.document_head_id);
                     }
-                    // This runs even when deserialization gave null, in which case reading
-                    // document_head_id throws and the catch below shows the error.
-                    await getDeliveryMethodsAsync(_documentHead.document_head_id);
                     FillControlsWithDocumentData();
                     Cursor = Cursors.Default;
                 }
