@@ -14,7 +14,8 @@ using Xunit;
 namespace WMS.Tests.Manager
 {
     // The host on a database of its own with stock received on W1 (P-100 x6, P-200 x4), an issue
-    // (head 10) and a warehouse move (head 20) from W1 to W1-A, as the scanner books them.
+    // (head 10) and a warehouse move (head 20) from W1 to W1-A, as the scanner books them; an issue
+    // setting (4) and a receive-from-production setting (5) have no document yet.
     public class DocumentScreensWebService : ManagerWebService
     {
         public DocumentScreensWebService() : base("wms_document_screens_test")
@@ -23,7 +24,10 @@ namespace WMS.Tests.Manager
                 INSERT INTO product (id, code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES (1, 'P-100', 'Vijak', 1, 701, 1, 1), (2, 'P-200', 'Matica', 1, 701, 1, 1);
                 INSERT INTO customer (buyer, supplier, department, id_status, erp_code, name) VALUES (1, 1, 0, 501, 'C1', 'Kupec');
                 INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root, idt) VALUES (2, '/1/2/', 'W1-A', 'Polica A', 'W1-A', 1, 801, false, 1, 1);
-                INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES (1, 'PRE', 2, 601, 'Prevzem', 'PREXXXXXXXX'), (2, 'IZD', 1, 601, 'Izdaja', 'IZDXXXXXXXX'), (3, 'MED', 3, 601, 'Medskladiscnica', 'MEDXXXXXXXX');
+                INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES (1, 'PRE', 2, 601, 'Prevzem', 'PREXXXXXXXX'), (2, 'IZD', 1, 601, 'Izdaja', 'IZDXXXXXXXX'), (3, 'MED', 3, 601, 'Medskladiscnica', 'MEDXXXXXXXX'),
+                    (4, 'IZN', 1, 601, 'Izdaja brez dokumenta', 'IZNXXXXXXXX'), (5, 'PPR', 6, 601, 'Prevzem iz proizvodnje', 'PPRXXXXXXXX');
+                UPDATE document_erp_setting SET last_used_erp_num = 0, last_used_wms_num = 0;
+                SELECT setval(pg_get_serial_sequence('document_head', 'id'), 100);
                 INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, id_customer, id_location_from, id_location_to, insert_date) VALUES
                     (1, 1, 101, 'PRE00000001', 1, NULL, 1, now()), (10, 2, 101, 'IZD00000001', 1, 1, NULL, now()), (20, 3, 101, 'MED00000001', 1, 1, 2, now())");
             var api = new ApiService(Settings, "/AndroidCommonApi.svc/");
@@ -49,7 +53,7 @@ namespace WMS.Tests.Manager
         public DocumentScreensTests(DocumentScreensWebService service) { this.service = service; service.Settings.UserIdx = 1; }
 
         private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        private static T Field<T>(object o, string name, System.Type type = null) => (T)(type ?? o.GetType()).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         // A document screen opened on an active head as the document list opens it: once Save is
         // enabled, Status closed (109) and Save, the closing question answered Yes. Returns whether
@@ -95,6 +99,69 @@ namespace WMS.Tests.Manager
 
             Assert.True(CloseOnItsScreen(move, 20));
             Assert.Equal(109, service.Scalar("SELECT id_status FROM document_head WHERE id = 20"));
+        }
+
+        // Issue on a setting with no document: it opens with no error box and shows the issue that
+        // New document makes there.
+        [Fact]
+        public void Sale_OnASettingWithNoDocument_ShowsTheNewIssueMadeThere()
+        {
+            var (head, box) = NewDocumentOnASettingWithNone(new Sale(service.Settings, new RibbonControl()), typeof(Sale), 4, 1);
+
+            Assert.Null(box);
+            Assert.Equal(4, service.Scalar($"SELECT id_document_erp_setting FROM document_head WHERE id = {head.document_head_id}"));
+        }
+
+        // Receive from production on its setting with no document shows the receipt that New
+        // document makes there, so its positions can be added without reopening the screen.
+        [Fact]
+        public void ReceiveFromProduction_OnASettingWithNoDocument_ShowsTheNewReceiptMadeThere()
+        {
+            var (head, box) = NewDocumentOnASettingWithNone(new ReceiveFromProduction(service.Settings, new RibbonControl()), typeof(Receive), 5, 6);
+
+            Assert.Null(box);
+            Assert.Equal(5, service.Scalar($"SELECT id_document_erp_setting FROM document_head WHERE id = {head.document_head_id}"));
+        }
+
+        // A document screen (its class given) on a setting with no document yet, chosen in its
+        // setting box: New document, with the customer, W1, the setting's document type and custom
+        // field 1 as its dialog's searches give them. Returns the head the screen then shows, and
+        // the text of any message box shown on the way.
+        private static (DocumentHead, string) NewDocumentOnASettingWithNone(Form screen, System.Type type, int setting, int documentType)
+        {
+            int step = 0;
+            DocumentHead shown = null;
+            string box = null;
+            ManagerWebService.Run(() => screen, f =>
+            {
+                Form other = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o != f && !(o is NewDocument));
+                box = box ?? other?.Text;
+                var head = Field<DocumentHead>(f, "_documentHead", type);
+                var settings = Field<LookUpEdit>(f, "lueDocumentErpSetting", type);
+                NewDocument dialog = Application.OpenForms.OfType<NewDocument>().FirstOrDefault();
+                if (step == 0 && settings.Properties.DataSource != null && head != null)
+                {
+                    step = 1;
+                    f.BeginInvoke((System.Action)(() => settings.EditValue = setting));
+                }
+                else if (step == 1 && head?.document_head_id == 0 && Field<int>(f, "_currDocumentErpSetting", type) == setting)
+                {
+                    step = 2;
+                    f.BeginInvoke((System.Action)(() => Field<SimpleButton>(f, "btnNewDocument", type).PerformClick()));
+                }
+                else if (step == 2 && dialog != null)
+                {
+                    step = 3;
+                    foreach (var field in new (string, object)[] { ("_customer", new Customer { customer_id = 1 }), ("_receiveLocationId", 1), ("_erpSettingId", setting), ("_documentTypeId", documentType) })
+                        typeof(NewDocument).GetField(field.Item1, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, field.Item2);
+                    Field<TextEdit>(dialog, "txtCustomField1").Text = "1";
+                    dialog.BeginInvoke((System.Action)(() => Field<SimpleButton>(dialog, "btnCreate").PerformClick()));
+                }
+                if (step == 3 && head?.document_head_id > 0 && Field<TextEdit>(f, "teDocumentHead", type).Text == head.wms_head_number)
+                    shown = head;
+                return shown != null || box != null;
+            }, f => f.ShowDialog());
+            return (shown, box);
         }
     }
 }
