@@ -159,7 +159,7 @@ namespace DevExpress.XtraScheduler
     public enum RecurrentAppointmentAction { Ask, Cancel }
     public enum SchedulerViewType { Day, WorkWeek, Month, Year, Week }
     public enum UsedAppointmentType { All, None }
-    public enum SchedulerMenuItemId { DefaultMenu, DeleteAppointment, EditAppointment, OpenAppointment, NewAppointment, ChangeView }
+    public enum SchedulerMenuItemId { DefaultMenu, AppointmentMenu, DeleteAppointment, EditAppointment, OpenAppointment, NewAppointment, ChangeView }
     public enum AppointmentTimeVisibility { Auto, Never }
     public enum AppointmentType { Normal }
 }
