@@ -66,13 +66,14 @@ namespace DevExpress.XtraWizard
             get { return selected ?? Pages.FirstOrDefault(); }
             set { if (value == null || value == selected) return; selected = value; value.RaisePageInit(); ShowPage(); }
         }
-        /// <summary>Commits the selected page and goes to the one after it.</summary>
+        /// <summary>Commits the selected page and goes to the one after it, unless the commit chose a page.</summary>
         public void SetNextPage()
         {
-            int i = Pages.IndexOf(SelectedPage);
+            var page = SelectedPage;
+            int i = Pages.IndexOf(page);
             if (i < 0 || i + 1 >= Pages.Count) return;
-            SelectedPage.RaisePageCommit();
-            SelectedPage = Pages[i + 1];
+            page.RaisePageCommit();
+            if (SelectedPage == page) SelectedPage = Pages[i + 1];
         }
         internal void ShowPage()
         {
