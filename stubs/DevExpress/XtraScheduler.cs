@@ -104,21 +104,22 @@ namespace DevExpress.XtraScheduler
 
         // The month of Start in week rows, Monday first.
         System.DateTime First => new System.DateTime(Start.Year, Start.Month, 1);
+        int Days => System.DateTime.DaysInMonth(Start.Year, Start.Month);
         int Offset => ((int)First.DayOfWeek + 6) % 7;
-        int Weeks => (Offset + System.DateTime.DaysInMonth(Start.Year, Start.Month) + 6) / 7;
+        int Weeks => (Offset + Days + 6) / 7;
         Rectangle DayCell(int day) => new Rectangle((Offset + day) % 7 * Width / 7, (Offset + day) / 7 * Height / Weeks, Width / 7, Height / Weeks);
         System.Collections.Generic.List<DevExpress.XtraScheduler.Appointment> On(System.DateTime day) => DataStorage.Appointments.Items.FindAll(a => a.Start.Date == day);
         int DayAt(Point p)
         {
             int day = p.Y * Weeks / System.Math.Max(Height, 1) * 7 + p.X * 7 / System.Math.Max(Width, 1) - Offset;
-            return day < System.DateTime.DaysInMonth(Start.Year, Start.Month) ? day : -1;
+            return day < Days ? day : -1;
         }
 
         /// <summary>Each day's cell with its number and its appointments' subjects, a line each.</summary>
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
             base.OnPaint(e);
-            for (int day = 0; day < System.DateTime.DaysInMonth(Start.Year, Start.Month); day++)
+            for (int day = 0; day < Days; day++)
             {
                 Rectangle cell = DayCell(day);
                 e.Graphics.DrawRectangle(Pens.Gray, cell);
