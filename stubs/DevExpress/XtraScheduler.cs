@@ -1,9 +1,12 @@
 // Stand-in for DevExpress.XtraScheduler (DevExpress WinForms suite): the types and members this
 // project's files use. SchedulerControl keeps the appointments added to its data storage and shows them
-// plainly by day in the month of its Start (each day's number and its appointments' subjects); a click
-// on a day selects it and its appointments, and a right click (with SelectOnRightClick) selects it too,
-// raises PopupMenuShowing and shows the menu's items. The other types keep what the code sets and give
-// it back; a method does nothing or returns an empty value. Members listed from the callers.
+// plainly by day in the month of its Start (each day's number and its appointments' texts, each as
+// InitAppointmentDisplayText gives it, on as many lines as it holds); a click on a day selects it and its
+// appointments (on an appointment's text, that one), and a right click (with SelectOnRightClick) selects
+// it too, raises PopupMenuShowing and shows the menu's items. An appointment pressed on and let go on
+// another day raises AppointmentDrop with that day and moves there. ActiveView is a MonthView while
+// ActiveViewType is Month; GoToToday shows today's month. The other types keep what the code sets and
+// give it back; a method does nothing or returns an empty value. Members listed from the callers.
 #pragma warning disable CS0067
 using System.Drawing;
 
@@ -25,16 +28,13 @@ namespace DevExpress.XtraScheduler
         public AppointmentCustomFieldMapping(string a0, string a1) { }
     }
 
+    /// <summary>The appointment drawn, with its text (first its subject) and description.</summary>
     public partial class AppointmentDisplayTextEventArgs : System.EventArgs
     {
-        public DevExpress.XtraScheduler.AppointmentDisplayTextEventArgsAppointment Appointment { get; } = new DevExpress.XtraScheduler.AppointmentDisplayTextEventArgsAppointment();
+        public AppointmentDisplayTextEventArgs(DevExpress.XtraScheduler.Appointment a0) { Appointment = a0; Text = a0.Subject; Description = a0.Description; }
+        public DevExpress.XtraScheduler.Appointment Appointment { get; }
         public string Description { get; set; }
-        public object Text { get; set; }
-    }
-
-    public partial class AppointmentDisplayTextEventArgsAppointment
-    {
-        public object Subject { get; set; }
+        public string Text { get; set; }
     }
 
     public delegate void AppointmentDisplayTextEventHandler(object sender, DevExpress.XtraScheduler.AppointmentDisplayTextEventArgs e);
@@ -82,8 +82,8 @@ namespace DevExpress.XtraScheduler
         public event DevExpress.XtraScheduler.AppointmentFormEventHandler EditAppointmentFormShowing;
         public event DevExpress.XtraScheduler.AppointmentDisplayTextEventHandler InitAppointmentDisplayText;
         public event DevExpress.XtraScheduler.PopupMenuShowingEventHandler PopupMenuShowing;
-        public void GoToToday() { }
-        public object ActiveView { get; set; }
+        public void GoToToday() { Start = System.DateTime.Today; }
+        public object ActiveView => ActiveViewType == DevExpress.XtraScheduler.SchedulerViewType.Month ? new DevExpress.XtraScheduler.MonthView() : null;
         public DevExpress.XtraScheduler.SchedulerViewType ActiveViewType { get; set; }
         DevExpress.XtraScheduler.SchedulerDataStorage dataStorage;
         public DevExpress.XtraScheduler.SchedulerDataStorage DataStorage
@@ -115,7 +115,27 @@ namespace DevExpress.XtraScheduler
             return day < Days ? day : -1;
         }
 
-        /// <summary>Each day's cell with its number and its appointments' subjects, a line each.</summary>
+        // A day's appointments, each with its text as InitAppointmentDisplayText gives it and its box below the
+        // day's number, as high as the text's lines.
+        System.Collections.Generic.List<System.Tuple<DevExpress.XtraScheduler.Appointment, string, Rectangle>> Shown(int day)
+        {
+            var shown = new System.Collections.Generic.List<System.Tuple<DevExpress.XtraScheduler.Appointment, string, Rectangle>>();
+            Rectangle cell = DayCell(day);
+            int y = cell.Y + 2 + Font.Height;
+            foreach (var a in On(First.AddDays(day)))
+            {
+                var args = new DevExpress.XtraScheduler.AppointmentDisplayTextEventArgs(a);
+                InitAppointmentDisplayText?.Invoke(this, args);
+                int height = System.Windows.Forms.TextRenderer.MeasureText(args.Text ?? "", Font, new Size(cell.Width - 4, 0), System.Windows.Forms.TextFormatFlags.WordBreak).Height;
+                shown.Add(System.Tuple.Create(a, args.Text, new Rectangle(cell.X + 2, y, cell.Width - 4, height)));
+                y += height;
+            }
+            return shown;
+        }
+        DevExpress.XtraScheduler.Appointment At(Point p) => DayAt(p) < 0 ? null : Shown(DayAt(p)).Find(s => s.Item3.Contains(p))?.Item1;
+        DevExpress.XtraScheduler.Appointment dragged;
+
+        /// <summary>Each day's cell with its number and its appointments' texts.</summary>
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -124,34 +144,46 @@ namespace DevExpress.XtraScheduler
                 Rectangle cell = DayCell(day);
                 e.Graphics.DrawRectangle(Pens.Gray, cell);
                 e.Graphics.DrawString((day + 1).ToString(), Font, Brushes.Black, cell.X + 2, cell.Y + 2);
-                int line = 1;
-                foreach (var a in On(First.AddDays(day)))
-                    e.Graphics.DrawString(a.Subject, Font, Brushes.Black, new RectangleF(cell.X + 2, cell.Y + 2 + line++ * Font.Height, cell.Width - 4, Font.Height));
+                foreach (var a in Shown(day))
+                    System.Windows.Forms.TextRenderer.DrawText(e.Graphics, a.Item2, Font, Rectangle.Intersect(a.Item3, cell), Color.Black, System.Windows.Forms.TextFormatFlags.WordBreak);
             }
         }
 
-        /// <summary>A click selects the day under the mouse and its appointments; a right click too, with SelectOnRightClick.</summary>
+        /// <summary>A click selects the day under the mouse and its appointments, or the appointment whose text it is on, which a left button then drags; a right click too, with SelectOnRightClick.</summary>
         protected override void OnMouseDown(System.Windows.Forms.MouseEventArgs e)
         {
             int day = DayAt(e.Location);
             if (day >= 0 && (e.Button == System.Windows.Forms.MouseButtons.Left || e.Button == System.Windows.Forms.MouseButtons.Right && OptionsBehavior.SelectOnRightClick))
             {
+                var hit = At(e.Location);
                 SelectedInterval.Start = First.AddDays(day);
                 SelectedAppointments.Clear();
-                SelectedAppointments.AddRange(On(SelectedInterval.Start));
+                SelectedAppointments.AddRange(hit != null ? new[] { hit } : On(SelectedInterval.Start).ToArray());
+                dragged = e.Button == System.Windows.Forms.MouseButtons.Left ? hit : null;
             }
             base.OnMouseDown(e);
         }
 
-        /// <summary>A right click on a day raises PopupMenuShowing, with the appointment menu on an appointment's line, and shows the menu's items.</summary>
+        /// <summary>A dragged appointment let go on another day raises AppointmentDrop with that day and moves there; a right click on a day raises PopupMenuShowing, with the appointment menu on an appointment's text, and shows the menu's items.</summary>
         protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
         {
             base.OnMouseUp(e);
             int day = DayAt(e.Location);
+            var dropped = dragged;
+            dragged = null;
+            if (e.Button == System.Windows.Forms.MouseButtons.Left && dropped != null && day >= 0 && First.AddDays(day) != dropped.Start.Date)
+            {
+                var drop = new DevExpress.XtraScheduler.AppointmentDragEventArgs();
+                drop.HitInterval.Start = First.AddDays(day);
+                AppointmentDrop?.Invoke(this, drop);
+                var shift = drop.HitInterval.Start - dropped.Start.Date;
+                dropped.Start += shift;
+                dropped.End += shift;
+                Invalidate();
+            }
             if (e.Button != System.Windows.Forms.MouseButtons.Right || day < 0) return;
-            int line = (e.Y - DayCell(day).Y - 2) / Font.Height - 1;
             var args = new DevExpress.XtraScheduler.PopupMenuShowingEventArgs();
-            args.Menu.Id = line >= 0 && line < On(First.AddDays(day)).Count ? DevExpress.XtraScheduler.SchedulerMenuItemId.AppointmentMenu : DevExpress.XtraScheduler.SchedulerMenuItemId.DefaultMenu;
+            args.Menu.Id = At(e.Location) != null ? DevExpress.XtraScheduler.SchedulerMenuItemId.AppointmentMenu : DevExpress.XtraScheduler.SchedulerMenuItemId.DefaultMenu;
             PopupMenuShowing?.Invoke(this, args);
             args.Menu.ShowPopup(this, e.Location);
         }

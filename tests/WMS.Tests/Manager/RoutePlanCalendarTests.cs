@@ -37,29 +37,32 @@ namespace WMS.Tests.Manager
 
         private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-        // A mouse button pressed or let go in a day's cell (by its number) of the calendar, which shows
-        // the month in week rows, Monday first.
-        private static void Mouse(SchedulerControl calendar, string press, MouseButtons button, DateTime day)
+        // A mouse button pressed or let go in a day's cell (by its number, or a line below it) of the
+        // calendar, which shows the month in week rows, Monday first.
+        private static void Mouse(SchedulerControl calendar, string press, MouseButtons button, DateTime day, int line = 0)
         {
             int start = ((int)day.AddDays(1 - day.Day).DayOfWeek + 6) % 7, i = start + day.Day - 1;
             int weeks = (start + DateTime.DaysInMonth(day.Year, day.Month) + 6) / 7;
-            var at = new Point(i % 7 * calendar.Width / 7 + 5, i / 7 * calendar.Height / weeks + 5);
+            var at = new Point(i % 7 * calendar.Width / 7 + 5, i / 7 * calendar.Height / weeks + 5 + line * calendar.Font.Height);
             typeof(Control).GetMethod(press, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(calendar, new object[] { new MouseEventArgs(button, 1, at.X, at.Y, 0) });
         }
 
         // The calendar as MainForm opens it shows today's plan on its day and a double click opens it
         // in ViewRoutes; a right click on another day offers "Add new route plan", whose EditRoute
-        // stores a plan for that day, shown after the calendar reloads.
+        // stores a plan for that day, shown after the calendar reloads. Today's plan, shown with its load,
+        // dragged by its text to the next day is stored and shown there.
         [Fact]
         public void Calendar_PlanDoubleClickedAndAnotherDayAdded_OpensThePlanAndShowsTheNewOne()
         {
             var ls = new LocalisedString(service.Settings.CInfo);
             DateTime today = DateTime.Today, month = today.AddDays(1 - today.Day), other = today.Day == 1 ? month.AddDays(1) : month;
+            DateTime next = today.AddDays(today.AddDays(1).Month == today.Month ? 1 : -1);
+            string text = null, description = null;
             int step = 0;
             string status = null;
             int? opened = null;
             DateTime? editing = null;
-            List<string> first = null, added = null;
+            List<string> first = null, added = null, moved = null;
             ManagerWebService.Run(() =>
             {
                 var calendar = new RoutePlanCalendar(service.Settings, new RibbonControl());
@@ -115,6 +118,11 @@ namespace WMS.Tests.Manager
                     step++;
                     Mouse(sc, "OnMouseDown", MouseButtons.Left, other);
                     added = sc.SelectedAppointments.Select(a => a.Subject).ToList();
+                    sc.InitAppointmentDisplayText += (s, e) => { if (e.Appointment.Subject == "Ruta Ljubljana") { text = e.Text; description = e.Appointment.Description; } };
+                    Mouse(sc, "OnMouseDown", MouseButtons.Left, today, 1);
+                    Mouse(sc, "OnMouseUp", MouseButtons.Left, next);
+                    Mouse(sc, "OnMouseDown", MouseButtons.Left, next);
+                    moved = sc.SelectedAppointments.Select(a => a.Subject).ToList();
                 }
                 return step == 4;
             }, f => f.ShowDialog());
@@ -125,6 +133,10 @@ namespace WMS.Tests.Manager
             Assert.Equal(other, editing);
             Assert.Equal(new[] { "Ruta Maribor" }, added);
             Assert.Equal(1, Convert.ToInt32(service.Scalar("SELECT COUNT(*) FROM route_plan WHERE name = 'Ruta Maribor' AND route_date = '" + other.ToString("yyyy-MM-dd") + "' AND id_truck = 2 AND id_worker = 2")));
+            Assert.Contains("Ruta Ljubljana", moved);
+            Assert.Equal(next, Convert.ToDateTime(service.Scalar("SELECT route_date FROM route_plan WHERE name = 'Ruta Ljubljana'")));
+            Assert.Equal("Ruta Ljubljana\r\n---\r\n" + description, text);
+            Assert.Contains("%", description);
         }
     }
 }
