@@ -10,11 +10,6 @@ namespace DevExpress.XtraBars
         public BarEditItem(DevExpress.XtraBars.BarManager a0, DevExpress.XtraEditors.Repository.RepositoryItemColorEdit a1) { }
         public int ImageIndex { get; set; }
     }
-
-    public partial class PopupMenu
-    {
-        public event System.EventHandler CloseUp;
-    }
 }
 
 namespace DevExpress.XtraBars.Docking2010.Views.Tabbed

@@ -142,7 +142,7 @@ namespace DevExpress.XtraBars
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    /// <summary>A context menu of bar items, shown as a ContextMenuStrip.</summary>
+    /// <summary>A context menu of bar items, shown as a ContextMenuStrip; CloseUp follows its closing.</summary>
     public partial class PopupMenu : Component, ISupportInitialize
     {
         public void BeginInit() { }
@@ -158,9 +158,12 @@ namespace DevExpress.XtraBars
         public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
         internal void ClearLinks() => ItemLinks.Clear();
         internal event CancelEventHandler BeforePopup;
+        /// <summary>Raised when the shown menu closes.</summary>
+        public event EventHandler CloseUp;
         internal ContextMenuStrip ToContextMenu()
         {
             var cms = new ContextMenuStrip();
+            cms.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
             cms.Opening += (s, e) => { var c = new CancelEventArgs(); BeforePopup?.Invoke(this, c); e.Cancel = c.Cancel; cms.Items.Clear(); ItemLinks.Fill(cms.Items); if (cms.Items.Count == 0) e.Cancel = true; };
             cms.Items.Add(new ToolStripSeparator());
             return cms;

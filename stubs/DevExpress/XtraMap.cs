@@ -1,9 +1,10 @@
 // Stand-in for DevExpress.XtraMap (DevExpress WinForms suite): the types and members this
-// project's files use. MapControl draws the custom elements of its layers that stand at a GeoPoint (a dot
-// and the element's text), fitted to the control with no background map; shapes read from files are not
-// drawn. An SVG file's rect, polygon and path elements become its adapter's items (with the element's
-// attributes), a layer exports its shapes as KML placemarks (centre and attributes) and reads them back,
-// and a layer given a file adapter raises DataLoaded once the screen's code has run on.
+// project's files use. MapControl draws the shapes of its layers (filled with Fill, outlined with Stroke)
+// and above them the custom elements that stand at a GeoPoint (a dot and the element's text), all fitted to
+// the control with no background map; a click on a shape raises MapItemClick with the shape and the button.
+// An SVG file's rect, polygon and path elements become its adapter's items (with the element's attributes
+// and outline), a layer exports its shapes as KML placemarks (attributes and the outline as a polygon) and
+// reads them back, and a layer given a file adapter raises DataLoaded once the screen's code has run on.
 // The other types keep what the code sets and give it back. Members listed from the callers.
 #pragma warning disable CS0067
 using System;
@@ -19,7 +20,7 @@ namespace DevExpress.XtraMap
 
     public partial class GeoMapCoordinateSystem { }
 
-    /// <summary>Reads back what ExportToKml writes: one shape a placemark, with its attributes and centre.</summary>
+    /// <summary>Reads back what ExportToKml writes: one shape a placemark, with its attributes and outline.</summary>
     public partial class KmlFileDataAdapter : DevExpress.XtraMap.MapItemStorage
     {
         System.Uri fileUri;
@@ -35,8 +36,8 @@ namespace DevExpress.XtraMap
                     var shape = new MapPath();
                     foreach (var d in p.Descendants().Where(e => e.Name.LocalName == "Data"))
                         shape.Attributes.Add(new MapItemAttribute { Name = (string)d.Attribute("name"), Value = d.Value });
-                    double[] c = (p.Descendants().FirstOrDefault(e => e.Name.LocalName == "coordinates")?.Value ?? "0,0").Split(',').Select(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
-                    shape.Center = new GeoPoint(c[1], c[0]);
+                    shape.SetOutline(p.Descendants().Where(e => e.Name.LocalName == "coordinates").SelectMany(e => e.Value.Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
+                        .Select(t => t.Split(',').Select(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray()).Select(c => new GeoPoint(c[1], c[0])).ToArray());
                     Items.Add(shape);
                 }
             }
@@ -51,23 +52,60 @@ namespace DevExpress.XtraMap
         public void ZoomToFit(object[] a0) { }
         public void ZoomToFitLayerItems() { Invalidate(); }
 
-        /// <summary>Each element at a GeoPoint as a dot with its text, the points' extent fitted to the control.</summary>
+        System.Collections.Generic.IEnumerable<MapShape> Shapes() => Layers.SelectMany(l => l.Data.Items).OfType<MapShape>().Where(s => s.Outline.Length > 2);
+
+        /// <summary>Maps a GeoPoint onto the control, the extent of the shapes and the elements fitted to it (null with none).</summary>
+        Func<GeoPoint, PointF> Fit(System.Collections.Generic.List<MapCustomElement> items)
+        {
+            var points = Shapes().SelectMany(s => s.Outline).Concat(items.Select(i => (GeoPoint)i.Location)).ToList();
+            if (points.Count == 0) return null;
+            double west = points.Min(p => p.Longitude), east = points.Max(p => p.Longitude), south = points.Min(p => p.Latitude), north = points.Max(p => p.Latitude);
+            double scale = Math.Min(Width - 120, Height - 120) / Math.Max(Math.Max(east - west, north - south), 0.01);
+            return p => new PointF((float)(Width / 2.0 + (p.Longitude - (west + east) / 2) * scale), (float)(Height / 2.0 - (p.Latitude - (south + north) / 2) * scale));
+        }
+
+        System.Collections.Generic.List<MapCustomElement> Elements() => Layers.SelectMany(l => l.Data.Items).OfType<DevExpress.XtraMap.MapCustomElement>().Where(i => i.Visible && i.Location is DevExpress.XtraMap.GeoPoint).ToList();
+
+        /// <summary>Each shape filled and outlined, then each element at a GeoPoint as a dot with its text above them.</summary>
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
             base.OnPaint(e);
-            var items = Layers.SelectMany(l => l.Data.Items).OfType<DevExpress.XtraMap.MapCustomElement>().Where(i => i.Visible && i.Location is DevExpress.XtraMap.GeoPoint).ToList();
-            if (items.Count == 0) return;
-            var points = items.Select(i => (DevExpress.XtraMap.GeoPoint)i.Location).ToList();
-            double west = points.Min(p => p.Longitude), east = points.Max(p => p.Longitude), south = points.Min(p => p.Latitude), north = points.Max(p => p.Latitude);
-            double scale = Math.Min(Width - 120, Height - 120) / Math.Max(Math.Max(east - west, north - south), 0.01);
-            for (int i = 0; i < items.Count; i++)
+            var items = Elements();
+            var fit = Fit(items);
+            if (fit == null) return;
+            foreach (var s in Shapes())
             {
-                float x = (float)(Width / 2.0 + (points[i].Longitude - (west + east) / 2) * scale), y = (float)(Height / 2.0 - (points[i].Latitude - (south + north) / 2) * scale);
-                e.Graphics.FillEllipse(Brushes.Red, x - 5, y - 5, 10, 10);
-                using (var brush = new SolidBrush(items[i].TextColor.IsEmpty ? Color.Black : items[i].TextColor))
-                    e.Graphics.DrawString(items[i].Text, Font, brush, x + 8, y - 7);
+                s.Map = this;
+                var outline = s.Outline.Select(fit).ToArray();
+                using (var brush = new SolidBrush(s.Fill)) e.Graphics.FillPolygon(brush, outline);
+                using (var pen = new Pen(s.Stroke, s.StrokeWidth)) e.Graphics.DrawPolygon(pen, outline);
+            }
+            foreach (var item in items)
+            {
+                PointF p = fit((GeoPoint)item.Location);
+                e.Graphics.FillEllipse(Brushes.Red, p.X - 5, p.Y - 5, 10, 10);
+                using (var brush = new SolidBrush(item.TextColor.IsEmpty ? Color.Black : item.TextColor))
+                    e.Graphics.DrawString(item.Text, Font, brush, p.X + 8, p.Y - 7);
             }
         }
+
+        /// <summary>A click on a shape (the topmost under the mouse) raises MapItemClick with it and the button.</summary>
+        protected override void OnMouseClick(System.Windows.Forms.MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            var fit = Fit(Elements());
+            var shape = fit == null ? null : Shapes().LastOrDefault(s =>
+            {
+                using (var path = new System.Drawing.Drawing2D.GraphicsPath()) { path.AddPolygon(s.Outline.Select(fit).ToArray()); return path.IsVisible(e.Location); }
+            });
+            if (shape == null) return;
+            var args = new MapItemClickEventArgs { Item = shape };
+            args.MouseArgs.Button = e.Button;
+            MapItemClick?.Invoke(this, args);
+        }
+
+        /// <summary>The map's right clicks are its own (MapItemClick): they open no context menu of the form around it.</summary>
+        protected override void WndProc(ref System.Windows.Forms.Message m) { if (m.Msg != 0x7B) base.WndProc(ref m); }
         public DevExpress.XtraMap.GeoMapCoordinateSystem CoordinateSystem { get; set; } = new DevExpress.XtraMap.GeoMapCoordinateSystem();
         public bool EnableRotation { get; set; }
         public bool EnableScrolling { get; set; }
@@ -113,10 +151,13 @@ namespace DevExpress.XtraMap
         public System.Collections.Generic.List<DevExpress.XtraMap.MapItemAttribute> Attributes { get; } = new System.Collections.Generic.List<DevExpress.XtraMap.MapItemAttribute>();
         public DevExpress.Utils.DefaultBoolean EnableHighlighting { get; set; }
         public DevExpress.Utils.DefaultBoolean EnableSelection { get; set; }
-        public System.Drawing.Color Fill { get; set; }
+        Color fill, stroke; int strokeWidth;
+        /// <summary>The map that drew the item last: it is drawn again when the item's colours change.</summary>
+        internal MapControl Map;
+        public System.Drawing.Color Fill { get => fill; set { fill = value; Map?.Invalidate(); } }
         public System.Drawing.Color SelectedFill { get; set; }
-        public System.Drawing.Color Stroke { get; set; }
-        public int StrokeWidth { get; set; }
+        public System.Drawing.Color Stroke { get => stroke; set { stroke = value; Map?.Invalidate(); } }
+        public int StrokeWidth { get => strokeWidth; set { strokeWidth = value; Map?.Invalidate(); } }
         public object Tag { get; set; }
     }
 
@@ -166,7 +207,16 @@ namespace DevExpress.XtraMap
     {
         /// <summary>The middle of the shape's points, as a GeoPoint (SVG's y grows downwards).</summary>
         internal GeoPoint Center;
+        /// <summary>The shape's points in the file's units, y turned upwards as the latitude.</summary>
+        internal GeoPoint[] Outline = new GeoPoint[0];
         public object GetCenter() => Center;
+
+        internal void SetOutline(GeoPoint[] points)
+        {
+            Outline = points;
+            var lats = points.Select(p => p.Latitude).DefaultIfEmpty(0); var lons = points.Select(p => p.Longitude).DefaultIfEmpty(0);
+            Center = new GeoPoint((lats.Min() + lats.Max()) / 2, (lons.Min() + lons.Max()) / 2);
+        }
     }
 
     public partial class SvgFileDataAdapter : DevExpress.XtraMap.MapItemStorage
@@ -186,11 +236,10 @@ namespace DevExpress.XtraMap
                     shape.Attributes.Add(new MapItemAttribute { Name = a.Name.LocalName, Value = a.Value });
                 try { shape.Fill = ColorTranslator.FromHtml((string)e.Attribute("fill") ?? ""); } catch (Exception) { }
                 double[] n = name == "rect"
-                    ? new[] { Number(e, "x"), Number(e, "y"), Number(e, "x") + Number(e, "width"), Number(e, "y") + Number(e, "height") }
+                    ? new[] { Number(e, "x"), Number(e, "y"), Number(e, "x") + Number(e, "width"), Number(e, "y"), Number(e, "x") + Number(e, "width"), Number(e, "y") + Number(e, "height"), Number(e, "x"), Number(e, "y") + Number(e, "height") }
                     : System.Text.RegularExpressions.Regex.Matches((string)e.Attribute(name == "path" ? "d" : "points") ?? "", @"-?\d*\.?\d+(?:[eE][-+]?\d+)?")
                         .Cast<System.Text.RegularExpressions.Match>().Select(m => double.Parse(m.Value, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
-                var xs = n.Where((v, i) => i % 2 == 0).DefaultIfEmpty(0); var ys = n.Where((v, i) => i % 2 == 1).DefaultIfEmpty(0);
-                shape.Center = new GeoPoint(-(ys.Min() + ys.Max()) / 2, (xs.Min() + xs.Max()) / 2);
+                shape.SetOutline(Enumerable.Range(0, n.Length / 2).Select(i => new GeoPoint(-n[2 * i + 1], n[2 * i])).ToArray());
                 Items.Add(shape);
             }
         }
@@ -202,13 +251,14 @@ namespace DevExpress.XtraMap
     public partial class VectorItemsLayer
     {
         public event DevExpress.XtraMap.DataLoadedEventHandler DataLoaded;
-        /// <summary>Each shape as a placemark at its centre, its attributes as ExtendedData (the last of a name).</summary>
+        /// <summary>Each shape as a placemark with its outline as a polygon, its attributes as ExtendedData (the last of a name).</summary>
         public void ExportToKml(string a0)
         {
             XNamespace k = "http://www.opengis.net/kml/2.2";
             new XDocument(new XElement(k + "kml", new XElement(k + "Document", Data.Items.OfType<MapShape>().Select(i => new XElement(k + "Placemark",
                 new XElement(k + "ExtendedData", i.Attributes.GroupBy(a => a.Name).Select(g => g.Last()).Select(a => new XElement(k + "Data", new XAttribute("name", a.Name ?? ""), a.Value ?? ""))),
-                new XElement(k + "Point", new XElement(k + "coordinates", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", i.Center?.Longitude ?? 0, i.Center?.Latitude ?? 0)))))))).Save(a0);
+                new XElement(k + "Polygon", new XElement(k + "outerBoundaryIs", new XElement(k + "LinearRing", new XElement(k + "coordinates",
+                    string.Join(" ", i.Outline.Select(p => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", p.Longitude, p.Latitude)))))))))))).Save(a0);
         }
         DevExpress.XtraMap.MapItemStorage data = new DevExpress.XtraMap.MapItemStorage();
 
