@@ -106,14 +106,15 @@ namespace WMS.Tests.Manager
             Assert.Equal(new decimal?[] { -1, 6 }, log.Where(l => l.Product_code == "P-100").Select(l => l.Source_changed_amount).OrderBy(a => a));
         }
 
-        // A saved SVG layout of W1 with two locations: the warehouse view, as MainForm opens it,
-        // lists it, and loading it shows both locations' labels; saved again (as KML) and loaded, it
-        // shows them again.
+        // A saved SVG layout of W1 with two shelves side by side: the warehouse view, as MainForm opens
+        // it, lists it, and loading it shows both locations' labels; in edit mode a right click on the
+        // right shelf (A2) with the upcoming location A3 selected relabels it, and saved (as KML) and
+        // loaded, the layout shows A1 and A3.
         [Fact]
         public void WarehouseVisualization_SavedLayoutLoaded_ShowsItsLocations()
         {
-            service.Scalar(@"INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (80, '/1/80/', 'A1', 'A1', 'A1', 2, 801, false, 1), (81, '/1/81/', 'A2', 'A2', 'A2', 2, 801, false, 1);
-                INSERT INTO warehouse_layout (id_location, name, layout_svg) VALUES (1, 'Warehouse', convert_to('<svg xmlns=""http://www.w3.org/2000/svg""><rect LocationCode=""A1"" x=""0"" y=""0"" width=""10"" height=""10""/><path LocationCode=""A2"" d=""M 20 0 L 30 0 L 30 10 Z""/></svg>', 'UTF8'))");
+            service.Scalar(@"INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (80, '/1/80/', 'A1', 'A1', 'A1', 2, 801, false, 1), (81, '/1/81/', 'A2', 'A2', 'A2', 2, 801, false, 1), (82, '/1/82/', 'A3', 'A3', 'A3', 2, 801, false, 1);
+                INSERT INTO warehouse_layout (id_location, name, layout_svg) VALUES (1, 'Warehouse', convert_to('<svg xmlns=""http://www.w3.org/2000/svg""><rect LocationCode=""A1"" x=""0"" y=""0"" width=""10"" height=""10""/><path LocationCode=""A2"" d=""M 10 0 L 20 0 L 20 10 L 10 10 Z""/></svg>', 'UTF8'))");
 
             int step = 0;
             PopupMenu first = null;
@@ -123,22 +124,32 @@ namespace WMS.Tests.Manager
                 var menu = Field<DropDownButton>(f, "ddbLoadLayout").DropDownControl as PopupMenu;
                 var labels = Field<MapItemStorage>(f, "_mapItemStorage").Items.OfType<MapCustomElement>().Select(e => e.Text).ToList();
                 // Saved once the layouts are read again into a new menu.
-                bool saved = step == 2 && menu != first && service.Scalar("SELECT layout_kml IS NOT NULL FROM warehouse_layout") as bool? == true;
-                if (step % 2 == 0 && menu?.ItemLinks.Count > 0 && (step == 0 || saved))
+                bool saved = step == 3 && menu != first && service.Scalar("SELECT layout_kml IS NOT NULL FROM warehouse_layout") as bool? == true;
+                var upcoming = Field<ViewUpcomingEditModeLocations>(f, "_editLocationListWindow");
+                if ((step == 0 || saved) && menu?.ItemLinks.Count > 0)
                 {
                     step++;
                     first = first ?? menu;
                     typeof(BarItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic, null, new System.Type[0], null).Invoke(menu.ItemLinks[0].Item, null);
                 }
-                else if (step % 2 == 1 && labels.Count > 0 && Field<WarehouseLayout>(f, "_currentLayout").FileType == (step == 1 ? LayoutFileType.SVG : LayoutFileType.KML))
+                else if (step % 3 == 1 && labels.Count > 0 && Field<WarehouseLayout>(f, "_currentLayout").FileType == (step == 1 ? LayoutFileType.SVG : LayoutFileType.KML))
                 {
                     shown.Add(labels);
-                    if (step++ == 1) Field<SimpleButton>(f, "btnExportLayout").PerformClick();
+                    if (step++ == 1) Field<SimpleButton>(f, "btnEditMode").PerformClick();
                 }
-                return step == 4;
+                else if (step == 2 && upcoming != null)
+                {
+                    // A3 selected, then a right click just right of the map's middle, where the shelves meet.
+                    step++;
+                    upcoming.gvUpcomingLocations.FocusedRowHandle = upcoming.UpcomingLocations.IndexOf(upcoming.UpcomingLocations.First(l => l.Code == "A3"));
+                    var map = Field<MapControl>(f, "mapControl1");
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Right, 1, map.Width / 2 + 5, map.Height / 2, 0) });
+                    Field<SimpleButton>(f, "btnExportLayout").PerformClick();
+                }
+                return step == 5;
             }, f => f.ShowDialog());
             Assert.Equal(new[] { "A1", "A2" }, shown.ElementAtOrDefault(0));
-            Assert.Equal(new[] { "A1", "A2" }, shown.ElementAtOrDefault(1));
+            Assert.Equal(new[] { "A1", "A3" }, shown.ElementAtOrDefault(1));
         }
     }
 }
