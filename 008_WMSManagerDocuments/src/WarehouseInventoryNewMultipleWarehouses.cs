@@ -68,7 +68,7 @@ namespace WMS.Manager.Documents
             {
                 Location warehouse = gvWarehouses.GetRow(rowHandle) as Location;
                 if (warehouse != null)
-                    locations.Add(new ResponseLocationGroup { ChildId = warehouse.location_id, Name = warehouse.name, Code = warehouse.code, Barcode = warehouse.barcode, SelectedLocation = true });
+                    locations.Add(new ResponseLocationGroup { ParentId = warehouse.location_id, Name = warehouse.name, Code = warehouse.code, Barcode = warehouse.barcode, SelectedLocation = true });
             }
             if (locations.Count == 0)
                 return;

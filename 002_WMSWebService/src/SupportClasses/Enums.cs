@@ -431,7 +431,7 @@ namespace WMS.WebService
 
     public enum EnumMasterStatus
     {
-        STATUS_MASTER_ACTIVE = EnumStatus.ACTIVE_LOCATION
+        STATUS_MASTER_ACTIVE = EnumStatus.ACTIVE_PRODUCT
     }
 
     public enum EnumCommonStatus

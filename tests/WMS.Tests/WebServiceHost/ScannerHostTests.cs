@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Threading;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using WMS.Domain.Android.Response;
 using Xunit;
 
@@ -127,6 +128,40 @@ namespace WMS.Tests.WebServiceHost
             for (int i = 0; i < 40 && queued == null; i++, Thread.Sleep(250))
                 queued = service.Sql("SELECT id_document_head FROM transfer_out WHERE id_document_head = @p0", head);
             Assert.Equal(head, Convert.ToInt32(queued));
+        }
+
+        // Full inventories of a warehouse of its own, made as the Manager makes them, list its stock, and the
+        // multi-warehouse one both warehouses'; two of them counted on the scanner and confirmed each set the
+        // stock to the count and log the amount before it.
+        [Fact]
+        public void FullInventories_ListTheStock_AndEachConfirmLogsThePriorAmount()
+        {
+            int product = Convert.ToInt32(service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('INV', 'INV', 1, 1, 701)"));
+            int setting = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_wms_num, last_used_erp_num, title, wms_mask) OUTPUT INSERTED.id VALUES ('INV', 4, 601, 0, 0, 'INV', 'XXXX')"));
+            int[] warehouses = new int[2], bins = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                warehouses[i] = Convert.ToInt32(service.Sql("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade) OUTPUT INSERTED.id VALUES (@p0, @p0, @p0, 1, 801, false)", "INV-W" + i));
+                bins[i] = Convert.ToInt32(service.Sql("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES (@p0, @p0, @p0, 1, 801, false, @p1)", "INV-B" + i, warehouses[i]));
+                service.Sql("INSERT INTO stock (id_product, id_location, amount) VALUES (@p0, @p1, @p2)", product, bins[i], 6 - 4 * i);
+            }
+            string body, head = "{\"Id_worker\":1,\"Id_document_erp_setting\":" + setting + ",\"Id_location\":" + warehouses[0];
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/inventory/new", out body, method: "POST", json: head + ",\"Is_multiple_warehouse_inventory\":true,\"LocationsList\":[{\"ParentId\":" + warehouses[0] + "},{\"ParentId\":" + warehouses[1] + "}]}"));
+            Assert.Contains("\"History_note\":\"INV-B0:6;\"", body);
+            Assert.Contains("\"History_note\":\"INV-B1:2;\"", body);
+
+            foreach (int count in new[] { 5, 3 })
+            {
+                Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/inventory/new", out body, method: "POST", json: head + ",\"Is_full_inventory\":true}"));
+                Assert.Contains("\"Expected_amount\":" + (count == 5 ? 6 : 5) + ",", body);
+                string inventory = JObject.Parse(body)["Id"].ToString();
+                Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidInventoryApi.svc/inventory_position/position", out body, method: "POST",
+                    json: "{\"id_inventory_head\":" + inventory + ",\"id_product\":" + product + ",\"new_amount\":" + count + ",\"id_location\":" + bins[0] + ",\"id_worker\":1,\"id_status\":201,\"barcode\":\"x\"}"));
+                Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/inventory_head/" + inventory + "/transfer_inventory_to_stock", out body));
+                Assert.Equal("true", body);
+            }
+            Assert.Equal(3m, Convert.ToDecimal(service.Sql("SELECT amount FROM stock WHERE id_location = @p0", bins[0])));
+            Assert.Equal(11m, Convert.ToDecimal(service.Sql("SELECT SUM(amount) FROM stock_log WHERE id_location = @p0", bins[0])));
         }
     }
 
