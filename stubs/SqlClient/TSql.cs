@@ -389,7 +389,7 @@ namespace System.Data.SqlClient
                             break;
                         case "insert": case "update": case "delete": case "merge":
                             cont = prev.IsAny("then", "on") || (verb == "with" && !seenMain);
-                            if (verb == "with" && cont) seenMain = true;
+                            if (verb == "with" && cont) { seenMain = true; verb = w; }
                             break;
                         case "set":
                             cont = (verb == "update" && !seenSet) || prev.Is("update");

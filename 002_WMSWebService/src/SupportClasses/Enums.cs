@@ -88,9 +88,9 @@ namespace WMS.WebService
     public enum ProductTypeEnum
     {
         NAVADNOPAKIRANO = 1,
-        SERIA = 2,
+        SERIA = IFC.PRODUCT_TYPE.E,
         SERIJSKA_STEVILKA = 3,
-        KOSOVNICA = 10
+        KOSOVNICA = IFC.PRODUCT_TYPE.K
     }
 
     public enum EnumDefaultDBValues
@@ -109,8 +109,8 @@ namespace WMS.WebService
     public enum EnumSsccStatus
     {
         Active = EnumStatus.SSCC_ACTIVE,
-        SSCC_STATUS_PRODUCED = 1302,
-        SSCC_STATUS_STORED = 1303,
+        SSCC_STATUS_PRODUCED = EnumStatus.SSCC_INACTIVE,
+        SSCC_STATUS_STORED = EnumStatus.SSCC_ACTIVE,
         Stocked = 1303,
         Cargo = 1304,
         Inactive = EnumStatus.SSCC_INACTIVE
@@ -528,7 +528,7 @@ namespace WMS.WebService
     /// </summary>
     public enum EnumWmsStatus
     {
-        WH_TRANSFER_DOCUMENT_POSITION = 1305
+        WH_TRANSFER_DOCUMENT_POSITION = EnumStatus.SSCC_INACTIVE
     }
 
     public enum EnumDeliveryCarrier

@@ -49,6 +49,34 @@ namespace WMS.Tests.WebServiceHost
                 json: "{\"id_document_head\":" + head + ",\"id_product\":" + product + ",\"id_product_type\":1,\"new_amount\":" + amount + ",\"id_location_to\":" + location + ",\"id_worker\":1,\"id_status\":201,\"barcode\":\"x\"}");
         }
 
+        // A pallet received with the amount of a product of its own, on a receive that is then closed; returns the product.
+        private int ReceivedPallet(string code, string sscc, int amount)
+        {
+            int product, location, head = NewReceive(code, out product, out location);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, Book(head, product, location, amount, out body));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/sscc/create/receive", out body, method: "POST",
+                json: "{\"sscc\":\"" + sscc + "\",\"id_document_head\":" + head + ",\"id_document_position_list\":[" + service.Sql("SELECT id FROM document_position WHERE id_document_head = @p0", head) + "],\"id_location\":" + location + "}"));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/close/1/" + head, out body, method: "PATCH"));
+            return product;
+        }
+
+        // An issue (document type 1) from the warehouse W1; returns the document's id.
+        private int NewIssue(string code)
+        {
+            int setting = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_wms_num, title, wms_mask) OUTPUT INSERTED.id VALUES (@p0, 1, 601, 0, @p0, 'XXXX')", code));
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/request", out body, method: "POST",
+                json: "{\"worker_id\":1,\"document_type_id\":1,\"document_erp_setting_id\":" + setting + ",\"id_location_from\":1}"));
+            return Convert.ToInt32(service.Sql("SELECT id FROM document_head WHERE id_document_erp_setting = @p0", setting));
+        }
+
+        private HttpStatusCode IssuePallet(string route, int issue, string sscc, bool reverse, out string body)
+        {
+            return service.Scan("AndroidCommonApi.svc/sscc/" + route, out body, method: "POST",
+                json: "{\"reverse_action\":" + (reverse ? "true" : "false") + ",\"sscc\":\"" + sscc + "\",\"id_document_head\":" + issue + ",\"id_doc_type\":1,\"allow_more_than_ordered\":true,\"enable_add_position\":true}");
+        }
+
         [Fact]
         public void Bookings_AnswerTheIdsOfTheDetailsWritten()
         {
@@ -162,6 +190,42 @@ namespace WMS.Tests.WebServiceHost
             }
             Assert.Equal(3m, Convert.ToDecimal(service.Sql("SELECT amount FROM stock WHERE id_location = @p0", bins[0])));
             Assert.Equal(11m, Convert.ToDecimal(service.Sql("SELECT SUM(amount) FROM stock_log WHERE id_location = @p0", bins[0])));
+        }
+
+        // A received pallet is issued whole, the issue reversed (the pallet active with its pieces again), issued
+        // again, and the issue's close leaves it issued (1309) and no longer editable.
+        [Fact]
+        public void PalletIssue_IsReversedAndClosedAsIssued()
+        {
+            const string sscc = "003870000000000031";
+            int product = ReceivedPallet("PAL-ISSUE", sscc, 6), issue = NewIssue("PAL-ISSUE-OUT");
+            string body, pallet = "SELECT id_status FROM sscc WHERE code = @p0", stock = "SELECT SUM(amount) FROM stock WHERE id_product = @p0";
+            Assert.Equal(HttpStatusCode.OK, IssuePallet("issue", issue, sscc, false, out body));
+            Assert.Equal(0m, Convert.ToDecimal(service.Sql(stock, product)));
+            Assert.Equal(HttpStatusCode.OK, IssuePallet("issue-refactored", issue, sscc, true, out body));
+            Assert.Equal(6m, Convert.ToDecimal(service.Sql(stock, product)));
+            Assert.Equal(1301, Convert.ToInt32(service.Sql(pallet, sscc)));
+
+            Assert.Equal(HttpStatusCode.OK, IssuePallet("issue-refactored", issue, sscc, false, out body));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/close/1/" + issue, out body, method: "PATCH"));
+            Assert.Equal(0m, Convert.ToDecimal(service.Sql(stock, product)));
+            Assert.Equal(1309, Convert.ToInt32(service.Sql(pallet, sscc)));
+            Assert.False(Convert.ToBoolean(service.Sql("SELECT editable FROM sscc WHERE code = @p0", sscc)));
+        }
+
+        // An issued pallet's label (reuse period 0, as seeded) is used for a new pallet on a new receive.
+        [Fact]
+        public void PalletLabel_OfAnIssuedPallet_IsUsedForANewPallet()
+        {
+            const string sscc = "003870000000000048";
+            ReceivedPallet("LABEL-FIRST", sscc, 4);
+            int issue = NewIssue("LABEL-OUT");
+            string body;
+            Assert.Equal(HttpStatusCode.OK, IssuePallet("issue", issue, sscc, false, out body));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/close/1/" + issue, out body, method: "PATCH"));
+
+            int product = ReceivedPallet("LABEL-AGAIN", sscc, 3);
+            Assert.Equal(3m, Convert.ToDecimal(service.Sql("SELECT SUM(stock.amount) FROM stock JOIN sscc ON sscc.id = stock.id_sscc WHERE sscc.code = @p0 AND sscc.id_status = 1301 AND stock.id_product = @p1", sscc, product)));
         }
     }
 
