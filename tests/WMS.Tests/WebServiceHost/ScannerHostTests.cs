@@ -227,6 +227,22 @@ namespace WMS.Tests.WebServiceHost
             int product = ReceivedPallet("LABEL-AGAIN", sscc, 3);
             Assert.Equal(3m, Convert.ToDecimal(service.Sql("SELECT SUM(stock.amount) FROM stock JOIN sscc ON sscc.id = stock.id_sscc WHERE sscc.code = @p0 AND sscc.id_status = 1301 AND stock.id_product = @p1", sscc, product)));
         }
+
+        // The scanner's "what is this code" lookup answers a location's barcode, a product's barcode, and neither.
+        [Fact]
+        public void ProductOrLocationLookup_AnswersTheLocationOrTheProduct()
+        {
+            int product = Convert.ToInt32(service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('LOOKUP', 'LOOKUP', 1, 1, 701)"));
+            service.Sql("INSERT INTO product_barcode (id_product, barcode) VALUES (@p0, '3830000000507')", product);
+            service.Sql("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES ('LOOKUP-LB1', 'LOOKUP-LB1', 'LOOKUP-LB1', 1, 801, false, 1)");
+            string body, search = "AndroidCommonApi.svc/scann/product_or_location/search?content=";
+            Assert.Equal(HttpStatusCode.OK, service.Scan(search + "LOOKUP-LB1", out body));
+            Assert.Contains("\"location_barcode\":\"LOOKUP-LB1\"", body);
+            Assert.Equal(HttpStatusCode.OK, service.Scan(search + "3830000000507", out body));
+            Assert.Contains("\"id_product\":" + product + ",", body);
+            Assert.Equal(HttpStatusCode.OK, service.Scan(search + "LOOKUP-NONE", out body));
+            Assert.Contains("\"scanned_object\":0", body);
+        }
     }
 
     public class TerminalLicenceTests : IClassFixture<TerminalLicenceWebService>

@@ -337,7 +337,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                                    ORDER BY product.id_status ASC ";
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@content", content);
-            command.Parameters.AddWithValue("@visible_on_terminal", true);
+            command.Parameters.AddWithValue("@visible_on_terminal", 1);
             command.Parameters.AddWithValue("@id_bookkeeping_type", (int)ProductManager.GoodsBookkeepingTypesEnum.Service);
             using (var reader = command.ExecuteReader())
             {
