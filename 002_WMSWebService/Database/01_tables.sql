@@ -1003,7 +1003,7 @@ CREATE TABLE picking_head_link (
 );
 
 CREATE TABLE picking_head_next_order (
-    id_picking_head integer,
+    id_picking_head integer primary key,
     insert_date timestamp DEFAULT now()
 );
 
@@ -1379,13 +1379,13 @@ CREATE TABLE sscc (
 
 CREATE TABLE sscc_issue_job (
     created_by_user_id integer,
-    created_dt timestamp,
+    created_dt timestamp DEFAULT getutcdate(),
     error_code varchar,
     error_message varchar,
     finished_dt timestamp,
-    job_id integer,
+    job_id uuid,
     last_update_dt timestamp,
-    progress_percent numeric,
+    progress_percent integer,
     request_json varchar,
     result_document_position_id integer,
     started_dt timestamp,

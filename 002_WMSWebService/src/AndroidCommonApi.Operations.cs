@@ -2351,11 +2351,8 @@ namespace WMS.WebService
                     using (SqlCommand command = new SqlCommand("", conn))
                     {
                         conn.Open();
-                        int id_document_head_num = Convert.ToInt32(id_document_head);
                         Response.ResponseSscc sscc = new DbCommPosition().GetSscc(sscc_code, command);
-                        // mixed: the pallet also carries goods of other documents
-                        var detailList = new DbCommDocumentHead().GetDataToCheckForMixedSsccOnDocument(command, sscc.Id, id_document_head_num);
-                        return detailList.Any(d => d.Id_sscc == sscc.Id && d.Id_document_head != id_document_head_num);
+                        return new DbCommPosition().isMixedSsccOnDocument(sscc.Id, command);
                     }
                 }
             }

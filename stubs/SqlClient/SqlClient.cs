@@ -208,7 +208,12 @@ namespace System.Data.SqlClient
         {
             if (ex is SqlException se) return se;
             if (ex is PostgresException pg)
-                return new SqlException(pg.MessageText, new SqlError(pg.MessageText, Number4(pg.SqlState), pg.Routine, pg.Line == null ? 0 : int.Parse(pg.Line)), ex);
+            {
+                // A primary key (PostgreSQL names it <table>_pkey) answers in SQL Server's words, which callers test.
+                string text = pg.SqlState == "23505" && (pg.ConstraintName ?? "").EndsWith("_pkey")
+                    ? $"Violation of PRIMARY KEY constraint '{pg.ConstraintName}'. Cannot insert duplicate key in object 'dbo.{pg.TableName}'." : pg.MessageText;
+                return new SqlException(text, new SqlError(text, Number4(pg.SqlState), pg.Routine, pg.Line == null ? 0 : int.Parse(pg.Line)), ex);
+            }
             bool timeout = ex is TimeoutException || ex.InnerException is TimeoutException;
             string msg = timeout ? "Execution Timeout Expired.  The timeout period elapsed prior to completion of the operation or the server is not responding." : ex.Message;
             return new SqlException(msg, new SqlError(msg, timeout ? -2 : (ex is NpgsqlException && ex.InnerException is System.Net.Sockets.SocketException ? 53 : 0), null, 0), ex);

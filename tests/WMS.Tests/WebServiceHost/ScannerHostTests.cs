@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Threading;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WMS.Domain.Android.Response;
@@ -193,7 +194,8 @@ namespace WMS.Tests.WebServiceHost
         }
 
         // A received pallet is issued whole, the issue reversed (the pallet active with its pieces again), issued
-        // again, and the issue's close leaves it issued (1309) and no longer editable.
+        // again in the background (its job reported done), and the issue's close leaves it issued (1309) and no
+        // longer editable.
         [Fact]
         public void PalletIssue_IsReversedAndClosedAsIssued()
         {
@@ -206,7 +208,11 @@ namespace WMS.Tests.WebServiceHost
             Assert.Equal(6m, Convert.ToDecimal(service.Sql(stock, product)));
             Assert.Equal(1301, Convert.ToInt32(service.Sql(pallet, sscc)));
 
-            Assert.Equal(HttpStatusCode.OK, IssuePallet("issue-refactored", issue, sscc, false, out body));
+            Assert.Equal(HttpStatusCode.OK, IssuePallet("issue-refactored-async", issue, sscc, false, out body));
+            string job = "AndroidCommonApi.svc/sscc/issue-job-status/" + JObject.Parse(body)["jobId"];
+            for (int i = 0; i < 40 && !body.Contains("\"statusCode\":2"); i++, Thread.Sleep(250))
+                Assert.Equal(HttpStatusCode.OK, service.Scan(job, out body));
+            Assert.Contains("\"progressPercent\":100", body);
             Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/close/1/" + issue, out body, method: "PATCH"));
             Assert.Equal(0m, Convert.ToDecimal(service.Sql(stock, product)));
             Assert.Equal(1309, Convert.ToInt32(service.Sql(pallet, sscc)));
@@ -242,6 +248,55 @@ namespace WMS.Tests.WebServiceHost
             Assert.Contains("\"id_product\":" + product + ",", body);
             Assert.Equal(HttpStatusCode.OK, service.Scan(search + "LOOKUP-NONE", out body));
             Assert.Contains("\"scanned_object\":0", body);
+        }
+
+        // A pallet of two products (mixed pallets allowed by the receive's setting) is mixed, a pallet of one is not.
+        [Fact]
+        public void MixedPallet_IsToldFromAPalletOfOneProduct()
+        {
+            int product, location, head = NewReceive("MIXED", out product, out location);
+            service.Sql("INSERT INTO document_setting (id_document_erp_setting, id_setting_type, int_value) SELECT id_document_erp_setting, 1084, 1 FROM document_head WHERE id = @p0", head);
+            int other = Convert.ToInt32(service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('MIXED-2', 'MIXED-2', 1, 1, 701)"));
+            string body;
+            Assert.Equal(HttpStatusCode.OK, Book(head, product, location, 4, out body));
+            Assert.Equal(HttpStatusCode.OK, Book(head, other, location, 3, out body));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/sscc/create/receive", out body, method: "POST",
+                json: "{\"sscc\":\"003870000000000055\",\"id_document_head\":" + head + ",\"id_document_position_list\":[" + service.Sql("SELECT MIN(id) FROM document_position WHERE id_document_head = @p0", head) + "," + service.Sql("SELECT MAX(id) FROM document_position WHERE id_document_head = @p0", head) + "],\"id_location\":" + location + "}"));
+            ReceivedPallet("MIXED-ONE", "003870000000000062", 5);
+
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/sscc/is-mixed?sscc_code=003870000000000055&id_document_head=" + head, out body));
+            Assert.Equal("true", body);
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/sscc/is-mixed?sscc_code=003870000000000062&id_document_head=" + head, out body));
+            Assert.Equal("false", body);
+        }
+
+        // The scanner's next order reserves the first order listed; one reserved by another worker between the list
+        // and the reservation is refused by the reservation's key, and the scanner is given the order after it.
+        [Fact]
+        public void NextOrder_ReservedMeanwhile_GivesTheOrderAfterIt()
+        {
+            int orders = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, title) OUTPUT INSERTED.id VALUES ('NEXT-ORDER', 31, 601, 'NEXT-ORDER')"));
+            int issues = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, title) OUTPUT INSERTED.id VALUES ('NEXT-ISSUE', 1, 601, 'NEXT-ISSUE')"));
+            service.Sql("INSERT INTO picking_erp_setting_link (id_document_erp_setting, id_picking_erp_setting) VALUES (@p0, @p1)", issues, orders);
+            int first = Convert.ToInt32(service.Sql("INSERT INTO picking_head (erp_head, id_document_erp_setting, id_status) OUTPUT INSERTED.id VALUES ('NEXT-1', @p0, 101), ('NEXT-2', @p0, 101), ('NEXT-3', @p0, 101)", orders));
+            using (var connection = new Npgsql.NpgsqlConnection(service.ConnectionString))
+            {
+                connection.Open();
+                var otherWorker = connection.BeginTransaction();
+                new Npgsql.NpgsqlCommand("LOCK TABLE picking_head_next_order IN EXCLUSIVE MODE", connection, otherWorker).ExecuteNonQuery();
+                string body = null;
+                var next = Task.Run(() => service.Scan("AndroidCommonApi.svc/pickingdocument/0/10/search?content=&id_document_head=-1&id_document_erp_setting=" + issues
+                    + "&id_location_from=&id_location_to=&search_also_by_item=false&next_order_button_pressed=true", out body));
+                for (int i = 0; i < 100 && service.Sql("SELECT pid FROM pg_stat_activity WHERE datname = current_database() AND wait_event_type = 'Lock' AND query LIKE '%picking_head_next_order%'") == null; i++)
+                    Thread.Sleep(100);
+                new Npgsql.NpgsqlCommand("INSERT INTO picking_head_next_order (id_picking_head) VALUES (" + first + ")", connection, otherWorker).ExecuteNonQuery();
+                otherWorker.Commit();
+
+                Assert.Equal(HttpStatusCode.OK, next.Result);
+                Assert.Contains("\"erp_head\":\"NEXT-2\"", body);
+                Assert.DoesNotContain("NEXT-1", body);
+                Assert.DoesNotContain("NEXT-3", body);
+            }
         }
     }
 
