@@ -1,7 +1,9 @@
 using System;
 using System.Net;
 using System.Threading;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using WMS.Domain.Android.Response;
 using Xunit;
 
@@ -46,6 +48,34 @@ namespace WMS.Tests.WebServiceHost
         {
             return service.Scan("AndroidCommonApi.svc/document_position/position", out body, method: "POST",
                 json: "{\"id_document_head\":" + head + ",\"id_product\":" + product + ",\"id_product_type\":1,\"new_amount\":" + amount + ",\"id_location_to\":" + location + ",\"id_worker\":1,\"id_status\":201,\"barcode\":\"x\"}");
+        }
+
+        // A pallet received with the amount of a product of its own, on a receive that is then closed; returns the product.
+        private int ReceivedPallet(string code, string sscc, int amount)
+        {
+            int product, location, head = NewReceive(code, out product, out location);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, Book(head, product, location, amount, out body));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/sscc/create/receive", out body, method: "POST",
+                json: "{\"sscc\":\"" + sscc + "\",\"id_document_head\":" + head + ",\"id_document_position_list\":[" + service.Sql("SELECT id FROM document_position WHERE id_document_head = @p0", head) + "],\"id_location\":" + location + "}"));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/close/1/" + head, out body, method: "PATCH"));
+            return product;
+        }
+
+        // An issue (document type 1) from the warehouse W1; returns the document's id.
+        private int NewIssue(string code)
+        {
+            int setting = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_wms_num, title, wms_mask) OUTPUT INSERTED.id VALUES (@p0, 1, 601, 0, @p0, 'XXXX')", code));
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/request", out body, method: "POST",
+                json: "{\"worker_id\":1,\"document_type_id\":1,\"document_erp_setting_id\":" + setting + ",\"id_location_from\":1}"));
+            return Convert.ToInt32(service.Sql("SELECT id FROM document_head WHERE id_document_erp_setting = @p0", setting));
+        }
+
+        private HttpStatusCode IssuePallet(string route, int issue, string sscc, bool reverse, out string body)
+        {
+            return service.Scan("AndroidCommonApi.svc/sscc/" + route, out body, method: "POST",
+                json: "{\"reverse_action\":" + (reverse ? "true" : "false") + ",\"sscc\":\"" + sscc + "\",\"id_document_head\":" + issue + ",\"id_doc_type\":1,\"allow_more_than_ordered\":true,\"enable_add_position\":true}");
         }
 
         [Fact]
@@ -127,6 +157,146 @@ namespace WMS.Tests.WebServiceHost
             for (int i = 0; i < 40 && queued == null; i++, Thread.Sleep(250))
                 queued = service.Sql("SELECT id_document_head FROM transfer_out WHERE id_document_head = @p0", head);
             Assert.Equal(head, Convert.ToInt32(queued));
+        }
+
+        // Full inventories of a warehouse of its own, made as the Manager makes them, list its stock, and the
+        // multi-warehouse one both warehouses'; two of them counted on the scanner and confirmed each set the
+        // stock to the count and log the amount before it.
+        [Fact]
+        public void FullInventories_ListTheStock_AndEachConfirmLogsThePriorAmount()
+        {
+            int product = Convert.ToInt32(service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('INV', 'INV', 1, 1, 701)"));
+            int setting = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_wms_num, last_used_erp_num, title, wms_mask) OUTPUT INSERTED.id VALUES ('INV', 4, 601, 0, 0, 'INV', 'XXXX')"));
+            int[] warehouses = new int[2], bins = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                warehouses[i] = Convert.ToInt32(service.Sql("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade) OUTPUT INSERTED.id VALUES (@p0, @p0, @p0, 1, 801, false)", "INV-W" + i));
+                bins[i] = Convert.ToInt32(service.Sql("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES (@p0, @p0, @p0, 1, 801, false, @p1)", "INV-B" + i, warehouses[i]));
+                service.Sql("INSERT INTO stock (id_product, id_location, amount) VALUES (@p0, @p1, @p2)", product, bins[i], 6 - 4 * i);
+            }
+            string body, head = "{\"Id_worker\":1,\"Id_document_erp_setting\":" + setting + ",\"Id_location\":" + warehouses[0];
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/inventory/new", out body, method: "POST", json: head + ",\"Is_multiple_warehouse_inventory\":true,\"LocationsList\":[{\"ParentId\":" + warehouses[0] + "},{\"ParentId\":" + warehouses[1] + "}]}"));
+            Assert.Contains("\"History_note\":\"INV-B0:6;\"", body);
+            Assert.Contains("\"History_note\":\"INV-B1:2;\"", body);
+
+            foreach (int count in new[] { 5, 3 })
+            {
+                Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/inventory/new", out body, method: "POST", json: head + ",\"Is_full_inventory\":true}"));
+                Assert.Contains("\"Expected_amount\":" + (count == 5 ? 6 : 5) + ",", body);
+                string inventory = JObject.Parse(body)["Id"].ToString();
+                Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidInventoryApi.svc/inventory_position/position", out body, method: "POST",
+                    json: "{\"id_inventory_head\":" + inventory + ",\"id_product\":" + product + ",\"new_amount\":" + count + ",\"id_location\":" + bins[0] + ",\"id_worker\":1,\"id_status\":201,\"barcode\":\"x\"}"));
+                Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/inventory_head/" + inventory + "/transfer_inventory_to_stock", out body));
+                Assert.Equal("true", body);
+            }
+            Assert.Equal(3m, Convert.ToDecimal(service.Sql("SELECT amount FROM stock WHERE id_location = @p0", bins[0])));
+            Assert.Equal(11m, Convert.ToDecimal(service.Sql("SELECT SUM(amount) FROM stock_log WHERE id_location = @p0", bins[0])));
+        }
+
+        // A received pallet is issued whole, the issue reversed (the pallet active with its pieces again), issued
+        // again in the background (its job reported done), and the issue's close leaves it issued (1309) and no
+        // longer editable.
+        [Fact]
+        public void PalletIssue_IsReversedAndClosedAsIssued()
+        {
+            const string sscc = "003870000000000031";
+            int product = ReceivedPallet("PAL-ISSUE", sscc, 6), issue = NewIssue("PAL-ISSUE-OUT");
+            string body, pallet = "SELECT id_status FROM sscc WHERE code = @p0", stock = "SELECT SUM(amount) FROM stock WHERE id_product = @p0";
+            Assert.Equal(HttpStatusCode.OK, IssuePallet("issue", issue, sscc, false, out body));
+            Assert.Equal(0m, Convert.ToDecimal(service.Sql(stock, product)));
+            Assert.Equal(HttpStatusCode.OK, IssuePallet("issue-refactored", issue, sscc, true, out body));
+            Assert.Equal(6m, Convert.ToDecimal(service.Sql(stock, product)));
+            Assert.Equal(1301, Convert.ToInt32(service.Sql(pallet, sscc)));
+
+            Assert.Equal(HttpStatusCode.OK, IssuePallet("issue-refactored-async", issue, sscc, false, out body));
+            string job = "AndroidCommonApi.svc/sscc/issue-job-status/" + JObject.Parse(body)["jobId"];
+            for (int i = 0; i < 40 && !body.Contains("\"statusCode\":2"); i++, Thread.Sleep(250))
+                Assert.Equal(HttpStatusCode.OK, service.Scan(job, out body));
+            Assert.Contains("\"progressPercent\":100", body);
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/close/1/" + issue, out body, method: "PATCH"));
+            Assert.Equal(0m, Convert.ToDecimal(service.Sql(stock, product)));
+            Assert.Equal(1309, Convert.ToInt32(service.Sql(pallet, sscc)));
+            Assert.False(Convert.ToBoolean(service.Sql("SELECT editable FROM sscc WHERE code = @p0", sscc)));
+        }
+
+        // An issued pallet's label (reuse period 0, as seeded) is used for a new pallet on a new receive.
+        [Fact]
+        public void PalletLabel_OfAnIssuedPallet_IsUsedForANewPallet()
+        {
+            const string sscc = "003870000000000048";
+            ReceivedPallet("LABEL-FIRST", sscc, 4);
+            int issue = NewIssue("LABEL-OUT");
+            string body;
+            Assert.Equal(HttpStatusCode.OK, IssuePallet("issue", issue, sscc, false, out body));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/close/1/" + issue, out body, method: "PATCH"));
+
+            int product = ReceivedPallet("LABEL-AGAIN", sscc, 3);
+            Assert.Equal(3m, Convert.ToDecimal(service.Sql("SELECT SUM(stock.amount) FROM stock JOIN sscc ON sscc.id = stock.id_sscc WHERE sscc.code = @p0 AND sscc.id_status = 1301 AND stock.id_product = @p1", sscc, product)));
+        }
+
+        // The scanner's "what is this code" lookup answers a location's barcode, a product's barcode, and neither.
+        [Fact]
+        public void ProductOrLocationLookup_AnswersTheLocationOrTheProduct()
+        {
+            int product = Convert.ToInt32(service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('LOOKUP', 'LOOKUP', 1, 1, 701)"));
+            service.Sql("INSERT INTO product_barcode (id_product, barcode) VALUES (@p0, '3830000000507')", product);
+            service.Sql("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES ('LOOKUP-LB1', 'LOOKUP-LB1', 'LOOKUP-LB1', 1, 801, false, 1)");
+            string body, search = "AndroidCommonApi.svc/scann/product_or_location/search?content=";
+            Assert.Equal(HttpStatusCode.OK, service.Scan(search + "LOOKUP-LB1", out body));
+            Assert.Contains("\"location_barcode\":\"LOOKUP-LB1\"", body);
+            Assert.Equal(HttpStatusCode.OK, service.Scan(search + "3830000000507", out body));
+            Assert.Contains("\"id_product\":" + product + ",", body);
+            Assert.Equal(HttpStatusCode.OK, service.Scan(search + "LOOKUP-NONE", out body));
+            Assert.Contains("\"scanned_object\":0", body);
+        }
+
+        // A pallet of two products (mixed pallets allowed by the receive's setting) is mixed, a pallet of one is not.
+        [Fact]
+        public void MixedPallet_IsToldFromAPalletOfOneProduct()
+        {
+            int product, location, head = NewReceive("MIXED", out product, out location);
+            service.Sql("INSERT INTO document_setting (id_document_erp_setting, id_setting_type, int_value) SELECT id_document_erp_setting, 1084, 1 FROM document_head WHERE id = @p0", head);
+            int other = Convert.ToInt32(service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('MIXED-2', 'MIXED-2', 1, 1, 701)"));
+            string body;
+            Assert.Equal(HttpStatusCode.OK, Book(head, product, location, 4, out body));
+            Assert.Equal(HttpStatusCode.OK, Book(head, other, location, 3, out body));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/sscc/create/receive", out body, method: "POST",
+                json: "{\"sscc\":\"003870000000000055\",\"id_document_head\":" + head + ",\"id_document_position_list\":[" + service.Sql("SELECT MIN(id) FROM document_position WHERE id_document_head = @p0", head) + "," + service.Sql("SELECT MAX(id) FROM document_position WHERE id_document_head = @p0", head) + "],\"id_location\":" + location + "}"));
+            ReceivedPallet("MIXED-ONE", "003870000000000062", 5);
+
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/sscc/is-mixed?sscc_code=003870000000000055&id_document_head=" + head, out body));
+            Assert.Equal("true", body);
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/sscc/is-mixed?sscc_code=003870000000000062&id_document_head=" + head, out body));
+            Assert.Equal("false", body);
+        }
+
+        // The scanner's next order reserves the first order listed; one reserved by another worker between the list
+        // and the reservation is refused by the reservation's key, and the scanner is given the order after it.
+        [Fact]
+        public void NextOrder_ReservedMeanwhile_GivesTheOrderAfterIt()
+        {
+            int orders = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, title) OUTPUT INSERTED.id VALUES ('NEXT-ORDER', 31, 601, 'NEXT-ORDER')"));
+            int issues = Convert.ToInt32(service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, title) OUTPUT INSERTED.id VALUES ('NEXT-ISSUE', 1, 601, 'NEXT-ISSUE')"));
+            service.Sql("INSERT INTO picking_erp_setting_link (id_document_erp_setting, id_picking_erp_setting) VALUES (@p0, @p1)", issues, orders);
+            int first = Convert.ToInt32(service.Sql("INSERT INTO picking_head (erp_head, id_document_erp_setting, id_status) OUTPUT INSERTED.id VALUES ('NEXT-1', @p0, 101), ('NEXT-2', @p0, 101), ('NEXT-3', @p0, 101)", orders));
+            using (var connection = new Npgsql.NpgsqlConnection(service.ConnectionString))
+            {
+                connection.Open();
+                var otherWorker = connection.BeginTransaction();
+                new Npgsql.NpgsqlCommand("LOCK TABLE picking_head_next_order IN EXCLUSIVE MODE", connection, otherWorker).ExecuteNonQuery();
+                string body = null;
+                var next = Task.Run(() => service.Scan("AndroidCommonApi.svc/pickingdocument/0/10/search?content=&id_document_head=-1&id_document_erp_setting=" + issues
+                    + "&id_location_from=&id_location_to=&search_also_by_item=false&next_order_button_pressed=true", out body));
+                for (int i = 0; i < 100 && service.Sql("SELECT pid FROM pg_stat_activity WHERE datname = current_database() AND wait_event_type = 'Lock' AND query LIKE '%picking_head_next_order%'") == null; i++)
+                    Thread.Sleep(100);
+                new Npgsql.NpgsqlCommand("INSERT INTO picking_head_next_order (id_picking_head) VALUES (" + first + ")", connection, otherWorker).ExecuteNonQuery();
+                otherWorker.Commit();
+
+                Assert.Equal(HttpStatusCode.OK, next.Result);
+                Assert.Contains("\"erp_head\":\"NEXT-2\"", body);
+                Assert.DoesNotContain("NEXT-1", body);
+                Assert.DoesNotContain("NEXT-3", body);
+            }
         }
     }
 
