@@ -99,9 +99,10 @@ namespace WMS.WebService.Host
     /// <summary>
     /// Chooses the operation as IIS does, where Mono's takes the first whose URI template matches:
     /// the one of the request's own method (MethodGateway's X-HTTP-Method) and, among templates that
-    /// match, literal segments before variables, literal segments in any case. The request's address
-    /// then takes the template's literals, and each % twice: Mono's UriTemplate decodes the whole
-    /// query before it cuts it at &amp; and =.
+    /// match, literal segments before variables, literal segments in any case. A path and a template
+    /// that differ only by a closing slash match, after the exact ones (WCF redirects such a request to
+    /// the template's address). The request's address then takes the template's literals (and closing
+    /// slash), and each % twice: Mono's UriTemplate decodes the whole query before it cuts it at &amp; and =.
     /// </summary>
     internal class OperationSelector : WebHttpDispatchOperationSelector
     {
@@ -120,9 +121,10 @@ namespace WMS.WebService.Host
             var match = endpoint.Contract.Operations
                 .Select(o => new { Operation = o, Get = o.Behaviors.Find<WebGetAttribute>(), Invoke = o.Behaviors.Find<WebInvokeAttribute>() })
                 .Select(o => new { o.Operation, Method = o.Get != null ? "GET" : o.Invoke.Method, Template = (o.Get != null ? o.Get.UriTemplate : o.Invoke.UriTemplate).Split('?')[0].Split('/') })
-                .Where(o => o.Method == method && o.Template.Length == path.Length
-                    && o.Template.Select((s, i) => s.StartsWith("{") ? path[i] != "" : string.Equals(s, path[i], StringComparison.OrdinalIgnoreCase)).All(m => m))
-                .OrderBy(o => string.Concat(o.Template.Select(s => s.StartsWith("{") ? 1 : 0)), StringComparer.Ordinal)
+                .Where(o => o.Method == method && (o.Template.Length == path.Length || Math.Abs(o.Template.Length - path.Length) == 1 && (o.Template.Length > path.Length ? o.Template : path).Last() == "")
+                    && o.Template.Select((s, i) => s.StartsWith("{") ? path[i] != "" : string.Equals(s, i < path.Length ? path[i] : "", StringComparison.OrdinalIgnoreCase)).All(m => m))
+                .OrderBy(o => o.Template.Length != path.Length)
+                .ThenBy(o => string.Concat(o.Template.Select(s => s.StartsWith("{") ? 1 : 0)), StringComparer.Ordinal)
                 .FirstOrDefault();
             uriMatched = match != null;
             if (match == null)

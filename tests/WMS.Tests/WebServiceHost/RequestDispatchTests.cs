@@ -21,6 +21,16 @@ namespace WMS.Tests.WebServiceHost
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerMasterDataApi.svc/Product/search?id_status=1", true, out body));
         }
 
+        // ImportPicking loads its import setting as picking_import_setting/{id}; the template ends in a slash.
+        [Fact]
+        public void Request_WithoutTheTemplatesClosingSlash_ReachesItsOperation()
+        {
+            int setting = Convert.ToInt32(service.Sql("INSERT INTO picking_import_setting (name, delimiter, start_with_row) OUTPUT INSERTED.id VALUES ('CSV cargo', ';', 2)"));
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/picking_import_setting/" + setting, true, out body));
+            Assert.Contains("\"name\":\"CSV cargo\"", body);
+        }
+
         [Fact]
         public void UnreadableRequest_Answers400WithItsError_AndTheHostStaysUp()
         {
