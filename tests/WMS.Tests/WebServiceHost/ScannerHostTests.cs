@@ -25,7 +25,7 @@ namespace WMS.Tests.WebServiceHost
         public TerminalLicenceWebService() : base("wms_licence_test") { }
     }
 
-    public class ScannerHostTests : IClassFixture<ScannerWebService>
+    public partial class ScannerHostTests : IClassFixture<ScannerWebService>
     {
         private readonly ScannerWebService service;
         public ScannerHostTests(ScannerWebService service) { this.service = service; }

@@ -609,6 +609,9 @@ namespace WMS.WebService.Android.DatabaseClasses
 					  	}
 
 				  	});
+				  	// Setting 1099: the carrier's labels of a document now filled to 100 %, in the background too
+				  	// (success is the result this method reports, set below).
+				  	Task.Run(new Action(new ka { documentPositionList = documentPositionList, eaw = new jz { connectionString = connectionString, documentHeadId = documentHeadId, positionIsOutOfStock = positionIsOutOfStock, eas = this, deliveryCarrierId = deliveryCarrierId, printLabel = printLabel, userId = userId, success = true } }.eax));
 				  
 
 				} else

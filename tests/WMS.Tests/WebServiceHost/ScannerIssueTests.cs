@@ -1,0 +1,52 @@
+using System;
+using System.Net;
+using System.Threading;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace WMS.Tests.WebServiceHost
+{
+    // An issue's carrier label, a lot's due date and a customer return, as the scanner asks for them.
+    public partial class ScannerHostTests
+    {
+        private int Id(string sql, params object[] values) => Convert.ToInt32(service.Sql(sql, values));
+
+        // An issue (document type 1) from W1 with its delivery method, for an order of 5 pieces of a
+        // product of its own stocked on a location of its own; returns the document's id.
+        private int NewIssue(string code, object deliveryMethod, out int setting)
+        {
+            setting = Id("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_wms_num, last_used_erp_num, title, wms_mask) OUTPUT INSERTED.id VALUES (@p0, 1, 601, 0, 0, @p0, 'XXXX')", code);
+            int product = Id("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status, amount_in_pack, amount_in_pack_2) OUTPUT INSERTED.id VALUES (@p0, @p0, 1, 1, 701, 1, 1)", code);
+            int location = Id("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade, id_location_root, id_location_usage_type) OUTPUT INSERTED.id VALUES (@p0, @p0, @p0, 1, 801, false, 1, 1)", code);
+            service.Sql("INSERT INTO stock (id_product, id_location, amount) VALUES (@p0, @p1, 10)", product, location);
+            int order = Id("INSERT INTO picking_head (erp_head, id_document_erp_setting, id_status) OUTPUT INSERTED.id VALUES (@p0, @p1, 1)", code, setting);
+            int position = Id("INSERT INTO picking_position (id_picking_head, id_product) OUTPUT INSERTED.id VALUES (@p0, @p1)", order, product);
+            service.Sql("INSERT INTO picking_position_detail (id_picking_position, expected_amount) VALUES (@p0, 5)", position);
+            int head = Id("INSERT INTO document_head (wms_head_number, id_document_erp_setting, id_status, id_location_from, id_delivery_method) OUTPUT INSERTED.id VALUES (@p0, @p1, 101, 1, @p2)", code, setting, deliveryMethod);
+            service.Sql("INSERT INTO picking_head_link (id_document_head, id_picking_head) VALUES (@p0, @p1)", head, order);
+            return head;
+        }
+
+        private HttpStatusCode AutoConfirm(int head, int setting, out string body)
+            => service.Scan("AndroidCommonApi.svc/document-head/automatically-confirm/" + head + "/" + setting + "/101/false", out body);
+
+        // With setting 1099 on, an issue to a DHL delivery method that the auto-confirm fills to 100 %
+        // gets its parcel number in the background (labels on for its type, setting 3061, to the order's address).
+        [Fact]
+        public void IssueFilledTo100Percent_With1099On_GetsItsCarrierLabel()
+        {
+            service.Sql("INSERT INTO printer (name, is_default) VALUES ('ZEBRA-1', 1)");
+            int carrier = Id("INSERT INTO delivery_carrier_setting (id_delivery_carrier, name, username, senderid, sendername, address, city, postal_code, country) OUTPUT INSERTED.id VALUES (17, 'DHL', 'u', '100', 'Warehouse Ltd', 'Road 1', 'Ljubljana', '1000', 'SI')");
+            int setting, head = NewIssue("LABEL", Id("INSERT INTO delivery_method (code, name, id_delivery_carrier_setting, id_status) OUTPUT INSERTED.id VALUES ('DHL', 'DHL', @p0, 1201)", carrier), out setting);
+            service.Sql("INSERT INTO document_setting (id_document_erp_setting, id_setting_type, int_value) VALUES (@p0, 3061, 1), (@p0, 1099, 1)", setting);
+            service.Sql("INSERT INTO picking_head_delivery (id_picking_head, name, address, city, postal_code, country_code) SELECT id_picking_head, 'Ana Novak', 'Street 2', 'Maribor', '2000', 'SI' FROM picking_head_link WHERE id_document_head = @p0", head);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, AutoConfirm(head, setting, out body));
+
+            object parcels = DBNull.Value;
+            for (int i = 0; i < 40 && parcels is DBNull; i++, Thread.Sleep(250))
+                parcels = service.Sql("SELECT courier_package_number FROM document_head WHERE id = @p0", head);
+            Assert.IsType<string>(parcels);
+        }
+    }
+}
