@@ -48,5 +48,15 @@ namespace WMS.Tests.WebServiceHost
                 parcels = service.Sql("SELECT courier_package_number FROM document_head WHERE id = @p0", head);
             Assert.IsType<string>(parcels);
         }
+
+        [Fact]
+        public void LotDueDate_IsAnsweredAsTheDate()
+        {
+            int product = Id("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('LOT', 'LOT', 2, 1, 701)");
+            service.Sql("INSERT INTO product_serial (id_product, serial, serial_due_date) VALUES (@p0, 'LOT-A', '2027-06-30')", product);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/product_serial/due_date/search?product_id=" + product + "&serial=LOT-A", out body));
+            Assert.Contains("\"serial_due_date\":\"2027-06-30\"", body);
+        }
     }
 }
