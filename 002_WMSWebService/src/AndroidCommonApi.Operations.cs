@@ -2280,7 +2280,8 @@ namespace WMS.WebService
                     {
                         conn.Open();
                         Request.RequestDocumentHead request = JsonConvert.DeserializeObject<Request.RequestDocumentHead>(documentHead);
-                        ResponseDocumentHeadList documentHeadList = DocumentHeadMethods.GetDocumentHeads(request.worker_id, request.document_erp_setting_id, request.document_head_id, header.connectionString, true);
+                        // The issued document is found under its own setting; the request's is the refund setting.
+                        ResponseDocumentHeadList documentHeadList = DocumentHeadMethods.GetDocumentHeads(request.worker_id, DbCommDocumentHead.GetDocumentErpSettingId(command, request.document_head_id), request.document_head_id, header.connectionString, true);
                         return new DbCommPickingHead().createPickingHeadForRefund(documentHeadList, request.document_head_id, header.user_id, request.document_erp_setting_id, conn, command);
                     }
                 }

@@ -58,5 +58,21 @@ namespace WMS.Tests.WebServiceHost
             Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/product_serial/due_date/search?product_id=" + product + "&serial=LOT-A", out body));
             Assert.Contains("\"serial_due_date\":\"2027-06-30\"", body);
         }
+
+        // An issue filled and closed on the scanner, returned under a refund setting (document type 100):
+        // the return order takes the issue's line, negative, and names the refund setting.
+        [Fact]
+        public void CustomerReturn_OfAClosedIssue_WritesTheReturnOrder()
+        {
+            int setting, head = NewIssue("RETURN", DBNull.Value, out setting);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, AutoConfirm(head, setting, out body));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/close/1/" + head, out body, method: "PATCH"));
+            int refund = Id("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, title) OUTPUT INSERTED.id VALUES ('VRA', 100, 601, 'Return')");
+
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/refund/create-picking-head", out body, method: "POST",
+                json: JsonConvert.SerializeObject(JsonConvert.SerializeObject(new { document_head_id = head, worker_id = 1, document_erp_setting_id = refund }))));
+            Assert.Equal(-5m, Convert.ToDecimal(service.Sql("SELECT d.expected_amount FROM picking_head ph JOIN picking_position pp ON pp.id_picking_head = ph.id JOIN picking_position_detail d ON d.id_picking_position = pp.id WHERE ph.id_document_head_for_refund = @p0 AND ph.id_refund_document_erp_setting = @p1", head, refund)));
+        }
     }
 }
