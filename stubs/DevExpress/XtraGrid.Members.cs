@@ -144,7 +144,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public partial class GridViewOptionsDetail
     {
         public bool AllowExpandEmptyDetails { get; set; }
-        public bool EnableMasterViewMode { get; set; }
+        public bool EnableMasterViewMode { get; set; } = true;
         public bool ShowDetailTabs { get; set; }
     }
 

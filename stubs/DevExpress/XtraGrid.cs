@@ -379,7 +379,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void PopulateColumns()
         {
             Columns.Clear();
-            foreach (PropertyDescriptor p in ItemProperties())
+            // A list property is a relation (a master row's details), not a column.
+            foreach (var p in ItemProperties().Cast<PropertyDescriptor>().Where(p => !GridView.IsRelation(p)))
                 Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, Name = "col" + p.Name, VisibleIndex = Columns.Count });
         }
         PropertyDescriptorCollection ItemProperties()
@@ -721,11 +722,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridHitInfo CalcHitInfo(Point pt) => HitAt(pt);
         public GridHitInfo CalcHitInfo(int x, int y) => HitAt(new Point(x, y));
-        public BaseView GetDetailView(int rowHandle, int relationIndex) => null;
-        internal bool GetMasterRowExpanded(int rowHandle) => false;
-        internal void ExpandMasterRow(int rowHandle) { }
-        internal void CollapseMasterRow(int rowHandle) { }
-        public void CollapseAllDetails() { }
         internal void ExpandAllGroups() { }
         internal void CollapseAllGroups() { }
 
@@ -744,6 +740,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override void AttachView(DataGridView g)
         {
+            AttachDetails(g);
             GridControl.newItemRow.Click += (s, e) =>
             {
                 RowClick?.Invoke(this, new RowClickEventArgs(new DXMouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), GridControl.NewItemRowHandle));
@@ -878,6 +875,166 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void EditFormShowingEventHandler(object sender, EditFormShowingEventArgs e);
 }
+
+#region Master-detail rows
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    /// <summary>
+    /// A master row's details: a mark in the row header of a row with relations expands or collapses it; the
+    /// expanded row's relations show under the grid, one captioned tab each, each in a detail GridView of its own
+    /// grid (the first made at once, each other one when its tab is chosen). One row is expanded at a time.
+    /// </summary>
+    public partial class GridView
+    {
+        int expandedRow = GridControl.InvalidRowHandle;
+        readonly Dictionary<int, GridView> details = new Dictionary<int, GridView>();
+        TabControl detailTabs;
+        /// <summary>The grid that shows this view as a detail (a designer's pattern view keeps it for the next time).</summary>
+        GridControl detailHost;
+
+        public BaseView GetDetailView(int rowHandle, int relationIndex) => rowHandle == expandedRow && details.TryGetValue(relationIndex, out var v) ? v : null;
+        internal bool GetMasterRowExpanded(int rowHandle) => rowHandle >= 0 && rowHandle == expandedRow;
+        public void CollapseAllDetails() => CollapseMasterRow(expandedRow);
+
+        void AttachDetails(DataGridView g)
+        {
+            g.RowPostPaint += (s, e) =>
+            {
+                if (!g.RowHeadersVisible || !HasDetails(e.RowIndex)) return;
+                var r = new Rectangle(e.RowBounds.Left + 3, e.RowBounds.Top + (e.RowBounds.Height - 9) / 2, 8, 8);
+                e.Graphics.FillRectangle(Brushes.White, r);
+                e.Graphics.DrawRectangle(Pens.Gray, r);
+                e.Graphics.DrawLine(Pens.Black, r.Left + 2, r.Top + 4, r.Right - 2, r.Top + 4);
+                if (e.RowIndex != expandedRow) e.Graphics.DrawLine(Pens.Black, r.Left + 4, r.Top + 2, r.Left + 4, r.Bottom - 2);
+            };
+            g.MouseClick += (s, e) =>
+            {
+                var h = g.HitTest(e.X, e.Y);
+                if (e.Button != MouseButtons.Left || h.Type != DataGridViewHitTestType.RowHeader || !HasDetails(h.RowIndex)) return;
+                if (h.RowIndex == expandedRow) CollapseMasterRow(h.RowIndex); else ExpandMasterRow(h.RowIndex);
+            };
+            // Rows read again: their handles may have changed, the details close.
+            g.DataSourceChanged += (s, e) => CollapseMasterRow(expandedRow);
+        }
+
+        internal static bool IsRelation(PropertyDescriptor p) => typeof(IList).IsAssignableFrom(p.PropertyType) && !p.PropertyType.IsArray;
+        static PropertyDescriptor[] ListProperties(object row) => row == null ? new PropertyDescriptor[0] : TypeDescriptor.GetProperties(row).Cast<PropertyDescriptor>().Where(IsRelation).ToArray();
+        /// <summary>MasterRowGetRelationCount where handled, else the count of the row type's list properties.</summary>
+        int RelationCount(int rowHandle)
+        {
+            if (!OptionsDetail.EnableMasterViewMode || !IsValidRowHandle(rowHandle)) return 0;
+            var e = new MasterRowGetRelationCountEventArgs { RowHandle = rowHandle, RelationCount = ListProperties(GetRow(rowHandle)).Length };
+            MasterRowGetRelationCount?.Invoke(this, e);
+            return e.RelationCount;
+        }
+        IList RelationList(int rowHandle, int relationIndex)
+        {
+            var row = GetRow(rowHandle);
+            var ps = ListProperties(row);
+            return relationIndex < ps.Length ? ps[relationIndex].GetValue(row) as IList : null;
+        }
+        /// <summary>Whether some relation of the row is not empty (MasterRowEmpty where handled, else its list's count).</summary>
+        bool HasDetails(int rowHandle)
+        {
+            for (int i = 0, n = RelationCount(rowHandle); i < n; i++)
+            {
+                var e = new MasterRowEmptyEventArgs { RowHandle = rowHandle, RelationIndex = i, IsEmpty = !(RelationList(rowHandle, i)?.Count > 0) };
+                MasterRowEmpty?.Invoke(this, e);
+                if (!e.IsEmpty) return true;
+            }
+            return false;
+        }
+        string RelationName(int rowHandle, int relationIndex)
+        {
+            var ps = ListProperties(GetRow(rowHandle));
+            var e = new MasterRowGetRelationNameEventArgs { RowHandle = rowHandle, RelationIndex = relationIndex, RelationName = relationIndex < ps.Length ? ps[relationIndex].Name : "" };
+            MasterRowGetRelationName?.Invoke(this, e);
+            return e.RelationName;
+        }
+        string RelationCaption(int rowHandle, int relationIndex)
+        {
+            var e = new MasterRowGetRelationNameEventArgs { RowHandle = rowHandle, RelationIndex = relationIndex, RelationName = RelationName(rowHandle, relationIndex) };
+            MasterRowGetRelationDisplayCaption?.Invoke(this, e);
+            return e.RelationName;
+        }
+        static GridLevelNode FindLevel(GridLevelNode level, string relationName)
+        {
+            foreach (var n in level.Nodes)
+            {
+                var found = n.RelationName == relationName ? n : FindLevel(n, relationName);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        internal void ExpandMasterRow(int rowHandle)
+        {
+            if (rowHandle == expandedRow || GridControl == null) return;
+            CollapseMasterRow(expandedRow);
+            int count = RelationCount(rowHandle);
+            if (count <= 0) return;
+            expandedRow = rowHandle;
+            var tabs = detailTabs = new TabControl { Dock = DockStyle.Bottom, Height = Math.Max(120, GridControl.Height / 2) };
+            for (int i = 0; i < count; i++) tabs.TabPages.Add(new TabPage(RelationName(rowHandle, i)));
+            GridControl.Controls.Add(tabs);
+            ShowDetail(0);
+            for (int i = 1; i < count; i++) tabs.TabPages[i].Text = RelationCaption(rowHandle, i);
+            tabs.SelectedIndexChanged += (s, e) => { if (tabs == detailTabs) ShowDetail(tabs.SelectedIndex); };
+            Grid?.Invalidate();
+        }
+
+        /// <summary>
+        /// Makes a relation's detail view: its rows (MasterRowGetChildList where handled, else the row's list
+        /// property), the LevelTree's pattern view for the relation's name or a view with the list's columns;
+        /// then its caption and MasterRowExpanded.
+        /// </summary>
+        void ShowDetail(int relationIndex)
+        {
+            if (relationIndex < 0 || details.ContainsKey(relationIndex)) return;
+            int rowHandle = expandedRow;
+            var c = new MasterRowGetChildListEventArgs { RowHandle = rowHandle, RelationIndex = relationIndex };
+            MasterRowGetChildList?.Invoke(this, c);
+            var list = c.ChildList ?? RelationList(rowHandle, relationIndex);
+            string name = RelationName(rowHandle, relationIndex);
+            var view = FindLevel(GridControl.LevelTree, name)?.LevelTemplate as GridView;
+            if (view == null)
+            {
+                // A made view edits as the master view does (a read-only one keeps its double clicks).
+                view = new GridView { Name = name };
+                view.OptionsBehavior.Editable = OptionsBehavior.Editable;
+                view.OptionsBehavior.ReadOnly = OptionsBehavior.ReadOnly;
+            }
+            var host = view.detailHost ?? (view.detailHost = new GridControl { Dock = DockStyle.Fill });
+            foreach (var n in GridControl.LevelTree.Nodes) if (!host.LevelTree.Nodes.Contains(n)) host.LevelTree.Nodes.Add(n);
+            view.SourceRowHandle = rowHandle;
+            view.SourceRow = GetRow(rowHandle);
+            details[relationIndex] = view;
+            host.DataSource = list;
+            host.MainView = view;
+            detailTabs.TabPages[relationIndex].Controls.Add(host);
+            detailTabs.TabPages[relationIndex].Text = RelationCaption(rowHandle, relationIndex);
+            MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs { RowHandle = rowHandle, RelationIndex = relationIndex });
+        }
+
+        internal void CollapseMasterRow(int rowHandle)
+        {
+            if (rowHandle != expandedRow || detailTabs == null) return;
+            var tabs = detailTabs;
+            detailTabs = null;
+            foreach (var v in details.Values)
+            {
+                v.CollapseAllDetails();
+                if (FindLevel(GridControl.LevelTree, v.Name)?.LevelTemplate == v) v.detailHost.Parent = null;
+            }
+            details.Clear();
+            expandedRow = GridControl.InvalidRowHandle;
+            GridControl.Controls.Remove(tabs);
+            tabs.Dispose();
+            Grid?.Invalidate();
+        }
+    }
+}
+#endregion
 
 namespace DevExpress.XtraGrid.Views.Card
 {
