@@ -3,6 +3,10 @@
 // written from the calls in this project's files.
 // GridControl shows the rows of its DataSource in a WinForms DataGridView, in the view's columns, and the
 // view raises the events the code handles. A row handle is the row's index in the data source.
+// Master-detail: a row with relations (MasterRowGetRelationCount / MasterRowEmpty where handled, else the row
+// type's list properties) has a mark in its row header that expands or collapses it; its relations show under
+// the grid, one captioned tab each, in detail GridViews (the LevelTree's pattern view by relation name, else a
+// view with the list's columns) that raise their own events; one row is expanded at a time.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,10 +1,13 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
@@ -99,6 +102,66 @@ namespace WMS.Tests.Manager
 
             Assert.True(CloseOnItsScreen(move, 20));
             Assert.Equal(109, service.Scalar("SELECT id_status FROM document_head WHERE id = 20"));
+        }
+
+        // The issue (head 10), made from order NAR00000001, expanded from its row header in the document
+        // list as MainForm opens it: its first tab shows its two positions, its second that order.
+        [Fact]
+        public void ViewDocuments_IssueExpanded_ShowsItsPositionsAndItsOrderLink()
+        {
+            service.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask, last_used_erp_num, last_used_wms_num) VALUES (6, 'NAR', 31, 601, 'Narocilo', 'NARXXXXXXXX', 0, 0);
+                INSERT INTO picking_head (id, id_document_erp_setting, erp_head, id_status, insert_date) VALUES (5, 6, 'NAR00000001', 101, now());
+                INSERT INTO picking_head_link (id_document_head, id_picking_head) VALUES (10, 5);
+                UPDATE document_head SET insert_idt = (SELECT max(id) FROM sys_transaction) WHERE id = 10");
+            bool clicked = false;
+            GridView positions = null, links = null;
+            ManagerWebService.Run(() => new ViewDocuments(service.Settings, new RibbonControl()), f =>
+            {
+                var grid = Field<GridControl>(f, "gcViewDocuments");
+                var view = Field<GridView>(f, "gvViewDocuments");
+                int row = (grid.DataSource as List<DocumentHead>)?.FindIndex(h => h.document_head_id == 10) ?? -1;
+                if (!clicked && row >= 0)
+                {
+                    clicked = true;
+                    DataGridView table = grid.Controls.OfType<DataGridView>().First();
+                    var header = table.GetRowDisplayRectangle(row, false);
+                    f.BeginInvoke((System.Action)(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0) })));
+                }
+                positions = positions ?? (view.GetDetailView(row, 0) as GridView);
+                // The order links' tab is chosen once the positions are there.
+                if (positions?.DataRowCount == 2 && links == null) All(grid).OfType<TabControl>().First().SelectedIndex = 1;
+                links = view.GetDetailView(row, 1) as GridView;
+                return links?.DataRowCount > 0;
+            }, f => f.ShowDialog());
+            Assert.Equal(new[] { "P-100", "P-200" }, Enumerable.Range(0, positions.DataRowCount).Select(i => ((DocumentPosition)positions.GetRow(i)).product.code).OrderBy(c => c));
+            Assert.Equal("NAR00000001", (links.GetRow(0) as DocumentPickingLink)?.Erp_document_number);
+        }
+
+        // The issue (head 10) on the Issue screen: its P-100 position, expanded from its row header,
+        // shows its detail (1 taken from W1).
+        [Fact]
+        public void Sale_PositionExpanded_ShowsItsDetail()
+        {
+            var sale = new Sale(service.Settings, new RibbonControl());
+            sale.showSpecificHeadId(2, 10);
+            bool clicked = false;
+            GridView details = null;
+            ManagerWebService.Run(() => sale, f =>
+            {
+                var rows = Field<GridControl>(f, "gcPosition").DataSource as BindingList<DocumentPosition>;
+                int row = rows?.IndexOf(rows.FirstOrDefault(p => p.product?.code == "P-100")) ?? -1;
+                if (!clicked && row >= 0)
+                {
+                    clicked = true;
+                    DataGridView table = Field<GridControl>(f, "gcPosition").Controls.OfType<DataGridView>().First();
+                    var header = table.GetRowDisplayRectangle(row, false);
+                    f.BeginInvoke((System.Action)(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0) })));
+                }
+                details = Field<GridView>(f, "gvPosition").GetDetailView(row, 0) as GridView;
+                return details?.DataRowCount > 0;
+            }, f => f.ShowDialog());
+            Assert.Equal(1, (details.GetRow(0) as DocumentPositionDetail)?.amount);
+            Assert.Equal("W1", (details.GetRow(0) as DocumentPositionDetail)?.code_location_from);
         }
 
         // Issue on a setting with no document: it opens with no error box and shows the issue that
