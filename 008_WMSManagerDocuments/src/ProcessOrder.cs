@@ -438,12 +438,12 @@ namespace WMS.Manager.Documents
                 if (response.IsSuccessStatusCode)
                 {
                     string responseData = response.Content.ReadAsStringAsync().Result;
-                    String _processOrderResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<String>(responseData);
+                    CustomError _processOrderResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<CustomError>(responseData);
 
-                    // The server returns an empty JSON string on success; any other text is its
-                    // message, shown while the dialog stays open so the user can change the input
+                    // The server answers a CustomError whose Code is empty on success; any other
+                    // code is shown while the dialog stays open so the user can change the input
                     // and retry.
-                    if (_processOrderResponse == string.Empty)
+                    if (string.IsNullOrEmpty(_processOrderResponse.Code))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(ls.GetString("ProcessOrder_success_message"));
                         // Closing happens only on success, so after a failure the user's choices
@@ -451,7 +451,7 @@ namespace WMS.Manager.Documents
                         this.Close();
                     }
                     else
-                        DevExpress.XtraEditors.XtraMessageBox.Show(_processOrderResponse);
+                        DevExpress.XtraEditors.XtraMessageBox.Show(ls.GetString(_processOrderResponse.Code) ?? _processOrderResponse.Code);
 
                     this.Cursor = Cursors.Default;
                 }
@@ -587,11 +587,11 @@ namespace WMS.Manager.Documents
             }
             else
             {
-                // document_head_id carries the picking head id: the server turns this picking
-                // order into a document of the chosen ERP setting.
+                // picking_head_id names the order: the server turns this picking order into a
+                // document of the chosen ERP setting.
                 RequestDocumentHead request = new RequestDocumentHead
                 {
-                    document_head_id = _pickingDocument.picking_head_id,
+                    picking_head_id = _pickingDocument.picking_head_id,
                     id_location_from = _selectedSourceLocation?.ChildId,
                     id_location_to = _selectedDestinationLocation?.ChildId,
                     id_final_location = _selectedFinalLocation?.ChildId,
