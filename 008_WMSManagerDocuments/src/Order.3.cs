@@ -278,12 +278,12 @@ namespace WMS.Manager.Documents
             }
             if (_selectedPaymentMethod != null)
             {
-                // The payment method is stored as text. A selected method with a positive id wins,
-                // then a positive Tag id, otherwise an empty string.
-                _pickingHead.payment_method = _selectedPaymentMethod.Id > 0 ? _selectedPaymentMethod.Id.ToString() : ((int)bePaymentMethod.Tag) > 0 ? bePaymentMethod.Tag.ToString() : "";
+                // As for the delivery method, a selected method with a positive id wins, then the
+                // id kept in the button's Tag.
+                _pickingHead.id_payment_method = _selectedPaymentMethod.Id > 0 ? _selectedPaymentMethod.Id : ((int)bePaymentMethod.Tag);
             } else
             {
-                _pickingHead.payment_method = ((int)bePaymentMethod.Tag) > 0 ? bePaymentMethod.Tag.ToString() : "";
+                _pickingHead.id_payment_method = ((int)bePaymentMethod.Tag);
             }
             
             _pickingHead.note = meNote.Text;
