@@ -434,7 +434,7 @@ CREATE TABLE document_head_proof_of_delivery (
     number_of_confirmed_packages integer,
     number_of_expected_packages integer,
     receiver_name varchar,
-    receiver_signature varchar,
+    receiver_signature bytea,
     signature_status integer,
     upload_status integer
 );
