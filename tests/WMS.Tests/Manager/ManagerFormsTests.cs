@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
@@ -123,6 +124,95 @@ namespace WMS.Tests.Manager
             }, f => f.ShowDialog());
 
             Assert.True(opened);
+        }
+
+        // An order of P-300 x3 processed as the Orders screen's row menu opens Process order: as a
+        // receive (Prevzem, linked to the order's setting) into W1 onto its floor location W1-T.
+        // The receive is made and closed with the 3 pieces on W1-T.
+        [Fact]
+        public void ProcessOrder_AsAReceiveOntoAFloorLocation_MakesTheClosedReceive()
+        {
+            service.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask, last_used_erp_num, last_used_wms_num) VALUES (61, 'NRP', 31, 601, 'Narocilo', 'NRPXXXXXXXX', 0, 0), (62, 'PRP', 2, 601, 'Prevzem', 'PRPXXXXXXXX', 0, 0);
+                INSERT INTO picking_erp_setting_link (id_picking_erp_setting, id_document_erp_setting) VALUES (61, 62);
+                INSERT INTO product (id, code, name, id_product_type, id_status, id_bookkeeping_type) VALUES (61, 'P-300', 'Sponka', 1, 701, 1);
+                INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (61, '/1/61/', 'W1-T', 'Tla', 'W1-T', 2, 801, false, 1)");
+            Assert.True(new ApiService(service.Settings, "/ManagerApi.svc/").Client.PostAsJsonAsync("picking/new", new WMS.Domain.Manager.Request.RequestInsertPickingHead { Id_worker = 1, Id_document_erp_setting = 61 }).Result.IsSuccessStatusCode);
+            object order = service.Scalar("SELECT id FROM picking_head WHERE id_document_erp_setting = 61");
+            service.Scalar($"INSERT INTO picking_position (id, id_picking_head, id_product) VALUES (61, {order}, 61); INSERT INTO picking_position_detail (id_picking_position, expected_amount) VALUES (61, 3)");
+
+            ManagerWebService.Run(() => new ProcessOrder(service.Settings, new List<PickingHead> { new PickingHead { picking_head_id = (int)order } }), f =>
+            {
+                var type = Field<LookUpEdit>(f, "lueProcessOrderAs");
+                var warehouse = Field<GridLookUpEdit>(f, "glueDestinationWh");
+                var floor = Field<GridLookUpEdit>(f, "glueFinalLocation");
+                if (type.EditValue == null && type.Properties.DataSource != null && warehouse.Properties.DataSource != null) type.EditValue = "PRP";
+                else if (warehouse.Enabled && warehouse.EditValue == null) warehouse.EditValue = 1;
+                else if (floor.EditValue == null && floor.Properties.GetRowByKeyValue(61) != null)
+                {
+                    floor.EditValue = 61;
+                    f.BeginInvoke((System.Action)(() => Field<SimpleButton>(f, "btnProcess").PerformClick()));
+                }
+                return (int)service.Scalar($"SELECT COUNT(*) FROM picking_head_link WHERE id_picking_head = {order}") > 0;
+            }, f => f.ShowDialog());
+
+            Assert.Equal(109, service.Scalar("SELECT id_status FROM document_head WHERE id_document_erp_setting = 62"));
+            Assert.Equal(3m, service.Scalar("SELECT SUM(amount) FROM stock WHERE id_location = 61"));
+        }
+
+        // A WMS order in making as the Orders list opens it: the payment method picked in its
+        // dialog, then the status set to active (answered Yes), is stored on the order.
+        [Fact]
+        public void Order_PaymentMethodPickedThenActivated_IsStored()
+        {
+            service.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask, last_used_erp_num, last_used_wms_num) VALUES (63, 'NRW', 31, 601, 'Narocilo WMS', 'NRWXXXXXXXX', 0, 0);
+                INSERT INTO document_setting (id_document_erp_setting, id_setting_type, int_value) VALUES (63, 1049, 1);
+                INSERT INTO payment_method (id, code, name) VALUES (61, 'GOT', 'Gotovina'), (62, 'KAR', 'Kartica')");
+            Assert.True(new ApiService(service.Settings, "/ManagerApi.svc/").Client.PostAsJsonAsync("picking/new", new WMS.Domain.Manager.Request.RequestInsertPickingHead { Id_worker = 1, Id_document_erp_setting = 63 }).Result.IsSuccessStatusCode);
+            int order = (int)service.Scalar("SELECT id FROM picking_head WHERE id_document_erp_setting = 63");
+
+            int step = 0;
+            ManagerWebService.Run(() => { var o = new Order(service.Settings, new RibbonControl()); o.showSpecificHeadId(63, order); return o; }, f =>
+            {
+                var method = Field<ButtonEdit>(f, "bePaymentMethod");
+                var dialog = Application.OpenForms.OfType<SearchPaymentMethod>().FirstOrDefault();
+                Button yes = All(Application.OpenForms.Cast<Form>().Last()).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+                if (step == 0 && Field<PickingHead>(f, "_pickingHead")?.picking_head_id == order && Field<bool>(f, "_wmsOrder"))
+                {
+                    step = 1;
+                    f.BeginInvoke((System.Action)(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(method, new object[] { System.EventArgs.Empty })));
+                }
+                else if (step == 1 && dialog != null && (Field<GridControl>(dialog, "gcSearchPaymentMethod").DataSource as List<PaymentMethod>)?.Count == 2)
+                {
+                    step = 2;
+                    Field<GridView>(dialog, "gvSearchPaymentMethod").FocusedRowHandle = 1;
+                    dialog.BeginInvoke((System.Action)(() => Field<SimpleButton>(dialog, "btnSelect").PerformClick()));
+                }
+                else if (step == 2 && method.Text == "Kartica")
+                {
+                    step = 3;
+                    f.BeginInvoke((System.Action)(() => Field<LookUpEdit>(f, "lueStatus").EditValue = 101));
+                }
+                else if (step == 3 && yes != null) { step = 4; yes.PerformClick(); }
+                return step == 4 && Field<PickingHead>(f, "_pickingHead").id_status == 101;
+            }, f => f.ShowDialog());
+
+            Assert.Equal(62, service.Scalar($"SELECT id_payment_method FROM picking_head WHERE id = {order}"));
+        }
+
+        // A new inventory, made as the Inventory screen's New makes it, opens on the Inventory
+        // screen (as MainForm opens it) in its first cycle, with Next cycle enabled.
+        [Fact]
+        public void Inventory_NewOne_OpensWithNextCycleEnabled()
+        {
+            service.Scalar("INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask, last_used_erp_num, last_used_wms_num) VALUES (64, 'INV', 4, 601, 'Inventura', 'INVXXXXXXXX', 0, 0)");
+            Assert.True(new ApiService(service.Settings, "/ManagerApi.svc/").Client.PostAsJsonAsync("inventory/new", new WMS.Domain.Manager.Request.RequestInsertInventoryHead { Id_worker = 1, Id_document_erp_setting = 64, Is_full_inventory = true, Id_location = 1 }).Result.IsSuccessStatusCode);
+
+            bool enabled = false;
+            ManagerWebService.Run(() => new WarehouseInventory(service.Settings, new RibbonControl(), -1),
+                f => enabled = Field<SimpleButton>(f, "btnInventoryCycle").Enabled, f => f.ShowDialog());
+
+            Assert.True(enabled);
+            Assert.Equal(1, service.Scalar("SELECT id_inventory_phase FROM inventory_head WHERE id_document_erp_setting = 64"));
         }
     }
 }
