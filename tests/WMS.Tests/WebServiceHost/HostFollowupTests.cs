@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Text;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace WMS.Tests.WebServiceHost
@@ -65,6 +66,40 @@ namespace WMS.Tests.WebServiceHost
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerMasterDataApi.svc/transfer/search?transferType=IN&fromDt=2000-01-01%2000:00:00&srch=T-100", true, out body));
             Assert.Contains("T-100", body);
             Assert.DoesNotContain("T-200", body);
+        }
+
+        // A delivery signed on the scanner (its upload with the signature's bytes, status 1009) is
+        // listed by the Manager's proof-of-delivery search with its signature, as its document's
+        // entry gives it.
+        [Fact]
+        public void ProofOfDelivery_SignedOnTheScanner_IsListedWithItsSignature()
+        {
+            service.Sql("INSERT INTO document_head_proof_of_delivery (id_document_head, id_route_plan, signature_status) VALUES (71, 71, 1008)");
+            string body, pod = "{\"proofOfDelivery\":{\"documentHeadId\":71,\"routePlanId\":71,\"receiverName\":\"Janez\",\"receiverSignature\":\"AQID\",\"signatureStatus\":1009},\"workerId\":1,\"eventType\":3}";
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/proof-of-delivery/upload", out body, method: "POST", json: JsonConvert.SerializeObject(pod)));
+
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/proof-of-delivery/get/?signatureStatus=1009", true, out body));
+            Assert.Contains("\"Receiver_signature\":\"AQID\"", body);
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/proof-of-delivery/get/document-head/71", true, out body));
+            Assert.Contains("\"Receiver_signature\":\"AQID\"", body);
+        }
+
+        // Locations > delete, as the Locations screen sends it: the warehouse W1 (which holds
+        // locations) and a location holding stock are refused and stay; an empty location is deleted.
+        [Fact]
+        public void LocationDelete_RefusedForALocationInUse_DoneForAnEmptyOne()
+        {
+            object used = service.Sql("INSERT INTO location (hierarchy, code, id_location_type, id_status, id_location_root) OUTPUT INSERTED.id VALUES ('/1/72/', 'USED', 1, 801, 1)");
+            object empty = service.Sql("INSERT INTO location (hierarchy, code, id_location_type, id_status, id_location_root) OUTPUT INSERTED.id VALUES ('/1/73/', 'EMPTY', 1, 801, 1)");
+            service.Sql("INSERT INTO stock (id_location, amount) VALUES (@p0, 1)", used);
+
+            string body;
+            foreach (var (id, deleted) in new[] { (1, "false"), (used, "false"), (empty, "true") })
+            {
+                Assert.Equal(HttpStatusCode.OK, service.Send("ManagerWarehouseApi.svc/location/location/delete", true, out body, method: "POST", json: JsonConvert.SerializeObject("{\"ChildId\":" + id + "}")));
+                Assert.Equal(deleted, body);
+            }
+            Assert.Equal(2, Convert.ToInt32(service.Sql("SELECT COUNT(*) FROM location WHERE id IN (1, @p0, @p1)", used, empty)));
         }
     }
 }
