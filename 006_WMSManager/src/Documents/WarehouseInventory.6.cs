@@ -52,7 +52,7 @@ namespace WMS.Manager.Documents
             {
                 Dictionary<string, string> parameters = new Dictionary<string, string>
                 {
-                    { "wmsNumber=", _inventoryHead.Wms_head_number }
+                    { "wmsNumber=", _inventoryHead.Wms_head_number ?? "" }
                 };
 
                 // The log is looked up by the document's WMS number, passed as a query parameter.
