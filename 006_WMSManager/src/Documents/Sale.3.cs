@@ -269,7 +269,7 @@ namespace WMS.Manager.Documents {
             }
 
             if (_documentHead.delivery_weight != null) {
-                teWeight.Text = _documentHead.delivery_weight.ToString();
+                teWeight.Text = _documentHead.delivery_weight.Value.ToString(_settings.CInfo);
             } else {
                 teWeight.Text = "";
             }

@@ -327,7 +327,7 @@ namespace WMS.Manager.Documents
                 _documentHead.picking_head_delivery.Courier_package_numbers_old_value = meCourierPackageNumberReadOnly.Text;
                 _documentHead.picking_head_delivery.Courier_package_numbers_new_value = meCourierPackageNumber.Text;
 
-                if (!String.IsNullOrEmpty(teWeight.Text)) _documentHead.delivery_weight = Decimal.Parse(teWeight.Text);
+                if (!String.IsNullOrEmpty(teWeight.Text)) _documentHead.delivery_weight = Decimal.Parse(teWeight.Text, _settings.CInfo);
                 else _documentHead.delivery_weight = 0;
 
                 // Old and new parcel numbers are compared before saving. When they differ, the
