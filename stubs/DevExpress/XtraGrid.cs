@@ -897,7 +897,7 @@ namespace DevExpress.Data
         readonly DevExpress.XtraGrid.Views.Base.ColumnView view;
         internal DataController(DevExpress.XtraGrid.Views.Base.ColumnView view) { this.view = view; }
         public const int OperationInProgress = int.MinValue + 3;
-        public IList GetAllFilteredAndSortedRows() => new ArrayList(view.rows);
+        public IList GetAllFilteredAndSortedRows() => view.rows.Cast<object>().ToList();
         internal int RowCount => view.rows.Count;
         internal object GetRow(int rowHandle) => view.GetRow(rowHandle);
     }

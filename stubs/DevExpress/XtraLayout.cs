@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraLayout and DevExpress.XtraDataLayout (the layout control of the DevExpress
 // WinForms suite), written from the calls in this project's files. Each layout item places its control at the
-// item's Location and Size (inside its groups), with the item's caption in a label on its left.
+// item's Location and Size (inside its groups), with the item's caption in a label on its left. An item's
+// Enabled (with its groups') switches its control only when it changes, so what the code set on the control stays.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -67,7 +68,7 @@ namespace DevExpress.XtraLayout
     /// <summary>An item that shows one control with its caption.</summary>
     public partial class LayoutControlItem : BaseLayoutItem
     {
-        Control control; Label caption;
+        Control control; Label caption; bool placedEnabled = true;
         public LayoutControlItem() { }
         internal LayoutControlItem(LayoutControl layout, Control control) { Control = control; layout?.Root.Items.Add(this); }
         public Control Control { get { return control; } set { control = value; Changed(); } }
@@ -94,7 +95,7 @@ namespace DevExpress.XtraLayout
             if (control.Parent != owner) owner.Controls.Add(control);
             control.Bounds = r;
             control.Visible = show;
-            control.Enabled = enabled && Enabled;
+            if (placedEnabled != (enabled && Enabled)) control.Enabled = placedEnabled = enabled && Enabled;
         }
     }
 
