@@ -66,13 +66,17 @@ namespace DevExpress.XtraGrid
         /// <summary>Writes the main view's visible columns, as shown, one tab-separated line a row.</summary>
         public void ExportToXls(string path)
         {
+            if (!(mainView is ColumnView)) return;
+            File.WriteAllText(path, string.Concat(Table().Select(r => string.Join("\t", r) + Environment.NewLine)), Encoding.UTF8);
+        }
+        /// <summary>The main view's visible column captions, then each row's cells as shown.</summary>
+        internal List<string[]> Table()
+        {
             var v = mainView as ColumnView;
-            if (v == null) return;
-            var cols = v.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
-            var sb = new StringBuilder();
-            sb.AppendLine(string.Join("\t", cols.Select(c => c.HeaderText)));
-            for (int i = 0; i < v.rows.Count; i++) sb.AppendLine(string.Join("\t", cols.Select(c => v.DisplayText(i, c, v.GetRowCellValue(i, c)))));
-            File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
+            var cols = v == null ? new List<GridColumn>() : v.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            var table = new List<string[]> { cols.Select(c => c.HeaderText).ToArray() };
+            for (int i = 0; v != null && i < v.rows.Count; i++) table.Add(cols.Select(c => v.DisplayText(i, c, v.GetRowCellValue(i, c))).ToArray());
+            return table;
         }
         public void RefreshDataSource() { (mainView as ColumnView)?.Bind(); }
         public void BeginInit() { }

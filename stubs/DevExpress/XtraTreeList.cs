@@ -85,16 +85,21 @@ namespace DevExpress.XtraTreeList
             }
             tree.EndUpdate();
         }
-        string NodeText(TreeListNode n)
+        string NodeText(TreeListNode n) => string.Join("  |  ", Cells(n));
+        List<TreeListColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+        string[] Cells(TreeListNode n) => VisibleColumns.Select(c =>
         {
-            var cols = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
-            return string.Join("  |  ", cols.Select(c =>
-            {
-                var v = Value(n.row, c.FieldName);
-                var text = Convert.ToString(v);
-                if (CustomColumnDisplayText != null) { var a = new CustomColumnDisplayTextEventArgs(c, v, text, n); CustomColumnDisplayText(this, a); text = a.DisplayText; }
-                return text;
-            }));
+            var v = Value(n.row, c.FieldName);
+            var text = Convert.ToString(v);
+            if (CustomColumnDisplayText != null) { var a = new CustomColumnDisplayTextEventArgs(c, v, text, n); CustomColumnDisplayText(this, a); text = a.DisplayText; }
+            return text;
+        }).ToArray();
+        /// <summary>The visible column captions, then each node's cells as shown, in tree order.</summary>
+        internal List<string[]> Table()
+        {
+            Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
+            all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+            return new[] { VisibleColumns.Select(c => c.Caption ?? c.FieldName).ToArray() }.Concat(all(tree.Nodes).Select(n => Cells((TreeListNode)n.Tag))).ToList();
         }
         public object GetDataRecordByNode(TreeListNode node) => node?.row;
         public object GetRow(int nodeId) => nodeId >= 0 && nodeId < allNodes.Count ? allNodes[nodeId].row : null;

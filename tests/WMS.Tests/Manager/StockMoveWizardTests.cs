@@ -25,7 +25,9 @@ namespace WMS.Tests.Manager
     // scanner books it, a storage location W1-A under W1 and a warehouse move's setting.
     public class StockMoveWizardWebService : ManagerWebService
     {
-        public StockMoveWizardWebService() : base("wms_stock_wizard_test")
+        public StockMoveWizardWebService() : this("wms_stock_wizard_test") { }
+
+        protected StockMoveWizardWebService(string database) : base(database)
         {
             Scalar(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (1, 0, 'kos', 'KOS');
                 INSERT INTO product (id, code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES (1, 'P-100', 'Vijak', 1, 701, 1, 1), (2, 'P-200', 'Matica', 1, 701, 1, 1);
