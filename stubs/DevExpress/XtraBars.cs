@@ -1,6 +1,9 @@
 // Stand-in for DevExpress.XtraBars, .Ribbon, .Docking2010 and .Navigation (bar items, the ribbon, pop-up
 // menus, MDI tabs and tab panes of the DevExpress WinForms suite), written from the calls in this project's
 // files. The ribbon is drawn as WinForms tabs holding a row of buttons per group; a button raises its item's
+// ItemClick. Above the tabs a row holds, at the left, the application button, which drops down its
+// ApplicationButtonDropDownControl menu, and the quick access toolbar's items, and at the right the page
+// header's items, each a button that follows its item's Caption, Visibility and Enabled and raises its
 // ItemClick.
 using System;
 using System.Collections;
@@ -266,16 +269,27 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void InsertItem(int index, RibbonPageCategory item) { base.InsertItem(index, item); Changed?.Invoke(); }
     }
 
-    /// <summary>The ribbon: one tab per visible page, one box of buttons per group.</summary>
+    /// <summary>The ribbon: one tab per visible page, one box of buttons per group, below a row of the header's buttons.</summary>
     public partial class RibbonControl : UserControl, ISupportInitialize
     {
         readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+        readonly Panel header = new Panel { Dock = DockStyle.Top, Height = 28, Visible = false };
+        readonly FlowLayoutPanel quickToolbar = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
+        readonly FlowLayoutPanel pageHeader = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
+        Action unhookHeader;
+        bool headerShown;
+        object applicationButtonDropDownControl;
         bool initializing; bool building;
         public RibbonControl()
         {
             Dock = DockStyle.Top;
             Height = 130;
+            header.Controls.Add(quickToolbar);
+            header.Controls.Add(pageHeader);
             Controls.Add(tabs);
+            Controls.Add(header);
+            PageHeaderItemLinks.Changed += RebuildHeader;
+            QuickToolbarItemLinks.Changed += RebuildHeader;
             Pages.Changed += () => { foreach (var p in Pages) p.owner = this; Rebuild(); };
             PageCategories.Changed += () => { foreach (var c in PageCategories) c.owner = this; Rebuild(); };
             tabs.SelectedIndexChanged += (s, e) => { if (!building) SelectedPageChanged?.Invoke(this, EventArgs.Empty); };
@@ -288,7 +302,7 @@ namespace DevExpress.XtraBars.Ribbon
         public Collection<RibbonMiniToolbar> MiniToolbars { get; } = new Collection<RibbonMiniToolbar>();
         public RibbonStatusBar StatusBar { get; set; }
         public int MaxItemId { get; set; }
-        public object ApplicationButtonDropDownControl { get; set; }
+        public object ApplicationButtonDropDownControl { get { return applicationButtonDropDownControl; } set { applicationButtonDropDownControl = value; RebuildHeader(); } }
         public bool ShowToolbarCustomizeItem { get; set; }
         internal event EventHandler SelectedPageChanged;
         IEnumerable<RibbonPage> AllPages() => Pages.Concat(PageCategories.Where(c => c.Visible).SelectMany(c => c.Pages));
@@ -336,8 +350,45 @@ namespace DevExpress.XtraBars.Ribbon
             else b.Click += (s, e) => item.PerformClick(link);
             return b;
         }
+        /// <summary>The application button and the quick access toolbar at the left of the header row, the page header's items at its right.</summary>
+        void RebuildHeader()
+        {
+            if (initializing) return;
+            unhookHeader?.Invoke();
+            unhookHeader = null;
+            quickToolbar.Controls.Clear();
+            pageHeader.Controls.Clear();
+            if (ApplicationButtonDropDownControl is PopupMenu menu)
+            {
+                var b = new Button { Image = Small(ApplicationButtonImageOptions.Image), Text = "File", TextImageRelation = TextImageRelation.ImageBeforeText, AutoSize = true, FlatStyle = FlatStyle.Flat, Margin = new Padding(1) };
+                b.Click += (s, e) => menu.ToContextMenu().Show(b, new Point(0, b.Height));
+                quickToolbar.Controls.Add(b);
+            }
+            foreach (var l in QuickToolbarItemLinks) quickToolbar.Controls.Add(HeaderButton(l));
+            foreach (var l in PageHeaderItemLinks) pageHeader.Controls.Add(HeaderButton(l));
+            bool shown = quickToolbar.Controls.Count + pageHeader.Controls.Count > 0;
+            // The row is added to the ribbon's height, so the pages keep theirs.
+            if (shown != headerShown) Height += shown ? header.Height : -header.Height;
+            header.Visible = headerShown = shown;
+        }
+        Control HeaderButton(BarItemLink link)
+        {
+            var item = link.Item;
+            var b = new Button { Text = item.Caption, Image = Small(item.ImageOptions.Image), TextImageRelation = TextImageRelation.ImageBeforeText, AutoSize = true, Enabled = item.Enabled, Visible = link.Visible && item.IsVisible, FlatStyle = FlatStyle.Flat, Margin = new Padding(1) };
+            b.FlatAppearance.BorderSize = 0;
+            Action apply = () => { b.Text = item.Caption; b.Enabled = item.Enabled; b.Visible = link.Visible && item.IsVisible; };
+            // MainForm's timer changes its alerts from a pool thread: the button (whose window a hidden
+            // button may not have yet) follows on the ribbon's thread.
+            Action changed = () => { if (InvokeRequired) BeginInvoke(apply); else apply(); };
+            item.Changed += changed;
+            unhookHeader += () => item.Changed -= changed;
+            b.Click += (s, e) => item.PerformClick(link);
+            return b;
+        }
+        /// <summary>An image at most 20 pixels high, for the header row.</summary>
+        static Image Small(Image image) => image == null || image.Height <= 20 ? image : new Bitmap(image, Math.Max(1, image.Width * 20 / image.Height), 20);
         public void BeginInit() { initializing = true; }
-        public void EndInit() { initializing = false; Rebuild(); }
+        public void EndInit() { initializing = false; Rebuild(); RebuildHeader(); }
         protected override void OnCreateControl() { base.OnCreateControl(); Rebuild(); }
     }
 
