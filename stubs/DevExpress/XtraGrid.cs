@@ -280,7 +280,6 @@ namespace DevExpress.XtraGrid.Views.Base
             var row = GetRow(rowHandle);
             if (row == null || column == null) return;
             var e = new CellValueChangedEventArgs(rowHandle, column, value);
-            CellValueChanging?.Invoke(this, e);
             if (row is DataRowView drv) drv[column.FieldName] = value ?? DBNull.Value;
             else
             {
@@ -348,7 +347,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ClearColumnsFilter() { ActiveFilterString = null; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
         public void ClearSorting() { foreach (var c in Columns) c.SortOrder = DevExpress.Data.ColumnSortOrder.None; }
         public void ClearGrouping() { }
-        public void CloseEditor() => Grid?.EndEdit();
+        public void CloseEditor() { Grid?.EndEdit(); HideCellEditor(); }
         public void ShowEditor() => Grid?.BeginEdit(true);
         public bool IsEditorFocused => Grid?.IsCurrentCellInEditMode ?? false;
         public bool IsEditing => Grid?.IsCurrentCellInEditMode ?? false;
@@ -372,7 +371,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             return GridControl.InvalidRowHandle;
         }
-        public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
         public void ShowLoadingPanel() { if (GridControl != null) GridControl.Cursor = Cursors.WaitCursor; }
         public void HideLoadingPanel() { if (GridControl != null) GridControl.Cursor = Cursors.Default; }
         public void BestFitColumns() => Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
@@ -411,6 +409,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal string DisplayText(int rowHandle, GridColumn column, object value)
         {
+            if (column.ColumnEdit is RepositoryItemLookUpEditBase lookUp) value = lookUp.GetDisplayValueByKeyValue(value) ?? lookUp.NullText;
             string text = value == null || value is DBNull ? "" : (!string.IsNullOrEmpty(column.DisplayFormat.FormatString) ? column.DisplayFormat.Format(value) : Convert.ToString(value));
             if (CustomColumnDisplayText != null)
             {
@@ -436,8 +435,9 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             g.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle));
             g.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, g.Columns[e.ColumnIndex].Tag as GridColumn, g[e.ColumnIndex, e.RowIndex].Value)); };
-            g.CurrentCellDirtyStateChanged += (s, e) => { if (g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            g.CurrentCellDirtyStateChanged += (s, e) => { if (g.CurrentCell is DataGridViewCheckBoxCell && g.IsCurrentCellDirty) { RaiseCellValueChanging(g.CurrentCell, g.CurrentCell.EditedFormattedValue); g.CommitEdit(DataGridViewDataErrorContexts.Commit); } };
             g.CellBeginEdit += (s, e) => { var c = new CancelEventArgs(); ShowingEditor?.Invoke(this, c); e.Cancel = c.Cancel; };
+            AttachCellEditors(g);
             g.RowValidating += (s, e) =>
             {
                 if (ValidateRow == null || !g.IsCurrentRowDirty) return;
