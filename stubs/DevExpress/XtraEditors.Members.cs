@@ -16,11 +16,6 @@ namespace DevExpress.XtraEditors
         public bool UseDefaultLookAndFeel { get; set; }
     }
 
-    public partial class ComboBoxEdit
-    {
-        public event System.ComponentModel.CancelEventHandler QueryPopUp;
-    }
-
     public partial class DropDownButton
     {
         public DevExpress.XtraEditors.DropDownArrowStyle DropDownArrowStyle { get; set; }

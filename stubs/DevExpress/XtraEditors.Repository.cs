@@ -186,6 +186,21 @@ namespace DevExpress.XtraEditors.Repository
         public bool UseReadOnlyAppearance { get; set; } = true;
         public DefaultBoolean AllowNullInput { get; set; }
         internal CharacterCasing CharacterCasing { get; set; }
+        /// <summary>Whether a text keeps the mask (Mask, or MaskSettings' manager and mask): a RegEx mask's text is
+        /// empty or matches it whole, or is the start of a match (one more digit, or a comma and a digit, completes
+        /// it); a numeric mask's is digits, with one decimal separator where the mask has decimals (not d, not n0).</summary>
+        internal bool MaskAccepts(string text)
+        {
+            var type = Mask.MaskType; var mask = Mask.EditMask;
+            var manager = MaskSettings.Get("MaskManagerType") as Type;
+            if (manager != null) { mask = MaskSettings.Get("mask") as string; type = manager == typeof(DevExpress.Data.Mask.RegExpMaskManager) ? MaskType.RegEx : manager == typeof(DevExpress.Data.Mask.NumericMaskManager) ? MaskType.Numeric : MaskType.None; }
+            if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(mask)) return true;
+            if (type == MaskType.RegEx) return new[] { "", "0", ",0", "0,0" }.Any(tail => System.Text.RegularExpressions.Regex.IsMatch(text + tail, "^(?:" + mask + ")$"));
+            if (type != MaskType.Numeric) return true;
+            bool decimals = char.ToLowerInvariant(mask[0]) != 'd' && mask.Substring(1) != "0";
+            var separator = System.Text.RegularExpressions.Regex.Escape(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            return System.Text.RegularExpressions.Regex.IsMatch(text, decimals ? "^[0-9]*(" + separator + "[0-9]*)?$" : "^[0-9]*$");
+        }
     }
 
     public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit
@@ -223,9 +238,21 @@ namespace DevExpress.XtraEditors.Repository
     {
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         internal char SeparatorChar { get; set; } = ',';
-        public object DataSource { get; set; }
-        public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
+        object dataSource; string displayMember, valueMember;
+        public object DataSource { get { return dataSource; } set { dataSource = value; FillItems(); } }
+        public string DisplayMember { get { return displayMember; } set { displayMember = value; FillItems(); } }
+        public string ValueMember { get { return valueMember; } set { valueMember = value; FillItems(); } }
+        /// <summary>With a DataSource, the items are its rows: the value is ValueMember's, the text DisplayMember's.</summary>
+        void FillItems()
+        {
+            if (dataSource == null) return;
+            Items.BeginUpdate();
+            Items.Clear();
+            foreach (var r in RepositoryItemLookUpEditBase.RowsOf(dataSource))
+                Items.Add(RepositoryItemLookUpEditBase.GetValue(r, valueMember), Convert.ToString(RepositoryItemLookUpEditBase.GetValue(r, displayMember)));
+            Items.EndUpdate();
+            OwnerEdit?.UpdateDisplay();
+        }
         public DefaultBoolean ForceUpdateEditValue { get; set; }
     }
 
@@ -271,9 +298,10 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
         public bool ShowHeader { get; set; } = true;
-        internal List<object> Rows()
+        internal List<object> Rows() => RowsOf(RowSource);
+        internal virtual object RowSource => dataSource;
+        internal static List<object> RowsOf(object src)
         {
-            var src = dataSource;
             if (src is System.Data.DataTable t) src = t.DefaultView;
             if (src is IListSource ls) src = ls.GetList();
             return src is IEnumerable e && !(src is string) ? e.Cast<object>().ToList() : new List<object>();
@@ -323,6 +351,8 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase
     {
         public DevExpress.XtraTreeList.TreeList TreeList { get; set; } = new DevExpress.XtraTreeList.TreeList();
+        /// <summary>Without a DataSource of its own, the rows are the tree's.</summary>
+        internal override object RowSource => DataSource ?? TreeList?.DataSource;
     }
 
     public partial class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { }

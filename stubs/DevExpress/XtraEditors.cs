@@ -1,7 +1,11 @@
 // Stand-in for DevExpress.XtraEditors (forms, labels, buttons, panels and data editors of the DevExpress
 // WinForms suite), written from the calls in this project's files. The editors are WinForms controls that
-// hold EditValue and Text and raise EditValueChanging, EditValueChanged and ButtonClick. Also the group
-// header's check buttons (DevExpress.XtraEditors.ButtonPanel and .ButtonsPanelControl).
+// hold EditValue and Text and raise EditValueChanging, EditValueChanged and ButtonClick; a text editor refuses
+// a keystroke or paste that breaks its RegEx or numeric mask, and ErrorText shows as a red mark. A ButtonEdit
+// with no buttons of its own has an ellipsis button; a ComboBoxEdit raises QueryPopUp before its list opens.
+// A CheckedComboBoxEdit's items come from Properties.DataSource where it has one; a TreeListLookUpEdit's
+// drop-down is its Properties.TreeList. Also the group header's check buttons (DevExpress.XtraEditors.ButtonPanel
+// and .ButtonsPanelControl).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -272,7 +276,19 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public object StyleController { get; set; }
-        public string ErrorText { get; set; }
+        string errorText; Label errorMark; readonly ToolTip errorTip = new ToolTip();
+        /// <summary>A text here shows a red error mark at the editor's right, whose tooltip is the text.</summary>
+        public string ErrorText
+        {
+            get { return errorText; }
+            set
+            {
+                errorText = value;
+                if (errorMark == null) { errorMark = new Label { Text = "!", ForeColor = Color.White, BackColor = Color.Red, Width = 16, Dock = DockStyle.Right, TextAlign = ContentAlignment.MiddleCenter }; Controls.Add(errorMark); }
+                errorMark.Visible = !string.IsNullOrEmpty(value);
+                errorTip.SetToolTip(errorMark, value);
+            }
+        }
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public object MenuManager { get; set; }
@@ -317,12 +333,19 @@ namespace DevExpress.XtraEditors
     public partial class TextEdit : BaseEdit
     {
         internal readonly TextBox box = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+        string kept = "";
         public TextEdit()
         {
             box.Dock = DockStyle.Fill;
             Controls.Add(box);
             Forward(box);
-            box.TextChanged += (s, e) => { if (!updating) { updating = true; try { SetEditValue(ParseText(box.Text)); } finally { updating = false; } OnTextChanged(EventArgs.Empty); } };
+            // A keystroke or paste that breaks the mask is refused: the text goes back to what it was.
+            box.TextChanged += (s, e) =>
+            {
+                if (!updating && !Properties.MaskAccepts(box.Text)) { int at = Math.Max(0, box.SelectionStart - (box.Text.Length - kept.Length)); updating = true; try { box.Text = kept; box.SelectionStart = Math.Min(at, kept.Length); } finally { updating = false; } return; }
+                kept = box.Text;
+                if (!updating) { updating = true; try { SetEditValue(ParseText(box.Text)); } finally { updating = false; } OnTextChanged(EventArgs.Empty); }
+            };
             box.Enter += (s, e) => OnEnter(e);
         }
         internal override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
@@ -385,8 +408,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)PropertiesBase;
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
-        /// <summary>The buttons shown when Properties.Buttons is empty.</summary>
-        internal virtual EditorButton[] DefaultButtons() => new EditorButton[0];
+        /// <summary>The buttons shown when Properties.Buttons is empty: one ellipsis button, as the real control's.</summary>
+        internal virtual EditorButton[] DefaultButtons() => new[] { new EditorButton(ButtonPredefines.Ellipsis) };
         void RebuildButtons()
         {
             buttonPanel.Controls.Clear();
@@ -443,8 +466,11 @@ namespace DevExpress.XtraEditors
         internal virtual Control CreatePopupControl() => null;
         internal bool IsPopupOpen => dropDown != null && dropDown.Visible;
         internal override EditorButton[] DefaultButtons() => new[] { new EditorButton(ButtonPredefines.Combo) };
+        /// <summary>Asked before the drop-down opens; false keeps it shut.</summary>
+        internal virtual bool QueryPopup() => true;
         public void ShowPopup()
         {
+            if (!QueryPopup()) return;
             var c = CreatePopupControl();
             if (c == null) return;
             dropDown = new ToolStripDropDown { Padding = Padding.Empty };
@@ -463,6 +489,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)PropertiesBase;
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
+        public event CancelEventHandler QueryPopUp;
+        internal override bool QueryPopup() { var e = new CancelEventArgs(); QueryPopUp?.Invoke(this, e); return !e.Cancel; }
         public int SelectedIndex
         {
             get
@@ -513,6 +541,8 @@ namespace DevExpress.XtraEditors
             foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = set.Contains(Convert.ToString(i.Value)) ? CheckState.Checked : CheckState.Unchecked;
             base.UpdateDisplay();
         }
+        /// <summary>The text is the checked items' texts.</summary>
+        internal override string FormatValue(object value) => Properties.Items.Count == 0 ? base.FormatValue(value) : string.Join(Properties.SeparatorChar + " ", Properties.Items.Where(i => i.CheckState == CheckState.Checked));
     }
 
     /// <summary>A date editor; the drop-down is a MonthCalendar.</summary>
@@ -678,10 +708,32 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)PropertiesBase;
     }
 
+    /// <summary>Picks a node of Properties.TreeList, which the drop-down shows; a click on a node picks its row.</summary>
     public partial class TreeListLookUpEdit : LookUpEditBase
     {
         internal override RepositoryItem CreateRepositoryItem() => new RepositoryItemTreeListLookUpEdit();
         public new RepositoryItemTreeListLookUpEdit Properties => (RepositoryItemTreeListLookUpEdit)PropertiesBase;
+        DevExpress.XtraTreeList.TreeList picking;
+        internal override string FormatValue(object value)
+        {
+            var node = string.IsNullOrEmpty(Properties.DisplayMember) ? Properties.TreeList?.FindNode(GetSelectedDataRow()) : null;
+            return node != null ? node.node.Text : base.FormatValue(value);
+        }
+        internal override Control CreatePopupControl()
+        {
+            var tl = Properties.TreeList;
+            if (tl == null) return base.CreatePopupControl();
+            if (picking != tl)
+            {
+                picking = tl;
+                Action<DevExpress.XtraTreeList.Nodes.TreeListNode> pick = n => { if (n != null) { EditValue = RepositoryItemLookUpEditBase.GetValue(n.row, Properties.ValueMember); ClosePopup(); } };
+                tl.tree.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Left && tl.tree.HitTest(e.Location).Location != TreeViewHitTestLocations.PlusMinus) pick(e.Node.Tag as DevExpress.XtraTreeList.Nodes.TreeListNode); };
+                tl.tree.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) pick(tl.FocusedNode); };
+            }
+            tl.FocusedNode = tl.FindNode(GetSelectedDataRow());
+            tl.Size = new Size(Math.Max(Width, tl.Width), tl.Height);
+            return tl;
+        }
     }
 
     /// <summary>A colour editor; the drop-down is a ColorDialog.</summary>
