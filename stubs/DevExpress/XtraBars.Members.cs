@@ -35,7 +35,6 @@ namespace DevExpress.XtraBars.Navigation
     public partial class TabNavigationPage
     {
         public string PageText { get; set; }
-        public bool PageVisible { get; set; }
     }
 }
 

@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.XtraBars, .Ribbon, .Docking2010 and .Navigation (bar items, the ribbon, pop-up
 // menus, MDI tabs and tab panes of the DevExpress WinForms suite), written from the calls in this project's
 // files. The ribbon is drawn as WinForms tabs holding a row of buttons per group; a button raises its item's
-// ItemClick.
+// ItemClick. A tab pane shows the pages whose PageVisible holds.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -452,18 +452,31 @@ namespace DevExpress.XtraBars.Navigation
 
     public partial class NavigationPageBase : TabPage { }
 
+    /// <summary>All pages of a tab pane; the pane shows those whose PageVisible holds, in this order.</summary>
     public partial class NavigationPageCollection
     {
         readonly TabPane owner;
+        readonly List<NavigationPageBase> pages = new List<NavigationPageBase>();
         internal NavigationPageCollection(TabPane owner) { this.owner = owner; }
-        public void AddRange(NavigationPageBase[] pages) => owner.TabPages.AddRange(pages);
-        internal void Add(NavigationPageBase page) => owner.TabPages.Add(page);
-        internal int Count => owner.TabPages.Count;
-        internal NavigationPageBase this[int index] => (NavigationPageBase)owner.TabPages[index];
+        public void AddRange(NavigationPageBase[] pages) { foreach (var p in pages) Add(p); }
+        internal void Add(NavigationPageBase page) { pages.Add(page); if (page is TabNavigationPage t) t.owner = this; ShowPages(); }
+        internal int Count => pages.Count;
+        internal NavigationPageBase this[int index] => pages[index];
+        internal void ShowPages()
+        {
+            var sel = owner.SelectedTab;
+            owner.TabPages.Clear();
+            foreach (var p in pages) if (!(p is TabNavigationPage t) || t.PageVisible) owner.TabPages.Add(p);
+            if (sel != null && owner.TabPages.Contains(sel)) owner.SelectedTab = sel;
+        }
     }
 
     public partial class TabNavigationPage : NavigationPageBase
     {
+        bool pageVisible = true;
+        internal NavigationPageCollection owner;
         public string Caption { get { return Text; } set { Text = value; } }
+        /// <summary>A hidden page is taken out of its pane and put back at its place.</summary>
+        public bool PageVisible { get { return pageVisible; } set { pageVisible = value; owner?.ShowPages(); } }
     }
 }

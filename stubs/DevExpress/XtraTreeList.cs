@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraTreeList (the tree list of the DevExpress WinForms suite), written from the
 // calls in this project's files. The rows of DataSource are shown as a WinForms TreeView, nested through
-// KeyFieldName and ParentFieldName; the node text is the visible columns' values.
+// KeyFieldName and ParentFieldName; the node text is the visible columns' values. With MultiSelect, Ctrl and
+// Shift clicks select several nodes, which Selection gives.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -27,7 +28,8 @@ namespace DevExpress.XtraTreeList
             tree.DoubleClick += (s, e) => OnDoubleClick(e);
             tree.Click += (s, e) => OnClick(e);
             tree.KeyDown += (s, e) => OnKeyDown(e);
-            tree.MouseDown += (s, e) => { var n = tree.GetNodeAt(e.Location); if (n != null) tree.SelectedNode = n; OnMouseDown(e); };
+            tree.MouseDown += (s, e) => { var n = tree.GetNodeAt(e.Location); if (n != null) { Select((TreeListNode)n.Tag, e.Button); tree.SelectedNode = n; } OnMouseDown(e); };
+            tree.AfterSelect += (s, e) => { if (e.Action == TreeViewAction.ByKeyboard) Select((TreeListNode)e.Node.Tag, MouseButtons.None); };
             tree.AfterSelect += (s, e) => FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(e.Node?.Tag as TreeListNode));
             tree.MouseUp += (s, e) =>
             {
@@ -42,7 +44,24 @@ namespace DevExpress.XtraTreeList
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
         public object DataSource { get { return dataSource; } set { dataSource = value; RefreshDataSource(); } }
-        public TreeListMultiSelection Selection => new TreeListMultiSelection(tree.SelectedNode?.Tag as TreeListNode);
+        public TreeListMultiSelection Selection => OptionsSelection.MultiSelect && selection.Count > 0 ? new TreeListMultiSelection(selection) : new TreeListMultiSelection(tree.SelectedNode?.Tag as TreeListNode);
+        readonly List<TreeListNode> selection = new List<TreeListNode>();
+        TreeListNode anchor;
+        /// <summary>With MultiSelect, a Ctrl click adds or takes away its node, a Shift click selects the shown nodes from the
+        /// last clicked one to it; another click selects its node alone (a right click on a selected node keeps them).</summary>
+        void Select(TreeListNode n, MouseButtons button)
+        {
+            var keys = Control.ModifierKeys;
+            var shown = new List<TreeListNode>();
+            Action<TreeNodeCollection> walk = null;
+            walk = nodes => { foreach (TreeNode t in nodes) { shown.Add((TreeListNode)t.Tag); if (t.IsExpanded) walk(t.Nodes); } };
+            walk(tree.Nodes);
+            if (!OptionsSelection.MultiSelect || (button == MouseButtons.Right && selection.Contains(n))) { }
+            else if ((keys & Keys.Control) != 0) { if (!selection.Remove(n)) selection.Add(n); anchor = n; }
+            else if ((keys & Keys.Shift) != 0 && shown.Contains(anchor)) { int a = shown.IndexOf(anchor), b = shown.IndexOf(n); selection.Clear(); selection.AddRange(shown.GetRange(Math.Min(a, b), Math.Abs(a - b) + 1)); }
+            else { selection.Clear(); selection.Add(n); anchor = n; }
+            foreach (var x in allNodes) { bool on = selection.Contains(x) && OptionsSelection.MultiSelect; x.node.BackColor = on ? SystemColors.Highlight : Color.Empty; x.node.ForeColor = on ? SystemColors.HighlightText : Color.Empty; }
+        }
         internal TreeListNode FocusedNode { get { return tree.SelectedNode?.Tag as TreeListNode; } set { tree.SelectedNode = value?.node; } }
         public int AllNodesCount => allNodes.Count;
         public int VisibleNodesCount => allNodes.Count(n => n.node.IsVisible);
@@ -61,7 +80,7 @@ namespace DevExpress.XtraTreeList
         public void RefreshDataSource()
         {
             tree.BeginUpdate();
-            tree.Nodes.Clear(); allNodes.Clear();
+            tree.Nodes.Clear(); allNodes.Clear(); selection.Clear();
             var src = dataSource is System.Data.DataTable t ? t.DefaultView : dataSource;
             var rows = src is IEnumerable e && !(src is string) ? e.Cast<object>().ToList() : new List<object>();
             if (Columns.Count == 0 && rows.Count > 0)
@@ -97,6 +116,7 @@ namespace DevExpress.XtraTreeList
             }));
         }
         public object GetDataRecordByNode(TreeListNode node) => node?.row;
+        internal TreeListNode FindNode(object row) => row == null ? null : allNodes.FirstOrDefault(n => Equals(n.row, row));
         public object GetRow(int nodeId) => nodeId >= 0 && nodeId < allNodes.Count ? allNodes[nodeId].row : null;
         internal TreeListNode FindNodeByKeyID(object key) => allNodes.FirstOrDefault(n => Equals(Convert.ToString(Value(n.row, KeyFieldName)), Convert.ToString(key)));
         internal TreeListNode FindNodeByFieldValue(string field, object value) => allNodes.FirstOrDefault(n => Equals(Value(n.row, field), value));
@@ -125,6 +145,7 @@ namespace DevExpress.XtraTreeList
     {
         readonly List<TreeListNode> nodes = new List<TreeListNode>();
         internal TreeListMultiSelection(TreeListNode focused) { if (focused != null) nodes.Add(focused); }
+        internal TreeListMultiSelection(IEnumerable<TreeListNode> selected) { nodes.AddRange(selected); }
         public int Count => nodes.Count;
         public TreeListNode this[int index] => nodes[index];
         public IEnumerator<TreeListNode> GetEnumerator() => nodes.GetEnumerator();
