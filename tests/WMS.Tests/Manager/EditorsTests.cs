@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using WMS.Domain.Manager.Internal;
+using WMS.Manager.Documents;
+using WMS.Manager.SystemSettings;
+using WMS.Manager.Warehouse;
+using Xunit;
+
+namespace WMS.Tests.Manager
+{
+    // The host on a database of its own for the screens whose jobs rest on the editors and grids.
+    public class EditorsWebService : ManagerWebService
+    {
+        public EditorsWebService() : base("wms_manager_editors_test") { }
+    }
+
+    [Collection("Manager forms")]
+    public class EditorsTests : IClassFixture<EditorsWebService>
+    {
+        private readonly EditorsWebService service;
+        public EditorsTests(EditorsWebService service) { this.service = service; service.Settings.UserIdx = 1; }
+
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        private static void Raise(Control c, string method, EventArgs e) => c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+
+        // System settings > GS1 parser, as its button opens it: a tick in LOT's Active is stored.
+        [Fact]
+        public void GS1ParserAi_ActiveTicked_IsStored()
+        {
+            service.Scalar("INSERT INTO gs1_parser_ai_setting (active, ai, name) VALUES (false, '01', 'GTIN'), (false, '10', 'LOT')");
+            bool clicked = false;
+            ManagerWebService.Run(() => new GS1ParserAi(service.Settings), f =>
+            {
+                var g = Field<GridControl>(f, "gcGS1ParserAi").Controls.OfType<DataGridView>().First();
+                if (!clicked && g.Rows.Count == 2)
+                {
+                    clicked = true;
+                    // A click on the check box, as Mono's grid gives it: the cell's edit takes the tick, then the content click.
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        g.CurrentCell = g[g.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "Active").Index, 1];
+                        g.BeginEdit(false);
+                        ((DataGridViewCheckBoxCell)g.CurrentCell).EditingCellFormattedValue = true;
+                        Raise(g, "OnCellContentClick", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 1));
+                    }));
+                }
+                return clicked && (bool)service.Scalar("SELECT active FROM gs1_parser_ai_setting WHERE ai = '10'");
+            }, f => f.ShowDialog());
+
+            Assert.Equal("01:False 10:True", service.Scalar("SELECT string_agg(ai || ':' || initcap(active::text), ' ' ORDER BY ai) FROM gs1_parser_ai_setting"));
+        }
+
+        // Documents, as MainForm opens it: the document type filter offers the document settings,
+        // and with the issue type ticked the list holds the issue alone.
+        [Fact]
+        public void ViewDocuments_IssueTypeTicked_ListsTheIssueAlone()
+        {
+            service.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, last_used_erp_num, last_used_wms_num, title, wms_mask) VALUES (30, 'PRE', 2, 601, 0, 0, 'Prevzem', 'PREXXXX'), (31, 'IZD', 1, 601, 0, 0, 'Izdaja', 'IZDXXXX');
+                INSERT INTO sys_transaction (id, event_time, id_worker) VALUES (30, now(), 1);
+                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, insert_idt, insert_date) VALUES (30, 30, 101, 'PRE0030', 30, now()), (31, 31, 101, 'IZD0031', 30, now())");
+            bool ticked = false, filtered = false;
+            List<DocumentHead> listed = null, shown = null;
+            ManagerWebService.Run(() => new ViewDocuments(service.Settings, new RibbonControl()), f =>
+            {
+                var types = Field<CheckedComboBoxEdit>(f, "cbDocumentType");
+                var rows = Field<GridControl>(f, "gcViewDocuments").DataSource as List<DocumentHead>;
+                if (!ticked && types.Properties.Items.Count >= 2)
+                {
+                    ticked = true;
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        types.ShowPopup();
+                        var list = (CheckedListBox)((ToolStripControlHost)PopUp(types).Items[0]).Control;
+                        list.SetItemChecked(list.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "IZD - Izdaja"), true);
+                    }));
+                }
+                else if (ticked && !filtered && (types.EditValue as string) == "31")
+                {
+                    filtered = true;
+                    shown = rows;
+                    f.BeginInvoke((System.Action)(() => { PopUp(types).Close(); Field<SimpleButton>(f, "btnFilter").PerformClick(); }));
+                }
+                else if (filtered && rows != shown) listed = rows;
+                return listed != null;
+            }, f => f.ShowDialog());
+
+            Assert.Equal(new[] { "IZD0031" }, listed.Select(d => d.wms_head_number));
+        }
+
+        // Locations > New location, as the Locations screen opens it: the parent list shows the
+        // locations; Regal 1 picked there is the new location's parent.
+        [Fact]
+        public void EditLocation_ParentPickedFromTheList_IsTheNewLocationsParent()
+        {
+            service.Scalar("INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (70, '/1/70/', 'R1', 'Regal 1', 'R1', 2, 801, false, 1)");
+            bool saved = false;
+            ManagerWebService.Run(() => new EditLocation(service.Settings, null), f =>
+            {
+                var parent = Field<TreeListLookUpEdit>(f, "treeListLookUpParentLocation");
+                var types = Field<ComboBoxEdit>(f, "cbLocationType");
+                if (!saved && parent.Properties.TreeList.AllNodesCount == 2 && types.Properties.Items.Count > 0)
+                {
+                    saved = true;
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        Field<TextEdit>(f, "txtName").Text = "Polica 2";
+                        Field<TextEdit>(f, "txtBarcode").Text = "R12";
+                        Field<TextEdit>(f, "txtCode").Text = "R1-2";
+                        types.SelectedIndex = 0;
+                        parent.ShowPopup();
+                        var tree = parent.Properties.TreeList.Controls.OfType<TreeView>().First();
+                        tree.ExpandAll();
+                        var node = Nodes(tree.Nodes).First(n => n.Text.Contains("Regal 1"));
+                        Raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2));
+                        Field<SimpleButton>(f, "btnConfirm").PerformClick();
+                    }));
+                }
+                return saved && service.Scalar("SELECT hierarchy FROM location WHERE code = 'R1-2'") != null;
+            }, f => f.ShowDialog());
+
+            Assert.StartsWith("/1/70/", (string)service.Scalar("SELECT hierarchy FROM location WHERE code = 'R1-2'"));
+        }
+
+        private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+
+        // The drop-down an editor's button opens.
+        private static ToolStripDropDown PopUp(PopupBaseEdit edit) => (ToolStripDropDown)typeof(PopupBaseEdit).GetField("dropDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(edit);
+    }
+}
