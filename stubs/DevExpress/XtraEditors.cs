@@ -419,6 +419,8 @@ namespace DevExpress.XtraEditors
                 if (!b.Visible) continue;
                 var eb = b;
                 var btn = new Button { Width = 22, Height = 20, Margin = Padding.Empty, Enabled = b.Enabled, Text = b.Caption ?? GlyphOf(b.Kind), Image = b.ImageOptions.Image, FlatStyle = FlatStyle.Flat };
+                // Mono draws no text taller than a 20px button's inner box: a glyph is drawn small.
+                if (b.Caption == null) btn.Font = new Font(btn.Font.FontFamily, 6f);
                 btn.Click += (s, e) => PerformClick(eb);
                 buttonPanel.Controls.Add(btn);
             }
