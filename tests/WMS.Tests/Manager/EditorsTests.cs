@@ -127,6 +127,29 @@ namespace WMS.Tests.Manager
             Assert.StartsWith("/1/70/", (string)service.Scalar("SELECT hierarchy FROM location WHERE code = 'R1-2'"));
         }
 
+        // Workers > Edit worker, for a worker whose group may not change worker groups: the group
+        // list's button says so and the list stays shut.
+        [Fact]
+        public void EditWorker_GroupListWithoutThePermission_StaysShut()
+        {
+            service.Scalar("UPDATE worker_group_permission SET bit_value = false WHERE id_permission_type = 3");
+            service.LogIn();
+            bool pressed = false, refused = false;
+            ComboBoxEdit groups = null;
+            ManagerWebService.Run(() => new WMS.Manager.Settings.EditWorker(null, new List<Worker>(), new List<WorkerGroup>(), service.Settings), f =>
+            {
+                groups = Field<ComboBoxEdit>(f, "cbGroup");
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o != f);
+                if (box != null) { refused = true; box.Close(); }
+                else if (!pressed) { pressed = true; f.BeginInvoke((System.Action)(() => groups.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First().PerformClick())); }
+                return refused;
+            }, f => f.ShowDialog());
+            service.Scalar("UPDATE worker_group_permission SET bit_value = true WHERE id_permission_type = 3");
+
+            Assert.True(refused);
+            Assert.Null(PopUp(groups));
+        }
+
         private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
         // The drop-down an editor's button opens.
