@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraTreeList (the tree list of the DevExpress WinForms suite), written from the
 // calls in this project's files. The rows of DataSource are shown as a WinForms TreeView, nested through
-// KeyFieldName and ParentFieldName; the node text is the visible columns' values. With MultiSelect, Ctrl and
+// KeyFieldName and ParentFieldName (again when they are set after DataSource, which then makes no column of
+// them); the node text is the visible columns' values. With MultiSelect, Ctrl and
 // Shift clicks select several nodes, which Selection gives.
 using System;
 using System.Collections;
@@ -41,8 +42,17 @@ namespace DevExpress.XtraTreeList
             };
         }
         public TreeListColumnCollection Columns { get; }
-        public string KeyFieldName { get; set; } = "ID";
-        public string ParentFieldName { get; set; } = "ParentID";
+        string keyFieldName = "ID", parentFieldName = "ParentID";
+        public string KeyFieldName { get { return keyFieldName; } set { keyFieldName = value; ServiceFieldChanged(value); } }
+        public string ParentFieldName { get { return parentFieldName; } set { parentFieldName = value; ServiceFieldChanged(value); } }
+        /// <summary>A key or parent field set after the data source nests its nodes again, and is no column of its own.</summary>
+        void ServiceFieldChanged(string field)
+        {
+            if (dataSource == null) return;
+            var column = Columns.ColumnByFieldName(field);
+            if (column != null) Columns.Remove(column);
+            RefreshDataSource();
+        }
         public object DataSource { get { return dataSource; } set { dataSource = value; RefreshDataSource(); } }
         public TreeListMultiSelection Selection => OptionsSelection.MultiSelect && selection.Count > 0 ? new TreeListMultiSelection(selection) : new TreeListMultiSelection(tree.SelectedNode?.Tag as TreeListNode);
         readonly List<TreeListNode> selection = new List<TreeListNode>();

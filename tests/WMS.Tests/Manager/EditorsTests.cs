@@ -127,6 +127,22 @@ namespace WMS.Tests.Manager
             Assert.StartsWith("/1/70/", (string)service.Scalar("SELECT hierarchy FROM location WHERE code = 'R1-2'"));
         }
 
+        // Locations, as MainForm opens it: a shelf stands under its warehouse in the tree.
+        [Fact]
+        public void ViewLocations_Tree_ShowsAShelfUnderItsWarehouse()
+        {
+            service.Scalar("INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (71, '/1/71/', 'R2', 'Regal 2', 'R2', 2, 801, false, 1)");
+            string warehouse = null;
+            ManagerWebService.Run(() => new ViewLocations(service.Settings, new RibbonControl()), f =>
+            {
+                var shelf = Nodes(Field<DevExpress.XtraTreeList.TreeList>(f, "treeListLocations").Controls.OfType<TreeView>().First().Nodes).FirstOrDefault(n => n.Text.Contains("Regal 2"));
+                warehouse = shelf?.Parent?.Text;
+                return shelf != null;
+            }, f => f.ShowDialog());
+
+            Assert.Contains("Warehouse", warehouse);
+        }
+
         // Workers > Edit worker, for a worker whose group may not change worker groups: the group
         // list's button says so and the list stays shut.
         [Fact]
