@@ -136,7 +136,7 @@ namespace WMS.Tests.Manager
             Assert.Contains("Ruta Ljubljana", moved);
             Assert.Equal(next, Convert.ToDateTime(service.Scalar("SELECT route_date FROM route_plan WHERE name = 'Ruta Ljubljana'")));
             Assert.Equal("Ruta Ljubljana\r\n---\r\n" + description, text);
-            Assert.Contains("%", description);
+            Assert.Matches(@"^Teža [\d.,]+%; Volumen [\d.,]+%$", description);
         }
     }
 }
