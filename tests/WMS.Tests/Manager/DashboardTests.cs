@@ -10,6 +10,7 @@ using WMS.Domain.Manager.Response;
 using WMS.Manager;
 using WMS.Manager.Documents;
 using Xunit;
+using static WMS.Tests.Manager.ManagerWebService;
 
 namespace WMS.Tests.Manager
 {
@@ -31,8 +32,6 @@ namespace WMS.Tests.Manager
     {
         private readonly DashboardWebService service;
         public DashboardTests(DashboardWebService service) { this.service = service; }
-
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         // The Dashboard as MainForm opens it shows the most sold products as bars; a click on P-100's bar
         // opens its product history with its two issues.

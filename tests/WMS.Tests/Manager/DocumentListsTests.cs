@@ -17,6 +17,7 @@ using WMS.Manager.Common;
 using WMS.Manager.Documents;
 using WMS.Manager.Warehouse;
 using Xunit;
+using static WMS.Tests.Manager.ManagerWebService;
 
 namespace WMS.Tests.Manager
 {
@@ -38,9 +39,6 @@ namespace WMS.Tests.Manager
             if (service.Settings.WorkerGroupPermissions == null)
                 service.LogIn();
         }
-
-        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         private void Settings() => service.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask)
             VALUES (60, 'NAK', 18, 601, 'Nakladalni list', 'NAKXXXXXXXX'), (61, 'ODP', 19, 601, 'Odpremni list', 'ODPXXXXXXXX'), (62, 'IZD', 1, 601, 'Izdaja', 'IZDXXXXXXXX')

@@ -13,6 +13,7 @@ using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Documents;
 using Xunit;
+using static WMS.Tests.Manager.ManagerWebService;
 
 namespace WMS.Tests.Manager
 {
@@ -54,9 +55,6 @@ namespace WMS.Tests.Manager
     {
         private readonly DocumentScreensWebService service;
         public DocumentScreensTests(DocumentScreensWebService service) { this.service = service; service.Settings.UserIdx = 1; }
-
-        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        private static T Field<T>(object o, string name, System.Type type = null) => (T)(type ?? o.GetType()).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         // A document screen opened on an active head as the document list opens it: once Save is
         // enabled, Status closed (109) and Save, the closing question answered Yes. Returns whether

@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Columns;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Settings;
 using Xunit;
+using static WMS.Tests.Manager.ManagerWebService;
 
 namespace WMS.Tests.Manager
 {
@@ -26,8 +27,6 @@ namespace WMS.Tests.Manager
     {
         private readonly EditDocumentFormWebService service;
         public EditDocumentFormTests(EditDocumentFormWebService service) { this.service = service; service.Settings.UserIdx = 1; }
-
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         // A click on a grid's cell, as the user's mouse gives it.
         private static void ClickCell(GridControl grid, int row, string fieldName)

@@ -11,6 +11,7 @@ using WMS.Manager.Documents;
 using WMS.Manager.SystemSettings;
 using WMS.Manager.Warehouse;
 using Xunit;
+using static WMS.Tests.Manager.ManagerWebService;
 
 namespace WMS.Tests.Manager
 {
@@ -26,7 +27,6 @@ namespace WMS.Tests.Manager
         private readonly EditorsWebService service;
         public EditorsTests(EditorsWebService service) { this.service = service; service.Settings.UserIdx = 1; }
 
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         private static void Raise(Control c, string method, EventArgs e) => c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
 
         // System settings > GS1 parser, as its button opens it: a tick in LOT's Active is stored.

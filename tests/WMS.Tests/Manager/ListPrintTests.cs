@@ -12,6 +12,7 @@ using DevExpress.XtraGrid;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Warehouse;
 using Xunit;
+using static WMS.Tests.Manager.ManagerWebService;
 
 namespace WMS.Tests.Manager
 {
@@ -26,9 +27,6 @@ namespace WMS.Tests.Manager
     {
         private readonly ListPrintWebService service;
         public ListPrintTests(ListPrintWebService service) { this.service = service; }
-
-        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         // On the Stock screen as MainForm opens it, Print opens the preview of the list; its Export to
         // XLSX, in the save dialog given a file name, writes the captions and both rows of W1.

@@ -8,6 +8,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using WMS.Manager;
 using Xunit;
+using static WMS.Tests.Manager.ManagerWebService;
 
 namespace WMS.Tests.Manager
 {
@@ -21,9 +22,6 @@ namespace WMS.Tests.Manager
     {
         private readonly MainFormWebService service;
         public MainFormTests(MainFormWebService service) { this.service = service; }
-
-        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         // MainForm as the program starts it, with its settings where it reads them (the local application
         // data folder): after the login, Log out on the quick access toolbar returns to the login, and

@@ -14,6 +14,7 @@ using WMS.Manager.Common;
 using WMS.Manager.Documents;
 using WMS.Manager.Settings;
 using Xunit;
+using static WMS.Tests.Manager.ManagerWebService;
 
 namespace WMS.Tests.Manager
 {
@@ -33,9 +34,6 @@ namespace WMS.Tests.Manager
     {
         private readonly ManagerFormsWebService service;
         public ManagerFormsTests(ManagerFormsWebService service) { this.service = service; service.Settings.UserIdx = 1; }
-
-        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         // The new-worker dialog as the Workers screen opens it: a name and a 4-digit PIN, Save; the
         // Workers screen then lists him.

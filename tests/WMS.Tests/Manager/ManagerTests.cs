@@ -19,6 +19,7 @@ using WMS.Manager.Common.Settings;
 using Xunit;
 using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
 using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
+using static WMS.Tests.Manager.ManagerWebService;
 
 namespace WMS.Tests.Manager
 {
@@ -182,7 +183,8 @@ namespace WMS.Tests.Manager
             return worker;
         }
 
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        public static T Field<T>(object o, string name, Type type = null) => (T)(type ?? o.GetType()).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        public static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         public void Dispose()
         {
@@ -199,8 +201,6 @@ namespace WMS.Tests.Manager
     {
         private readonly ManagerWebService service;
         public ManagerTests(ManagerWebService service) { this.service = service; }
-
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         // The login job as MainForm runs it: Login.ShowForm with the worker's name and PIN, through ApiService.
         [Fact]

@@ -15,6 +15,7 @@ using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Documents;
 using Xunit;
+using static WMS.Tests.Manager.ManagerWebService;
 
 namespace WMS.Tests.Manager
 {
@@ -30,9 +31,6 @@ namespace WMS.Tests.Manager
     {
         private readonly PickingFormWebService service;
         public PickingFormTests(PickingFormWebService service) { this.service = service; service.Settings.UserIdx = 1; }
-
-        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         // Two orders made as the Order screen makes them; after the login, on the Orders screen (as MainForm opens it) the
         // first order's context menu changes its delivery: the method chosen in the dialog is stored on

@@ -13,6 +13,7 @@ using WMS.Manager.Common.Settings;
 using WMS.Manager.MasterData;
 using WMS.Manager.Warehouse;
 using Xunit;
+using static WMS.Tests.Manager.ManagerWebService;
 
 namespace WMS.Tests.Manager
 {
@@ -34,8 +35,6 @@ namespace WMS.Tests.Manager
     {
         private readonly RoutePlanCalendarWebService service;
         public RoutePlanCalendarTests(RoutePlanCalendarWebService service) { this.service = service; }
-
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         // A mouse button pressed or let go in a day's cell (by its number, or a line below it) of the
         // calendar, which shows the month in week rows, Monday first.

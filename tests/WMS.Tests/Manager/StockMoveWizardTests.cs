@@ -18,6 +18,7 @@ using WMS.Manager.Common.Settings;
 using WMS.Manager.Documents;
 using WMS.Manager.Warehouse;
 using Xunit;
+using static WMS.Tests.Manager.ManagerWebService;
 
 namespace WMS.Tests.Manager
 {
@@ -46,8 +47,6 @@ namespace WMS.Tests.Manager
         private readonly StockMoveWizardWebService service;
         public StockMoveWizardTests(StockMoveWizardWebService service) { this.service = service; }
 
-        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         private static List<T> Rows<T>(Form f, string grid) => f == null ? null : Field<GridControl>(f, grid).DataSource as List<T>;
 
         // After the login, on the Stock screen as MainForm opens it, both rows of W1 selected and the
