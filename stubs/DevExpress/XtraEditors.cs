@@ -276,7 +276,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public object StyleController { get; set; }
-        string errorText; Label errorMark; readonly ToolTip errorTip = new ToolTip();
+        string errorText; Label errorMark; ToolTip errorTip;
         /// <summary>A text here shows a red error mark at the editor's right, whose tooltip is the text.</summary>
         public string ErrorText
         {
@@ -284,7 +284,13 @@ namespace DevExpress.XtraEditors
             set
             {
                 errorText = value;
-                if (errorMark == null) { errorMark = new Label { Text = "!", ForeColor = Color.White, BackColor = Color.Red, Width = 16, Dock = DockStyle.Right, TextAlign = ContentAlignment.MiddleCenter }; Controls.Add(errorMark); }
+                if (errorMark == null)
+                {
+                    if (string.IsNullOrEmpty(value)) return;
+                    errorMark = new Label { Text = "!", ForeColor = Color.White, BackColor = Color.Red, Width = 16, Dock = DockStyle.Right, TextAlign = ContentAlignment.MiddleCenter };
+                    errorTip = new ToolTip();
+                    Controls.Add(errorMark);
+                }
                 errorMark.Visible = !string.IsNullOrEmpty(value);
                 errorTip.SetToolTip(errorMark, value);
             }

@@ -959,9 +959,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             MasterRowGetRelationName?.Invoke(this, e);
             return e.RelationName;
         }
-        string RelationCaption(int rowHandle, int relationIndex)
+        string RelationCaption(int rowHandle, int relationIndex, string name)
         {
-            var e = new MasterRowGetRelationNameEventArgs { RowHandle = rowHandle, RelationIndex = relationIndex, RelationName = RelationName(rowHandle, relationIndex) };
+            var e = new MasterRowGetRelationNameEventArgs { RowHandle = rowHandle, RelationIndex = relationIndex, RelationName = name };
             MasterRowGetRelationDisplayCaption?.Invoke(this, e);
             return e.RelationName;
         }
@@ -983,10 +983,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (count <= 0) return;
             expandedRow = rowHandle;
             var tabs = detailTabs = new TabControl { Dock = DockStyle.Bottom, Height = Math.Max(120, GridControl.Height / 2) };
-            for (int i = 0; i < count; i++) tabs.TabPages.Add(new TabPage(RelationName(rowHandle, i)));
+            for (int i = 0; i < count; i++) tabs.TabPages.Add(new TabPage());
             GridControl.Controls.Add(tabs);
             ShowDetail(0);
-            for (int i = 1; i < count; i++) tabs.TabPages[i].Text = RelationCaption(rowHandle, i);
+            for (int i = 1; i < count; i++) tabs.TabPages[i].Text = RelationCaption(rowHandle, i, RelationName(rowHandle, i));
             tabs.SelectedIndexChanged += (s, e) => { if (tabs == detailTabs) ShowDetail(tabs.SelectedIndex); };
             Grid?.Invalidate();
         }
@@ -1020,7 +1020,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             host.DataSource = list;
             host.MainView = view;
             detailTabs.TabPages[relationIndex].Controls.Add(host);
-            detailTabs.TabPages[relationIndex].Text = RelationCaption(rowHandle, relationIndex);
+            detailTabs.TabPages[relationIndex].Text = RelationCaption(rowHandle, relationIndex, name);
             MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs { RowHandle = rowHandle, RelationIndex = relationIndex });
         }
 
