@@ -1703,6 +1703,18 @@ $$;
 CREATE TRIGGER stock_audit AFTER INSERT OR UPDATE ON stock FOR EACH ROW EXECUTE FUNCTION stock_to_audit();
 CREATE INDEX ON sys_transaction (event_time);
 
+-- A document head gets its close date when its status becomes closed (109, CLOSED_DOCUMENT): the dashboard's
+-- figures and the carrier's close-of-day check read it.
+CREATE FUNCTION document_head_close_date() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+    IF NEW.id_status = 109 AND (TG_OP = 'INSERT' OR OLD.id_status IS DISTINCT FROM 109) THEN
+        NEW.close_date := now();
+    END IF;
+    RETURN NEW;
+END
+$$;
+CREATE TRIGGER document_head_close_date BEFORE INSERT OR UPDATE OF id_status ON document_head FOR EACH ROW EXECUTE FUNCTION document_head_close_date();
+
 -- Carrier parcels: UpdateCanceledLabels appends ',' + the cancelled numbers and GetDocumentHead drops the
 -- first character, so the cancelled numbers start from an empty text
 ALTER TABLE document_head ALTER COLUMN canceled_courier_package_number SET DEFAULT '';

@@ -959,9 +959,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             MasterRowGetRelationName?.Invoke(this, e);
             return e.RelationName;
         }
+        /// <summary>The caption event is handed the relation's name in words, split at its capitals ("document Position List").</summary>
         string RelationCaption(int rowHandle, int relationIndex, string name)
         {
-            var e = new MasterRowGetRelationNameEventArgs { RowHandle = rowHandle, RelationIndex = relationIndex, RelationName = name };
+            var e = new MasterRowGetRelationNameEventArgs { RowHandle = rowHandle, RelationIndex = relationIndex, RelationName = System.Text.RegularExpressions.Regex.Replace(name, "(?<=[a-z0-9])(?=[A-Z])", " ") };
             MasterRowGetRelationDisplayCaption?.Invoke(this, e);
             return e.RelationName;
         }

@@ -103,7 +103,7 @@ namespace WMS.Tests.Manager
         }
 
         // The issue (head 10), made from order NAR00000001, expanded from its row header in the document
-        // list as MainForm opens it: its first tab shows its two positions, its second that order.
+        // list as MainForm opens it: its first tab shows its two positions, its second that order; the tabs bear their captions.
         [Fact]
         public void ViewDocuments_IssueExpanded_ShowsItsPositionsAndItsOrderLink()
         {
@@ -113,6 +113,7 @@ namespace WMS.Tests.Manager
                 UPDATE document_head SET insert_idt = (SELECT max(id) FROM sys_transaction) WHERE id = 10");
             bool clicked = false;
             GridView positions = null, links = null;
+            string[] captions = null;
             ManagerWebService.Run(() => new ViewDocuments(service.Settings, new RibbonControl()), f =>
             {
                 var grid = Field<GridControl>(f, "gcViewDocuments");
@@ -129,8 +130,10 @@ namespace WMS.Tests.Manager
                 // The order links' tab is chosen once the positions are there.
                 if (positions?.DataRowCount == 2 && links == null) All(grid).OfType<TabControl>().First().SelectedIndex = 1;
                 links = view.GetDetailView(row, 1) as GridView;
+                captions = All(grid).OfType<TabControl>().FirstOrDefault()?.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray();
                 return links?.DataRowCount > 0;
             }, f => f.ShowDialog());
+            Assert.Equal(new[] { "Document position list", "Document picking link", "Document services" }, captions);
             Assert.Equal(new[] { "P-100", "P-200" }, Enumerable.Range(0, positions.DataRowCount).Select(i => ((DocumentPosition)positions.GetRow(i)).product.code).OrderBy(c => c));
             Assert.Equal("NAR00000001", (links.GetRow(0) as DocumentPickingLink)?.Erp_document_number);
         }

@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Text;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace WMS.Tests.WebServiceHost
@@ -45,6 +47,24 @@ namespace WMS.Tests.WebServiceHost
 
             Assert.Equal(HttpStatusCode.InternalServerError, service.Scan("AndroidCommonApi.svc/sscc/create/on-issue", out body, method: "POST", json: pallet + second + "}"));
             Assert.Contains("\"eCode\":\"BLX_120\"", body);
+        }
+
+        // Of two issues of 3 pieces, the one closed through the scanner's close route gets its close date, so the
+        // dashboard's most sold products count its 3; the one still open has none.
+        [Fact]
+        public void IssueClosedOnTheScanner_IsCountedAmongTheMostSold()
+        {
+            int product = Convert.ToInt32(service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('SOLD', 'SOLD', 1, 1, 701)"));
+            int location = Convert.ToInt32(service.Sql("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES ('SOLD', 'SOLD', 'SOLD', 1, 801, false, 1)"));
+            service.Sql("INSERT INTO stock (id_product, id_location, amount) VALUES (@p0, @p1, 10)", product, location);
+            int closed = IssueOfThree("SOLD", product, location), open = IssueOfThree("OPEN", product, location);
+            string body;
+
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/close/1/" + closed, out body, method: "PATCH"));
+
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerMasterDataApi.svc/dashboard/salesStatistics", true, out body));
+            Assert.Equal(3m, (decimal)JObject.Parse(body)["TopSales"].Single(s => (string)s["ProductCode"] == "SOLD")["SalesAmount"]);
+            Assert.Equal(DBNull.Value, service.Sql("SELECT close_date FROM document_head WHERE id = @p0", open));
         }
 
         // The Manager's system log filtered by a carrier (2, DPD, as seeded) keeps that carrier's messages.
