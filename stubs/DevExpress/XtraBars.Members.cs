@@ -7,7 +7,6 @@ namespace DevExpress.XtraBars
 {
     public partial class BarEditItem
     {
-        public BarEditItem(DevExpress.XtraBars.BarManager a0, DevExpress.XtraEditors.Repository.RepositoryItemColorEdit a1) { }
         public int ImageIndex { get; set; }
     }
 }

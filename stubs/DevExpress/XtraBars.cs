@@ -4,7 +4,8 @@
 // ItemClick. Above the tabs a row holds, at the left, the application button, which drops down its
 // ApplicationButtonDropDownControl menu, and the quick access toolbar's items, and at the right the page
 // header's items, each a button that follows its item's Caption, Visibility and Enabled and raises its
-// ItemClick. A tab pane shows the pages whose PageVisible holds.
+// ItemClick. A colour edit item in a pop-up menu is its colour editor. A tab pane shows the pages whose
+// PageVisible holds.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -74,7 +75,7 @@ namespace DevExpress.XtraBars
     public partial class BarEditItem : BarItem
     {
         public BarEditItem() { }
-        internal BarEditItem(BarManager manager, DevExpress.XtraEditors.Repository.RepositoryItem edit) { Manager = manager; Edit = edit; }
+        public BarEditItem(BarManager manager, DevExpress.XtraEditors.Repository.RepositoryItem edit) { Manager = manager; Edit = edit; }
         public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
         public object EditValue { get; set; }
         internal int EditWidth { get; set; }
@@ -116,13 +117,21 @@ namespace DevExpress.XtraBars
         protected override void InsertItem(int index, BarItemLink item) { base.InsertItem(index, item); Changed?.Invoke(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
-        /// <summary>The links as WinForms menu items.</summary>
+        /// <summary>The links as WinForms menu items; a colour edit item as its editor, showing EditValue, whose
+        /// choice raises the item's ColorChanged with that editor.</summary>
         internal void Fill(ToolStripItemCollection target)
         {
             foreach (var l in this)
             {
                 if (!l.Visible || !l.Item.IsVisible) continue;
                 if (l.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
+                if (l.Item is BarEditItem edit && edit.Edit is DevExpress.XtraEditors.Repository.RepositoryItemColorEdit colors)
+                {
+                    var editor = new DevExpress.XtraEditors.ColorEdit { EditValue = edit.EditValue };
+                    ((DevExpress.XtraEditors.Repository.RepositoryItemColorEdit)editor.Properties).ColorChanged += (s, e) => { edit.EditValue = editor.EditValue; colors.RaiseColorChanged(s); };
+                    target.Add(new ToolStripControlHost(editor));
+                    continue;
+                }
                 var mi = new ToolStripMenuItem(l.Item.Caption, l.Item.ImageOptions.Image) { Enabled = l.Item.Enabled };
                 var link = l;
                 if (l.Item is BarLinkContainerItem c) c.ItemLinks.Fill(mi.DropDownItems);
@@ -163,9 +172,12 @@ namespace DevExpress.XtraBars
         internal event CancelEventHandler BeforePopup;
         /// <summary>Raised when the shown menu closes.</summary>
         public event EventHandler CloseUp;
+        ContextMenuStrip strip;
+        /// <summary>The menu's one ContextMenuStrip (shown, and set as controls' menu), filled as it opens.</summary>
         internal ContextMenuStrip ToContextMenu()
         {
-            var cms = new ContextMenuStrip();
+            if (strip != null) return strip;
+            var cms = strip = new ContextMenuStrip();
             cms.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
             cms.Opening += (s, e) => { var c = new CancelEventArgs(); BeforePopup?.Invoke(this, c); e.Cancel = c.Cancel; cms.Items.Clear(); ItemLinks.Fill(cms.Items); if (cms.Items.Count == 0) e.Cancel = true; };
             cms.Items.Add(new ToolStripSeparator());

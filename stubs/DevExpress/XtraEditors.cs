@@ -744,12 +744,13 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A colour editor; the drop-down is a ColorDialog.</summary>
+    /// <summary>A colour editor, its box in the colour (made opaque); the drop-down is a ColorDialog.</summary>
     public partial class ColorEdit : PopupBaseEdit
     {
         internal override RepositoryItem CreateRepositoryItem() => new RepositoryItemColorEdit();
         public Color Color { get { return EditValue is Color c ? c : Color.Empty; } set { EditValue = value; } }
         internal override object ParseText(string text) => EditValue;
+        internal override void UpdateDisplay() { base.UpdateDisplay(); box.BackColor = Color.A == 0 ? Color.Empty : Color.FromArgb(255, Color); }
         internal override Control CreatePopupControl()
         {
             using (var d = new ColorDialog { Color = Color }) if (d.ShowDialog(this) == DialogResult.OK) { Color = d.Color; ((RepositoryItemColorEdit)PropertiesBase).RaiseColorChanged(this); }

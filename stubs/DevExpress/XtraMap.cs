@@ -3,8 +3,9 @@
 // and above them the custom elements that stand at a GeoPoint (a dot and the element's text), all fitted to
 // the control with no background map; a click on a shape raises MapItemClick with the shape and the button.
 // An SVG file's rect, polygon and path elements become its adapter's items (with the element's attributes
-// and outline), a layer exports its shapes as KML placemarks (attributes and the outline as a polygon) and
-// reads them back, and a layer given a file adapter raises DataLoaded once the screen's code has run on.
+// and outline), a layer exports its shapes as KML placemarks (attributes, the outline as a polygon, fill,
+// stroke and stroke width as the style) and reads them back, and a layer given a file adapter raises
+// DataLoaded once the screen's code has run on.
 // The other types keep what the code sets and give it back. Members listed from the callers.
 #pragma warning disable CS0067
 using System;
@@ -20,7 +21,7 @@ namespace DevExpress.XtraMap
 
     public partial class GeoMapCoordinateSystem { }
 
-    /// <summary>Reads back what ExportToKml writes: one shape a placemark, with its attributes and outline.</summary>
+    /// <summary>Reads back what ExportToKml writes: one shape a placemark, with its attributes, outline and colours.</summary>
     public partial class KmlFileDataAdapter : DevExpress.XtraMap.MapItemStorage
     {
         System.Uri fileUri;
@@ -38,10 +39,20 @@ namespace DevExpress.XtraMap
                         shape.Attributes.Add(new MapItemAttribute { Name = (string)d.Attribute("name"), Value = d.Value });
                     shape.SetOutline(p.Descendants().Where(e => e.Name.LocalName == "coordinates").SelectMany(e => e.Value.Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
                         .Select(t => t.Split(',').Select(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray()).Select(c => new GeoPoint(c[1], c[0])).ToArray());
+                    string fill = Style(p, "PolyStyle", "color"), stroke = Style(p, "LineStyle", "color"), width = Style(p, "LineStyle", "width");
+                    if (fill != null) shape.Fill = KmlColor(fill);
+                    if (stroke != null) shape.Stroke = KmlColor(stroke);
+                    if (width != null) shape.StrokeWidth = (int)double.Parse(width, System.Globalization.CultureInfo.InvariantCulture);
                     Items.Add(shape);
                 }
             }
         }
+
+        static string Style(XElement placemark, string kind, string name) =>
+            placemark.Descendants().FirstOrDefault(e => e.Name.LocalName == kind)?.Elements().FirstOrDefault(e => e.Name.LocalName == name)?.Value;
+
+        /// <summary>A KML colour, aabbggrr in hex.</summary>
+        static Color KmlColor(string v) { uint c = Convert.ToUInt32(v.Trim(), 16); return Color.FromArgb((int)(c >> 24), (int)(c & 0xFF), (int)(c >> 8 & 0xFF), (int)(c >> 16 & 0xFF)); }
     }
 
     public partial class MapControl : System.Windows.Forms.Control, System.ComponentModel.ISupportInitialize
@@ -251,12 +262,15 @@ namespace DevExpress.XtraMap
     public partial class VectorItemsLayer
     {
         public event DevExpress.XtraMap.DataLoadedEventHandler DataLoaded;
-        /// <summary>Each shape as a placemark with its outline as a polygon, its attributes as ExtendedData (the last of a name).</summary>
+        /// <summary>Each shape as a placemark with its outline as a polygon, its attributes as ExtendedData (the last of a name, if it has a value),
+        /// its fill as PolyStyle's colour and its stroke as LineStyle's colour and width (KML colours are aabbggrr in hex).</summary>
         public void ExportToKml(string a0)
         {
             XNamespace k = "http://www.opengis.net/kml/2.2";
+            Func<Color, string> color = c => string.Format("{0:x2}{1:x2}{2:x2}{3:x2}", c.A, c.B, c.G, c.R);
             new XDocument(new XElement(k + "kml", new XElement(k + "Document", Data.Items.OfType<MapShape>().Select(i => new XElement(k + "Placemark",
-                new XElement(k + "ExtendedData", i.Attributes.GroupBy(a => a.Name).Select(g => g.Last()).Select(a => new XElement(k + "Data", new XAttribute("name", a.Name ?? ""), a.Value ?? ""))),
+                new XElement(k + "Style", new XElement(k + "LineStyle", new XElement(k + "color", color(i.Stroke)), new XElement(k + "width", i.StrokeWidth)), new XElement(k + "PolyStyle", new XElement(k + "color", color(i.Fill)))),
+                new XElement(k + "ExtendedData", i.Attributes.GroupBy(a => a.Name).Select(g => g.Last()).Where(a => a.Value != null).Select(a => new XElement(k + "Data", new XAttribute("name", a.Name ?? ""), a.Value))),
                 new XElement(k + "Polygon", new XElement(k + "outerBoundaryIs", new XElement(k + "LinearRing", new XElement(k + "coordinates",
                     string.Join(" ", i.Outline.Select(p => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", p.Longitude, p.Latitude)))))))))))).Save(a0);
         }

@@ -104,23 +104,25 @@ namespace WMS.Tests.Manager
             Assert.Equal(new decimal?[] { -1, 6 }, log.Where(l => l.Product_code == "P-100").Select(l => l.Source_changed_amount).OrderBy(a => a));
         }
 
-        // A saved SVG layout of W1 with two shelves side by side: the warehouse view, as MainForm opens
-        // it, lists it, and loading it shows both locations' labels; in edit mode a right click on the
-        // right shelf (A2) with the upcoming location A3 selected relabels it, and saved (as KML) and
-        // loaded, the layout shows A1 and A3.
+        // A saved SVG layout of W1 with two shelves side by side and a purple shape beside them: the warehouse
+        // view, as MainForm opens it, lists it, and loading it shows both locations' labels; in edit mode a right
+        // click on the middle shelf (A2) with the upcoming location A3 selected relabels it, and saved (as KML)
+        // and loaded, the layout shows A1 and A3, and the purple shape is still purple.
         [Fact]
         public void WarehouseVisualization_SavedLayoutLoaded_ShowsItsLocations()
         {
             service.Scalar(@"INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (80, '/1/80/', 'A1', 'A1', 'A1', 2, 801, false, 1), (81, '/1/81/', 'A2', 'A2', 'A2', 2, 801, false, 1), (82, '/1/82/', 'A3', 'A3', 'A3', 2, 801, false, 1);
-                INSERT INTO warehouse_layout (id_location, name, layout_svg) VALUES (1, 'Warehouse', convert_to('<svg xmlns=""http://www.w3.org/2000/svg""><rect LocationCode=""A1"" x=""0"" y=""0"" width=""10"" height=""10""/><path LocationCode=""A2"" d=""M 10 0 L 20 0 L 20 10 L 10 10 Z""/></svg>', 'UTF8'))");
+                INSERT INTO warehouse_layout (id_location, name, layout_svg) VALUES (1, 'Warehouse', convert_to('<svg xmlns=""http://www.w3.org/2000/svg""><rect LocationCode=""A1"" x=""0"" y=""0"" width=""10"" height=""10""/><path LocationCode=""A2"" d=""M 10 0 L 20 0 L 20 10 L 10 10 Z""/><path fill=""purple"" d=""M 20 0 L 30 0 L 25 10 Z""/></svg>', 'UTF8'))");
 
             int step = 0;
             PopupMenu first = null;
             var shown = new List<List<string>>();
+            MapShape purple = null;
             ManagerWebService.Run(() => new ViewWarehouseVisualization(service.Settings, new RibbonControl(), null, null), f =>
             {
                 var menu = Field<DropDownButton>(f, "ddbLoadLayout").DropDownControl as PopupMenu;
                 var labels = Field<MapItemStorage>(f, "_mapItemStorage").Items.OfType<MapCustomElement>().Select(e => e.Text).ToList();
+                var shapes = Field<MapItemStorage>(f, "_mapItemStorage").Items.OfType<MapShape>().ToList();
                 // Saved once the layouts are read again into a new menu.
                 bool saved = step == 3 && menu != first && service.Scalar("SELECT layout_kml IS NOT NULL FROM warehouse_layout") as bool? == true;
                 var upcoming = Field<ViewUpcomingEditModeLocations>(f, "_editLocationListWindow");
@@ -130,14 +132,15 @@ namespace WMS.Tests.Manager
                     first = first ?? menu;
                     typeof(BarItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic, null, new System.Type[0], null).Invoke(menu.ItemLinks[0].Item, null);
                 }
-                else if (step % 3 == 1 && labels.Count > 0 && Field<WarehouseLayout>(f, "_currentLayout").FileType == (step == 1 ? LayoutFileType.SVG : LayoutFileType.KML))
+                else if (step % 3 == 1 && labels.Count > 0 && !shapes.Contains(purple) && Field<WarehouseLayout>(f, "_currentLayout").FileType == (step == 1 ? LayoutFileType.SVG : LayoutFileType.KML))
                 {
                     shown.Add(labels);
+                    purple = shapes.Single(s => s.Attributes.Any(a => a.Value == "purple"));
                     if (step++ == 1) Field<SimpleButton>(f, "btnEditMode").PerformClick();
                 }
                 else if (step == 2 && upcoming != null)
                 {
-                    // A3 selected, then a right click just right of the map's middle, where the shelves meet.
+                    // A3 selected, then a right click just right of the map's middle, on A2.
                     step++;
                     upcoming.gvUpcomingLocations.FocusedRowHandle = upcoming.UpcomingLocations.IndexOf(upcoming.UpcomingLocations.First(l => l.Code == "A3"));
                     var map = Field<MapControl>(f, "mapControl1");
@@ -148,6 +151,55 @@ namespace WMS.Tests.Manager
             }, f => f.ShowDialog());
             Assert.Equal(new[] { "A1", "A2" }, shown.ElementAtOrDefault(0));
             Assert.Equal(new[] { "A1", "A3" }, shown.ElementAtOrDefault(1));
+            Assert.Equal(System.Drawing.Color.Purple.ToArgb(), purple.Fill.ToArgb());
+        }
+
+        // A layout of W1 with one green shape: a right click on it opens the warehouse view's menu, whose
+        // colour entry shows the shape's green; a colour picked in its dialog fills the shape.
+        [Fact]
+        public void WarehouseVisualization_ColourPickedFromShapeMenu_FillsTheShape()
+        {
+            service.Scalar(@"INSERT INTO warehouse_layout (id_location, name, layout_svg) VALUES (1, 'Colours', convert_to('<svg xmlns=""http://www.w3.org/2000/svg""><rect fill=""green"" x=""0"" y=""0"" width=""10"" height=""10""/></svg>', 'UTF8'))");
+            ColorEdit editor = null;
+            object shown = null, opened = null;
+            Form picker = null;
+            ContextMenuStrip menu = null;
+            MapItem shape = null;
+            ManagerWebService.Run(() => new ViewWarehouseVisualization(service.Settings, new RibbonControl(), null, null), f =>
+            {
+                var layouts = Field<DropDownButton>(f, "ddbLoadLayout").DropDownControl as PopupMenu;
+                var map = Field<MapControl>(f, "mapControl1");
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(o => o != f);
+                if (opened == null && layouts?.ItemLinks.Count > 0)
+                {
+                    // Opened, and taken out of the database, whose first layout the other test opens.
+                    typeof(BarItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic, null, new System.Type[0], null).Invoke(opened = layouts.ItemLinks.First(l => l.Item.Caption == "Colours").Item, null);
+                    service.Scalar("DELETE FROM warehouse_layout WHERE name = 'Colours'");
+                }
+                shape = Field<MapItemStorage>(f, "_mapItemStorage").Items.OfType<MapShape>().FirstOrDefault();
+                if (shape != null && editor == null)
+                {
+                    // The right click opens the menu, which the screen also sets as the form's.
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Right, 1, map.Width / 2, map.Height / 2, 0) });
+                    menu = f.ContextMenuStrip;
+                    editor = menu.Items.OfType<ToolStripControlHost>().Select(h => h.Control).OfType<ColorEdit>().Single();
+                    shown = editor.EditValue;
+                    f.BeginInvoke((System.Action)editor.ShowPopup);
+                }
+                else if (dialog != null)
+                {
+                    // A base colour clicked, then OK.
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(All(dialog).Last(c => c.GetType().Name == "SmallColorControl"), new object[] { System.EventArgs.Empty });
+                    All(dialog).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    picker = dialog;
+                }
+                // The dialog's window (which Mono keeps) and the menu disposed once closed: their finalizers fail when the tests end.
+                if (picker?.Visible == false) { picker.Dispose(); menu.Dispose(); }
+                return picker?.IsDisposed == true;
+            }, f => f.ShowDialog());
+            Assert.Equal(System.Drawing.Color.Green, shown);
+            Assert.NotEqual(System.Drawing.Color.Green, shape.Fill);
+            Assert.Equal(editor.Color, shape.Fill);
         }
     }
 }
