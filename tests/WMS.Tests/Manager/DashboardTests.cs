@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraCharts;
@@ -50,7 +49,7 @@ namespace WMS.Tests.Manager
                     bars = chart.Series[0].Points.Select(p => p.Argument + " " + p.Tag).ToList();
                     // The chart's middle, from its top down to the first place that is P-100's bar.
                     int y = Enumerable.Range(0, chart.Height).First(i => chart.CalcHitInfo(chart.Width / 2, i).SeriesPoint?.Argument == "- P-100");
-                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, chart.Width / 2, y, 0) });
+                    MouseClick(chart, MouseButtons.Left, chart.Width / 2, y);
                 }
                 else if (history != null && (rows = Field<List<ResponseProductHistory>>(history, "_responseProductHistoryList")?.Count ?? 0) > 0)
                     code = Field<ButtonEdit>(history, "txtProductCode").Text;

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -130,7 +129,7 @@ namespace WMS.Tests.Manager
                 {
                     step++;
                     first = first ?? menu;
-                    typeof(BarItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic, null, new System.Type[0], null).Invoke(menu.ItemLinks[0].Item, null);
+                    PerformClick(menu.ItemLinks[0].Item);
                 }
                 else if (step % 3 == 1 && labels.Count > 0 && !shapes.Contains(purple) && Field<WarehouseLayout>(f, "_currentLayout").FileType == (step == 1 ? LayoutFileType.SVG : LayoutFileType.KML))
                 {
@@ -144,7 +143,7 @@ namespace WMS.Tests.Manager
                     step++;
                     upcoming.gvUpcomingLocations.FocusedRowHandle = upcoming.UpcomingLocations.IndexOf(upcoming.UpcomingLocations.First(l => l.Code == "A3"));
                     var map = Field<MapControl>(f, "mapControl1");
-                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Right, 1, map.Width / 2 + 5, map.Height / 2, 0) });
+                    MouseClick(map, MouseButtons.Right, map.Width / 2 + 5, map.Height / 2);
                     Field<SimpleButton>(f, "btnExportLayout").PerformClick();
                 }
                 return step == 5;
@@ -173,14 +172,14 @@ namespace WMS.Tests.Manager
                 if (opened == null && layouts?.ItemLinks.Count > 0)
                 {
                     // Opened, and taken out of the database, whose first layout the other test opens.
-                    typeof(BarItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic, null, new System.Type[0], null).Invoke(opened = layouts.ItemLinks.First(l => l.Item.Caption == "Colours").Item, null);
+                    PerformClick(opened = layouts.ItemLinks.First(l => l.Item.Caption == "Colours").Item);
                     service.Scalar("DELETE FROM warehouse_layout WHERE name = 'Colours'");
                 }
                 shape = Field<MapItemStorage>(f, "_mapItemStorage").Items.OfType<MapShape>().FirstOrDefault();
                 if (shape != null && editor == null)
                 {
                     // The right click opens the menu, which the screen also sets as the form's.
-                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Right, 1, map.Width / 2, map.Height / 2, 0) });
+                    MouseClick(map, MouseButtons.Right, map.Width / 2, map.Height / 2);
                     menu = f.ContextMenuStrip;
                     editor = menu.Items.OfType<ToolStripControlHost>().Select(h => h.Control).OfType<ColorEdit>().Single();
                     shown = editor.EditValue;
@@ -189,7 +188,7 @@ namespace WMS.Tests.Manager
                 else if (dialog != null)
                 {
                     // A base colour clicked, then OK.
-                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(All(dialog).Last(c => c.GetType().Name == "SmallColorControl"), new object[] { System.EventArgs.Empty });
+                    Click(All(dialog).Last(c => c.GetType().Name == "SmallColorControl"));
                     All(dialog).OfType<Button>().First(b => b.Text == "OK").PerformClick();
                     picker = dialog;
                 }

@@ -124,7 +124,7 @@ namespace WMS.Tests.Manager
                     clicked = true;
                     DataGridView table = grid.Controls.OfType<DataGridView>().First();
                     var header = table.GetRowDisplayRectangle(row, false);
-                    f.BeginInvoke((System.Action)(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0) })));
+                    f.BeginInvoke((System.Action)(() => MouseClick(table, MouseButtons.Left, header.X + 5, header.Y + 5)));
                 }
                 positions = positions ?? (view.GetDetailView(row, 0) as GridView);
                 // The order links' tab is chosen once the positions are there.
@@ -156,7 +156,7 @@ namespace WMS.Tests.Manager
                     clicked = true;
                     DataGridView table = Field<GridControl>(f, "gcPosition").Controls.OfType<DataGridView>().First();
                     var header = table.GetRowDisplayRectangle(row, false);
-                    f.BeginInvoke((System.Action)(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0) })));
+                    f.BeginInvoke((System.Action)(() => MouseClick(table, MouseButtons.Left, header.X + 5, header.Y + 5)));
                 }
                 details = Field<GridView>(f, "gvPosition").GetDetailView(row, 0) as GridView;
                 return details?.DataRowCount > 0;

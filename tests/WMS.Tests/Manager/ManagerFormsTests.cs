@@ -177,7 +177,7 @@ namespace WMS.Tests.Manager
                 if (step == 0 && Field<PickingHead>(f, "_pickingHead")?.picking_head_id == order && Field<bool>(f, "_wmsOrder"))
                 {
                     step = 1;
-                    f.BeginInvoke((System.Action)(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(method, new object[] { System.EventArgs.Empty })));
+                    f.BeginInvoke((System.Action)(() => Click(method)));
                 }
                 else if (step == 1 && dialog != null && (Field<GridControl>(dialog, "gcSearchPaymentMethod").DataSource as List<PaymentMethod>)?.Count == 2)
                 {

@@ -185,6 +185,10 @@ namespace WMS.Tests.Manager
 
         public static T Field<T>(object o, string name, Type type = null) => (T)(type ?? o.GetType()).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         public static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        // A control's click or mouse click, and a bar or menu item's click, raised as a user's raises them.
+        public static void Click(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        public static void MouseClick(Control c, MouseButtons button, int x, int y) => typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+        public static void PerformClick(object item) => item.GetType().GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(item, null);
 
         public void Dispose()
         {

@@ -63,7 +63,7 @@ namespace WMS.Tests.Manager
                         DataGridView table = All(grid).OfType<DataGridView>().First();
                         var cell = table.GetCellDisplayRectangle(0, rows.IndexOf(rows.Single(h => h.erp_head == "NAR00000001")), false);
                         typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
-                        typeof(DXMenuItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(change, null);
+                        PerformClick(change);
                     }));
                 }
                 var dialog = Application.OpenForms.OfType<SearchDeliveryMethod>().FirstOrDefault();

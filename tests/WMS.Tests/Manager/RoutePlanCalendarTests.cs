@@ -95,7 +95,7 @@ namespace WMS.Tests.Manager
                         sc.PopupMenuShowing += (s, e) => add = e.Menu.Items.SingleOrDefault(i => i.Caption == ls.GetString("RoutePlanCalendar_AddNewRoutePlan"));
                         Mouse(sc, "OnMouseDown", MouseButtons.Right, other);
                         Mouse(sc, "OnMouseUp", MouseButtons.Right, other);
-                        if (add != null) typeof(DXMenuItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(add, null);
+                        if (add != null) PerformClick(add);
                     }));
                 }
                 else if (step == 2 && edit != null)

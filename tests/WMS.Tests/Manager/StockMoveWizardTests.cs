@@ -82,7 +82,7 @@ namespace WMS.Tests.Manager
                     DataGridView table = All(Field<GridControl>(stock, "gcViewStock")).OfType<DataGridView>().First();
                     var cell = table.GetCellDisplayRectangle(0, 0, false);
                     typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
-                    typeof(DXMenuItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+                    PerformClick(item);
                 }),
                 (() => on("wizPageDocumentsInfo"), () => button(pages.NextText)),
                 (() => on("wizPageDocumentType"), () =>
