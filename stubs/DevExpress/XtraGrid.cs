@@ -265,6 +265,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public int GetRowHandle(int dataSourceIndex) => dataSourceIndex;
+        public int GetDataSourceRowIndex(int rowHandle) => rowHandle;
 
         internal static object FieldValue(object row, string field)
         {
