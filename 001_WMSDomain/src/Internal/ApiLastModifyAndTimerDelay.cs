@@ -86,13 +86,13 @@ namespace WMS.Domain.Internal
 
 
         /// <summary>
-        /// Uses current culture for separators; ":" may change under some cultures, unlike the
+        /// Uses invariant culture for separators and calendar, matching the
         /// invariant parse above.
         /// </summary>
         public static string DateToString(DateTime date)
         {
             var format = "yyyy-MM-ddTHH:mm:ss";
-            return date.ToString(format);
+            return date.ToString(format, CultureInfo.InvariantCulture);
         }
     }
 
