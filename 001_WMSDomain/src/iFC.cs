@@ -1235,7 +1235,7 @@ namespace WMS.Domain {
                 public const string ADD_AMOUNT_IN_GS1_WHEN_SCANNED = "add_amount_in_gs1_when_scanned";
                 public const string ADD_AMOUNT_IN_PACKING_WHEN_SCANNED = "add_amount_in_packing_when_scanned";
                 public const string ADD_ONE_PIECE_WHEN_SCANNED = "add_one_piece_when_scanned";
-                public const string FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED = "add_amount_in_packing_when_scanned";
+                public const string FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED = "fill_amount_to_expected_quantity_when_scanned";
                 public const string ALLOW_ISSUE_LOT_NOT_ON_STOCK = "allow_issue_lot_not_on_stock";
                 public const string SAOP_GET_PDF_FOR_DOCUMENT = "saop_get_pdf_for_document";
                 public const string SAOP_REPORT_ID_FOR_DOCUMENT = "saop_report_id_for_document";
