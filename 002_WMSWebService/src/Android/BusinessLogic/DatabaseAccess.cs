@@ -168,7 +168,6 @@ namespace WMS.WebService.Android.BusinessLogic
                                             LEFT JOIN picking_head ph ON phl.id_picking_head = ph.id 
                                             LEFT JOIN payment_method on ph.id_payment_method = payment_method.id
                                             WHERE phl.id_document_head = document_head.id) AS pickingLink 
-                                        LEFT JOIN picking_worker_link pwl ON pwl.id_picking_head = pickingLink.id
                                         WHERE document_head_production_link.id_document_head = @document_id
 										group by document_head.id, document_head.id_document_erp_setting, customer.name, wms_head_number, erp_head_number, document_head.id_location_from, document_head.id_location_to, v_de.has_positions, 
                                         document_head.id_status, v_ln.location_from_name, v_ln.location_to_name, v_ln.location_from_barcode, v_ln.location_to_barcode, 
@@ -276,7 +275,6 @@ namespace WMS.WebService.Android.BusinessLogic
                                             LEFT JOIN picking_head ph ON phl.id_picking_head = ph.id 
                                             LEFT JOIN payment_method on ph.id_payment_method = payment_method.id
                                             WHERE phl.id_document_head = document_head.id) AS pickingLink 
-                                        LEFT JOIN picking_worker_link pwl ON pwl.id_picking_head = pickingLink.id
 										WHERE document_head_proof_of_delivery.id_route_plan = @routePlanId " +
                                         (documentHeadId.HasValue ? " AND document_head_proof_of_delivery.id_document_head = @documentHeadId " : "") + @"
 										group by document_head.id, document_head.id_document_erp_setting, customer.id, customer.name, wms_head_number, erp_head_number, document_head.id_location_from, document_head.id_location_to, v_de.has_positions, 
