@@ -696,8 +696,7 @@ namespace WMS.WebService.Android.BusinessLogic
 
             /// <summary>
             /// DISTINCT over carrier services can return several rows, but only the first is read.
-            /// A document without a carrier yields NULL there, and Convert.ToInt32 of DBNull
-            /// throws.
+            /// A document without a carrier yields NULL there, and -1 is returned in that case.
             /// </summary>
             internal static int getDocumentDeliveryCarrier(SqlCommand command, int idDocumentHead)
             {
@@ -717,7 +716,7 @@ namespace WMS.WebService.Android.BusinessLogic
                 {
                     if(reader.Read())
                     {
-                        result = Convert.ToInt32(reader["id_delivery_carrier"]);
+                        result = (reader["id_delivery_carrier"] != DBNull.Value) ? Convert.ToInt32(reader["id_delivery_carrier"]) : -1;
                     }
                 }
 
@@ -728,14 +727,13 @@ namespace WMS.WebService.Android.BusinessLogic
 
             /// <summary>
             /// Returns only the services marked default for the given carrier. The carrier name
-            /// column is always read from delivery_carrier id 3, regardless of the carrier passed
-            /// in.
+            /// column is read from the delivery_carrier row of each service's own carrier.
             /// </summary>
             internal static List<AdditionalServices> getDefaultDeliveryCarrierServices(SqlCommand command, int? IdDeliveryCarrier)
             {
                 List<AdditionalServices> deliveryCarrierServices = new List<AdditionalServices>();
 
-                command.CommandText = "SELECT service_id, id_delivery_carrier, description, is_enabled, is_default, (SELECT name FROM delivery_carrier WHERE id = 3) AS delivery_carrier_name FROM delivery_carrier_service WHERE id_delivery_carrier = @id_delivery_carrier AND is_default = 1";
+                command.CommandText = "SELECT service_id, id_delivery_carrier, description, is_enabled, is_default, (SELECT name FROM delivery_carrier WHERE id = delivery_carrier_service.id_delivery_carrier) AS delivery_carrier_name FROM delivery_carrier_service WHERE id_delivery_carrier = @id_delivery_carrier AND is_default = 1";
 
                 command.Parameters.Clear();
                 // A null carrier id is passed to AddWithValue as is; the caller must supply a
