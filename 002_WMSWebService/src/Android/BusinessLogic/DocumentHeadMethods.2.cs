@@ -268,7 +268,8 @@ namespace WMS.WebService.Android.BusinessLogic
                     }
 
                     command.CommandText = @"INSERT INTO route_plan (id_truck, id_worker, name, route_date, idt, id_status) 
-                                            VALUES (@id_truck, @id_worker, @name, @route_date, @idt, @id_status);";
+                                            VALUES (@id_truck, @id_worker, @name, @route_date, @idt, @id_status);
+                                            SELECT SCOPE_IDENTITY();";
                     command.Parameters.Clear();
 
                     command.Parameters.AddWithValue("@id_truck", newDocument.truck_id);
@@ -279,17 +280,9 @@ namespace WMS.WebService.Android.BusinessLogic
                     // New route plans always start with status 1105.
                     command.Parameters.AddWithValue("@id_status", 1105);
 
-                    command.ExecuteScalar();
-
-                    // The new id is taken as the highest id in the table rather than from the
-                    // insert itself. If another session inserts at the same moment, this can
-                    // return that session's row.
-                    command.CommandText = "SELECT TOP 1 id FROM route_plan ORDER BY id DESC";
-                    command.Parameters.Clear();
-                    
-                    using (SqlDataReader dr = command.ExecuteReader())
-                        if (dr.Read())
-                            routePlanId = DbCommHelper.GetIntFromReader(dr, "id");
+                    // The new id is taken from the insert itself through SCOPE_IDENTITY in the
+                    // same batch.
+                    routePlanId = Convert.ToInt32(command.ExecuteScalar());
                 }
                 catch (Exception ex)
                 {
