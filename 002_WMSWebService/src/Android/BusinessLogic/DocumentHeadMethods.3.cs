@@ -130,7 +130,7 @@ namespace WMS.WebService.Android.BusinessLogic
                 command.Parameters.AddWithValue("@timeInMinutes", generalSettings.ClosedDocumentsStilLvisibleMinutes);
                 command.Parameters.AddWithValue("@id_worker", worker_id);
                 command.Parameters.AddWithValue("@document_erp_setting_id", document_erp_setting_id);
-                if (responseDbGeneralSettingHidden.Int_value == 1)
+                if (responseDbGeneralSettingHidden.Int_value == 1 && departments_for_worker != null)
                 {
                     // Must mirror the clause built above: one @departments_for_workerN per
                     // department, same order and count, or the query fails on an undeclared
