@@ -271,7 +271,7 @@ namespace WMS.WebService.Android.BusinessLogic {
                                 Serial_or_lot = DbCommHelper.GetStringFromReader(reader, "serial"),
                                 Id_location = DbCommHelper.GetIntFromReader(reader, "id_location"),
                                 Product_type_id = DbCommHelper.GetIntFromReader(reader, "id_product_type"),
-                                Product_serial_id = DbCommHelper.GetIntFromReader(reader, "id_product_serial")
+                                Product_serial_id = DbCommHelper.GetIntNullableFromReader(reader, "id_product_serial")
                             };
                             responses.Add(ssccData);
                         }
