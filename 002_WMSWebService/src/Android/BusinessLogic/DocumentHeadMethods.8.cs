@@ -197,7 +197,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     command.ExecuteNonQuery();
 
                     // This second delete filters only by the document, not by the route plan.
-                    command.CommandText = @"DELETE FROM picking_head_proof_of_delivery WHERE id_picking_head = 
+                    command.CommandText = @"DELETE FROM picking_head_proof_of_delivery WHERE id_picking_head IN 
                                             (
                                                 SELECT id_picking_head 
                                                 FROM picking_head_link
@@ -234,7 +234,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@routePlanId", routePlanId);
 
-                    command.ExecuteReader();
+                    command.ExecuteNonQuery();
 
                     return true;
                 }
