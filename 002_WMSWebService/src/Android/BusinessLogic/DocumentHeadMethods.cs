@@ -176,12 +176,13 @@ namespace WMS.WebService.Android.BusinessLogic
                                 long transactionId = CommonFunctions.GetTransactionId(worker_id, command);
                                 // close all for all wave heads and pick heads
                                 AndroidCommonApi androidCommonApi = new AndroidCommonApi();
-                                // The result is overwritten on every pass, so the returned value
-                                // reflects only the last linked head, not all of them. For
+                                // The result is combined on every pass, so the returned value
+                                // is false if any linked head fails to close. For
                                 // example, heads [10, 11] where 10 fails and 11 succeeds return
-                                // true.
-                                response = androidCommonApi.CloseDocumentHead(worker_id.ToString(), linked_document_heads[i].ToString(), null, true, null, connectionString).boolVal;
-                                if (response)
+                                // false.
+                                bool closed = androidCommonApi.CloseDocumentHead(worker_id.ToString(), linked_document_heads[i].ToString(), null, true, null, connectionString).boolVal;
+                                response &= closed;
+                                if (closed)
                                 {
                                     sql_transaction.Commit();
                                 }
@@ -197,7 +198,7 @@ namespace WMS.WebService.Android.BusinessLogic
                                 // exception are swallowed, so the loop carries on with the next
                                 // linked head; other errors abort the loop with the method name
                                 // prefixed.
-                                if (!e.Message.Contains(EnumErrorMsg.SQL_DOCUMENT_HEAD_STATUS_REJECT_CHANGES) && (e.InnerException != null && !e.InnerException.ToString().Contains(EnumErrorMsg.SQL_DOCUMENT_HEAD_STATUS_REJECT_CHANGES)))
+                                if (!e.Message.Contains(EnumErrorMsg.SQL_DOCUMENT_HEAD_STATUS_REJECT_CHANGES) && (e.InnerException == null || !e.InnerException.ToString().Contains(EnumErrorMsg.SQL_DOCUMENT_HEAD_STATUS_REJECT_CHANGES)))
                                 {
                                     throw new Exception("CloseSimpleProductionDocumentHead: " + e.Message);
                                 }
