@@ -24,6 +24,7 @@ namespace WMS.WebService.Android.BusinessLogic {
                 // fill produces a split.
                 bool hasSomethingFilled =
                     (line.Qty_Allocated_Now > 0) ||
+                    ((line.Picks == null || line.Picks.Count == 0) && line.Qty_Already_OnDoc > 0) ||
                     (line.Picks != null && line.Picks.Any(p => (p.Qty_Filled + p.Qty_Still_To_Fill) > 0));
                 if (!hasSomethingFilled) continue;
                 // This becomes the new ordered quantity of the kept line: what was filled plus
