@@ -165,7 +165,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     if (aPossible < availableSets) availableSets = aPossible;
                 }
 
-                if (orderedSets == decimal.MaxValue) continue;
+                if (orderedSets == decimal.MaxValue || orderedSets <= 0) continue;
 
                 if (orderedSets < 0) orderedSets = 0;
                 if (availableSets == decimal.MaxValue || availableSets < 0) availableSets = 0;
@@ -263,7 +263,7 @@ namespace WMS.WebService.Android.BusinessLogic
                         foreach (var lineX in compsByProduct)
                         {
                             decimal totalPickQty = (lineX.Picks ?? new List<DocumentPositionViewLine.ProductPick>()).Sum(p => p.Qty_Filled + p.Qty_Still_To_Fill);
-                            decimal lineTake = (remaining > 0) ? Math.Min(remaining, totalPickQty) : 0m;
+                            decimal lineTake = (remaining > 0) ? Math.Min(remaining, GetCompletenessAvailableQty(lineX)) : 0m;
                             decimal effectiveLineTake = lineTake;
                             // When nothing is incompletable, the whole pick quantity of the line
                             // goes to the completable copy, so no pick is left out. The ordered
