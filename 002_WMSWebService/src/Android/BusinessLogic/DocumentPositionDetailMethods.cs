@@ -746,13 +746,14 @@ namespace WMS.WebService.Android.BusinessLogic
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id", id);
                 object amount = command.ExecuteScalar();
-                // Errors are logged and swallowed. A missing or failing row counts as 0, which
-                // makes the write set the amount instead of adding to it.
+                // Errors are logged and rethrown. A missing row counts as 0, which makes the
+                // write set the amount instead of adding to it.
                 if (amount != null) return Convert.ToDecimal(amount);
             }
             catch (Exception ex)
             {
                 Log.Fatal($"getOrderPositionDetailAmount -> error: {ex.Message}");
+                throw;
             }
             return 0;
         }
