@@ -155,7 +155,7 @@ namespace WMS.WebService.Android.BusinessLogic
 
                     myCommand.Parameters.AddWithValue("@head_id", head_id);
                     object currMaxId = myCommand.ExecuteScalar();
-                    if (currMaxId != null)
+                    if (currMaxId != null && currMaxId != DBNull.Value)
                         document_position_id = Convert.ToInt32(currMaxId);
                 }
 
@@ -1001,9 +1001,9 @@ namespace WMS.WebService.Android.BusinessLogic
                         // no position or location columns, so those fields are left unset.
                         if (!groupByProduct)
                         {
-                            if (groupByLocation)
+                            item.position_id = DbCommHelper.GetIntFromReader(dr, "id_inventory_position");
+                            if (!groupByLocation)
                             {
-                                item.position_id = DbCommHelper.GetIntFromReader(dr, "id_inventory_position");
                                 item.product_serial = DbCommHelper.GetStringFromReader(dr, "serial");
                             }
                             item.location_barcode = DbCommHelper.GetStringFromReader(dr, "barcode");
