@@ -531,6 +531,8 @@ namespace WMS.WebService.Android.BusinessLogic
                     Product_Name = line.Product_Name,
                     Product_Type = line.Product_Type,
                     Id_Bookkeeping_Type = line.Id_Bookkeeping_Type,
+                    Visible_On_Terminal = line.Visible_On_Terminal,
+                    Is_Receive = line.Is_Receive,
                     Product_Component_Amount = line.Product_Component_Amount,
                     Id_Product_Original = line.Id_Product_Original,
                     Product_Code_Original = line.Product_Code_Original,
@@ -901,9 +903,9 @@ namespace WMS.WebService.Android.BusinessLogic
                     continue;
                 }
 
-                // A zero or negative ordered total is never within the allowed range. This covers
-                // receipts, whose totals are stored as negatives.
-                if (orderedTotal <= 0)
+                // A zero ordered total is never within the allowed range. Receipt totals are
+                // stored as negatives, so the allowed amount uses the absolute ordered total.
+                if (orderedTotal == 0)
                 {
                     line.Product_Is_Within_Allowed_Quantity_Deviation = false;
                     continue;
@@ -911,7 +913,7 @@ namespace WMS.WebService.Android.BusinessLogic
 
                 // For example, 100 ordered with 5 percent allows 5, so a booked total of 96 passes
                 // and 94 fails.
-                var allowedDeviation = orderedTotal * percent / 100m;
+                var allowedDeviation = Math.Abs(orderedTotal) * percent / 100m;
                 var actualDeviation = Math.Abs(receivedTotal - orderedTotal);
                 line.Product_Is_Within_Allowed_Quantity_Deviation = actualDeviation <= allowedDeviation;
             }
