@@ -32,7 +32,7 @@ namespace WMS.WebService.Android.BusinessLogic
             command.CommandText = "SELECT issue_picking_use_hard_reservations FROM general_setting";
             var gsValue = command.ExecuteScalar();
             // A missing settings row gives null, which counts as disabled.
-            bool hardReservationsEnabled = gsValue != null && Convert.ToBoolean(gsValue);
+            bool hardReservationsEnabled = gsValue != null && gsValue != DBNull.Value && Convert.ToBoolean(gsValue);
             if (!hardReservationsEnabled) return result;
 
             command.Parameters.Clear();
@@ -68,7 +68,11 @@ namespace WMS.WebService.Android.BusinessLogic
                 FROM picking_position_detail ppd WITH(NOLOCK)
                 JOIN picking_position pp WITH(NOLOCK)       ON pp.id = ppd.id_picking_position
                 JOIN picking_head ph WITH(NOLOCK)           ON ph.id = pp.id_picking_head
-                LEFT JOIN document_position_detail dpd      ON dpd.id_picking_position_detail = ppd.id
+                LEFT JOIN (
+                        SELECT id_picking_position_detail, SUM(amount) AS amount
+                        FROM document_position_detail
+                        GROUP BY id_picking_position_detail
+                  ) dpd                                     ON dpd.id_picking_position_detail = ppd.id
                 WHERE ph.id_status = 101
                   AND ppd.hard_reservation IS NOT NULL
                   AND ppd.hard_reservation > 0

@@ -240,7 +240,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                         object objAllowHardReservations = command.ExecuteScalar();
                         // Reservations are considered only when the general setting exists and is
                         // true. With no setting row, available stock is left unreduced.
-                        if (objAllowHardReservations != null && Convert.ToBoolean(objAllowHardReservations))
+                        if (objAllowHardReservations != null && objAllowHardReservations != DBNull.Value && Convert.ToBoolean(objAllowHardReservations))
                         {
                             command.CommandText = @"SELECT picking_head.id_location_from
                             FROM picking_head_link
@@ -259,7 +259,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                                                 FROM picking_position_detail WITH(NOLOCK)
                                                 JOIN picking_position WITH(NOLOCK) ON picking_position_detail.id_picking_position = picking_position.id
                                                 JOIN picking_head WITH(NOLOCK) ON picking_position.id_picking_head = picking_head.id
-                                                LEFT JOIN document_position_detail on document_position_detail.id_picking_position_detail = picking_position_detail.id                                        
+                                                LEFT JOIN (SELECT id_picking_position_detail, SUM(amount) AS amount FROM document_position_detail GROUP BY id_picking_position_detail) document_position_detail on document_position_detail.id_picking_position_detail = picking_position_detail.id                                        
                                                 WHERE picking_head.id_status = 101 
                                                 AND picking_position_detail.hard_reservation IS NOT NULL
                                                 AND picking_head.id NOT IN --Zanimajo nas naročila, ki niso vezana na trenutni dokument
