@@ -283,19 +283,20 @@ namespace WMS.WebService.Android.BusinessLogic
                                         id_product_type = row.Field<int>("id_product_type"),
                                         id_sscc = row.Field<int?>("id_sscc"),
                                     }));
-                                    // Rows with the same product, location, serial and product
-                                    // type are folded into one. For example, amounts 2 and 5 give
+                                    // Rows with the same product, location, serial, product type
+                                    // and sscc are folded into one. For example, amounts 2 and 5 give
                                     // 7, except for product type 3, where the first row's amount
                                     // is taken instead of the sum. The folded rows carry no
                                     // product code or serial text.
                                     details = details
-                                        .GroupBy(detail => new { detail.id_product, detail.id_location, detail.id_product_serial, detail.id_product_type })
+                                        .GroupBy(detail => new { detail.id_product, detail.id_location, detail.id_product_serial, detail.id_product_type, detail.id_sscc })
                                         .Select(group => new InventoryStockMergeDetail
                                         {
                                             id_product = group.Key.id_product,
                                             id_location = group.Key.id_location,
                                             id_product_serial = group.Key.id_product_serial,
                                             id_product_type = group.Key.id_product_type,
+                                            id_sscc = group.Key.id_sscc,
                                             amount = group.Key.id_product_type == 3
                                                 ? group.First().amount
                                                 : group.Sum(detail => detail.amount),
