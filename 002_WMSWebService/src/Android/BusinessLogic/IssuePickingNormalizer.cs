@@ -49,6 +49,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     // This keeps a running sum, per position, of the stock already handed to
                     // delegated rows. It resets for every position.
                     Decimal remainingLocationBucket = 0m;
+                    var allocatedPerLocation = new Dictionary<Int32, Decimal>();
 
                     foreach (var detail in pos.Details)
                     {
@@ -136,6 +137,15 @@ namespace WMS.WebService.Android.BusinessLogic
                             // location is null, the lookup falls back to every location of the
                             // product. The serial is not used as a filter here.
                             Decimal availableLocation = SumAvailable(stockSlice, idProduct, detail.Delegated_Id_Location_From, null);
+                            // Stock already handed to earlier delegated rows of this position from
+                            // the same location, or from the whole product when no location is set,
+                            // is not offered again.
+                            Decimal alreadyAllocated;
+                            if (detail.Delegated_Id_Location_From.HasValue)
+                                allocatedPerLocation.TryGetValue(detail.Delegated_Id_Location_From.Value, out alreadyAllocated);
+                            else
+                                alreadyAllocated = remainingLocationBucket;
+                            availableLocation = Math.Max(0m, availableLocation - alreadyAllocated);
 
                             // The need is clamped at 0, so an over-fulfilled line allocates
                             // nothing instead of a negative amount.
@@ -158,6 +168,8 @@ namespace WMS.WebService.Android.BusinessLogic
                             // from the stock offered to plain rows and to the position. So the
                             // delegated loop must run before either of them.
                             remainingLocationBucket += allocator;
+                            if (detail.Delegated_Id_Location_From.HasValue)
+                                allocatedPerLocation[detail.Delegated_Id_Location_From.Value] = alreadyAllocated + allocator;
                         }
 
                         results.Add(new AllocationRequest
