@@ -100,11 +100,11 @@ namespace WMS.WebService.Android
                         MBCore M = new MBCore();
                         int[] Buffer = M.GetModBusData(ipStr, port, 0, 12);
 
-                        // The value is built from two 16-bit registers, but the short cast keeps
-                        // only the low register as a signed value, in tenths. For example, 0xFFF6
+                        // The value is built from two 16-bit registers as one signed 32-bit
+                        // value, in tenths. For example, 0xFFFFFFF6
                         // gives -10, which becomes -1.0.
-                        double wt = (short)(((ushort)Buffer[0] << 16) | (ushort)Buffer[1]) / 10d;
-                        double wt2 = (short)(((ushort)Buffer[2] << 16) | (ushort)Buffer[3]) / 10d;
+                        double wt = (int)(((ushort)Buffer[0] << 16) | (ushort)Buffer[1]) / 10d;
+                        double wt2 = (int)(((ushort)Buffer[2] << 16) | (ushort)Buffer[3]) / 10d;
                         short kgLbStatus = (short)Buffer[4];
                         int inMotion = kgLbStatus & 1;
                         int overKapacity = kgLbStatus & 2;
@@ -259,8 +259,8 @@ namespace WMS.WebService.Android
                     MBCore M = new MBCore();
                     int[] Buffer = M.GetModBusData(ipStr, port, 0, 12);
 
-                    double wt = (short)(((ushort)Buffer[0] << 16) | (ushort)Buffer[1]) / 10d;
-                    double wt2 = (short)(((ushort)Buffer[2] << 16) | (ushort)Buffer[3]) / 10d;
+                    double wt = (int)(((ushort)Buffer[0] << 16) | (ushort)Buffer[1]) / 10d;
+                    double wt2 = (int)(((ushort)Buffer[2] << 16) | (ushort)Buffer[3]) / 10d;
                     short kgLbStatus = (short)Buffer[4];
                     int inMotion = kgLbStatus & 1;
                     int overKapacity = kgLbStatus & 2;
