@@ -548,7 +548,7 @@ namespace WMS.WebService.Android.DatabaseClasses
         /// Writes a counted quantity to one detail. A nonzero amount, or product type 2 or 3,
         /// stores the amount and returns the detail id. A zero amount for any other type keeps the
         /// row with amount 0 when it has an expected amount and returns its id. Without an expected
-        /// amount it deletes the detail and then its parent position and returns -1.
+        /// amount it deletes the detail, then its parent position when no details remain, and returns -1.
         /// </summary>
         private int updateInventoryPositionDetail(SqlCommand command, long idt, int id, decimal changeAmount, DateTime? serialDueDate, int productType, int idInventoryHead, int workerId)
         {
@@ -568,7 +568,10 @@ namespace WMS.WebService.Android.DatabaseClasses
                         " FROM stock WHERE id_product_serial IN (SELECT id_product_serial FROM inventory_position_detail WHERE id = @id)" +
                         " UNION ALL" +
                         " SELECT COUNT(id) AS countRows " +
-                        " FROM inventory_position_detail WHERE id = @id AND id_product_serial IS NOT NULL" +
+                        " FROM inventory_position_detail WHERE id <> @id AND id_product_serial IN (SELECT id_product_serial FROM inventory_position_detail WHERE id = @id)" +
+                        " UNION ALL" +
+                        " SELECT COUNT(id) AS countRows " +
+                        " FROM inventory_position_detail WHERE id = @id AND id_product_serial IS NULL" +
                         " ) AS countFromTwoTables ";
 
                     command.Parameters.Clear();
@@ -662,10 +665,13 @@ namespace WMS.WebService.Android.DatabaseClasses
                     command.Parameters.AddWithValue("@id", id);
                     command.ExecuteNonQuery();
 
-                    command.CommandText = "DELETE inventory_position WHERE id = @id";
-                    command.Parameters.Clear();
-                    command.Parameters.AddWithValue("@id", parentPositionForDetail);
-                    command.ExecuteNonQuery();
+                    if (countInventoryPositionDetails(command, parentPositionForDetail) == 0)
+                    {
+                        command.CommandText = "DELETE inventory_position WHERE id = @id";
+                        command.Parameters.Clear();
+                        command.Parameters.AddWithValue("@id", parentPositionForDetail);
+                        command.ExecuteNonQuery();
+                    }
 
                     return -1;
                 }
@@ -1037,7 +1043,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             command.Parameters.AddWithValue("@id_inventory_head", id_inventory_head);
             object result = command.ExecuteScalar();
 
-            if (result != null)
+            if (result != null && result != DBNull.Value)
             {
                 phase = Convert.ToInt32(result);
             }
@@ -1275,8 +1281,8 @@ namespace WMS.WebService.Android.DatabaseClasses
                     // follows writes the final amount to it.
                     if (position.document_position_detail_id == null) position.document_position_detail_id = insertInventoryPositionDetail(command, transactionId, position, workerId);
                     inventoryPositionDetailId = updateInventoryPositionDetail(command, transactionId, (int)position.document_position_detail_id, position.new_amount, position.serial_due_date_dt, productType, position.id_inventory_head, workerId);
-                    // -1 means the detail and its position were deleted because the amount became
-                    // zero. The client receives id -2 as the marker for that case.
+                    // -1 means the detail, and its position when left empty, were deleted because
+                    // the amount became zero. The client receives id -2 as the marker for that case.
                     if (inventoryPositionDetailId == -1)
                     {
                         //avtomatsko se je zbrisala pozicija
