@@ -690,7 +690,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id_product", id_product);
                 command.Parameters.AddWithValue("@serial", serial);
-                command.Parameters.AddWithValue("@serial_due_date", serial_due_date);
+                command.Parameters.AddWithValue("@serial_due_date", serial_due_date ?? (object) DBNull.Value);
                 command.Parameters.AddWithValue("@serial_lot", DBNull.Value);
                 command.Parameters.AddWithValue("@idt", idt);
                 command.Parameters.AddWithValue("@is_sample", is_sample);
@@ -700,9 +700,9 @@ namespace WMS.WebService.Android.DatabaseClasses
             else
             {
                 id_product_serial = Convert.ToInt32(dbObject);
-                command.CommandText = @"UPDATE product_serial SET serial_due_date = @serial_due_date, idt = @idt WHERE id = @id";
+                command.CommandText = @"UPDATE product_serial SET serial_due_date = COALESCE(@serial_due_date, serial_due_date), idt = @idt WHERE id = @id";
                 command.Parameters.Clear();
-                command.Parameters.AddWithValue("@serial_due_date", serial_due_date);
+                command.Parameters.AddWithValue("@serial_due_date", serial_due_date ?? (object) DBNull.Value);
                 command.Parameters.AddWithValue("@idt", idt);
                 command.Parameters.AddWithValue("@id", id_product_serial);
                 command.ExecuteNonQuery();
