@@ -544,7 +544,8 @@ WHERE dp.id_picking_position = @picking_position_id ";
                     // The source stock is only updated when a stock row exists and would not go
                     // negative. For example, with stock 5, old detail amount 2 and new amount 6,
                     // the check is 5 + (2 - 6) = 1, which passes. If the check fails, stockFromId
-                    // stays null and the detail is written without a source stock.
+                    // stays null, the target is not credited either and the detail is written
+                    // without stock.
                     if (stockFromData.Id != null && (stockFromData.Amount + (documentDetailAmount - position.new_amount)) >= 0)
                     {
                         // The delta is old minus new, so raising the amount takes stock from the
@@ -558,7 +559,7 @@ WHERE dp.id_picking_position = @picking_position_id ";
                         }
                     }
                 }
-                if (position.id_location_to.HasValue)
+                if (position.id_location_to.HasValue && (!position.id_location_from.HasValue || stockFromId != null))
                 {
                     StockData stockToData = commStock.getStockData(command, position.id_product, position.id_location_to.Value, position.serial);
                     // The target gets the opposite delta to the source. There is no non-negative
