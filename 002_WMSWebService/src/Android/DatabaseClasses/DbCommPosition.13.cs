@@ -445,10 +445,9 @@ namespace WMS.WebService.Android.DatabaseClasses
                         // SEND_TO_ERP_SCANNED_BARCODE_FULL setting is missing or its Int_value is
                         // not 1.
                         retDelete.scanList = requestPositionDetails.scanList;
-                        // An entry whose scanned_barcode_full is null makes Equals throw a
-                        // NullReferenceException. The outer catch rethrows that, which ends the
-                        // whole batch.
-                        retDelete.scanList?.RemoveAll(scan => scan.scanned_barcode_full.Equals(deletedBarcodeFull));
+                        // An entry whose scanned_barcode_full is null does not match and stays in
+                        // the list.
+                        retDelete.scanList?.RemoveAll(scan => deletedBarcodeFull.Equals(scan.scanned_barcode_full));
                     }
 
 				    command.CommandText = "DELETE FROM document_position_detail WHERE id = @currentId";
