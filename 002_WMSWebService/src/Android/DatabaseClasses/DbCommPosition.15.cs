@@ -500,8 +500,8 @@ namespace WMS.WebService.Android.DatabaseClasses
                 // absent or zero. Always returns true; any failure is rethrown as a business
                 // exception.
                 command.CommandText = $@"DELETE pp FROM picking_position pp 
-                                        LEFT JOIN picking_position_detail ppd ON ppd.id_picking_position = pp.id
-                                        WHERE pp.id_picking_head = @id AND (ppd.expected_amount IS NULL OR ppd.expected_amount = 0)";
+                                        WHERE pp.id_picking_head = @id AND NOT EXISTS (SELECT 1 FROM picking_position_detail ppd
+                                        WHERE ppd.id_picking_position = pp.id AND ppd.expected_amount IS NOT NULL AND ppd.expected_amount <> 0)";
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id", pickingHeadId);
 
@@ -659,7 +659,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
                     if (myDataReader["location_to_id"] != DBNull.Value)
                     {
-                        item.location_from_id = Convert.ToInt32(myDataReader["location_to_id"]);
+                        item.location_to_id = Convert.ToInt32(myDataReader["location_to_id"]);
                     }
 
                     // The worker, product and product type are converted without a DBNull check, so a
