@@ -54,7 +54,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     detail.location_from_barcode = reader["location_from_barcode"] != DBNull.Value ? reader["location_from_barcode"].ToString() : null;
                     if ((reader["location_from_id"] != DBNull.Value)) detail.location_from_id = Convert.ToInt32(reader["location_from_id"]);
                     detail.location_to_barcode = reader["location_to_barcode"] != DBNull.Value ? reader["location_to_barcode"].ToString() : null;
-                    if ((reader["location_to_id"] != DBNull.Value)) detail.location_from_id = Convert.ToInt32(reader["location_to_id"]);
+                    if ((reader["location_to_id"] != DBNull.Value)) detail.location_to_id = Convert.ToInt32(reader["location_to_id"]);
                     detail.id_worker = Convert.ToInt32(reader["id_worker"]);
                     detail.id_product = Convert.ToInt32(reader["id_product"]);
                     detail.id_product_type = Convert.ToInt32(reader["id_product_type"]);
