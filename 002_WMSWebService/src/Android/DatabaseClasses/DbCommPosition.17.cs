@@ -326,7 +326,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 // The expected amount is shown only when the expected serial equals the recorded
                 // serial. Expected rows copy their serial into both columns, so they always match
                 // themselves.
-                if (row["detail_expected_amount"] != DBNull.Value && row["detail_expected_serial"] != DBNull.Value && row["detail_expected_serial"].ToString().CompareTo(row["serial"]) == 0) { detail.detail_expected_amount = Convert.ToDecimal(row["detail_expected_amount"]); }
+                if (row["detail_expected_amount"] != DBNull.Value && row["detail_expected_serial"] != DBNull.Value && row["serial"] != DBNull.Value && row["detail_expected_serial"].ToString().CompareTo(row["serial"].ToString()) == 0) { detail.detail_expected_amount = Convert.ToDecimal(row["detail_expected_amount"]); }
                 detail.serial = row["serial"] != DBNull.Value ? row["serial"].ToString() : null;
                 detail.serial_due_date_dt = null; if (row["serial_due_date"] != DBNull.Value) { detail.serial_due_date_dt = Convert.ToDateTime(row["serial_due_date"]); }
                 detail.serial_lot = row["serial_lot"] != DBNull.Value ? row["serial_lot"].ToString() : null;
