@@ -280,7 +280,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 }
                 // The expected amount is only passed on when the row's serial is the one the plan
                 // expects. Any other serial leaves it null.
-                if (row["detail_expected_amount"] != DBNull.Value && row["detail_expected_serial"] != DBNull.Value && row["detail_expected_serial"].ToString().CompareTo(row["serial"]) == 0)
+                if (row["detail_expected_amount"] != DBNull.Value && row["detail_expected_serial"] != DBNull.Value && row["detail_expected_serial"].ToString().CompareTo(row["serial"] as string) == 0)
                 {
                     rDPDItem.detail_expected_amount = Convert.ToDecimal(row["detail_expected_amount"]);
                 }
