@@ -101,7 +101,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 // picked -3, so the line is still open.
                 if (issuePosition.expected_amount != null && issuePosition.expected_amount < 0)
                 {
-                    if (issuePosition.sum_amount + issuePosition.unbinded_sum_amount > issuePosition.expected_amount && issuePosition.id_location_navigated != null)
+                    if (issuePosition.sum_amount + issuePosition.unbinded_sum_amount > issuePosition.expected_amount && issuePosition.id_location_navigated != null && issuePosition.location_navigation_disabled != true)
                     {
                         checkIfResultDocumentIsFullyPrepared = false;
                         break;
@@ -109,7 +109,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 }
                 // Lines without a navigated location are ignored. If every navigable line is
                 // complete, null is returned instead of a position.
-                if (issuePosition.sum_amount + issuePosition.unbinded_sum_amount < issuePosition.expected_amount && issuePosition.id_location_navigated != null)
+                if (!(issuePosition.expected_amount < 0) && issuePosition.sum_amount + issuePosition.unbinded_sum_amount < issuePosition.expected_amount && issuePosition.id_location_navigated != null && issuePosition.location_navigation_disabled != true)
                 {
                     checkIfResultDocumentIsFullyPrepared = false;
                     break;
