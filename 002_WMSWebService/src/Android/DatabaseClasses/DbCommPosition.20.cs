@@ -243,6 +243,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 // ExecuteScalar reads only the first linked picking head. When there is no row the
                 // result is null, and the reservation query is then not limited by location.
                 var id_document_head_location_from = command.ExecuteScalar();
+                if (id_document_head_location_from == DBNull.Value) id_document_head_location_from = null;
 
                 // Each open detail of another order keeps its hard reservation minus what was
                 // already issued against it, never below zero. Reservation 10 with 4 issued leaves
