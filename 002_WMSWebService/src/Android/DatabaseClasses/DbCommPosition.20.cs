@@ -101,7 +101,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             Object location_root_res = command.ExecuteScalar();
             // When the document has no row, the root stays -1. It is still added to the location
             // list.
-            if (location_root_res != null) location_root_id = Convert.ToInt32(location_root_res);
+            if (location_root_res != null && location_root_res != DBNull.Value) location_root_id = Convert.ToInt32(location_root_res);
 
             //Get locations
             command.CommandText = @"SELECT DISTINCT(id_location_from) as locations_from 

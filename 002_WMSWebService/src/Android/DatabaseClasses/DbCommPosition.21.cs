@@ -157,8 +157,8 @@ namespace WMS.WebService.Android.DatabaseClasses
             }
 
             #region Get location ROOT 
-            // The value stays -1 when the document head does not exist. ExecuteScalar returns
-            // DBNull when the function returns NULL, and Convert.ToInt32 throws on DBNull.
+            // The value stays -1 when the document head does not exist, and also when the
+            // function returns NULL, which ExecuteScalar gives back as DBNull.
             int id_location_root = -1;
 
             command.Parameters.Clear();
@@ -167,7 +167,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             object result = command.ExecuteScalar();
 
-            if (result != null)
+            if (result != null && result != DBNull.Value)
                 id_location_root = Convert.ToInt32(result);
             #endregion
 
@@ -457,7 +457,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             object result = command.ExecuteScalar();
 
-            if (result != null)
+            if (result != null && result != DBNull.Value)
                 id_location_root = Convert.ToInt32(result);
             #endregion
 

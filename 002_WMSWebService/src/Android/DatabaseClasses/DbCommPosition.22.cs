@@ -38,7 +38,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             command.Parameters.AddWithValue("@id", id_document_head);
 
             object tmpResult = command.ExecuteScalar();
-            if (tmpResult != null)
+            if (tmpResult != null && tmpResult != DBNull.Value)
                 rootLocation = Convert.ToInt32(tmpResult);
             // TOP takes the int limit through string.Format, because TOP cannot read it from a
             // parameter here. The product filter is added only when a product was given, so
