@@ -87,7 +87,11 @@ namespace WMS.WebService.Android.DatabaseClasses
                                 LEFT JOIN picking_position pp ON pp.id = dp.id_picking_position
                                 LEFT JOIN picking_head ph ON ph.id = pp.id_picking_head
                                 LEFT JOIN v_picking_position_expected_amount v_pp ON v_pp.id_picking_position = pp.id
-                                LEFT JOIN picking_position_detail dpd ON dpd.id_picking_position = pp.id
+                                OUTER APPLY (
+	                                SELECT TOP 1 ppd.id
+	                                FROM picking_position_detail ppd
+	                                WHERE ppd.id_picking_position = pp.id
+	                                ) AS dpd
                                 CROSS APPLY (
 	                                SELECT MAX(idt) AS idt
 	                                FROM document_position_detail dpd
@@ -293,7 +297,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                         // Only one synthetic parent is created per original ERP position number.
                         // Later components of the same position attach to that parent instead of
                         // adding another.
-                        if (!containsComponentIds.Contains(position.original_erp_position_number.Value))
+                        if (position.original_erp_position_number.HasValue && !containsComponentIds.Contains(position.original_erp_position_number.Value))
                         {
                             var innerPosition = new ResponseDocumentPosition
                             {
