@@ -143,8 +143,8 @@ namespace WMS.WebService.Android.DatabaseClasses
                     Product p = getProduct(item.original_product_id.Value, command);
                     // One parent header line is built per original ERP position number. For
                     // example, three components sharing ERP position 20 yield one header, not
-                    // three. A component line without an ERP position number makes .Value throw.
-                    if (!originalErpPositionNumberList.Contains(item.original_erp_position_number.Value))
+                    // three. A component line without an ERP position number gets no header.
+                    if (item.original_erp_position_number.HasValue && !originalErpPositionNumberList.Contains(item.original_erp_position_number.Value))
                     {
                         ResponseDocumentPosition respObject = new ResponseDocumentPosition
                         {
