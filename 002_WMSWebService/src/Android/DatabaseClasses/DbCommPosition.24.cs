@@ -95,7 +95,7 @@ namespace WMS.WebService.Android.DatabaseClasses {
                 // Bookkeeping type 2 yields a single detail for the whole position, with no
                 // location or SSCC. A null bookkeeping type converts to 0 and takes the
                 // per-location path.
-                if (Convert.ToInt32(idBookkeepingType) == 2)
+                if (idBookkeepingType != DBNull.Value && Convert.ToInt32(idBookkeepingType) == 2)
                 {
                     ResponseNavigationPositionDetail responseNavigationPositionDetail = new ResponseNavigationPositionDetail();
                     responseNavigationPositionDetail.detail_expected_amount =  stockAmountDecimal >= placeholderInfo.expected_amount - placeholderInfo.sum_amount ? placeholderInfo.expected_amount : placeholderInfo.sum_amount + stockAmountDecimal;
@@ -305,7 +305,7 @@ namespace WMS.WebService.Android.DatabaseClasses {
                     @"	AND ppd.id_product_serial IS NOT NULL" +
         (customerZoneDueDate ? @" AND (serial_due_date IS NULL OR 
                                        id_product_type != @product_type OR 
-                                        ((serial_due_date IS NOT NULL AND DATEDIFF(DAY, GETDATE(), serial_due_date) >= COALESCE(product.due_date_expiration_length, 0) * @min_serial_due_date_percent / 100) AND DATEDIFF(DAY, GETDATE(), serial_due_date) >= COALESCE(product." + observedProductExpirationColumn + @", 0)) 
+                                        ((serial_due_date IS NOT NULL AND DATEDIFF(DAY, GETDATE(), serial_due_date) >= COALESCE(product.due_date_expiration_length, 0) * @min_serial_due_date_percent / 100)" + ("".Equals(observedProductExpirationColumn) ? "" : " AND DATEDIFF(DAY, GETDATE(), serial_due_date) >= COALESCE(product." + observedProductExpirationColumn + ", 0)") + @") 
                                         OR serial_due_date = @ignore_date) " : "");
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@id_picking_position", placeholderInfo.id_picking_position);
@@ -378,7 +378,7 @@ namespace WMS.WebService.Android.DatabaseClasses {
 	                                        AND amount > @amount " +
         (customerZoneDueDate ? @"AND (serial_due_date IS NULL OR 
                                        id_product_type != @product_type OR 
-                                        ((serial_due_date IS NOT NULL AND DATEDIFF(DAY, GETDATE(), serial_due_date) >= COALESCE(product.due_date_expiration_length, 0) * @min_serial_due_date_percent / 100) AND DATEDIFF(DAY, GETDATE(), serial_due_date) >= COALESCE(product." + observedProductExpirationColumn + @", 0)) 
+                                        ((serial_due_date IS NOT NULL AND DATEDIFF(DAY, GETDATE(), serial_due_date) >= COALESCE(product.due_date_expiration_length, 0) * @min_serial_due_date_percent / 100)" + ("".Equals(observedProductExpirationColumn) ? "" : " AND DATEDIFF(DAY, GETDATE(), serial_due_date) >= COALESCE(product." + observedProductExpirationColumn + ", 0)") + @") 
                                         OR serial_due_date = @ignore_date) " : "") +
 
         
