@@ -187,8 +187,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             internal void ebc()
             {
-                // Any exception ends the job without logging, and printLabel keeps the value it
-                // had when the exception was thrown.
+                // Any exception ends the job; it is logged and printLabel is cleared.
                 try
                 {
                     string connectionString = this.connectionString;
@@ -248,8 +247,10 @@ namespace WMS.WebService.Android.DatabaseClasses
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Serilog.Log.Error(ex, string.Format("AutomaticallyConfirmDocumentHead -> label job failed, Document ID: {0}, uporabnik: {1}", documentHeadId, userId));
+                    printLabel = false;
                 }
             }
         }
