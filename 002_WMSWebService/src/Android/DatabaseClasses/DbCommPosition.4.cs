@@ -132,8 +132,9 @@ namespace WMS.WebService.Android.DatabaseClasses
 	                                            INSERT INTO #tempSource (id_stock, id_product, id_location, id_product_serial, amount, id_sscc, id_document_position_detail)
 	                                            SELECT stock.id, COALESCE(document_position.id_product, stock.id_product), stock.id_location, stock.id_product_serial, stock.amount, stock.id_sscc, document_position_detail.id
 	                                            FROM stock 
-	                                            LEFT JOIN document_position_detail ON document_position_detail.id_stock_to = stock.id
-	                                            LEFT JOIN document_position ON document_position.id = document_position_detail.id_document_position
+	                                            LEFT JOIN document_position_detail
+	                                                JOIN document_position ON document_position.id = document_position_detail.id_document_position AND document_position.id_document_head = @id_document_head
+	                                            ON document_position_detail.id_stock_to = stock.id
                                                 WHERE 
                                                     (@reverse_action = 0 AND id_sscc = @id_sscc AND stock.amount > @zero_amount)
                                                     OR 
@@ -187,7 +188,8 @@ namespace WMS.WebService.Android.DatabaseClasses
                                                 BEGIN
                                                     -- Delete all details related to stocks in #tempOutput
                                                     DELETE FROM document_position_detail
-                                                    WHERE id_stock_from IN (SELECT id_stock_destination FROM #tempOutput);
+                                                    WHERE id_stock_from IN (SELECT id_stock_destination FROM #tempOutput)
+                                                    AND id_document_position IN (SELECT id FROM document_position WHERE id_document_head = @id_document_head);
 
                                                     -- Delete all positions that no longer have any details
                                                     DELETE FROM document_position
