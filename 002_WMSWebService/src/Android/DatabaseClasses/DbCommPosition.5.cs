@@ -270,7 +270,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 											// The counter grows only on this branch, so a run of
 											// stock conflicts stops after five attempts instead of
 											// looping.
-											retry = retryCounter < 5; // čistim samo en paket naenkrat, tako da je to dovolj
+											retry = retryCounter < 5 && newDocumentPosition != null; // čistim samo en paket naenkrat, tako da je to dovolj
 										}
 										else // če ima vseeno nek problem
 										{
@@ -292,6 +292,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 											err += "; " + sqlException.Message;
 											depth++;
 										}
+										error += err;
 										retry = false;
 									}
 
@@ -383,7 +384,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 									}
 									else
 									{
-										Log.Information($"AutomaticallyConfirmDocumentHead -> neuspešno potrjen tip K, Document ID: {documentHeadId}, User: {userId}, Nastavitev: {typeOfConfirmation}, PickingPosition ID: {fulfilledPosition.id_picking_position}, DocumentPositionDetail ID: {responseDetail.id}");
+										Log.Information($"AutomaticallyConfirmDocumentHead -> neuspešno potrjen tip K, Document ID: {documentHeadId}, User: {userId}, Nastavitev: {typeOfConfirmation}, PickingPosition ID: {fulfilledPosition.id_picking_position}, DocumentPositionDetail ID: {responseDetail?.id}");
 									}
 									if (pickingPositionId != null) positionSumAmount = positionSumAmount + newAmount;
 								}
@@ -431,7 +432,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 								if (!serialSSCCAmountDictionary.Contains(stck.serial))
 									stock = stock + stck.amount;
 							}
-							decimal availableStock = stock - ssccStock;
+							decimal availableStock = stock;
 
 							if (ssccStock > 0 && availableStock < amountForSerialOnDocument)
 								stockIsOnSSCC = true;
@@ -497,7 +498,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 									    else
 									    {
 
-										Log.Information($"AutomaticallyConfirmDocumentHead -> neuspešno potrjen tip N, Document ID: {documentHeadId}, User: {userId}, Nastavitev: {typeOfConfirmation}, PickingPosition ID: {fulfilledPosition.id_picking_position}, DocumentPositionDetail ID: {responseDetail.id}");
+										Log.Information($"AutomaticallyConfirmDocumentHead -> neuspešno potrjen tip N, Document ID: {documentHeadId}, User: {userId}, Nastavitev: {typeOfConfirmation}, PickingPosition ID: {fulfilledPosition.id_picking_position}, DocumentPositionDetail ID: {responseDetail?.id}");
 								
 									    }
 									    if (pickingPositionId != null) positionSumAmount += (decimal)fulfilledPosition.new_amount;
@@ -532,11 +533,11 @@ namespace WMS.WebService.Android.DatabaseClasses
 					{
 						// Commit happens only after all positions are processed, so stock bookings
 						// for the whole run are kept together in one transaction.
-						command.Transaction.Commit();
+						command.Transaction?.Commit();
 					}
 					catch (Exception ex)
 					{
-
+						throw;
 					}
 				  	// Printing runs in the background and is not awaited, so the response does not
 				  	// wait for printers. The delay gives a document that is being opened time to
