@@ -334,10 +334,9 @@ namespace WMS.WebService.Android.DatabaseClasses
                                 if (ssccStock > 0 && availableStock < amountToBeAdded)
                                     stockIsOnSSCC = true;
                                 
-								// Zero free stock with a positive expected amount leaves this
-								// serial for now. A negative available amount still goes to the
-								// newAmount calculation.
-								if ((availableStock == 0) && positionDetail.detail_expected_amount > 0) //da se tokrat izogne
+								// No free stock (zero or negative) with a positive expected amount
+								// leaves this serial for now.
+								if ((availableStock <= 0) && positionDetail.detail_expected_amount > 0) //da se tokrat izogne
 								{
 									Log.Information($"AutomaticallyConfirmDocumentHead -> Item is skipped because availableStock = {availableStock} and expected amount = {positionDetail.detail_expected_amount} (Product: {documentPosition.product_id} DocumentId: {documentHeadId}, AmountToBeAdded:{amountToBeAdded})");
 									continue;

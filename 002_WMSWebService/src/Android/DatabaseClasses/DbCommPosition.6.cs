@@ -240,9 +240,9 @@ namespace WMS.WebService.Android.DatabaseClasses
                                         stock += responseStockForProduct.amount;
                                 }
 
-                                // Free stock is reduced again by the count of serials on pallets,
-                                // so the pallet serials weigh twice against the need.
-                                var availableStock = stock - ssccStock;
+                                // Free stock already leaves out the serials on pallets, so they
+                                // are not subtracted again.
+                                var availableStock = stock;
                                 // Signals the caller that part of the needed stock is blocked on
                                 // pallets.
                                 if (ssccStock > 0 && availableStock < amountForSerialOnDocument)
@@ -373,14 +373,15 @@ namespace WMS.WebService.Android.DatabaseClasses
                                     stockIsOnSSCC = true;
 
                                 // No free stock of this serial means the pick is logged and
-                                // skipped; any nonzero free stock, even below toAdd, still books
-                                // the full toAdd.
-                                if (availableStock == 0 && pickExpected > 0)
+                                // skipped; with stock on pallets, free stock below toAdd books
+                                // only the free amount.
+                                if (availableStock <= 0 && pickExpected > 0)
                                 {
                                     Log.Information($"AutomaticallyConfirmDocumentHead -> Item is skipped because availableStock = {availableStock} and expected amount = {pickExpected} (Product: {line.Id_Product} DocumentId: {documentHeadId}, AmountToBeAdded:{toAdd})");
                                 }
                                 else
                                 {
+                                    if (ssccStock > 0 && availableStock < toAdd) toAdd = availableStock;
                                     var fulfilledPosition = new RequestDocumentPosition
                                     {
                                         id_worker = userId,
@@ -427,9 +428,9 @@ namespace WMS.WebService.Android.DatabaseClasses
                             continue;
                         }
 
-                        // Plain products book the whole remaining line amount per pick, limited
-                        // only by stock not on prepared pallets; remaining is never reduced here,
-                        // so each pick books it again.
+                        // Plain products book the remaining line amount per pick, limited only
+                        // by stock not on prepared pallets; each booking reduces remaining for
+                        // the next pick.
                         if (line.Product_Type == (int)EnumProductType.NOT_BY_SERIAL && line.Picks != null && line.Picks.Count > 0)
                         {
                             foreach (var pk in line.Picks)
@@ -456,6 +457,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                                     }
                                 }
 
+                                if (remaining <= 0) break;
                                 var fulfilledPositionNonSerial = new RequestDocumentPosition
                                 {
                                     id_worker = userId,
@@ -510,6 +512,8 @@ namespace WMS.WebService.Android.DatabaseClasses
                                     {
                                         if (pickingPositionId.HasValue)
                                             positionSumAmount += fulfilledPositionNonSerial.new_amount;
+
+                                        remaining -= fulfilledPositionNonSerial.new_amount;
 
                                         var placeholderReqNonSerial = new RequestPickingPositionPlaceholder
                                         {
