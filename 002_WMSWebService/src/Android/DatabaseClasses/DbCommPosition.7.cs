@@ -355,7 +355,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@sscc", requestIssueSscc.sscc);
-            command.Parameters.AddWithValue("@id_warehouse", documentWarehouseId);
+            command.Parameters.AddWithValue("@id_warehouse", documentWarehouseId ?? DBNull.Value);
             command.Parameters.AddWithValue("@ssccInactive", (int)EnumDBValues.ssccStatus.Inactive);
             command.Parameters.AddWithValue("@ssccActive", (int)EnumDBValues.ssccStatus.Active);
 
