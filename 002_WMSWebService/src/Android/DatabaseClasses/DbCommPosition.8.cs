@@ -174,8 +174,9 @@ namespace WMS.WebService.Android.DatabaseClasses
                         // Caso em que a posicao exista mas com linha diferente da actual
                         if (idDocumentPosition.HasValue
                             && idLocationTo != null
-                            && !positionList.Any(p => p.Destination_Id_Location_To != null
-                                               && p.Destination_Id_Location_To.Value == idLocationTo.Value))
+                            && positionList.Any(p => p.Id_Document_Position == idDocumentPosition
+                                               && (p.Destination_Id_Location_To == null
+                                                   || p.Destination_Id_Location_To.Value != idLocationTo.Value)))
                         {
                             idDocumentPosition = null;
                         }
@@ -381,10 +382,9 @@ namespace WMS.WebService.Android.DatabaseClasses
                 }
 
 
-                // isQuantityWithinDeviation holds only the last product checked in the loop, and
-                // stays false when deviation is off, so any overlap between pallet and order
-                // products throws here unless that last product was within deviation.
-                if (comparedProducts.Count > 0 && !isQuantityWithinDeviation)
+                // When deviation is off, any compared product whose pallet amount exceeds the
+                // remaining ordered amount throws here.
+                if (!allowProductQuantityDeviation && comparedProducts.Any(id => groupedBySSCC.First(x => x.ProductId == id).AmountOnStock > groupedByProduct.First(x => x.ProductId == id).Amount))
                 {
                     throw new BusinessLogicException(EnumErrorMsg.SSCC_CONTAINS_AMOUNTS_GREATER_THAN_ORDERED);
                 }
