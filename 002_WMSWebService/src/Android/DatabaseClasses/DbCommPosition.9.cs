@@ -340,7 +340,8 @@ namespace WMS.WebService.Android.DatabaseClasses
                                         stock_from.id_location as id_location_from,
                                         stock_to.id_location as id_location_to,
                                         product_serial.serial,
-                                        product_serial.serial_lot
+                                        product_serial.serial_lot,
+                                        product_serial.serial_due_date
                                     FROM document_position
                                     JOIN document_position_detail WITH(NOLOCK) ON document_position_detail.id_document_position = document_position.id
                                     JOIN stock ON COALESCE(id_stock_to, id_stock_from) = stock.id
