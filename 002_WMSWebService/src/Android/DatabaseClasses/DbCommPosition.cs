@@ -111,6 +111,8 @@ namespace WMS.WebService.Android.DatabaseClasses
                 isTransactionInternal = false;
             }
 
+            try
+            {
             if (productType == 3 && position.id_location_from.HasValue && position.id_location_to.HasValue && position.new_amount == decimal.Zero)
             {
                 // Consumption of a product of type 3 with both locations set and a zero new amount
@@ -261,6 +263,17 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             detail.ssccList = ssccList;
             return detail;
+            }
+            catch
+            {
+                if (isTransactionInternal)
+                {
+                    if (transaction.Connection != null) transaction.Rollback();
+                    transaction.Dispose();
+                    command.Transaction = null;
+                }
+                throw;
+            }
         }
 
         /// <summary>
