@@ -363,6 +363,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
                                                 -- Korak 4: Zvišamo zalogo na vrstici stocka, ki nima SSCC ali pa vstavimo novo stock vrstico
                                                 DECLARE @idt BIGINT
+                                                DECLARE @InsertedStock TABLE (source_stock_id INT, new_stock_id INT);
                                                 SELECT @idt = transaction_id
                                                 FROM sys.dm_tran_current_transaction;
 
@@ -389,7 +390,15 @@ namespace WMS.WebService.Android.DatabaseClasses
 			                                                ,GETDATE()
 			                                                ,@idt
 			                                                ,NULL -- id_sscc
-	                                                );
+	                                                )
+                                                OUTPUT sd.source_stock_id, inserted.id INTO @InsertedStock;
+
+                                                -- Novo vstavljene vrstice zaloge zapišemo kot ciljne vrstice
+                                                UPDATE sd
+                                                SET sd.destination_stock_id = ins.new_stock_id
+                                                FROM #SSCC_Stock sd
+                                                INNER JOIN @InsertedStock ins ON ins.source_stock_id = sd.source_stock_id
+                                                WHERE sd.destination_stock_id IS NULL;
                                             END
 
 
