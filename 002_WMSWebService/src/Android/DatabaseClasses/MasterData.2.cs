@@ -385,7 +385,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     // The count query is replaced by the row query, but the parameters are kept
                     // because the row query uses the same names.
                     sb1.Clear();
-                    sb1.Append(@"SELECT DISTINCT(l.id), l.code, l.name, l.barcode, l.id_location_type FROM location l " +
+                    sb1.Append(@"SELECT DISTINCT(l.id), l.code, l.name, l.barcode, l.id_location_type, l.weight FROM location l " +
                                 $" LEFT JOIN document_setting ds ON l.id = ds.int_value " +
                                 $" WHERE l.id_status = @id_status AND l.hierarchy.GetLevel() = @hierarchy "+
                                 $" AND ds.id_document_erp_setting = @id_document_erp_setting AND ds.id_setting_type IN (@id_setting_type_default_wh, @id_setting_type_optional_wh)");
@@ -411,7 +411,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 if (first != null && Convert.ToInt16(first) > 0)
                 {
                     sb1.Clear();
-                    sb1.Append(@"SELECT DISTINCT(l.id), l.code, l.name, l.barcode, l.id_location_type FROM location l " +
+                    sb1.Append(@"SELECT DISTINCT(l.id), l.code, l.name, l.barcode, l.id_location_type, l.weight FROM location l " +
                                 $" LEFT JOIN document_setting ds ON l.id = ds.int_value " +
                                 $" WHERE l.id_status = @id_status AND l.hierarchy.GetLevel() = @hierarchy " +
                                 $" AND ds.id_document_erp_setting = @id_document_erp_setting AND ds.id_setting_type IN (@id_setting_type_default_wh, @id_setting_type_optional_wh)");
@@ -424,7 +424,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             {
                 //SECOND
                 sb1.Clear();
-                // This is the only warehouse query that selects weight.
+                // Like the linked row queries, this query selects weight.
                 sb1.Append("SELECT id, code, name, barcode, id_location_type, weight FROM location " +
                     " WHERE id_status = @id_status AND hierarchy.GetLevel() = @hierarchy ");
 
