@@ -122,7 +122,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     product.unit_of_measure = DbCommHelper.GetStringFromReader(reader, "short_code");
                     product.unit_of_measure_2 = DbCommHelper.GetStringFromReader(reader, "short_code_2");
                     product.unit_of_measure_3 = DbCommHelper.GetStringFromReader(reader, "short_code_3");
-                    product.allow_decimal = Convert.ToInt16(reader["allow_decimal"]);
+                    product.allow_decimal = reader["allow_decimal"] == DBNull.Value ? (short)0 : Convert.ToInt16(reader["allow_decimal"]);
 
                     product.default_barcode = DbCommHelper.GetStringFromReader(reader, "default_barcode");
 
@@ -223,7 +223,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     product.id_status = DbCommHelper.GetIntFromReader(reader, "id_status");
 
                     product.unit_of_measure = DbCommHelper.GetStringFromReader(reader, "short_code");
-                    product.allow_decimal = Convert.ToInt16(reader["allow_decimal"]);
+                    product.allow_decimal = reader["allow_decimal"] == DBNull.Value ? (short)0 : Convert.ToInt16(reader["allow_decimal"]);
 
                     product.default_barcode = DbCommHelper.GetStringFromReader(reader, "default_barcode");
 
@@ -504,7 +504,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     product.id_status = DbCommHelper.GetIntFromReader(reader, "id_status");
 
                     product.unit_of_measure = DbCommHelper.GetStringFromReader(reader, "short_code");
-                    product.allow_decimal = Convert.ToInt16(reader["allow_decimal"]);
+                    product.allow_decimal = reader["allow_decimal"] == DBNull.Value ? (short)0 : Convert.ToInt16(reader["allow_decimal"]);
                     // barcode carries the search text back to the caller, not a barcode read from
                     // the database.
                     product.barcode = content;
