@@ -41,7 +41,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                             dh.id AS id_document_head, dh.id_document_erp_setting,
                             ph.expected_delivery_date,
                             dh.custom_field_1, dh.custom_field_2, 
-                            payment_method.name AS payment_method_name--, document_erp_setting.id document_erp_setting_id, document_erp_setting.id_document_type
+                            payment_method.name AS payment_method_name, document_erp_setting.id document_erp_setting_id, document_erp_setting.id_document_type
                             FROM document_head dh 
                             JOIN customer c WITH (nolock) on c.id = dh.id_customer 
                             LEFT JOIN customer department WITH (nolock) ON dh.id_customer_department = department.id 
@@ -53,6 +53,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                             LEFT JOIN delivery_method dm ON dh.id_delivery_method = dm.id 
                             LEFT JOIN picking_worker_link pwl ON pwl.id_picking_head = ph.id 
                             LEFT JOIN payment_method on ph.id_payment_method = payment_method.id 
+                            LEFT JOIN document_erp_setting WITH (nolock) ON dh.id_document_erp_setting = document_erp_setting.id 
                             LEFT JOIN document_head_proof_of_delivery dhpod on dhpod.id_document_head = dh.id " +
                             (id_document_type == 100 ? "WHERE dh.id_status = @document_status_closed AND dh.id_document_erp_setting IN (SELECT id_document_erp_setting_document FROM refund WHERE id_document_erp_setting = @id_document_erp_setting  AND is_selected = @is_selected) \r\n                                AND ph.id_document_head_for_refund IS NULL " : @"WHERE (dh.id_status = @document_status_closed OR dh.id_status = @document_status_rejected) ") + 
                             (id_document_head == -1 ? "" : " AND (dh.id_customer IS NULL OR EXISTS (SELECT dh.id_customer INTERSECT SELECT id_customer FROM document_head WHERE id = @id_document_head)) ") +
