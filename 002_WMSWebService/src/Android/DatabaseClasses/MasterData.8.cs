@@ -143,8 +143,8 @@ namespace WMS.WebService.Android.DatabaseClasses
 		                        OR dh.id_status = @document_active
 		                        OR (
 			                        dh.idt > @oldestAcceptibleTId
-			                        AND dh.id_status = @document_rejected
-			                        OR dh.id_status = @document_closed
+			                        AND (dh.id_status = @document_rejected
+			                        OR dh.id_status = @document_closed)
 			                        )
 		                        ) ");
 
