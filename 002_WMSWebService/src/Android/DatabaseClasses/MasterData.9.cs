@@ -422,7 +422,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                             pickingPayer.id AS pickingPayer_id, pickingPayer.name AS pickingPayer_name, pickingPayer.erp_code AS pickingPayer_erp_code, pickingPayer.address AS pickingPayer_address, pickingPayer.postal_code pickingPayer_postal_code, pickingPayer.city pickingPayer_city, 
                             wFrom.id AS wFrom_id, wFrom.code AS wFrom_code, wFrom.name AS wFrom_name, 
                             wTo.id AS wTo_id, wTo.code AS wTo_code, wTo.name AS wTo_name, 
-                            dm.name AS delivery_method_code, ph.note, ph.internal_note, 
+                            dm.name AS delivery_method_code, ph.expected_delivery_date, ph.note, ph.internal_note, 
                             (CASE WHEN phl.id IS NULL THEN 0 ELSE 1 END) AS linked, 
                             dh.id AS id_document_head
                             FROM picking_head ph 
