@@ -76,6 +76,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     responseLocation.barcode = DbCommHelper.GetStringFromReader(reader, "barcode");
                     responseLocation.weight = DbCommHelper.GetIntNullableFromReader(reader, "weight");
                     responseLocation.id_location_type = DbCommHelper.GetIntFromReader(reader, "id_location_type");
+                    responseLocation.sync_with_erp = DbCommHelper.GetBooleanFromReader(reader, "sync_with_erp");
                     responseLocation.blockade = DbCommHelper.GetIntFromReader(reader, "blockade");
                     responseLocation.id_location_root = DbCommHelper.GetIntFromReader(reader, "id_location_root");
                     responseLocation.root_blockade = DbCommHelper.GetIntFromReader(reader, "root_blockade");
@@ -344,6 +345,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                       $"insertOrUpdateDefaultLocation -> ID product: {id_product}, ID location: {id_location}, napaka: {ex.Message}", (int)enum_InventoryHeadLogResultType.ERROR);
 
                 Log.Error($"insertOrUpdateDefaultLocation -> User ID: {workerId}, ID product: {id_product}, ID location: {id_location}, napaka: {ex.Message}");
+                return false;
             }
             return true;
             
