@@ -1126,9 +1126,9 @@ namespace WMS.WebService.Komunikator
 				}
 			}
 
-			// This always returns true, even after five failed attempts. Callers therefore log
-			// "prepared for export" whether or not a transfer_out row was actually written.
-			return true;
+			// This returns false when all five attempts failed, so callers log "prepared for
+			// export" only when a transfer_out row was actually written.
+			return !retry;
 		}
 
 		private bool deleteFromTransferOut(SqlCommand command, int priority)
@@ -1277,9 +1277,9 @@ namespace WMS.WebService.Komunikator
 				}
 			}
 
-			// When transfer_out is empty, xmlData stays null and Convert.ToBase64String throws
-			// ArgumentNullException. ExportXmlDocumentToErp returns null in that case instead.
-			return Convert.ToBase64String(xmlData);
+			// When transfer_out is empty, xmlData stays null and null is returned, as
+			// ExportXmlDocumentToErp does in that case.
+			return xmlData == null ? null : Convert.ToBase64String(xmlData);
 		}
 
 		private bool deleteTransferOut(SqlCommand command, string id_document_head)
@@ -1498,6 +1498,7 @@ namespace WMS.WebService.Komunikator
 			catch (Exception ex)
 			{
 				CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.Netbeans.ComponentId.EXPORT_INVENTORY_DO, workerId, "getInventoryData -> napaka: " + ex.Message);
+				throw;
 			}
 
 			return document;
@@ -1720,6 +1721,7 @@ namespace WMS.WebService.Komunikator
 			catch (Exception ex)
 			{
 				CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.Netbeans.ComponentId.EXPORT_INVENTORY_DO, workerId, "getInventoryDataLinkedInventories -> napaka: " + ex.Message);
+				throw;
 			}
 
 			// This returns null when no positions were found. exportInventory passes the result
