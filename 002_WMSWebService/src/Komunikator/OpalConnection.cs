@@ -168,8 +168,7 @@ namespace WMS.WebService.Komunikator
         {
             CustomerOrders customerOrders = new CustomerOrders();
 
-            // On an exception this returns an empty CustomerOrders without a Package. That payload
-            // is still sent.
+            // On an exception the error is logged and rethrown, so nothing is sent.
             try
             {
                 Head head = new Head();
@@ -228,6 +227,7 @@ namespace WMS.WebService.Komunikator
             {
                 string errors = CommonFunctions.getAllExceptions(ex);
                 Log.Error($"fillCustomerOrder - documentHeadId: {documentHeadId}, workerId: {workerId}, error: {errors}");
+                throw;
             }
 
             return customerOrders;
