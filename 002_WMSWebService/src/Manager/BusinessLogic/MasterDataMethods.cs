@@ -1072,9 +1072,8 @@ namespace WMS.WebService.Manager.BusinessLogic
             // null rather than false, so the filter is skipped instead of matching only
             // non-suppliers; "True" and "false" parse in either case.
             result.IsSupplier = bool.TryParse(getStringOrNullIfEmpty(isSupplier), out bool isSupplierAsBoolean) ? isSupplierAsBoolean : (bool?)null;
-            // Only IsSupplier is written here and the value is parsed from isSupplier, so the
-            // isBuyer argument never reaches the filter parameters.
-            result.IsSupplier = bool.TryParse(getStringOrNullIfEmpty(isSupplier), out bool isBuyerAsBoolean) ? isBuyerAsBoolean : (bool?)null;
+            // The buyer flag is parsed the same way as the supplier flag.
+            result.IsBuyer = bool.TryParse(getStringOrNullIfEmpty(isBuyer), out bool isBuyerAsBoolean) ? isBuyerAsBoolean : (bool?)null;
             // Passed on as trimmed text or null, unlike the supplier flag above, which is parsed
             // to bool?.
             result.IsDepartment = getStringOrNullIfEmpty(isDepartment);
