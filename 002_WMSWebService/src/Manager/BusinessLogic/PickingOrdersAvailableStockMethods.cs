@@ -141,7 +141,7 @@ namespace WMS.WebService.Manager.BusinessLogic
                                                 stockSumAmountDict[pickingPosition.Product.product_id] = sumStockAmount - pickingPositionDetail.Available_amount.Value;
                                             }
                                             // HasPartialDetailOnDetailLevel - if we have a quantity then the line is partial -> true
-                                            hasPartialDetailOnDetailLevel = pickingPositionDetail.Available_amount > 0 ? true : false;
+                                            hasPartialDetailOnDetailLevel = hasPartialDetailOnDetailLevel || (pickingPositionDetail.Available_amount > 0 ? true : false);
                                         }
                                     }
 
