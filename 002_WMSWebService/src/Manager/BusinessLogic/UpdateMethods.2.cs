@@ -34,7 +34,8 @@ namespace WMS.WebService.Manager.BusinessLogic
                         foreach (FieldInfo field in typeof(IFC.PERMISSION_TYPE).GetFields(BindingFlags.Public | BindingFlags.Static))
                         {
                             WmsPermissionType permission = new WmsPermissionType { Id = (int)field.GetValue(null), Allow_bit = true, Description = field.Name };
-                            newPermissionType(command, permission, new WorkerGroupPermissions { Id_permission_type = permission.Id }, null);
+                            if (!newPermissionType(command, permission, new WorkerGroupPermissions { Id_permission_type = permission.Id }, null))
+                                throw new Exception("newPermissionType -> " + field.Name);
                         }
 
                         transaction.Commit();

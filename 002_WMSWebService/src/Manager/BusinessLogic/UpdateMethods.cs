@@ -128,10 +128,11 @@ namespace WMS.WebService.Manager.BusinessLogic
             }
             catch (Exception e)
             {
-                // Errors are logged and swallowed, so the caller receives true even when the
-                // insert or linking failed. Work done before the failure stays in effect unless
-                // the caller's transaction undoes it.
+                // Errors are logged and the caller receives false when the insert or linking
+                // failed. Work done before the failure stays in effect unless the caller's
+                // transaction undoes it.
                 Log.Error(String.Format("UpdateMethods - newPermissionType - newParmission = {0}. Napaka: {1}", newPermission.Id, e.Message));
+                return false;
             }
             return true;
         }
@@ -173,9 +174,9 @@ namespace WMS.WebService.Manager.BusinessLogic
                 command.Parameters.AddWithValue("@id_worker_group", id_worker_group);
                 command.Parameters.AddWithValue("@id_permission_type", newWorkerGroupPermission.Id_permission_type);
                 command.Parameters.AddWithValue("@int_value", newWorkerGroupPermission.Int_value);
-                command.Parameters.AddWithValue("@string_value", newWorkerGroupPermission.String_value);
+                command.Parameters.AddWithValue("@string_value", (object)newWorkerGroupPermission.String_value ?? DBNull.Value);
                 command.Parameters.AddWithValue("@decimal_value", newWorkerGroupPermission.Decimal_value);
-                command.Parameters.AddWithValue("@bit_value", newWorkerGroupPermission.Bit_value);
+                command.Parameters.AddWithValue("@bit_value", (object)newWorkerGroupPermission.Bit_value ?? DBNull.Value);
 
                 command.ExecuteNonQuery();
             }
