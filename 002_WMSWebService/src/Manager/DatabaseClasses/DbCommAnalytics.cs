@@ -137,7 +137,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@id", customer.customer_id);
-            command.Parameters.AddWithValue("@erp_code", customer.erp_code);
+            command.Parameters.AddWithValue("@erp_code", customer.erp_code ?? (object)DBNull.Value);
             command.Parameters.AddWithValue("@name", customer.name ?? (object)DBNull.Value);
             command.Parameters.AddWithValue("@address", customer.address ?? (object)DBNull.Value);
             command.Parameters.AddWithValue("@city", customer.city ?? (object)DBNull.Value);
