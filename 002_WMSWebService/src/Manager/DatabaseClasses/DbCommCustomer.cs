@@ -450,7 +450,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.Parameters.Clear();
 
             command.Parameters.AddWithValue("@id", customer.customer_id);
-            command.Parameters.AddWithValue("@erp_code", customer.erp_code);
+            command.Parameters.AddWithValue("@erp_code", (object)customer.erp_code ?? DBNull.Value);
             command.Parameters.AddWithValue("@name", (object)customer.name ?? DBNull.Value);
             command.Parameters.AddWithValue("@address", (object)customer.address ?? DBNull.Value);
             command.Parameters.AddWithValue("@city", (object)customer.city ?? DBNull.Value);
