@@ -325,19 +325,20 @@ namespace WMS.WebService.Manager.DatabaseClasses
         }
         /// <summary>
         /// Overwrites the head's note column (or internal_note when docSettingSaveTo is 1) with the
-        /// message. A null message clears the column. Always returns true, and any error is only
-        /// logged.
+        /// message. A null message clears the column. Returns true on success, and any error is
+        /// logged and gives false.
         /// </summary>
         internal bool mergeDocumentNote_v2(SqlCommand command, DocumentNote documentNote, int docSettingSaveTo)
         {
+            int status = -1;
             try
             {
                 // The current status is read first so it can be restored after the write. If the
                 // read fails it returns -1, and -1 is then written back as the status.
-                int status = getHeadStatus(command, documentNote.id_document_head);
+                status = getHeadStatus(command, documentNote.id_document_head);
                 // The head is put into status 101 for the duration of the note write and then
-                // returned to its previous status. If the note update throws, the restore below is
-                // skipped and the head stays at 101.
+                // returned to its previous status. If the note update throws, the previous status
+                // is restored in the catch below.
                 updateHeadStatus(command, documentNote.id_document_head, 101);
                 if (docSettingSaveTo == 1)
                     command.CommandText = @"UPDATE document_head SET internal_note = @note WHERE id = @id_document_head";
@@ -352,6 +353,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
             catch (Exception ex)
             {
                 Log.Error("mergeDocumentNote_v2 -> napaka: " + ex.Message);
+                updateHeadStatus(command, documentNote.id_document_head, status);
+                return false;
             }
             return true;
         }
