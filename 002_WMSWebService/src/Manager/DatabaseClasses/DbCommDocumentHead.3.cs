@@ -143,6 +143,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                     document_head_erp_settings.id_document_type document_head_erp_settings_id_document_type,
                                     create_worker.full_name AS insert_worker_name, stInsert.event_time AS insert_dt,
                                     close_worker.full_name AS close_worker_name, stIdt.event_time AS close_dt,
+                                    document_head.number_of_packages number_of_packages, document_head.courier_package_number courier_package_number,
                                     document_type.id document_type_id
                                     FROM document_head  
                                     LEFT JOIN document_erp_setting document_head_erp_settings ON document_head.id_document_erp_setting = document_head_erp_settings.id  
