@@ -198,7 +198,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
                                     "                                    LEFT JOIN document_position_note ON document_position_note.id_document_position = document_position.id\r\n" +
                                     "									LEFT JOIN stock ON document_position_detail.id_stock_from = stock.id\r\n" +
                                     "									LEFT JOIN location locStockFrom ON stock.id_location = locStockFrom.id\r\n" +
-                                    "									LEFT JOIN location locWarehouseStockFrom ON locStockFrom.id_location_root = locWarehouseStockFrom.id " + whereString + " ORDER BY close_dt DESC";
+                                    "									LEFT JOIN location locWarehouseStockFrom ON locStockFrom.id_location_root = locWarehouseStockFrom.id " + whereString + " ORDER BY close_dt DESC" + (productFilters ? "" : ", document_head.id, document_position.id");
 
                 using (SqlDataReader reader = command.ExecuteReader()) {
                     while (reader.Read()) {
@@ -254,10 +254,12 @@ namespace WMS.WebService.Manager.DatabaseClasses {
                 // all their positions and details, not just the rows that matched the product
                 // conditions.
                 if (documentHeadIds != null && documentHeadIds.Count > 0 && productFilters) {
-                    // The id table is created only when absent, so an existing ##DocumentHeadId is
-                    // reused and the bulk copy below adds rows to whatever it already holds.
-                    command.CommandText = "IF OBJECT_ID('tempdb..##DocumentHeadId') IS NULL CREATE TABLE ##DocumentHeadId (id int)";
+                    // The id table is local to this connection's session; any existing
+                    // #DocumentHeadId is dropped first so the bulk copy below starts from an empty table.
+                    command.Parameters.Clear();
+                    command.CommandText = "IF OBJECT_ID('tempdb..#DocumentHeadId') IS NOT NULL DROP TABLE #DocumentHeadId; CREATE TABLE #DocumentHeadId (id int)";
                     command.ExecuteNonQuery();
+                    command.Parameters.AddWithValue("@is_default", 1);
 
                     DataTable dt = new DataTable();
                     dt.Columns.Add("id", typeof(int));
@@ -268,11 +270,11 @@ namespace WMS.WebService.Manager.DatabaseClasses {
                     // outside the parameters set on the command; the table must already exist at
                     // this point.
                     using (SqlBulkCopy sbc = new SqlBulkCopy(connection)) {
-                        sbc.DestinationTableName = "##DocumentHeadId";
+                        sbc.DestinationTableName = "#DocumentHeadId";
                         sbc.WriteToServer(dt);
                     }
 
-                    // The join keeps only heads whose id is in ##DocumentHeadId; the category
+                    // The join keeps only heads whose id is in #DocumentHeadId; the category
                     // joins used for filtering are left out because this query has no product
                     // WHERE terms.
                     command.CommandText = "SELECT " + listString + " \r\n" +
@@ -298,11 +300,11 @@ namespace WMS.WebService.Manager.DatabaseClasses {
                                     "                                    LEFT JOIN product_type pt ON product.id_product_type = pt.id \r\n" +
                                     "                                    LEFT JOIN unit_of_measure ON product.id_unit_of_measure = unit_of_measure.id \r\n" +
                                     "                                    LEFT JOIN document_position_note ON document_position_note.id_document_position = document_position.id \r\n" +
-                                    "                                    LEFT JOIN ##DocumentHeadId ON ##DocumentHeadId.id = document_head.id \r\n" +
+                                    "                                    LEFT JOIN #DocumentHeadId ON #DocumentHeadId.id = document_head.id \r\n" +
                                     "                                    LEFT JOIN stock ON document_position_detail.id_stock_from = stock.id\r\n" +
                                     "                                    LEFT JOIN location locStockFrom ON stock.id_location = locStockFrom.id\r\n" +
                                     "									LEFT JOIN location locWarehouseStockFrom ON locStockFrom.id_location_root = locWarehouseStockFrom.id\r\n" +
-                                    "                                    WHERE ##DocumentHeadId.id IS NOT NULL";
+                                    "                                    WHERE #DocumentHeadId.id IS NOT NULL ORDER BY close_dt DESC, document_head.id, document_position.id";
 
                     using (SqlDataReader reader = command.ExecuteReader()) {
                         while (reader.Read()) {
@@ -340,7 +342,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
 
                     // The id table is dropped only when this block finishes without an exception;
                     // on failure the catch below skips this step.
-                    command.CommandText = "IF OBJECT_ID('tempdb..##DocumentHeadId') IS NOT NULL DROP TABLE ##DocumentHeadId";
+                    command.CommandText = "IF OBJECT_ID('tempdb..#DocumentHeadId') IS NOT NULL DROP TABLE #DocumentHeadId";
                     command.ExecuteNonQuery();
                 }
             }
