@@ -184,12 +184,12 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                        product_barcode.barcode product_default_barcode, document_position_note.note document_position_note ";
 
                 // With any product filter, the query returns only distinct head ids and their
-                // close time. Without one, it returns the position columns row by row. TOP is
+                // close time. Without one, it returns the head and position columns row by row. TOP is
                 // added only when numberOfRows is above zero, so the default of -1 means no limit.
                 command.CommandText = string.Concat(@"SELECT ", numberOfRows > 0 ? " TOP " + numberOfRows : "", 
                                     @" ", isDistinct ? 
                                     " DISTINCT(document_head.id ) AS document_head_id, stIdt.event_time AS close_dt "
-                                    : selectColumnsPosition,
+                                    : selectColumns + ", " + selectColumnsPosition,
                                     @" 
                                     
                                     FROM document_head                                     
@@ -202,9 +202,22 @@ namespace WMS.WebService.Manager.DatabaseClasses
 									LEFT JOIN product_barcode ON product_barcode.id_product = product.id AND product_barcode.is_default = @is_default
                                     LEFT JOIN product_type pt ON product.id_product_type = pt.id 
                                     LEFT JOIN unit_of_measure ON product.id_unit_of_measure = unit_of_measure.id
-                                    LEFT JOIN document_position_note ON document_position_note.id_document_position = document_position.id ",
+                                    LEFT JOIN document_position_note ON document_position_note.id_document_position = document_position.id 
+                                    LEFT JOIN document_erp_setting document_head_erp_settings ON document_head.id_document_erp_setting = document_head_erp_settings.id 
+                                    LEFT JOIN document_type ON document_head_erp_settings.id_document_type = document_type.id
+                                    LEFT JOIN location locFrom ON document_head.id_location_from = locFrom.id 
+                                    LEFT JOIN location locTo ON document_head.id_location_to = locTo.id 
+                                    LEFT JOIN customer receiver ON receiver.id = document_head.id_customer 
+                                    LEFT JOIN customer payer ON payer.id = receiver.id_customer_payer 
+                                    LEFT JOIN customer department ON document_head.id_customer_department = department.id 
+                                    LEFT JOIN document_erp_setting ON document_erp_setting.id = document_head.id_document_erp_setting 
+                                    LEFT JOIN delivery_method ON delivery_method.id = document_head.id_delivery_method 
+                                    LEFT JOIN sys_transaction stIdt ON document_head.idt = stIdt.id 
+                                    LEFT JOIN sys_transaction stInsert ON document_head.insert_idt = stInsert.id 
+                                    LEFT JOIN worker create_worker on create_worker.id = stInsert.id_worker 
+                                    LEFT JOIN worker close_worker on close_worker.id = stIdt.id_worker ",
                                     whereStatement,
-                                    @" ORDER BY close_dt DESC");
+                                    @" ORDER BY close_dt DESC", isDistinct ? "" : ", document_head.id, document_position.id");
 
                 using (SqlDataReader dataReader = command.ExecuteReader())
                 {
@@ -225,8 +238,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         else
                         {
                             // A new head is started only when this row's id differs from the last
-                            // head added. This assumes rows of one document come next to each
-                            // other in the ORDER BY close_dt result.
+                            // head added. The ORDER BY on close_dt and then the head id keeps
+                            // rows of one document next to each other.
                             if ((responses.Count == 0 || responses[responses.Count - 1].document_head_id != DbCommHelper.GetIntFromReader(dataReader, "document_head_id")))
                             {
                                 documentHead = GetDocumentHeadFromReader(dataReader);
@@ -267,11 +280,12 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 // is returned whole and not just the lines that matched.
                 if (documentIdList != null && documentIdList.Count > 0 && isDistinct)
                 {
-                    // The ## prefix makes this a global temp table, so it is visible to the bulk
+                    // The # prefix makes this a session temp table, so it is visible to the bulk
                     // copy below. The bulk copy opens its own operation on the same connection.
-                    // The IF guard lets a table left behind by an earlier call be reused instead
-                    // of failing on CREATE.
-                    command.CommandText = @"IF OBJECT_ID('tempdb..##DocumentHeadId') IS NULL CREATE TABLE ##DocumentHeadId (id int)";
+                    // It is created without parameters so it outlives this batch. A table left
+                    // behind by an earlier call is dropped before CREATE.
+                    command.Parameters.Clear();
+                    command.CommandText = @"IF OBJECT_ID('tempdb..#DocumentHeadId') IS NOT NULL DROP TABLE #DocumentHeadId; CREATE TABLE #DocumentHeadId (id int)";
                     command.ExecuteNonQuery();
 
                     var tbl = new DataTable();
@@ -285,14 +299,15 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     // matching ids has no effect on the query text or the parameter count.
                     using (var bulkCopy = new SqlBulkCopy(connection))
                     {
-                        bulkCopy.DestinationTableName = "##DocumentHeadId";
+                        bulkCopy.DestinationTableName = "#DocumentHeadId";
                         bulkCopy.WriteToServer(tbl);
                     }
 
-                    // The LEFT JOIN to ##DocumentHeadId together with IS NOT NULL keeps only the
-                    // collected heads. This query has no ORDER BY, so the grouping below relies on
-                    // rows of one head arriving next to each other.
-                    command.CommandText = @"SELECT " + selectColumnsPosition + @" 
+                    // The LEFT JOIN to #DocumentHeadId together with IS NOT NULL keeps only the
+                    // collected heads. The ORDER BY keeps rows of one head next to each other,
+                    // which the grouping below relies on.
+                    command.Parameters.AddWithValue("@is_default", 1);
+                    command.CommandText = @"SELECT " + selectColumns + ", " + selectColumnsPosition + @" 
                                     FROM document_head  
                                     LEFT JOIN document_erp_setting document_head_erp_settings ON document_head.id_document_erp_setting = document_head_erp_settings.id  
                                     LEFT JOIN document_type ON document_head_erp_settings.id_document_type = document_type.id
@@ -315,8 +330,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                     LEFT JOIN product_type pt ON product.id_product_type = pt.id 
                                     LEFT JOIN unit_of_measure ON product.id_unit_of_measure = unit_of_measure.id 
                                     LEFT JOIN document_position_note ON document_position_note.id_document_position = document_position.id 
-                                    LEFT JOIN ##DocumentHeadId ON ##DocumentHeadId.id = document_head.id 
-                                    WHERE ##DocumentHeadId.id IS NOT NULL";
+                                    LEFT JOIN #DocumentHeadId ON #DocumentHeadId.id = document_head.id 
+                                    WHERE #DocumentHeadId.id IS NOT NULL
+                                    ORDER BY stIdt.event_time DESC, document_head.id, document_position.id";
 
                     using (SqlDataReader dataReader = command.ExecuteReader())
                     {
@@ -366,10 +382,10 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         }
                     }
 
-                    // The global temp table is dropped here so the next call starts empty. If an
-                    // exception is thrown before this point, the drop is skipped. The table then
-                    // keeps its rows, and the IF guard above reuses it.
-                    command.CommandText = @"IF OBJECT_ID('tempdb..##DocumentHeadId') IS NOT NULL DROP TABLE ##DocumentHeadId";
+                    // The temp table is dropped here so the next call starts empty. If an
+                    // exception is thrown before this point, the drop is skipped. The guard above
+                    // then drops the leftover table before creating it again.
+                    command.CommandText = @"IF OBJECT_ID('tempdb..#DocumentHeadId') IS NOT NULL DROP TABLE #DocumentHeadId";
                     command.ExecuteNonQuery();
                 }
             }
@@ -404,10 +420,10 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                 // The parsed creation date is used as a filter only when it differs from
                 // DateTime.MinValue.
-                if (DbCommDocumentHead.DocumentFilterParameters.getDateTimeValue(dateCreated, DateTime.MaxValue) != DateTime.MinValue)
+                if (DbCommDocumentHead.DocumentFilterParameters.getDateTimeValue(dateCreated, DateTime.MinValue) != DateTime.MinValue)
                 {
                     whereFilterConditions.Add(" stInsert.event_time > @document_head_insert_date_from ");
-                    command.Parameters.AddWithValue("@document_head_insert_date_from", DbCommDocumentHead.DocumentFilterParameters.getDateTimeValue(dateCreated, DateTime.MaxValue));
+                    command.Parameters.AddWithValue("@document_head_insert_date_from", DbCommDocumentHead.DocumentFilterParameters.getDateTimeValue(dateCreated, DateTime.MinValue));
                 }
 
                 if (!String.IsNullOrEmpty(wmsNumber))
@@ -492,15 +508,14 @@ namespace WMS.WebService.Manager.DatabaseClasses
             {
                 command.Parameters.Clear();
 
-                // The id is matched with LIKE and % on both sides, so it is a substring match. For
-                // example, id "12" also matches 112 and 1203. The condition is always added, even
-                // when documentHeadId is empty. In that case the pattern is just "%%".
-                whereFilterConditions.Add(" (document_head_production_link.id_document_head LIKE @documentHeadId) ");
-                command.Parameters.AddWithValue("@documentHeadId", string.Format("%{0}%", documentHeadId));
+                // The id is matched exactly. The condition is always added, even when
+                // documentHeadId is empty.
+                whereFilterConditions.Add(" (document_head_production_link.id_document_head = @documentHeadId) ");
+                command.Parameters.AddWithValue("@documentHeadId", documentHeadId);
 
                 if (!String.IsNullOrEmpty(productionType))
                 {
-                    // The production type is matched as a substring in the same way.
+                    // The production type is matched as a substring.
                     whereFilterConditions.Add(" (document_head_production_link.id_production_document_type LIKE @productionType) ");
                     command.Parameters.AddWithValue("@productionType", string.Format("%{0}%", productionType));
                 }
