@@ -130,14 +130,15 @@ namespace WMS.WebService.Manager.DatabaseClasses
                             whClause = " WHERE " + string.Join(" AND ", filterWhereList);
                         }
 
-                        // The id filter goes through a global temp table (##), so it is visible to
-                        // every connection and survives until dropped; two searches running at
-                        // once share and fill the same table. It is created only if missing and
-                        // dropped after the main query, so a failure between the insert and the
-                        // drop leaves its rows in place for the next caller.
-                        command.CommandText = @"IF OBJECT_ID('tempdb..##DocumentHeadId') IS NULL CREATE TABLE ##DocumentHeadId (id int)
+                        // The id filter goes through a local temp table (#), visible only to this
+                        // connection. It is recreated empty here in a plain batch, so it outlives
+                        // the parameterized statements below, and it is dropped after the main query.
+                        using (SqlCommand createCommand = new SqlCommand("IF OBJECT_ID('tempdb..#DocumentHeadId') IS NOT NULL DROP TABLE #DocumentHeadId; CREATE TABLE #DocumentHeadId (id int)", command.Connection, command.Transaction))
+                        {
+                            createCommand.ExecuteNonQuery();
+                        }
 
-                        INSERT INTO ##DocumentHeadId SELECT DISTINCT document_head.id
+                        command.CommandText = @"INSERT INTO #DocumentHeadId SELECT DISTINCT document_head.id
 						FROM document_head 
 						LEFT JOIN document_position ON document_position.id_document_head = document_head.id
                         LEFT JOIN document_position_detail ON document_position_detail.id_document_position = document_position.id
@@ -266,7 +267,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     {
                         // The temp table is LEFT JOINed, so this condition turns it into an inner
                         // filter: only heads whose id was collected by the product query remain.
-                        whClauses.Add(" ##DocumentHeadId.id IS NOT NULL ");
+                        whClauses.Add(" #DocumentHeadId.id IS NOT NULL ");
                     }
 
                 }
@@ -325,7 +326,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                     LEFT JOIN worker close_worker WITH (NOLOCK) ON close_worker.id = stIdt.id_worker 
                                     LEFT JOIN delivery_carrier_errors_log WITH (NOLOCK) ON delivery_carrier_errors_log.id_document_head = document_head.id
                                     LEFT JOIN document_head_proof_of_delivery WITH (NOLOCK) ON document_head_proof_of_delivery.id_document_head = document_head.id
-                                    " + (findProductDocuments ? "LEFT JOIN ##DocumentHeadId ON ##DocumentHeadId.id = document_head.id" : "") + @"                                       
+                                    " + (findProductDocuments ? "LEFT JOIN #DocumentHeadId ON #DocumentHeadId.id = document_head.id" : "") + @"                                       
                                     " + whClause + @"
                                     ORDER BY close_dt DESC";
 
@@ -345,7 +346,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                 // The drop runs only when the main query succeeded; it also runs when no product
                 // filter was used, which is harmless because of the existence check.
-                command.CommandText = "IF OBJECT_ID('tempdb..##DocumentHeadId') IS NOT NULL DROP TABLE ##DocumentHeadId";
+                command.CommandText = "IF OBJECT_ID('tempdb..#DocumentHeadId') IS NOT NULL DROP TABLE #DocumentHeadId";
                 command.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -368,8 +369,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
             try
             {
                 // Rows come one per position detail, and the grouping below relies on all details
-                // of a position arriving next to each other. There is no ORDER BY, so that
-                // adjacency depends on the join order the server chooses.
+                // of a position arriving next to each other, which the ORDER BY on the position
+                // id ensures.
                 command.CommandText = @"SELECT document_position.id document_position_id,  
                                             document_position_detail.id document_position_detail_id, document_position_detail.expected_amount detail_expected_amount, 
                                             product.id product_id, product.code product_code, product.name product_name, product.description product_description, product.comparison_code product_comparison_code, 
@@ -399,7 +400,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
 									LEFT JOIN location locStockFrom ON stock.id_location = locStockFrom.id
 									LEFT JOIN location locWarehouseStockFrom ON locStockFrom.id_location_root = locWarehouseStockFrom.id
                                     LEFT JOIN sys_transaction ON sys_transaction.id = document_position_detail.idt
-                                       WHERE document_position.id_document_head = @id_document_head";
+                                       WHERE document_position.id_document_head = @id_document_head
+                                       ORDER BY document_position.id";
 
                 command.Parameters.Clear();
                 // The id is passed as a string and converted by SQL Server when compared to the id
