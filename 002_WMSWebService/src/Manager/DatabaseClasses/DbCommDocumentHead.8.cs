@@ -379,11 +379,14 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     idsTable.Clear();
 
                     //najprej pobrišemo vse povezave, ki jih delegator odstranjuje pri izbranih dokumentih
-                    command.CommandText = $@"DELETE FROM picking_worker_link WHERE id_picking_head IN ({string.Join(",", documentWorkerDelegation.DocumentIdList)})
+                    if (documentWorkerDelegation.RemoveLinkWorkerList.Any() && documentWorkerDelegation.DocumentIdList.Any())
+                    {
+                        command.CommandText = $@"DELETE FROM picking_worker_link WHERE id_picking_head IN ({string.Join(",", documentWorkerDelegation.DocumentIdList)})
                                             AND id_worker IN ({string.Join(",", documentWorkerDelegation.RemoveLinkWorkerList)} )";
 
-                    command.ExecuteNonQuery();
-                    Serilog.Log.Information($"UpdateWorkerDocumentDelegation -> userId: {userId}, delete za Picking head ID-je ({string.Join(",", documentWorkerDelegation.DocumentIdList)}) je uspešen");
+                        command.ExecuteNonQuery();
+                        Serilog.Log.Information($"UpdateWorkerDocumentDelegation -> userId: {userId}, delete za Picking head ID-je ({string.Join(",", documentWorkerDelegation.DocumentIdList)}) je uspešen");
+                    }
 
 
                     //nato še napolnimo tabelo s podatki, ki jih bomo dodali - to pa je seznam ID-jev selektiranih dokumentov * ID-ji vseh delavcev, ki jih je delegator izbral
@@ -422,15 +425,14 @@ namespace WMS.WebService.Manager.DatabaseClasses
             }
             catch (Exception e)
             {
-                // Only the exception message is logged, at Information level. The stack trace is
-                // not kept, and the method carries on and reports success.
-                Serilog.Log.Information($"UpdateWorkerDocumentDelegation -> userId: {userId}, error: {e.Message}");
+                // The exception is logged at Error level and the method reports failure.
+                Serilog.Log.Error(e, $"UpdateWorkerDocumentDelegation -> userId: {userId}, error: {e.Message}");
+                return false;
             }
 
             Serilog.Log.Information($"UpdateWorkerDocumentDelegation -> userId: {userId}, konec");
 
-            // The result is always true, even when the catch block above has logged an error.
-            // Callers cannot use it to tell whether the delegation succeeded.
+            // The result is true only when no error was caught above.
             return true;
         }
     }
