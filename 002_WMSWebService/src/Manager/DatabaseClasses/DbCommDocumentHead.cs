@@ -374,6 +374,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
                 // UPDATE throws, control jumps to the catch block and this line never runs, so the
                 // head keeps status 101.
                 updateHeadStatus(command, documentHeadDeliveryMethodUpdate.documentHead.document_head_id, currentHeadStatus);
+                return true;
             }
             catch (Exception ex) {
                 // Any failure in the sequence is logged and swallowed. Earlier statements are not
