@@ -62,6 +62,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 				LEFT JOIN sscc sscc_from ON sscc_from.id = stock_from.id_sscc
 				LEFT JOIN sscc sscc_to ON sscc_to.id = stock_to.id_sscc
                 WHERE dp.id_document_head = @id_document_head 
+                ORDER BY dp.id
             ";
 
             // The command object is shared by the caller, so earlier parameters are cleared before
@@ -254,7 +255,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                     "LEFT JOIN product_type pt ON product.id_product_type = pt.id \r\n" +
                                     "LEFT JOIN unit_of_measure ON product.id_unit_of_measure = unit_of_measure.id \r\n" +
                                     "LEFT JOIN v_picking_position_expected_amount on v_picking_position_expected_amount.id_picking_position = picking_position.id \r\n" +
-                                    "WHERE picking_position.id_picking_head = @id ";
+                                    "WHERE picking_position.id_picking_head = @id \r\n" +
+                                    "ORDER BY picking_position.id ";
 
             // Parameters from any earlier use of the shared command are removed before this
             // query's parameters are added.
@@ -565,7 +567,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                     "LEFT JOIN document_head dh ON dp.id_document_head = dh.id\r\n" +
                                     "LEFT JOIN product_serial ON product_serial.id = dpd.id_product_serial \r\n" +
                                     "LEFT JOIN product ON product.id = pp.id_product \r\n" +
-                                    "LEFT JOIN picking_head_link phl ON phl.id_picking_head = ph.id\r\n" +
+                                    "OUTER APPLY (SELECT TOP 1 id_picking_head FROM picking_head_link WHERE picking_head_link.id_picking_head = ph.id) phl\r\n" +
                                     "LEFT JOIN document_position_bookmark ON document_position_bookmark.id_document_position = dp.id \r\n" +
                                     "WHERE ph.id = @id_picking_head ";
 
