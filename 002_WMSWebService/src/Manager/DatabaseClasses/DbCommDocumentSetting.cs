@@ -1073,10 +1073,10 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 {
                     command.Parameters.Clear();
 
-                    // A global temp table (##) is used because SqlBulkCopy opens its own command
-                    // on the connection. A ## table is created only if it is absent and is visible
-                    // to every session, so concurrent calls share it.
-                    command.CommandText = "IF OBJECT_ID('tempdb..##DocumentSettingInsert') IS NULL CREATE TABLE ##DocumentSettingInsert (id_document_erp_setting int, id_setting_type int, int_value int)";
+                    // A local temp table (#) is used. SqlBulkCopy runs on the same connection, so
+                    // it sees the table, while other sessions do not. Any earlier copy in this
+                    // session is dropped first, so each call starts from an empty table.
+                    command.CommandText = "IF OBJECT_ID('tempdb..#DocumentSettingInsert') IS NOT NULL DROP TABLE #DocumentSettingInsert; CREATE TABLE #DocumentSettingInsert (id_document_erp_setting int, id_setting_type int, int_value int)";
                     command.ExecuteNonQuery();
 
                     DataTable dataTable = new DataTable();
@@ -1103,7 +1103,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     // transaction that is set on the command.
                     using (SqlBulkCopy bulkCopy = new SqlBulkCopy(connection))
                     {
-                        bulkCopy.DestinationTableName = "##DocumentSettingInsert";
+                        bulkCopy.DestinationTableName = "#DocumentSettingInsert";
                         bulkCopy.WriteToServer(dataTable);
                     }
 
@@ -1111,23 +1111,24 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     // document, type and value already exist. Duplicates within the batch itself
                     // are not removed.
                     command.CommandText = "INSERT INTO document_setting (id_document_erp_setting, id_setting_type, int_value) \r\n" +
-                                            "SELECT ##DocumentSettingInsert.id_document_erp_setting, ##DocumentSettingInsert.id_setting_type, ##DocumentSettingInsert.int_value\r\n" +
-                                            "FROM ##DocumentSettingInsert\r\n" +
-                                            "LEFT JOIN document_setting doc_setting ON doc_setting.id_document_erp_setting = ##DocumentSettingInsert.id_document_erp_setting \r\n" +
-                                            "AND doc_setting.id_setting_type = ##DocumentSettingInsert.id_setting_type \r\n" +
-                                            "AND doc_setting.int_value = ##DocumentSettingInsert.int_value\r\n" +
+                                            "SELECT #DocumentSettingInsert.id_document_erp_setting, #DocumentSettingInsert.id_setting_type, #DocumentSettingInsert.int_value\r\n" +
+                                            "FROM #DocumentSettingInsert\r\n" +
+                                            "LEFT JOIN document_setting doc_setting ON doc_setting.id_document_erp_setting = #DocumentSettingInsert.id_document_erp_setting \r\n" +
+                                            "AND doc_setting.id_setting_type = #DocumentSettingInsert.id_setting_type \r\n" +
+                                            "AND doc_setting.int_value = #DocumentSettingInsert.int_value\r\n" +
                                             "WHERE doc_setting.id IS NULL";
 
                     command.ExecuteNonQuery();
 
-                    // The shared table is dropped so that a later call starts from an empty table.
-                    command.CommandText = "IF OBJECT_ID('tempdb..##DocumentSettingInsert') IS NOT NULL DROP TABLE ##DocumentSettingInsert";
+                    // The staging table is dropped so that a later call starts from an empty table.
+                    command.CommandText = "IF OBJECT_ID('tempdb..#DocumentSettingInsert') IS NOT NULL DROP TABLE #DocumentSettingInsert";
                     command.ExecuteNonQuery();
 
                 }
                 catch (Exception ex)
                 {
                     Serilog.Log.Error("insertAllOptionalDocumentWarehouses -> exception: " + ex.Message);
+                    return false;
                 }
             }
 
@@ -1135,8 +1136,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
         }
         /// <summary>
         /// The mirror of the insert method. It deletes the optional-warehouse rows that match
-        /// document, type and value exactly, using a shared ## staging table. It logs on error and
-        /// always returns true.
+        /// document, type and value exactly, using a local # staging table. It logs on error and
+        /// returns false; otherwise it returns true.
         /// </summary>
         public bool deleteAllOptionalDocumentWarehouses(SqlCommand command, SqlConnection connection, List<DocumentWarehouses> filteredList)
         {
@@ -1144,7 +1145,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             {
                 try
                 {
-                    command.CommandText = "IF OBJECT_ID('tempdb..##DocumentSettingDelete') IS NULL CREATE TABLE ##DocumentSettingDelete (id_document_erp_setting int, id_setting_type int, int_value int)";
+                    command.CommandText = "IF OBJECT_ID('tempdb..#DocumentSettingDelete') IS NOT NULL DROP TABLE #DocumentSettingDelete; CREATE TABLE #DocumentSettingDelete (id_document_erp_setting int, id_setting_type int, int_value int)";
                     command.ExecuteNonQuery();
 
                     DataTable dataTable = new DataTable();
@@ -1167,24 +1168,25 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                     using (SqlBulkCopy bulkCopy = new SqlBulkCopy(connection))
                     {
-                        bulkCopy.DestinationTableName = "##DocumentSettingDelete";
+                        bulkCopy.DestinationTableName = "#DocumentSettingDelete";
                         bulkCopy.WriteToServer(dataTable);
                     }
 
                     command.CommandText = "DELETE document_setting \r\n" +
                                             "FROM document_setting\r\n" +
-                                            "JOIN ##DocumentSettingDelete ON document_setting.id_document_erp_setting = ##DocumentSettingDelete.id_document_erp_setting \r\n" +
-                                            "AND document_setting.id_setting_type = ##DocumentSettingDelete.id_setting_type AND document_setting.int_value = ##DocumentSettingDelete.int_value";
+                                            "JOIN #DocumentSettingDelete ON document_setting.id_document_erp_setting = #DocumentSettingDelete.id_document_erp_setting \r\n" +
+                                            "AND document_setting.id_setting_type = #DocumentSettingDelete.id_setting_type AND document_setting.int_value = #DocumentSettingDelete.int_value";
 
                     command.ExecuteNonQuery();
 
-                    command.CommandText = "IF OBJECT_ID('tempdb..##DocumentSettingDelete') IS NOT NULL DROP TABLE ##DocumentSettingDelete";
+                    command.CommandText = "IF OBJECT_ID('tempdb..#DocumentSettingDelete') IS NOT NULL DROP TABLE #DocumentSettingDelete";
                     command.ExecuteNonQuery();
 
                 }
                 catch (Exception ex)
                 {
                     Serilog.Log.Error("deleteAllOptionalDocumentWarehouses -> exception: " + ex.Message);
+                    return false;
                 }
             }
 
@@ -1510,6 +1512,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
             foreach (PropertyInfo item in typeof(Document).GetProperties())
             {
                 documentSetting = getDocumentSettingsEspressoTest(item, document);
+                if (documentSetting.id_setting_type == 0)
+                    continue;
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id_document_erp_setting", document.erp_setting_id);
                 command.Parameters.AddWithValue("@id_setting_type", documentSetting.id_setting_type);
@@ -1524,8 +1528,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
         }
 
         /// <summary>
-        /// Maps a Document property, matched case-insensitively by name, to a setting type and an
-        /// int 0 or 1 taken from EnumBoolean. Properties with no branch return a DocumentSetting
+        /// Maps a Document property, matched case-insensitively by name, to a setting type and,
+        /// for flags, an int 0 or 1 taken from EnumBoolean. Properties with no branch return a DocumentSetting
         /// whose id_setting_type is left at its default.
         /// </summary>
         private DocumentSetting getDocumentSettingsEspressoTest(PropertyInfo property, Document document)
@@ -1632,7 +1636,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             {
                 documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_1_NAME;
                 var value = property.GetValue(document, null);
-                documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
+                documentSetting.string_value = (string)value;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
@@ -1668,7 +1672,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             {
                 documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_2_NAME;
                 var value = property.GetValue(document, null);
-                documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
+                documentSetting.string_value = (string)value;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
@@ -1766,7 +1770,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
-            else if (property.Name.ToLower() == "add_amount_in_packing_when_scanned".ToLower())
+            else if (property.Name.ToLower() == "fill_to_the_expected_quantity_when_scanned".ToLower())
             {
                 documentSetting.id_setting_type = (int)EnumErpSettingType.FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED;
                 var value = property.GetValue(document, null);
@@ -1776,7 +1780,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             {
                 documentSetting.id_setting_type = (int)EnumErpSettingType.GENERATE_LABEL;
                 var value = property.GetValue(document, null);
-                documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
+                documentSetting.int_value = (int)value;
             }
             else if (property.Name.ToLower() == "hide_document_internal_note".ToLower())
             {
@@ -1908,7 +1912,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             {
                 documentSetting.id_setting_type = (int)EnumErpSettingType.SAOP_REPORT_ID_FOR_DOCUMENT;
                 var value = property.GetValue(document, null);
-                documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
+                documentSetting.int_value = (int?)value;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
@@ -1920,7 +1924,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             {
                 documentSetting.id_setting_type = (int)EnumErpSettingType.SCANNED_CODE_REFLECTION;
                 var value = property.GetValue(document, null);
-                documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
+                documentSetting.int_value = (int)value;
             }
             else if (property.Name.ToLower() == "serial_number_is_optional".ToLower())
             {
@@ -1932,7 +1936,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             {
                 documentSetting.id_setting_type = (int)EnumErpSettingType.SET_DOCUMENT_NOTE_IF_POSITION_NOTE_FOR_SERIAL_OR_DATE_EXISTS;
                 var value = property.GetValue(document, null);
-                documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
+                documentSetting.int_value = (int)value;
             }
             else if (property.Name.ToLower() == "number_of_packages".ToLower())
             {
@@ -2538,9 +2542,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@title", responsePresetTitle.Title);
 
-                // ExecuteReader runs the INSERT, but the reader it returns is never disposed.
-                // Another statement on this connection can fail until it is closed.
-                command.ExecuteReader();
+                // ExecuteNonQuery runs the INSERT and leaves no reader open on the connection.
+                command.ExecuteNonQuery();
 
                 return true;
             }
@@ -2565,8 +2568,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.Parameters.AddWithValue("@title", responsePresetTitle.Title);
                 command.Parameters.AddWithValue("@id", responsePresetTitle.Id);
 
-                // Same as the insert: the returned reader stays open on the connection.
-                command.ExecuteReader();
+                // Same as the insert: no reader is left open on the connection.
+                command.ExecuteNonQuery();
 
                 return true;
             }
