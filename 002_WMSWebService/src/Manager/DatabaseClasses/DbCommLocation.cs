@@ -528,10 +528,11 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         location.location_id, worker_id, location.Weight, location.Id_location_type, location.blockade, location.id_status, location.usage_type,
                         location.Id_location_zone_1, location.Id_location_zone_2, location.Parent_location_id));
 
-                        // The new id is taken as the highest id in the table after the insert;
+                        // The new id is read back by this call's own transaction id;
                         // updateLocationSettings below needs location_id to be set first.
-                        command.CommandText = "SELECT MAX(id) FROM Location";
+                        command.CommandText = "SELECT MAX(id) FROM Location WHERE idt = @idt";
                         command.Parameters.Clear();
+                        command.Parameters.AddWithValue("@idt", transactionId);
                         location.location_id = Convert.ToInt32(command.ExecuteScalar());
 
                         updateLocationSettings(command, location);
@@ -831,7 +832,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         
                         // A code that already exists under the parent is skipped silently, with no
                         // error line.
-                        if (!LocationWithCodeOnParentExists(command, importLocation.LocationCode, Convert.ToInt32(parentLocationId)))
+                        if (!LocationWithCodeOnParentExists(command, importLocation.LocationCode, parentLocationId == DBNull.Value ? -1 : Convert.ToInt32(parentLocationId)))
                         {
                             try
                             {
@@ -1189,11 +1190,12 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 sqlConditionPart = " WHERE " + string.Join(" AND ", sqlConditions);
 
             command.CommandText = "SELECT " + (!(rowCount == null || Convert.ToInt32(rowCount) <= 0) ? "TOP " + Convert.ToInt32(rowCount).ToString() : "") + " location.id, location.code, location.name, location.barcode, location.id_location_type, location_group.name group_name, \r\n" +
-                                    "location_group.id group_id, SUM(stock.amount)\r\n" +
+                                    "location_group.id group_id, SUM(stock.amount) stock_amount\r\n" +
                                     "FROM location \r\n" +
                                     "LEFT JOIN location_group ON location_group.id = location.id_location_group\r\n" +
                                     "LEFT JOIN stock ON stock.id_location = location.id " +
-                                    (!string.IsNullOrWhiteSpace(productCode) ? "LEFT JOIN product ON product.id = stock.id_product" : "") + sqlConditionPart +
+                                    (!string.IsNullOrWhiteSpace(productCode) ? "LEFT JOIN product ON product.id = stock.id_product" : "") +
+                                    (!string.IsNullOrWhiteSpace(serialOrLot) ? " LEFT JOIN product_serial ON product_serial.id = stock.id_product_serial" : "") + sqlConditionPart +
                                     " GROUP BY location.id, location.code, location.name, location.barcode, location.id_location_type, location_group.name, location_group.id ";
 
             using (SqlDataReader reader = command.ExecuteReader())
@@ -1276,6 +1278,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             "LEFT JOIN location l2 on p.id_location = l2.id \r\n" +
             "LEFT JOIN product ON product.id = p.id_product\r\n" +
             "LEFT JOIN stock ON stock.id_location = l1.id_location_root\r\n" +
+            "LEFT JOIN product_serial ON product_serial.id = stock.id_product_serial\r\n" +
             "WHERE l1.id_status = @id_status AND l1.id = l1.id_location_root " + sqlConditionPart +
             " GROUP BY l1.id, l1.code, l1.name, l1.barcode, l1.id_location_type, l2.id, l2.code, l2.name, l2.barcode, l2.id_location_type, product.code\r\n" +
             "ORDER BY l1.code";
@@ -1729,7 +1732,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.CommandText = "SELECT product.name AS productName, product.code AS productCode, SUM(stock.amount) AS stockAmount, location.code AS locationCode, loc.code as defaultLocationCode FROM stock\r\n" +
                                     "JOIN product ON product.id = stock.id_product\r\n" +
                                     "JOIN location ON location.id = stock.id_location\r\n" +
-									"LEFT JOIN product_default_location ON product_default_location.id_product = product.id\r\n" +
+									"LEFT JOIN product_default_location ON product_default_location.id_product = product.id AND product_default_location.id_location_root = location.id_location_root\r\n" +
 									"LEFT JOIN location loc ON loc.id = product_default_location.id_location\r\n" +
                                     "WHERE stock.amount > 0 AND location.id_location_root IN (SELECT id FROM location WHERE location.id_location_group = @warehouseGroupId) AND product.id_status = 701\r\n" +
                                     "GROUP BY product.name, product.code, location.code, loc.code";
