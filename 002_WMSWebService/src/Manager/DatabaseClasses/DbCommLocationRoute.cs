@@ -191,9 +191,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                         command.Parameters.AddWithValue("@locationId", locationRoute.LocationId);
                         command.Parameters.AddWithValue("@routeTitle", locationRoute.LocationRouteTitleTitle);
-                        // A null LocationRouteWeightStep makes AddWithValue send a parameter with
-                        // no value, and the command then fails; the caller just sees -1.
-                        command.Parameters.AddWithValue("@weightStep", locationRoute.LocationRouteWeightStep);
+                        command.Parameters.AddWithValue("@weightStep", (object)locationRoute.LocationRouteWeightStep ?? System.DBNull.Value);
 
                         try
                         {
@@ -234,7 +232,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         command.Parameters.Clear();
 
                         command.Parameters.AddWithValue("@locationId", locationRoute.LocationId);
-                        command.Parameters.AddWithValue("@weightStep", locationRoute.LocationRouteWeightStep);
+                        command.Parameters.AddWithValue("@weightStep", (object)locationRoute.LocationRouteWeightStep ?? System.DBNull.Value);
                         command.Parameters.AddWithValue("@locationRouteTitleId", locationRoute.LocationRouteTitleId);
                         command.Parameters.AddWithValue("@locationRouteTitleTitle", locationRoute.LocationRouteTitleTitle);
                         command.Parameters.AddWithValue("@status", locationRoute.Status);
@@ -279,7 +277,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         command.Parameters.AddWithValue("@locationId", locationRoute.LocationId);
                         command.Parameters.AddWithValue("@locationRouteTitleId", locationRoute.LocationRouteTitleId);
                         command.Parameters.AddWithValue("@locationRouteId", locationRoute.LocationRouteId);
-                        command.Parameters.AddWithValue("@weight", locationRoute.LocationRouteWeight);
+                        command.Parameters.AddWithValue("@weight", (object)locationRoute.LocationRouteWeight ?? System.DBNull.Value);
 
                         command.ExecuteNonQuery();
                         transaction.Commit();
