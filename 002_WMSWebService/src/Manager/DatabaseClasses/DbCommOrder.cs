@@ -104,20 +104,18 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                                 // This throws if the request has no final location,
                                                 // because Value is read without a check.
                                                 List<RequestDocumentPosition> pickingPositions = dbCommPosition.getPickingPositionsWithDetails(command, request.picking_head_id, request.id_final_location.Value, request.worker_id, head.id);
-                                                // With no picking positions, nothing is closed,
-                                                // committed or rolled back here. The method falls
-                                                // through and returns an empty code.
+                                                // With no picking positions, the order is rolled
+                                                // back and an error code is returned.
                                                 if (pickingPositions != null && pickingPositions.Count > 0)
                                                 {
                                                     foreach (RequestDocumentPosition pickingPosition in pickingPositions)
                                                     {
                                                         bool checkUniqueLot = false;
                                                         // The target location is preferred. If the position
-                                                        // has only a source location, the request's source
-                                                        // location is used instead, and that must then have
-                                                        // a value. With neither location set, the id is 0
+                                                        // has only a source location, that location is used
+                                                        // instead. With neither location set, the id is 0
                                                         // and the lot check is skipped.
-                                                        int locationId = pickingPosition.id_location_to.HasValue ? pickingPosition.id_location_to.Value : (pickingPosition.id_location_from.HasValue ? request.id_location_from.Value : 0);
+                                                        int locationId = pickingPosition.id_location_to.HasValue ? pickingPosition.id_location_to.Value : (pickingPosition.id_location_from.HasValue ? pickingPosition.id_location_from.Value : 0);
 
                                                         // The location rule is looked up only for products
                                                         // of the serial type that have a real location.
@@ -202,6 +200,11 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                                         transaction.Rollback();
                                                         detailInfo = EnumErrorMsg.CLOSE_DOCUMENT_ERROR;
                                                     }
+                                                }
+                                                else
+                                                {
+                                                    transaction.Rollback();
+                                                    detailInfo = EnumErrorMsg.PICKING_DOCUMENT_AUTOMATIC_ORDER_PROCESSING_ERROR;
                                                 }
                                             }
                                             else
