@@ -136,6 +136,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
             try
             {
+                default_services = getDefaultDeliveryCarrierServices(command, getDocumentDeliveryCarrier(command, Convert.ToInt32(document_delivery_services.DocumentHeadId)));
+
                 //zapiši izbrane storitve
                 List<string> selectedServices = new List<string>(); // da se ne zapisujejo dvojni default link
 
@@ -214,7 +216,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.Parameters.AddWithValue("@id", idDocumentHead);
             using (SqlDataReader reader = command.ExecuteReader())
             {
-                if (reader.Read()){
+                if (reader.Read() && reader["id_delivery_carrier"] != DBNull.Value){
                     deliveryCarrierID = Convert.ToInt32(reader["id_delivery_carrier"]);
                 }
             }
