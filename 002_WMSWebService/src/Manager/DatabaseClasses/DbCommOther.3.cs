@@ -45,9 +45,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
 				{
 					if (reader.Read())
 					{
-						// An empty courier_package_number still yields one empty entry after
-						// Split, which later matches any file name.
-						parcelNumbers = DbCommHelper.GetStringFromReader(reader, "courier_package_number").Split(new char[] { ';' }).ToList();
+						// Empty entries are dropped by Split, so an empty courier_package_number
+						// gives no parcel numbers.
+						parcelNumbers = DbCommHelper.GetStringFromReader(reader, "courier_package_number").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToList();
 						// A carrier id not listed in the switch leaves deliveryCarrier empty, and
 						// the method then returns false without reprinting.
 						DELIVERY_CARRIER carrier = (DELIVERY_CARRIER)DbCommHelper.GetIntFromReader(reader, "id");
@@ -139,10 +139,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
 						command.Parameters.Clear();
 						command.Parameters.AddWithValue("@documentHeadId", documentHeadId);
 						command.Parameters.AddWithValue("@reprint", 1);
-						// ExecuteReader is used for a non-query here; the returned reader is not
-						// disposed, so the next command on this connection may fail while it is
-						// still open.
-						command.ExecuteReader();
+						// Executed as a non-query, so no reader is left open on this connection.
+						command.ExecuteNonQuery();
 					}
 					else if (deliveryCarrier.Equals("Melnenia"))
 					{
@@ -154,7 +152,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 						command.Parameters.Clear();
 						command.Parameters.AddWithValue("@documentHeadId", documentHeadId);
 						command.Parameters.AddWithValue("@reprint", 0);
-						command.ExecuteReader();
+						command.ExecuteNonQuery();
 					}
 					else
 					{
@@ -170,8 +168,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 							foreach (var label in labels)
 							{
 								// This is a substring match, so a parcel number that is part of a
-								// longer one can pick the wrong file; an empty parcel number
-								// matches every file.
+								// longer one can pick the wrong file.
 								if (Path.GetFileName(label).Contains(parcelNumber))
 								{
 									string printerDirectory = Path.GetDirectoryName(label);
@@ -426,10 +423,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
 				{
 					Log.Information($"UpdateCanceledLabels - Preklic pošiljk - Document head ID: {documentHeadId}, User: {userId}, Parcels ({parcelNumbers}) ");
 
-					// If canceled_courier_package_number is NULL, concatenating gives NULL and
-					// earlier canceled numbers are not kept; otherwise numbers are appended after
-					// a comma.
-					command.CommandText = @"UPDATE document_head SET canceled_courier_package_number = canceled_courier_package_number + ',' + @parcelNumbers, courier_package_number = NULL WHERE id = @documentHeadId";
+					// A NULL canceled_courier_package_number is treated as empty; numbers are
+					// appended after a comma.
+					command.CommandText = @"UPDATE document_head SET canceled_courier_package_number = ISNULL(canceled_courier_package_number, '') + ',' + @parcelNumbers, courier_package_number = NULL WHERE id = @documentHeadId";
 					command.Parameters.Clear();
 					command.Parameters.AddWithValue("@documentHeadId", documentHeadId);
 					command.Parameters.AddWithValue("@parcelNumbers", parcelNumbers);
@@ -445,7 +441,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 					{
 						Log.Information($"UpdateCanceledLabels - Preklic pošiljk - Document head ID: {document_head_id}, User: {userId}, Parcels ({parcelNumbers}) ");
 
-						command.CommandText = @"UPDATE document_head SET canceled_courier_package_number = canceled_courier_package_number + ',' + @parcelNumbers, courier_package_number = NULL WHERE id = @documentHeadId";
+						command.CommandText = @"UPDATE document_head SET canceled_courier_package_number = ISNULL(canceled_courier_package_number, '') + ',' + @parcelNumbers, courier_package_number = NULL WHERE id = @documentHeadId";
 						command.Parameters.Clear();
 						command.Parameters.AddWithValue("@documentHeadId", document_head_id);
 						command.Parameters.AddWithValue("@parcelNumbers", parcelNumbers);
