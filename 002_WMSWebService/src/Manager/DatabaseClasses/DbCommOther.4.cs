@@ -300,7 +300,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     PackageTypes new_object = new PackageTypes
                     {
                         Id = DbCommHelper.GetIntFromReader(reader, "id"),
-                        PackageTypeId = DbCommHelper.GetStringFromReader(reader, "id"),
+                        PackageTypeId = DbCommHelper.GetStringFromReader(reader, "id_package_type"),
                         DeliveryCarrierId = DbCommHelper.GetStringFromReader(reader, "id_delivery_carrier"),
                         DeliveryCarrierSettingId = DbCommHelper.GetStringFromReader(reader, "id_delivery_carrier_setting"),
                         Name = DbCommHelper.GetStringFromReader(reader, "name"),
@@ -340,7 +340,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     PackageTypes new_object = new PackageTypes
                     {
                         Id = DbCommHelper.GetIntFromReader(reader, "id"),
-                        PackageTypeId = DbCommHelper.GetStringFromReader(reader, "id"),
+                        PackageTypeId = DbCommHelper.GetStringFromReader(reader, "id_package_type"),
                         DeliveryCarrierId = DbCommHelper.GetStringFromReader(reader, "id_delivery_carrier"),
                         DeliveryCarrierSettingId = id_delivery_carrier_setting,
                         Name = DbCommHelper.GetStringFromReader(reader, "name"),
