@@ -95,7 +95,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.Parameters.AddWithValue("@id_product_asendia", deliveryCarrierSetting.Id_product_asendia ?? (object)DBNull.Value);
                 command.Parameters.AddWithValue("@id_service_asendia", deliveryCarrierSetting.Id_service_asendia ?? (object)DBNull.Value);
                 command.Parameters.AddWithValue("@id_option_asendia", deliveryCarrierSetting.Id_option_asendia ?? (object)DBNull.Value);
-                command.Parameters.AddWithValue("@token", deliveryCarrierSetting.Token_expiration_time ?? (object)DBNull.Value);
+                command.Parameters.AddWithValue("@token", deliveryCarrierSetting.Token ?? (object)DBNull.Value);
                 command.Parameters.AddWithValue("@token_expiration_time", deliveryCarrierSetting.Token_expiration_time ?? (object)DBNull.Value);
                 command.Parameters.AddWithValue("@type_of_shipment_for_parcel_locker", deliveryCarrierSetting.Type_of_shipment_for_parcel_locker ?? (object)DBNull.Value);
 
