@@ -208,9 +208,9 @@ namespace WMS.WebService.Manager.DatabaseClasses {
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id", paymentMethod.Id);
                 command.Parameters.AddWithValue("@cash_on_delivery", paymentMethod.Cash_on_delivery);
-                // A null Additional_services is passed without the DBNull.Value substitution used
-                // elsewhere, so AddWithValue sends no value and ExecuteNonQuery throws.
-                command.Parameters.AddWithValue("@additional_services", paymentMethod.Additional_services);
+                // A null Additional_services is stored as NULL through the DBNull.Value substitution
+                // used elsewhere.
+                command.Parameters.AddWithValue("@additional_services", (object)paymentMethod.Additional_services ?? DBNull.Value);
                 command.ExecuteNonQuery();
                 return true;
             }
