@@ -343,9 +343,24 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
             DataTable dt = new DataTable();
 
-            command.CommandText = $" EXEC @SqlProcedure " + (paramsList != null ? string.Join(", ", paramsList) : "");
+            // Each entry is "Name = value" (e.g. "@FIRM = 12"): the name must be a parameter name
+            // and the value is passed as a parameter, not as SQL text.
+            List<string> procedureArguments = new List<string>();
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@SqlProcedure", procedureName);
+            if (paramsList != null)
+            {
+                for (int i = 0; i < paramsList.Count; i++)
+                {
+                    int separator = paramsList[i].IndexOf('=');
+                    string parameterName = separator < 0 ? "" : paramsList[i].Substring(0, separator).Trim();
+                    if (!System.Text.RegularExpressions.Regex.IsMatch(parameterName, @"^@\w+$"))
+                        throw new ArgumentException("Invalid procedure parameter: " + paramsList[i]);
+                    procedureArguments.Add(parameterName + " = @p" + i);
+                    command.Parameters.AddWithValue("@p" + i, paramsList[i].Substring(separator + 1).Trim());
+                }
+            }
+            command.CommandText = $" EXEC @SqlProcedure " + string.Join(", ", procedureArguments);
 
             using (SqlDataAdapter da = new SqlDataAdapter(command))
             {
