@@ -219,8 +219,8 @@ namespace WMS.WebService.Manager.DatabaseClasses {
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@documentHeadId", documentHeadId);
             command.Parameters.AddWithValue("@reprint", 1);
-            // ExecuteReader runs the INSERT; the returned reader is not read.
-            command.ExecuteReader();
+            // ExecuteNonQuery runs the INSERT.
+            command.ExecuteNonQuery();
           } else if (currentDir.Equals("Melnenia")) {
             // Only the newest row for the document gets reprint = 0, and no files are returned for
             // this carrier.
@@ -229,7 +229,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@documentHeadId", documentHeadId);
             command.Parameters.AddWithValue("@reprint", 0);
-            command.ExecuteReader();
+            command.ExecuteNonQuery();
           } else {
             // Searches every subfolder of the carrier folder, so labels sorted into per-printer or
             // per-region subfolders are still found.
@@ -238,10 +238,11 @@ namespace WMS.WebService.Manager.DatabaseClasses {
 
             Printer printer = getWorkersPrinter(command, documentHeadId, currentUserId);
             foreach (string packageNumber in packageNumbers) {
+              if (string.IsNullOrEmpty(packageNumber)) continue;
               foreach (string fileName in fileNames) {
                 // Takes only the first file whose name contains the package number; the order of
                 // fileNames is whatever Directory.GetFiles returns. An empty package number, e.g.
-                // from a trailing ';', matches any file.
+                // from a trailing ';', is skipped.
                 if (Path.GetFileName(fileName).Contains(packageNumber)) {
                   string savedLabelDir = Path.GetDirectoryName(fileName);
                   if (currentDir.Equals("PostaSlovenije") || currentDir.Equals("PostaSlovenije_MojPaket")) {
