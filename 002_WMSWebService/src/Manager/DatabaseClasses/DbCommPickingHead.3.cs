@@ -70,7 +70,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
         internal bool updatePickingNote(SqlCommand command, DocumentNote documentNote)
         {
             command.CommandText = @"UPDATE picking_head 
-                                    SET note += '; ' + @note
+                                    SET note = COALESCE(note + '; ' + @note, @note, note)
                                     WHERE id = @id; ";
             // Clearing is required because the same command object is reused across calls, and a
             // leftover @id would cause a duplicate parameter error.
@@ -300,8 +300,11 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     " LEFT JOIN customer receiver ON receiver.id = picking_head.id_customer" +
                     " LEFT JOIN customer payer ON payer.id = receiver.id_customer_payer" +
                     " LEFT JOIN location locFrom ON picking_head.id_location_from = locFrom.id " +
-                    " LEFT JOIN location locTo ON picking_head.id_location_to = locTo.id",
-                    filterQueryLimit, " ) ");
+                    " LEFT JOIN location locTo ON picking_head.id_location_to = locTo.id" +
+                    (parameters.onlyBookkeepingTypeProduct ? " LEFT JOIN picking_position ON picking_position.id_picking_head = picking_head.id " +
+                    " LEFT JOIN product ON picking_position.id_product = product.id " : ""),
+                    filterQueryLimit,
+                    " ORDER BY CASE WHEN picking_head_link.id IS NOT NULL THEN 0 ELSE 1 END, CASE WHEN picking_head.sort_order IS NULL THEN 1 ELSE 0 END, picking_head.sort_order, COALESCE(picking_head.erp_insert_date, picking_head.insert_date) ) ");
                 }
             }
 
