@@ -84,7 +84,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
             if (head != null && head.Count > 0)
             {
                 // Temporary table pro bulk insert
-                command.CommandText = "IF OBJECT_ID('tempdb..##TempSortUpdate ') IS NULL CREATE TABLE ##TempSortUpdate (id INT, sort_order INT)";
+                command.Parameters.Clear();
+                command.CommandText = "IF OBJECT_ID('tempdb..#TempSortUpdate') IS NULL CREATE TABLE #TempSortUpdate (id INT, sort_order INT)";
                 command.ExecuteNonQuery();
                 command.Parameters.Clear();
 
@@ -97,7 +98,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                 // Temporary tabulka
                 DataTable tempTable = new DataTable();
-                // The column names and order must match ##TempSortUpdate, because SqlBulkCopy maps
+                // The column names and order must match #TempSortUpdate, because SqlBulkCopy maps
                 // by ordinal when no mappings are set.
                 tempTable.Columns.Add("id", typeof(int));
                 tempTable.Columns.Add("sort_order", typeof(int));
@@ -116,7 +117,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     // The bulk copy is passed command.Transaction so it joins the caller's
                     // transaction. Without it, a bulk copy on a connection with an open
                     // transaction would fail.
-                    bulkCopy.DestinationTableName = "##TempSortUpdate";
+                    bulkCopy.DestinationTableName = "#TempSortUpdate";
                     bulkCopy.WriteToServer(tempTable);
                 }
 
@@ -124,14 +125,14 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.CommandText = @"UPDATE ph
                                         SET ph.sort_order = t.sort_order
                                         FROM picking_head ph
-                                        INNER JOIN ##TempSortUpdate t ON ph.id = t.id";
-                // The UPDATE joins on id, so any rows a previous run left in the shared table also
+                                        INNER JOIN #TempSortUpdate t ON ph.id = t.id";
+                // The UPDATE joins on id, so any rows a previous run left in the table also
                 // get applied. That is why the table is dropped right after.
                 command.Parameters.Clear();
                 command.ExecuteNonQuery();
 
                 // Vyčištění , smazání temporary tabulky
-                command.CommandText = "IF OBJECT_ID('tempdb..##TempSortUpdate') IS NOT NULL DROP TABLE ##TempSortUpdate";
+                command.CommandText = "IF OBJECT_ID('tempdb..#TempSortUpdate') IS NOT NULL DROP TABLE #TempSortUpdate";
                 // Dropping the table right away keeps the next caller from joining against stale
                 // ids.
                 command.ExecuteNonQuery();
@@ -162,7 +163,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 #region par.productCode
                 // Product-level filters need the position, detail, product, serial and barcode
                 // joins. Those multiply rows, so matching heads are gathered into a distinct id
-                // set in ##PickingHeadId instead of being joined into the main query.
+                // set in #PickingHeadId instead of being joined into the main query.
                 bool joinPickingHead = false;
                 if (!string.IsNullOrEmpty(parameters.productCode))
                 {
@@ -238,12 +239,15 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         joinPickingHeadId = " WHERE " + String.Join(" AND ", wherePickingHeadId);
                     }
 
-                    // This is also a global temp table. The IF guard means a table left by another
-                    // caller is appended to, not recreated. It is dropped only after the main
-                    // query.
-                    command.CommandText = @"IF OBJECT_ID('tempdb..##PickingHeadId') IS NULL CREATE TABLE ##PickingHeadId (id int)
-
-                        INSERT INTO ##PickingHeadId SELECT DISTINCT picking_head.id
+                    // This is also a session temp table. It is created by a command without
+                    // parameters so that it outlives the parameterized batch. It is dropped only
+                    // after the main query.
+                    using (SqlCommand createCommand = new SqlCommand("IF OBJECT_ID('tempdb..#PickingHeadId') IS NULL CREATE TABLE #PickingHeadId (id int)", command.Connection, command.Transaction))
+                    {
+                        createCommand.ExecuteNonQuery();
+                    }
+                    command.CommandText = @"
+                        INSERT INTO #PickingHeadId SELECT DISTINCT picking_head.id
 						FROM picking_head 
 						LEFT JOIN picking_position ON picking_position.id_picking_head = picking_head.id
                         LEFT JOIN picking_position_detail ON picking_position_detail.id_picking_position = picking_position.id
@@ -309,10 +313,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 #endregion
 
                 #region par.insertDtTo
-                // Here "not set" is DateTime.MaxValue, not MinValue. If the caller leaves
-                // insertDtTo at default(DateTime), the bound becomes 0001-01-01 23:59:59, which is
-                // below the SQL Server datetime range.
-                if (parameters.insertDtTo != DateTime.MaxValue)
+                // Here "not set" is DateTime.MaxValue or default(DateTime); the latter would
+                // give 0001-01-01 23:59:59, which is below the SQL Server datetime range.
+                if (parameters.insertDtTo != DateTime.MaxValue && parameters.insertDtTo != DateTime.MinValue)
                 {
                     wherecondition.Add(" picking_head.insert_date < @picking_head_insert_date_to ");
                     // The 23:59:59 is added so a date-only upper bound includes that whole day.
@@ -400,9 +403,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 #region parameters.onlyBookkeepingTypeProduct
                 if (parameters.onlyBookkeepingTypeProduct)
                 {
-                    // This references the product table, which the main query never joins. It can
-                    // only work if product becomes reachable there.
-                    wherecondition.Add(" product.id_bookkeeping_type = @bookkeeping_type_product ");
+                    // The main query does not join product, so it is reached through the
+                    // document's positions.
+                    wherecondition.Add(" EXISTS (SELECT 1 FROM picking_position INNER JOIN product ON product.id = picking_position.id_product WHERE picking_position.id_picking_head = picking_head.id AND product.id_bookkeeping_type = @bookkeeping_type_product) ");
                     command.Parameters.AddWithValue("@bookkeeping_type_product", 1);
                 }
                 #endregion
@@ -461,9 +464,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                 if (wasJoin)
                 {
-                    // The ##PickingHeadId join is a LEFT JOIN, so this IS NOT NULL test is what
+                    // The #PickingHeadId join is a LEFT JOIN, so this IS NOT NULL test is what
                     // turns it into a filter on the product-matched ids.
-                    wherecondition.Add(" ##PickingHeadId.id IS NOT NULL ");
+                    wherecondition.Add(" #PickingHeadId.id IS NOT NULL ");
                 }
 
 
@@ -518,7 +521,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                     LEFT JOIN route_plan ON route_plan.id = picking_head_proof_of_delivery.id_route_plan
                                     LEFT JOIN worker ON worker.id = route_plan.id_worker
                                     LEFT JOIN truck ON truck.id = route_plan.id_truck
-                                    "+(wasJoin ? "LEFT JOIN ##PickingHeadId ON ##PickingHeadId.id = picking_head.id" : "")+@"
+                                    "+(wasJoin ? "LEFT JOIN #PickingHeadId ON #PickingHeadId.id = picking_head.id" : "")+@"
                                     " + where + @" 
                                     ORDER BY CASE WHEN picking_head_link.id IS NOT NULL THEN 0 ELSE 1 END, CASE WHEN picking_head.sort_order IS NULL THEN 1 ELSE 0 END, picking_head.sort_order, COALESCE(picking_head.erp_insert_date, picking_head.insert_date) ASC ";
 
@@ -549,7 +552,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
             // The drop runs whether or not the join path created the table. The IF guard makes it
             // harmless when the table is absent.
-            command.CommandText = "IF OBJECT_ID('tempdb..##PickingHeadId') IS NOT NULL DROP TABLE ##PickingHeadId";
+            command.CommandText = "IF OBJECT_ID('tempdb..#PickingHeadId') IS NOT NULL DROP TABLE #PickingHeadId";
             command.ExecuteNonQuery();
 
             if (head != null && head.Count > 0)
