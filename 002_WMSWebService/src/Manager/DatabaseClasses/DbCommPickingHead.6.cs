@@ -49,7 +49,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.Parameters.AddWithValue("@id_delivery_method", updatePickingHead.id_delivery_method > 0 ? updatePickingHead.id_delivery_method : (object)DBNull.Value);
                 command.ExecuteNonQuery();
 
-                UpdatePickingDocumentPosition(command, idt, updatePickingHead);
+                if (!UpdatePickingDocumentPosition(command, idt, updatePickingHead))
+                    throw new Exception("UpdatePickingDocumentPosition failed.");
 
                 // The number of stored positions must equal the number of incoming lines. Lines
                 // skipped for unknown products were not stamped with this idt and have already
@@ -172,7 +173,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 // The file name is written before positions are merged. Errors in that step are
                 // logged inside it and do not stop the import.
                 UpdatePickingDocumentCustomFieldWithFileName(command, updatePickingHead);
-                UpdatePickingDocumentPosition_v2(command, idt, updatePickingHead, excData, user_id);
+                if (!UpdatePickingDocumentPosition_v2(command, idt, updatePickingHead, excData, user_id))
+                    return excData;
                 command.CommandText = " SELECT COUNT(*) FROM picking_position WHERE id_picking_head = @id_picking_head ";
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id_picking_head", updatePickingHead.picking_head_id);
@@ -348,10 +350,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                     PickingPositionDetail positionDetail = position.PositionDetailsDataList[j];
                                     // Positive amounts always count. Non-zero negative amounts
                                     // count only when the head allows negative amounts. A null
-                                    // amount fails both tests, because a null compared with != 0
-                                    // is true but then cannot pass the allowance check
-                                    // meaningfully, so the cast below never sees null.
-                                    if ((positionDetail.Expected_amount != null && positionDetail.Expected_amount > 0) || (positionDetail.Expected_amount != 0 && CommonFunctions.CheckIfNegativeAmountAllowedOnPosition(command,position.Id_picking_head.ToString())))
+                                    // amount fails both tests, because both tests require a
+                                    // value, so the cast below never sees null.
+                                    if ((positionDetail.Expected_amount != null && positionDetail.Expected_amount > 0) || (positionDetail.Expected_amount != null && positionDetail.Expected_amount != 0 && CommonFunctions.CheckIfNegativeAmountAllowedOnPosition(command,position.Id_picking_head.ToString())))
                                         totalExpectedAmount += (decimal)positionDetail.Expected_amount;
                                 }
 
@@ -371,7 +372,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                 for (int j = 0; j < position.PositionDetailsDataList.Count; j++)
                                 {
                                     PickingPositionDetail positionDetail = position.PositionDetailsDataList[j];
-                                    if ((positionDetail.Expected_amount != null && positionDetail.Expected_amount > 0) || (positionDetail.Expected_amount != 0 && CommonFunctions.CheckIfNegativeAmountAllowedOnPosition(command, position.Id_picking_head.ToString())))
+                                    if ((positionDetail.Expected_amount != null && positionDetail.Expected_amount > 0) || (positionDetail.Expected_amount != null && positionDetail.Expected_amount != 0 && CommonFunctions.CheckIfNegativeAmountAllowedOnPosition(command, position.Id_picking_head.ToString())))
                                     {
                                         // Type 3 products are stored without a serial due date, so
                                         // any date that was sent is dropped before the detail is
