@@ -467,7 +467,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         // whole save.
                         int sscc_active_period = int.Parse(LoginMethods.getGeneralSetting("sscc_reuse_time_period", null, command));
 
-                        if (ssccInsertDate.Value.AddDays(sscc_active_period) < DateTime.Now)
+                        if (ssccInsertDate.HasValue && ssccInsertDate.Value.AddDays(sscc_active_period) > DateTime.Now)
                         {
                             excData.ErrorList.Add("DbCommPickingHead_UpdatePickingDocumentPositionDetail_SsccExpirationDateNotOver;" + ssccCode);
                             return null;
