@@ -115,8 +115,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     command.CommandText = "UPDATE picking_head SET note = @note, internal_note = @internal_note WHERE id = @id";
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@id", document.document_id);
-                    command.Parameters.AddWithValue("@note", document.note);
-                    command.Parameters.AddWithValue("@internal_note", document.internal_note);
+                    command.Parameters.AddWithValue("@note", (object)document.note ?? DBNull.Value);
+                    command.Parameters.AddWithValue("@internal_note", (object)document.internal_note ?? DBNull.Value);
                     command.ExecuteNonQuery();
                     return true;
                 }
@@ -391,7 +391,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                              Set @sortOrder = 2
                                              While(Select Count(*) From #Temp) > 0
                                              Begin
-                                              Select Top 1 @head = Id From #Temp order by sort_order asc
+                                              Select Top 1 @head = Id From #Temp order by case when sort_order is null then 1 else 0 end, sort_order asc
                                               UPDATE picking_head SET sort_order = @sortOrder WHERE id = @head
                                               set @sortOrder += 1
                                               Delete #Temp Where Id = @head
@@ -426,11 +426,11 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     {
                         command.Transaction = transaction;
 
-                        // The chosen head takes the current maximum sort_order, and the rest are
-                        // then renumbered from 1 upward. Example: A=1, B=2, C=3 with A moved to
-                        // the bottom give A=3, B=1, C=2. The maximum is read before renumbering,
-                        // so if other rows had gaps or nulls it can equal a new number. Example:
-                        // A=1, B=5, C=null with A moved gives A=5, B=1, C=2.
+                        // The rest are renumbered from 1 upward, with null sort_order last, and
+                        // the chosen head then takes the next number. Example: A=1, B=2, C=3 with
+                        // A moved to the bottom give A=3, B=1, C=2. Gaps and nulls in other rows
+                        // do not change this. Example:
+                        // A=1, B=5, C=null with A moved gives A=3, B=1, C=2.
                         command.CommandText = @" UPDATE picking_head SET sort_order = (SELECT MAX(sort_order) FROM picking_head) WHERE id = @id
                                                 Select * Into #Temp From picking_head where id != @id order by case when sort_order is null then 1 else 0 end, sort_order asc
                                                 Declare @head int
@@ -438,11 +438,12 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                                 Set @sortOrder = 1
                                                 While(Select Count(*) From #Temp) > 0
                                                 Begin
-                                                 Select Top 1 @head = Id From #Temp order by sort_order asc
+                                                 Select Top 1 @head = Id From #Temp order by case when sort_order is null then 1 else 0 end, sort_order asc
                                                  UPDATE picking_head SET sort_order = @sortOrder WHERE id = @head
                                                  set @sortOrder += 1
                                                  Delete #Temp Where Id = @head
-                                                End";
+                                                End
+                                                UPDATE picking_head SET sort_order = @sortOrder WHERE id = @id";
 
                         command.Parameters.Clear();
                         command.Parameters.AddWithValue("@id", pickingDocId);
