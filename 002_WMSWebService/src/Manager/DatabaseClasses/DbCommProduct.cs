@@ -544,7 +544,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
         public Product MergeProduct(SqlCommand command, Product product, int worker_id)
         {
             // The transaction id is taken outside the try block, so a failure here propagates to
-            // the caller, unlike the failures below.
+            // the caller without being logged, unlike the failures below.
             long idt = CommonFunctions.GetTransactionId(worker_id, command);
 
             try
@@ -639,6 +639,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             catch (Exception ex)
             {
                 Serilog.Log.Information("MergeProduct - napaka: " + ex.Message);
+                throw;
             }
 
             return product;
