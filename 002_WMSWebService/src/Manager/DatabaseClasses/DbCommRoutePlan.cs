@@ -169,7 +169,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     // Only the time of day is kept from each stored expected time, and it is moved
                     // onto the route's current date. Example: route date 2024-05-07 and stored
                     // 2024-05-06 10:30 give 2024-05-07 10:30.
-                    DateTime expectedDeliveryTime = route.route_date + entry.Value.TimeOfDay;
+                    DateTime expectedDeliveryTime = route.route_date.Date + entry.Value.TimeOfDay;
 
                     command.CommandText = @"UPDATE picking_head_proof_of_delivery SET expected_delivery_time = @expected_delivery_time
                                             WHERE id_route_plan = @id_route_plan AND id_picking_head = @id_picking_head";
@@ -243,7 +243,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     command.Parameters.AddWithValue("@Id_worker_assignee", pickingProofOfDelivery.Id_worker_assignee);
                     command.Parameters.AddWithValue("@Id_worker_create", pickingProofOfDelivery.Id_worker_create);
                     command.Parameters.AddWithValue("@Created_date_time", pickingProofOfDelivery.Created_date_time);
-                    command.Parameters.AddWithValue("@Expected_delivery_time", pickingProofOfDelivery.Expected_delivery_time);
+                    command.Parameters.AddWithValue("@Expected_delivery_time", (object)pickingProofOfDelivery.Expected_delivery_time ?? DBNull.Value);
                     command.ExecuteNonQuery();
                     Log.Information(string.Format("insertToPickingProofOfDelivery -> Naročilo je bilo uspešno dodano na ruto - Picking head ID: {0}, Route plan ID: {1}, User ID: {2}", pickingProofOfDelivery.Id_picking_head, pickingProofOfDelivery.Id_route_plan, userId));
 
@@ -348,10 +348,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     command.Parameters.AddWithValue("@Id_route_plan", pickingProofOfDelivery.Id_route_plan);
                     command.ExecuteNonQuery();
 
-                    // The document row is found through the order's link. The subquery must return
-                    // at most one document per order, because SQL Server raises an error when a
-                    // subquery used with "=" returns more than one row.
-                    command.CommandText = @"DELETE FROM document_head_proof_of_delivery WHERE id_route_plan = @Id_route_plan AND id_document_head = 
+                    // The document rows are found through the order's links, and every document
+                    // linked to the order is removed from the route.
+                    command.CommandText = @"DELETE FROM document_head_proof_of_delivery WHERE id_route_plan = @Id_route_plan AND id_document_head IN 
                                             (
                                                 SELECT id_document_head
                                                 FROM picking_head_link
@@ -489,15 +488,15 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                 if (!String.IsNullOrEmpty(dateFromPreparationOfGoods))
                 {
-                    // The preparation-date filters compare route_date and only require
-                    // preparation_date to be set.
-                    whereClauseList.Add(" route_plan.route_date >= @dateFromPreparationOfGoods AND route_plan.preparation_date IS NOT NULL ");
+                    // The preparation-date filters compare preparation_date and require it to be
+                    // set.
+                    whereClauseList.Add(" route_plan.preparation_date >= @dateFromPreparationOfGoods AND route_plan.preparation_date IS NOT NULL ");
                     command.Parameters.AddWithValue("@dateFromPreparationOfGoods", dateFromPreparationOfGoods);
                 }
 
                 if (!String.IsNullOrEmpty(dateToPreparationOfGoods))
                 {
-                    whereClauseList.Add(" route_plan.route_date <= @dateToPreparationOfGoods AND route_plan.preparation_date IS NOT NULL ");
+                    whereClauseList.Add(" route_plan.preparation_date <= @dateToPreparationOfGoods AND route_plan.preparation_date IS NOT NULL ");
                     command.Parameters.AddWithValue("@dateToPreparationOfGoods", dateToPreparationOfGoods);
                 }
 
