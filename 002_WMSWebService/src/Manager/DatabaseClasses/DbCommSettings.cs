@@ -280,8 +280,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.Parameters.AddWithValue("@email_smtp_authenticate_user", generalSettings.AuthenticateUser);
             command.Parameters.AddWithValue("@add_info_to_route", generalSettings.AddInfoToRoute);
             command.Parameters.AddWithValue("@vasco_use_prosto_i2_field", generalSettings.VascoUseProstoI2Field);
-            // Only nullable values map to DBNull here; a null string on any other parameter leaves
-            // that parameter without a value, and the command fails.
+            // Nullable values map to DBNull here; null strings on any other parameter are mapped to
+            // DBNull before the MERGE runs.
             command.Parameters.AddWithValue("@delete_courier_labels_older_than_no_days", generalSettings.DeleteCourierLabelsOlderThanNoDays ?? (object)DBNull.Value);
             command.Parameters.AddWithValue("@show_customer_payer", generalSettings.ShowCustomerPayer);
             command.Parameters.AddWithValue("@send_erp_connection_errors", generalSettings.SendErpConnectionErrors);
@@ -295,6 +295,12 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.Parameters.AddWithValue("@proof_of_delivery_delivery_delay", generalSettings.ProofOfDeliveryDeliveryDelay);
             command.Parameters.AddWithValue("@pod_allow_adding_sscc_as_package_number", generalSettings.AllowAddingSsccAsPackageNumber);
             command.Parameters.AddWithValue("@pod_export_signature_to_saop", generalSettings.ExportPodSignatureToSaop);
+
+            foreach (SqlParameter parameter in command.Parameters)
+            {
+                if (parameter.Value == null)
+                    parameter.Value = DBNull.Value;
+            }
 
             // The parser updates run after the MERGE on the same command, and each one clears the
             // parameters, so the MERGE has to run first.
@@ -880,7 +886,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                       INSERT (id, cIsNegStock, cHeadStatusOrder, cHeadStatusMove, cFieldCostDrv, cCostDrvExpect, cFieldPayMethod, cDocCont, cSortItem, cFillClerkOrder, cFillClerkMove, cCreateDocOnLineError,
                                                     cFillOrderStatus, cFillOrderStatusFinished, cForceUseDocument, cDocTypeForDuplicateLink, nOrderAmountAllowedDeviation)
                                       VALUES (source.id, source.cIsNegStock, source.cHeadStatusOrder, source.cHeadStatusMove, source.cFieldCostDrv, source.cCostDrvExpect, source.cFieldPayMethod, source.cDocCont, source.cSortItem, source.cFillClerkOrder, source.cFillClerkMove, source.cCreateDocOnLineError,
-                                                    cFillOrderStatus, source.cFillOrderStatusFinished, source.cForceUseDocument, source.cDocTypeForDuplicateLink, source.nOrderAmountAllowedDeviation);";
+                                                    source.cFillOrderStatus, source.cFillOrderStatusFinished, source.cForceUseDocument, source.cDocTypeForDuplicateLink, source.nOrderAmountAllowedDeviation);";
             command.Parameters.Clear();
 
             // Parameter names come from the PantheonSetting property names, so each property has
@@ -942,9 +948,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     if (dbSyncObject.IsItem)
                     {
                         // For InsertType 2 only the first true flag, in the order item, client,
-                        // document, stock, is used; the rest are ignored. If no flag is set, the
-                        // command text still holds the previous query, and the ExecuteNonQuery
-                        // below runs that query again.
+                        // document, stock, is used; the rest are ignored. If no flag is set,
+                        // nothing is queued and false is returned.
                         command.CommandText =
                         @"INSERT INTO _WMS_transfer (primCode, item) select acident, 1 from tHE_SetItem where adTimeChg between @dateFrom and @dateTo";
                         command.Parameters.Clear();
@@ -977,6 +982,10 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         command.Parameters.Clear();
                         command.Parameters.AddWithValue("@dateFrom", dbSyncObject.DateFrom);
                         command.Parameters.AddWithValue("@dateTo", dbSyncObject.DateTo);
+                    }
+                    else
+                    {
+                        return false;
                     }
 
                     command.ExecuteNonQuery();
@@ -1437,15 +1446,16 @@ namespace WMS.WebService.Manager.DatabaseClasses
         {
             List<DashboardSale> sales = new List<DashboardSale>();
 
-            // TOP 10 is taken before any ORDER BY, so the ten rows returned are not the ten best
-            // sellers. The ascending sort below only reorders them.
+            // The ten products with the highest amounts are returned. The sort below only
+            // reorders them.
             command.CommandText =
                 @"SELECT DISTINCT TOP 10 name, SUM(amount) AS amount, product.code AS product_code FROM document_head
 	                                    LEFT JOIN document_position ON document_position.id_document_head = document_head.id
 	                                    LEFT JOIN document_position_detail ON document_position.id = document_position_detail.id_document_position
 	                                    LEFT JOIN product ON document_position.id_product = product.id
                                     WHERE ((name IS NOT NULL AND amount IS NOT NULL AND close_date IS NOT NULL) AND (DATEDIFF(DAY, close_date, CAST(GETDATE() As Date)) < 30))
-                                    GROUP BY name, product.code";
+                                    GROUP BY name, product.code
+                                    ORDER BY SUM(amount) DESC";
 
             using (SqlDataReader reader = command.ExecuteReader())
             {
@@ -1492,7 +1502,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
 	                                    LEFT JOIN document_position_detail ON document_position.id = document_position_detail.id_document_position
 	                                    LEFT JOIN product ON document_position.id_product = product.id
                                     WHERE ((name IS NOT NULL AND amount IS NOT NULL AND close_date IS NOT NULL) AND (DATEDIFF(DAY, close_date, CAST(GETDATE() As Date)) < 30))
-                                    GROUP BY name, product.code";
+                                    GROUP BY name, product.code
+                                    ORDER BY SUM(amount) DESC";
 
             using (SqlDataReader reader = command.ExecuteReader())
             {
@@ -1741,13 +1752,15 @@ namespace WMS.WebService.Manager.DatabaseClasses
             List<DashboardDocumentsByDate> documentsByDate = new List<DashboardDocumentsByDate>();
             DashboardDocumentNumberStatistics dashboardDocumentNumberStatistics = new DashboardDocumentNumberStatistics();
             // The start date is always the Monday of the previous week. For example, on a
-            // Wednesday (3) the date goes back 9 days, and on a Sunday (0) it goes back 6 days.
-            DateTime currentDate = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek - 6);
+            // Wednesday (3) the date goes back 9 days, and on a Sunday (0) it goes back 13 days.
+            DateTime currentDate = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7) - 7);
 
             command.CommandText =
                 @"SELECT CAST(close_date As Date) AS close_date, count(*) AS numOfDocuments FROM document_head
-                                    WHERE (close_date > CAST(DATEADD(wk, DATEDIFF(wk, 6, GETDATE()), 0) AS Date))
+                                    WHERE (close_date > @date_from)
                                     GROUP BY CAST(close_date As Date)";
+            command.Parameters.Clear();
+            command.Parameters.AddWithValue("@date_from", currentDate);
 
             using (SqlDataReader reader = command.ExecuteReader())
             {
@@ -1809,7 +1822,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             var statistics = new DashboardDocumentNumberStatisticsNew();
 
             // Izračunaj začetni in končni datum za oba tedna
-            DateTime monday = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek - 6);
+            DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7) - 7);
             // sunday is the end of the week that starts at monday. mondayPast is the Monday after
             // that, so the later week is the current one.
             DateTime sunday = monday.AddDays(6);
@@ -1977,7 +1990,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.Parameters.Clear();
             command.CommandText =
                 @"SELECT COUNT(id) this_day
-                                    FROM document_head WHERE DAY(close_date) = DAY(GETDATE())";
+                                    FROM document_head WHERE CAST(close_date AS DATE) = CAST(GETDATE() AS DATE)";
 
             using (SqlDataReader reader = command.ExecuteReader())
             {
@@ -2008,7 +2021,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.Parameters.Clear();
             command.CommandText =
                 @"SELECT COUNT(id) this_month
-                                    FROM document_head WHERE MONTH(close_date) = MONTH(GETDATE())";
+                                    FROM document_head WHERE MONTH(close_date) = MONTH(GETDATE()) AND YEAR(close_date) = YEAR(GETDATE())";
 
             using (SqlDataReader reader = command.ExecuteReader())
             {
