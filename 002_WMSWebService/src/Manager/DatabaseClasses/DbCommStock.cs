@@ -677,6 +677,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 whereString = " WHERE " + string.Join(" AND ", whereStatementList);
 
 
+            if (filterParameters == null) filterParameters = new StockFilterParameters();
+
             // The branches are checked in this order, so IgnoreLocation takes precedence over
             // IgnoreWarehouse when both are set. Every non-aggregated column in a SELECT below
             // must also be listed in its GROUP BY, or SQL Server rejects the query.
@@ -1390,8 +1392,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 // This condition is always added when a filter is given, using the Min/Max
                 // fallbacks of the date properties when no dates were set.
                 whereStatementList.Add(" sys_transaction.event_time BETWEEN @dateFrom AND @dateTo ");
-                command.Parameters.AddWithValue("@dateFrom", filterParameters.DateFrom);
-                command.Parameters.AddWithValue("@dateTo", filterParameters.DateTo);
+                command.Parameters.Add("@dateFrom", System.Data.SqlDbType.DateTime2).Value = filterParameters.DateFrom;
+                command.Parameters.Add("@dateTo", System.Data.SqlDbType.DateTime2).Value = filterParameters.DateTo;
 
                 if (filterParameters.MoveType != null)
                 {
@@ -1627,6 +1629,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
             if (whereStatementList.Count > 0)
                 whereString = " WHERE " + string.Join(" AND ", whereStatementList);
 
+            if (filterParameters == null) filterParameters = new StockCompareFilterParameters();
+
             // Set sql
             command.CommandText = @"
                         SELECT DISTINCT COALESCE(wmsStock.warehouse_code, erpStock.warehouse_code) warehouse_code
@@ -1679,7 +1683,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 		                        ,product.id_status
 		                        ,product.id_product_type
 		                        ,product.id product_id
-		                        " + ((containsProductBarcode2) ? " ,searchBarcode ,product_barcode_2.id_status searchBarcode_id_status " : "") + @"
+		                        " + ((containsProductBarcode2) ? " ,product_barcode_2.barcode searchBarcode ,product_barcode_2.id_status searchBarcode_id_status " : "") + @"
 		                        " + ((filterParameters.IgnoreLocations || filterParameters.IgnoreProductSerials) ? " ,SUM(stock.amount) as amount " : " ,stock.amount ") + @"
  		                        " + ((filterParameters.IgnoreLocations) ? "" : " , location.code location_code, location.name location_name ") + @"
 	                        FROM stock
