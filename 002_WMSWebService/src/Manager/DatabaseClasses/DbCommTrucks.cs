@@ -102,9 +102,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.Parameters.AddWithValue("@maximal_weight", truck.maximal_weight.HasValue ? (object)truck.maximal_weight : DBNull.Value);
                 command.Parameters.AddWithValue("@maximal_volume", truck.maximal_volume.HasValue ? (object)truck.maximal_volume : DBNull.Value);
 
-                // ExecuteReader runs the statement, but the reader it returns is not disposed
-                // here.
-                command.ExecuteReader();
+                // ExecuteNonQuery runs the statement without leaving a reader open on the
+                // connection.
+                command.ExecuteNonQuery();
             }
             catch (Exception e)
             {
@@ -137,7 +137,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.Parameters.AddWithValue("@id", truck.id);
 
                 // If no row has the given id, nothing is updated and the method still returns "".
-                command.ExecuteReader();
+                command.ExecuteNonQuery();
             }
             catch (Exception e)
             {
@@ -162,7 +162,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                 command.Parameters.AddWithValue("@id", truck.id);
 
-                command.ExecuteReader();
+                command.ExecuteNonQuery();
             }
             catch (Exception e)
             {
