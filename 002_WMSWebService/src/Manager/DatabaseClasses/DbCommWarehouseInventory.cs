@@ -768,8 +768,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                         }
                                     } else { //v ostalih primerih gledamo še lokacijo artikla
                                         // LocationCode comes from location.code and may be null.
-                                        // Equals is called on the incoming row's code.
-                                        if (inventoryPosition.Product_type == 1 && inventoryPosition.LocationCode.Equals(currentInventoryPosition.LocationCode) && inventoryPosition.Product_id == currentInventoryPosition.Product_id)
+                                        // Codes are compared with string.Equals, so a null code matches only another null code.
+                                        if (inventoryPosition.Product_type == 1 && string.Equals(inventoryPosition.LocationCode, currentInventoryPosition.LocationCode) && inventoryPosition.Product_id == currentInventoryPosition.Product_id)
                                         {
                                             currentInventoryPosition.History_note += $"{inventoryPosition.LocationCode}:{inventoryPosition.Expected_amount};";
                                             currentInventoryPosition.Warehouse_count++;
@@ -779,7 +779,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                             isNew = false; 
                                             break;
                                         }
-                                        else if (inventoryPosition.Product_type == 2 && inventoryPosition.Serial_id != null && currentInventoryPosition.Serial_id != null && inventoryPosition.Serial_id == currentInventoryPosition.Serial_id && inventoryPosition.LocationCode.Equals(currentInventoryPosition.LocationCode) && inventoryPosition.Product_id == currentInventoryPosition.Product_id)
+                                        else if (inventoryPosition.Product_type == 2 && inventoryPosition.Serial_id != null && currentInventoryPosition.Serial_id != null && inventoryPosition.Serial_id == currentInventoryPosition.Serial_id && string.Equals(inventoryPosition.LocationCode, currentInventoryPosition.LocationCode) && inventoryPosition.Product_id == currentInventoryPosition.Product_id)
                                         {
                                             currentInventoryPosition.History_note += $"{inventoryPosition.LocationCode}:{inventoryPosition.Expected_amount};";
                                             currentInventoryPosition.Warehouse_count++;
@@ -1122,10 +1122,11 @@ namespace WMS.WebService.Manager.DatabaseClasses
             }
             catch (Exception e)
             {
-                // Errors are written to the inventory log with ERROR_NEW_POSITION and not
-                // rethrown, so the caller still receives true. Positions inserted before the
+                // Errors are written to the inventory log with ERROR_NEW_POSITION and
+                // rethrown, so the caller does not report success. Positions inserted before the
                 // failing row remain.
                 CommonFunctions.InventoryHeadLog(null, command, id_inventory_head, (int)Domain.Manager.EnumInventoryStatus.EVENT_TYPE_CREATE, insertInventoryHead.Id_worker, "InsertInventoryPosition -> napaka: " + e.Message, (int)Domain.Manager.EnumInventoryStatus.ERROR_NEW_POSITION);
+                throw;
 
             }
 
@@ -1288,7 +1289,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                                 receiver.name customer_receiver_name, receiver.erp_code customer_receiver_erp_code, receiver.address customer_receiver_address, receiver.city customer_receiver_city, receiver.country customer_receiver_country, receiver.email customer_receiver_email, receiver.tax_number customer_receiver_tax_number,  
                                                 payer.id customer_payer_id, payer.name customer_payer_name,  payer.erp_code customer_payer_erp_code, payer.address customer_payer_address, payer.city customer_payer_city, payer.country customer_payer_country, payer.email customer_payer_email, payer.tax_number customer_payer_tax_number,  
                                                 department.name department_name, department.id department_id, department.erp_code department_erp_code, department.address customer_department_address, department.city customer_department_city, department.country customer_department_country, department.email customer_department_email, department.tax_number customer_department_tax_number, 
-                                                locFrom.name document_head_lFrom_name, locTo.name document_head_lTo_name, locFrom.code document_head_locFrom_code, locTo.code document_head_locTo_code, document_head.id_location_from document_head_lFrom_id, document_head.id_location_to document_head_lTo_id,  
+                                                locFrom.name document_head_lFrom_name, locTo.name document_head_lTo_name, locFrom.code document_head_lFrom_code, locTo.code document_head_lTo_code, document_head.id_location_from document_head_lFrom_id, document_head.id_location_to document_head_lTo_id,  
                                                 document_head_erp_settings.id_document_type document_head_erp_settings_id_document_type,
                                                 create_worker.full_name AS insert_worker_name, stInsert.event_time AS insert_dt,
                                                 close_worker.full_name AS close_worker_name, stIdt.event_time AS close_dt,
