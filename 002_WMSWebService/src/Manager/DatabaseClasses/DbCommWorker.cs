@@ -179,11 +179,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
             if (!string.IsNullOrEmpty(searchText))
             {
-                // The OR terms are not in brackets, and AND binds tighter than OR, so the other
-                // WHERE terms join only the first of the three name tests. With a search of "ana",
-                // a disabled worker whose domain_name or group name contains "ana" is still
-                // listed.
-                whereStringParameters.Add(" full_name LIKE @search_text OR domain_name LIKE @search_text OR worker_group.name LIKE @search_text ");
+                // The OR terms are in brackets, so the other WHERE terms apply to all three name
+                // tests.
+                whereStringParameters.Add(" (full_name LIKE @search_text OR domain_name LIKE @search_text OR worker_group.name LIKE @search_text) ");
                 command.Parameters.AddWithValue("@search_text", string.Format("%{0}%", searchText));
             }
 
