@@ -1017,6 +1017,7 @@ namespace WMS.WebService
         {
             try
             {
+                AuthHeader authh = new AuthHeader(this.header);
                 return MasterDataMethods.GetPantheonSettings(connString);              
             }
             catch (Exception ex)
@@ -1030,6 +1031,7 @@ namespace WMS.WebService
         {
             try
             {
+                AuthHeader authh = new AuthHeader(this.header);
                 return MasterDataMethods.UpdatePantheonSettings(connString, pantheonSetting);
             }
             catch (Exception ex)
