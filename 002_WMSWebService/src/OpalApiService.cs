@@ -67,7 +67,6 @@ public class OpalApiService
 
         // Set security protocols
         ServicePointManager.SecurityProtocol =
-            SecurityProtocolType.Ssl3 |
             SecurityProtocolType.Tls |
             SecurityProtocolType.Tls11 |
             SecurityProtocolType.Tls12;
