@@ -387,9 +387,9 @@ namespace WMS.WebService.SupportClasses
             DbCommPosition dbPos = new DbCommPosition();
 
             CargoRootLocations cargoRootLocations = dbPos.getPickingDocumentRootLocationId(command, cargoListPickingHeadId);
-            // NO_MATCH_OVERSIP_CONTROL sets empty command text, and any enum value not listed here
-            // keeps the previous SELECT, so ExecuteReader below runs with whatever text is
-            // current.
+            // NO_MATCH_OVERSIP_CONTROL skips the check and returns without overship rows, and any
+            // enum value not listed here keeps the previous SELECT, so ExecuteReader below runs
+            // with whatever text is current.
             switch (cargo_erp_order_link_type)
             {
                 case CARGO_ERP_ORDER_LINK_TYPE.READ_FROM_SETTINGS:
@@ -421,7 +421,7 @@ namespace WMS.WebService.SupportClasses
                     break;
                 case CARGO_ERP_ORDER_LINK_TYPE.NO_MATCH_OVERSIP_CONTROL:
                     command.CommandText = "";
-                    break;
+                    return responseCargoListProductOvership;
                 case CARGO_ERP_ORDER_LINK_TYPE.LINK_POSITION:
                     command.CommandText = "\r\n" +
                             "SELECT CargoList.id_product, product.name, product.code, CargoList.erp_position_number, CargoList.erp_document_number, COALESCE(CargoList.Amount, 0) CargoListAmount, COALESCE(Ordered.Amount, 0) OrderedAmount FROM \r\n" +
@@ -1563,8 +1563,8 @@ namespace WMS.WebService.SupportClasses
                     DbCommDocumentHead.updateLastWmsHeadNumber(requestDocumentHead.document_erp_setting_id, command);
 
                     // Moves the picking head link from the original document to the new one. If
-                    // either step fails, the BusinessLogicException is caught by the outer catch,
-                    // so the caller still gets the list built so far.
+                    // either step fails, the BusinessLogicException is logged by the outer catch
+                    // and passed on to the caller.
                     bool deleteResult = MasterData.deletePickingHeadLink(documentHeadId, pickingHeadId, command);
                     bool addResult = MasterData.addPickingHeadLink(responseDocumentHead.id, pickingHeadId, command);
 
@@ -1605,6 +1605,7 @@ namespace WMS.WebService.SupportClasses
             {
                 string error = getAllExceptions(ex);
                 Serilog.Log.Fatal("createLinkedDocuments -> error: " + error);
+                throw;
             }
 
             return linkedDocuments;
