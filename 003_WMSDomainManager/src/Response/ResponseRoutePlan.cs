@@ -50,7 +50,7 @@ namespace WMS.Domain.Manager.Response
                 }
                 else
                 {
-                    route_date = value.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                    route_date = value.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                 }
             }
         }
