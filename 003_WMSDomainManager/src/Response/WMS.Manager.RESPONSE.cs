@@ -108,7 +108,7 @@ namespace WMS.Domain.Manager.Response
 
         // Define your checkpoints with lat, lng, and name
         var checkpoints = [
-            " + string.Join(",\n", locationsList.Select(p => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{{ lat: {0}, lng: {1}, name: {2} }}", p.lat, p.lng, JsonConvert.SerializeObject(p.address ?? string.Empty)))) + @"
+            " + string.Join(",\n", locationsList.Select(p => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{{ lat: {0}, lng: {1}, name: {2} }}", p.lat, p.lng, JsonConvert.SerializeObject((p.address ?? string.Empty).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;"))))) + @"
         ];
 
         // Add red flag markers for each checkpoint on the map
