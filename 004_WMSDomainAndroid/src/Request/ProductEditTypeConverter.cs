@@ -61,6 +61,8 @@ namespace WMS.Domain.Android.Request {
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer) {
             serializer.Serialize(writer, value);
         }
+
+        public override bool CanWrite => false;
     }
 
     /// <summary>
