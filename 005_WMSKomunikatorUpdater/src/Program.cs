@@ -56,10 +56,18 @@ namespace WMS.Komunikator.Updater
                     // which is why the existence check uses that same folder.
                     myProcess.StartInfo.FileName = wyUpdateFileName;
                     myProcess.StartInfo.Arguments = "/fromservice";
-                    myProcess.Start();
-                    // No timeout, so the updater blocks until wyUpdate exits, and its exit code is
-                    // not checked before the services are restarted.
-                    myProcess.WaitForExit();
+                    try
+                    {
+                        myProcess.Start();
+                        // No timeout, so the updater blocks until wyUpdate exits, and its exit code is
+                        // not checked before the services are restarted.
+                        myProcess.WaitForExit();
+                    }
+                    catch
+                    {
+                        StartKomunikator(WorkingDirectory);
+                        throw;
+                    }
                 }
 
                 System.Threading.Thread.Sleep(2000);
