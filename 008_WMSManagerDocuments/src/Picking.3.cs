@@ -459,8 +459,8 @@ namespace WMS.Manager.Documents
                         var list = gv.DataSource as BindingList<PickingHead>;
                         var movEntity = list.ElementAt(gv.FocusedRowHandle);
                         list.RemoveAt(gv.FocusedRowHandle);
-                        list.Insert(gv.FocusedRowHandle - 1, movEntity);
-                        selected.Add(gv.FocusedRowHandle - 2);
+                        list.Insert(row - 1, movEntity);
+                        selected.Add(row - 1);
                     }
                 }
                 // All rows are unselected and the view is refreshed before the moved rows are

@@ -447,10 +447,11 @@ namespace WMS.Manager.Documents
 
                         var curItem = (source as BindingList<PickingHead>).ElementAt(gv.FocusedRowHandle);
                         source.RemoveAt(gv.FocusedRowHandle);
-                        source.Insert(gv.FocusedRowHandle - 1, curItem);
-                        // This records the handle two rows above where the item was placed, so the
-                        // row reselected afterwards is not the moved one.
-                        selectRows.Add(gv.FocusedRowHandle - 2);
+                        source.Insert(i - 1, curItem);
+                        // i - 1 is where the item was placed, so the moved row is reselected
+                        // afterwards. The focused handle is not used here, as the grid's focus
+                        // follows the list's changes.
+                        selectRows.Add(i - 1);
                     }
                 }
 
