@@ -420,8 +420,8 @@ namespace WMS.Manager.Documents
         }
 
         /// <summary>
-        /// Moves every selected row one place up in the bound list. Sorting is cleared first so
-        /// that a row handle equals the row's index in the BindingList. Without that, RemoveAt and
+        /// Moves every selected row one place up in the bound list. Sorting is cleared first and
+        /// a row handle is mapped to the row's index in the BindingList. Without that, RemoveAt and
         /// Insert would move the wrong items.
         /// </summary>
         private void btnDocumentUp_Click(object sender, EventArgs e)
@@ -457,9 +457,11 @@ namespace WMS.Manager.Documents
                     {
                         gv.FocusedRowHandle = row;
                         var list = gv.DataSource as BindingList<PickingHead>;
-                        var movEntity = list.ElementAt(gv.FocusedRowHandle);
-                        list.RemoveAt(gv.FocusedRowHandle);
-                        list.Insert(row - 1, movEntity);
+                        int sourceIndex = gv.GetDataSourceRowIndex(row);
+                        int insertIndex = gv.GetDataSourceRowIndex(row - 1);
+                        var movEntity = list.ElementAt(sourceIndex);
+                        list.RemoveAt(sourceIndex);
+                        list.Insert(insertIndex, movEntity);
                         selected.Add(row - 1);
                     }
                 }
@@ -483,8 +485,8 @@ namespace WMS.Manager.Documents
         }
 
         /// <summary>
-        /// Moves every selected row one place down. Sorting is cleared so that row handles match
-        /// list indexes.
+        /// Moves every selected row one place down. Sorting is cleared and row handles are mapped
+        /// to list indexes.
         /// </summary>
         private void btnDocumentDown_Click(object sender, EventArgs e)
         {
@@ -521,9 +523,11 @@ namespace WMS.Manager.Documents
                         {
                             gv.FocusedRowHandle = row;
                             var list = gv.DataSource as BindingList<PickingHead>;
-                            var movEntity = list.ElementAt(gv.FocusedRowHandle);
-                            list.RemoveAt(gv.FocusedRowHandle);
-                            list.Insert(gv.FocusedRowHandle + 1, movEntity);
+                            int sourceIndex = gv.GetDataSourceRowIndex(row);
+                            int insertIndex = gv.GetDataSourceRowIndex(row + 1);
+                            var movEntity = list.ElementAt(sourceIndex);
+                            list.RemoveAt(sourceIndex);
+                            list.Insert(insertIndex, movEntity);
                             selected.Add(gv.FocusedRowHandle + 1);
                         }
                     }
@@ -583,8 +587,8 @@ namespace WMS.Manager.Documents
                     {
                         gv.FocusedRowHandle = row;
                         var list = gv.DataSource as BindingList<PickingHead>;
-                        var movEntity = list.ElementAt(gv.FocusedRowHandle);
-                        list.RemoveAt(gv.FocusedRowHandle);
+                        var movEntity = list.ElementAt(gv.GetDataSourceRowIndex(row));
+                        list.RemoveAt(gv.GetDataSourceRowIndex(row));
                         list.Insert(focusId, movEntity);
                         selected.Add(focusId);
                         focusId++;
@@ -646,9 +650,11 @@ namespace WMS.Manager.Documents
                     {
                         gv.FocusedRowHandle = row;
                         var list = gv.DataSource as BindingList<PickingHead>;
-                        var movEntity = list.ElementAt(gv.FocusedRowHandle);
-                        list.RemoveAt(gv.FocusedRowHandle);
-                        list.Insert(focusId, movEntity);
+                        int sourceIndex = gv.GetDataSourceRowIndex(gv.FocusedRowHandle);
+                        int insertIndex = list.Count - gv.DataRowCount + focusId;
+                        var movEntity = list.ElementAt(sourceIndex);
+                        list.RemoveAt(sourceIndex);
+                        list.Insert(insertIndex, movEntity);
                         selected.Add(focusId);
                         focusId--;
                     }
@@ -818,8 +824,11 @@ namespace WMS.Manager.Documents
                 gl.RenameAndHideColumns(detailView, level1ColumnCaptions, level1hiddenColumns, fileName);
 
 
+                detailView.MasterRowGetRelationDisplayCaption -= new MasterRowGetRelationNameEventHandler(gvPositions_MasterRowGetRelationDisplayCaption);
                 detailView.MasterRowGetRelationDisplayCaption += new MasterRowGetRelationNameEventHandler(gvPositions_MasterRowGetRelationDisplayCaption);
+                detailView.RowCellClick -= new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(gvPositions_RowCellClick);
                 detailView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(gvPositions_RowCellClick);
+                detailView.RowCellStyle -= new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gvPickingPositions_RowCellStyle);
                 detailView.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gvPickingPositions_RowCellStyle);
 
 
@@ -844,6 +853,7 @@ namespace WMS.Manager.Documents
                 var fileName = FormName + "\\" + detailView.Name + ".xml";
                 var gl = new GridLocalisation();
                 gl.RenameAndHideColumns(detailView, level2ColumnCaptions, level2hiddenColumns, fileName);
+                detailView.DoubleClick -= new System.EventHandler(gvPositionDetails_DoubleClick);
                 detailView.DoubleClick += new System.EventHandler(gvPositionDetails_DoubleClick);
             }
         }

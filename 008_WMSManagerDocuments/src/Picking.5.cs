@@ -368,6 +368,7 @@ namespace WMS.Manager.Documents
                 //Simple fix to include child level column details
                 string fileName = @"Picking\" + view.Name + ".xml";
                 new GridLocalisation().RenameAndHideColumns(view, level1ColumnCaptions, level1hiddenColumns,fileName);
+                view.MasterRowGetRelationDisplayCaption -= new DevExpress.XtraGrid.Views.Grid.MasterRowGetRelationNameEventHandler(gvPositions_MasterRowGetRelationDisplayCaption);
                 view.MasterRowGetRelationDisplayCaption += new DevExpress.XtraGrid.Views.Grid.MasterRowGetRelationNameEventHandler(gvPositions_MasterRowGetRelationDisplayCaption);
                 // The handler is removed before it is added so that expanding the same row again
                 // does not attach it twice. Attaching it twice would open the document twice on

@@ -410,8 +410,8 @@ namespace WMS.Manager.Documents
 
         /// <summary>
         /// Moves each selected row up by one in the underlying BindingList. Sorting is cleared
-        /// first so that row handles match list indexes; the focus then goes to the row above the
-        /// first selected row.
+        /// first and row handles are mapped to list indexes; the focus then goes to the row above
+        /// the first selected row.
         /// </summary>
         private void btnDocumentUp_Click(object sender, EventArgs e)
         {
@@ -445,9 +445,11 @@ namespace WMS.Manager.Documents
 
                         var source = gvPickingDocuments.DataSource as BindingList<PickingHead>;
 
-                        var curItem = (source as BindingList<PickingHead>).ElementAt(gv.FocusedRowHandle);
-                        source.RemoveAt(gv.FocusedRowHandle);
-                        source.Insert(i - 1, curItem);
+                        int sourceIndex = gv.GetDataSourceRowIndex(i);
+                        int insertIndex = gv.GetDataSourceRowIndex(i - 1);
+                        var curItem = (source as BindingList<PickingHead>).ElementAt(sourceIndex);
+                        source.RemoveAt(sourceIndex);
+                        source.Insert(insertIndex, curItem);
                         // i - 1 is where the item was placed, so the moved row is reselected
                         // afterwards. The focused handle is not used here, as the grid's focus
                         // follows the list's changes.
@@ -504,9 +506,11 @@ namespace WMS.Manager.Documents
 
                             var source = gvPickingDocuments.DataSource as BindingList<PickingHead>;
 
-                            var curItem = (source as BindingList<PickingHead>).ElementAt(gv.FocusedRowHandle);
-                            source.RemoveAt(gv.FocusedRowHandle);
-                            source.Insert(gv.FocusedRowHandle + 1, curItem);
+                            int sourceIndex = gv.GetDataSourceRowIndex(i);
+                            int insertIndex = gv.GetDataSourceRowIndex(i + 1);
+                            var curItem = (source as BindingList<PickingHead>).ElementAt(sourceIndex);
+                            source.RemoveAt(sourceIndex);
+                            source.Insert(insertIndex, curItem);
                             selectRows.Add(gv.FocusedRowHandle + 1);
                         }
                     }
@@ -559,8 +563,8 @@ namespace WMS.Manager.Documents
 
                         var source = gvPickingDocuments.DataSource as BindingList<PickingHead>;
 
-                        var curItem = (source as BindingList<PickingHead>).ElementAt(gv.FocusedRowHandle);
-                        source.RemoveAt(gv.FocusedRowHandle);
+                        var curItem = (source as BindingList<PickingHead>).ElementAt(gv.GetDataSourceRowIndex(i));
+                        source.RemoveAt(gv.GetDataSourceRowIndex(i));
                         source.Insert(counter, curItem);
                         selectRows.Add(counter);
                         counter++;

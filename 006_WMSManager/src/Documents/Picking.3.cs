@@ -86,12 +86,13 @@ namespace WMS.Manager.Documents
                     {
                         gridView.FocusedRowHandle = rowToMove;
                         BindingList<PickingHead> bl = gridView.DataSource as BindingList<PickingHead>;
-                        // Row handles are used as list indexes here. This only lines up with the
-                        // BindingList while the view is unsorted, which is why sorting was cleared
-                        // above.
-                        PickingHead selectedOrder = bl.ElementAt(gridView.FocusedRowHandle);
-                        bl.RemoveAt(gridView.FocusedRowHandle);
-                        bl.Insert(i, selectedOrder);
+                        // Row handles are mapped to list indexes here, so a column filter does not
+                        // shift the positions. Sorting was cleared above so the list order is shown.
+                        int sourceIndex = gridView.GetDataSourceRowIndex(gridView.FocusedRowHandle);
+                        int insertIndex = bl.Count - gridView.DataRowCount + i;
+                        PickingHead selectedOrder = bl.ElementAt(sourceIndex);
+                        bl.RemoveAt(sourceIndex);
+                        bl.Insert(insertIndex, selectedOrder);
                         // New positions are stored so the moved orders can be selected again once
                         // the data refreshes.
                         selRows.Add(i);
@@ -260,8 +261,11 @@ namespace WMS.Manager.Documents
                 new GridLocalisation().RenameAndHideColumns(detailView, level1ColumnCaptions, level1hiddenColumns, gridName);
                 // Second-level views get their own caption handler, so the third level can be
                 // configured the same way.
+                detailView.MasterRowGetRelationDisplayCaption -= new MasterRowGetRelationNameEventHandler(gvPositions_MasterRowGetRelationDisplayCaption);
                 detailView.MasterRowGetRelationDisplayCaption += new MasterRowGetRelationNameEventHandler(gvPositions_MasterRowGetRelationDisplayCaption);
+                detailView.RowCellClick -= new RowCellClickEventHandler(gvPositions_RowCellClick);
                 detailView.RowCellClick += new RowCellClickEventHandler(gvPositions_RowCellClick);
+                detailView.RowCellStyle -= new RowCellStyleEventHandler(this.gvPickingPositions_RowCellStyle);
                 detailView.RowCellStyle += new RowCellStyleEventHandler(this.gvPickingPositions_RowCellStyle);
             }
             if (cxpGridCaption != null) e.RelationName = cxpGridCaption;
@@ -280,6 +284,7 @@ namespace WMS.Manager.Documents
                 detailView.OptionsClipboard.CopyColumnHeaders = DevExpress.Utils.DefaultBoolean.True;
                 string gridName = "Picking\\" + detailView.Name + ".xml";
                 new GridLocalisation().RenameAndHideColumns(detailView, level2ColumnCaptions, level2hiddenColumns, gridName);
+                detailView.DoubleClick -= new EventHandler(gvPositionDetails_DoubleClick);
                 detailView.DoubleClick += new EventHandler(gvPositionDetails_DoubleClick);
             }
         }

@@ -142,6 +142,7 @@ namespace WMS.Manager.Documents
                 string fileName = "Picking\\" + view.Name + ".xml";
                 new GridLocalisation().RenameAndHideColumns(view, level1ColumnCaptions, level1hiddenColumns, fileName);
 
+                view.MasterRowGetRelationDisplayCaption -= gvPositions_MasterRowGetRelationDisplayCaption;
                 view.MasterRowGetRelationDisplayCaption += gvPositions_MasterRowGetRelationDisplayCaption;
                 // Removing before adding keeps a single handler when the same row is expanded more
                 // than once.
