@@ -607,7 +607,7 @@ namespace WMS.Manager.Documents
             GridView view = (GridView)sender;
             Point pt = view.GridControl.PointToClient(MousePosition);
             GridHitInfo info = view.CalcHitInfo(pt);
-            if (info.InRow || info.InRowCell)
+            if ((info.InRow || info.InRowCell) && info.Column != null)
             {
                 if (info.Column.FieldName.ToUpper() == "AVAILABLE_AMOUNT")
                 {

@@ -327,7 +327,7 @@ namespace WMS.Manager.Documents
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info = View.CalcHitInfo(pt);
             // Hit-testing uses the mouse position at the time of the event, so a double-click on
             // headers, group rows or empty space does nothing.
-            if (info.InRow || info.InRowCell)
+            if ((info.InRow || info.InRowCell) && info.Column != null)
             {
                 if (info.Column.FieldName.ToUpper() == "AVAILABLE_AMOUNT")
                 {
@@ -402,7 +402,7 @@ namespace WMS.Manager.Documents
                         }
                     }
                 }
-                else if (e.Column.FieldName.ToUpper() == "PREPARE_PACKAGE_DATE" && e.CellValue != null && Convert.ToDateTime(e.CellValue).Date.CompareTo(new DateTime().Date) == 1)
+                else if (e.Column.FieldName.ToUpper() == "PREPARE_PACKAGE_DATE" && e.CellValue != null && Convert.ToDateTime(e.CellValue).Date.CompareTo(DateTime.Today) == 1)
                 {
                     e.Appearance.BackColor = ColorTranslator.FromHtml("#FFCC66");
                 }
