@@ -535,7 +535,17 @@ namespace WMS.Manager.Documents
                 // Labels go to the server's print endpoint rather than to a local printer. The id
                 // chosen from the caption travels in each label, and it may be -1 when the caption
                 // could not be resolved.
-                HttpResponseMessage response = await apiService.Client.PostAsJsonAsync(string.Format("printer/print_label"), labelList);
+                HttpResponseMessage response;
+                try
+                {
+                    response = await apiService.Client.PostAsJsonAsync(string.Format("printer/print_label"), labelList);
+                }
+                catch (Exception ex)
+                {
+                    Cursor = Cursors.Default;
+                    XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "PrintDocuments_Click"));
+                    return;
+                }
                 if (response.IsSuccessStatusCode)
                 {
                     string responseData = response.Content.ReadAsStringAsync().Result;
@@ -583,15 +593,14 @@ namespace WMS.Manager.Documents
                         }
                     }
                 }
-                // The label is built once per position and then changed inside the details loop.
-                // The same object is added once for each detail, so every entry ends up holding
-                // the last detail's serial.
+                // The label is built once per position, and again for each of its details, so
+                // every detail's entry holds its own serial.
                 foreach (PickingPosition position in document.documentPositionList)
                 {
                     bool noDetails = true;
                     // Print starts out true unless the product is marked do_not_print_by_default.
                     // A null value for that flag counts as printable.
-                    var printLabel = new PrintLabel { Print = position.Product.do_not_print_by_default == true ? false : true,
+                    Func<PrintLabel> newPrintLabel = () => new PrintLabel { Print = position.Product.do_not_print_by_default == true ? false : true,
                         Id_picking_head = document.picking_head_id,
                         Erp_head = document.erp_head,
                         Label_amount = 1,
@@ -604,6 +613,7 @@ namespace WMS.Manager.Documents
                         Barcode = position.Product_default_barcode,
                         Product = position.Product,
                     };
+                    var printLabel = newPrintLabel();
 
                     // This loop throws if PositionDetailsDataList is null. An empty list falls
                     // through to the noDetails branch below, which adds exactly one label for the
@@ -611,9 +621,10 @@ namespace WMS.Manager.Documents
                     foreach (var details in position.PositionDetailsDataList)
                     {
                         noDetails = false;
+                        printLabel = newPrintLabel();
                         printLabel.Serial = details.Serial;
                         // The due date is only set when a serial exists. Without a serial,
-                        // Serial_due_date keeps whatever value it had before.
+                        // Serial_due_date stays empty.
                         if (details.Serial != null)
                         {
                             printLabel.Serial_due_date = details.Serial_due_date != null ? details.Serial_due_date.ToString() : null;
@@ -635,7 +646,17 @@ namespace WMS.Manager.Documents
                     // case the cursor is reset only by the final line.
                     if (_printForm._printLabelList != null)
                     {
-                        HttpResponseMessage response = await apiService.Client.PostAsJsonAsync(string.Format("printer/print_label"), _printForm._printLabelList);
+                        HttpResponseMessage response;
+                        try
+                        {
+                            response = await apiService.Client.PostAsJsonAsync(string.Format("printer/print_label"), _printForm._printLabelList);
+                        }
+                        catch (Exception ex)
+                        {
+                            Cursor = Cursors.Default;
+                            XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "PrintProducts_Click"));
+                            return;
+                        }
                         if (response.IsSuccessStatusCode)
                         {
                             XtraMessageBox.Show(ls.GetString("Picking_PrintSuccessful"));

@@ -411,7 +411,17 @@ namespace WMS.Manager.Documents
                     // labels go to the service in a single request.
                     labelList.Add(new PrintLabel() { Id_picking_head = document.picking_head_id, Label_amount = 1, Id_printer = id_printer, Barcode = document.erp_head });
                 }
-                HttpResponseMessage response = await apiService.Client.PostAsJsonAsync<List<PrintLabel>>(string.Format("printer/print_label"), labelList);
+                HttpResponseMessage response;
+                try
+                {
+                    response = await apiService.Client.PostAsJsonAsync<List<PrintLabel>>(string.Format("printer/print_label"), labelList);
+                }
+                catch (Exception ex)
+                {
+                    this.Cursor = Cursors.Default;
+                    DevExpress.XtraEditors.XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "PrintDocuments_Click"));
+                    return;
+                }
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -477,6 +487,7 @@ namespace WMS.Manager.Documents
                     foreach (PickingPositionDetail details in pos.PositionDetailsDataList)
                     {
                         noDetails = false;
+                        pl = new PrintLabel() {Print = pos.Product.do_not_print_by_default ? false : true, Id_picking_head = document.picking_head_id, Erp_head = document.erp_head, Label_amount=1, Amount_in_pack = 0,  Ordered_amount = pos.Expected_amount, Id_printer = id_printer, Id_product = pos.Product.product_id, Name = pos.Product_name, Code = pos.Product.code, Barcode = pos.Product_default_barcode, Product = pos.Product};
                         pl.Serial = details.Serial;
                         if (details.Serial != null)
                         {
@@ -503,7 +514,17 @@ namespace WMS.Manager.Documents
                     // sent and the cursor is simply reset.
                     if (formPrintLabels._printLabelList != null)
                     {
-                        HttpResponseMessage response = await apiService.Client.PostAsJsonAsync<List<PrintLabel>>(string.Format("printer/print_label"), formPrintLabels._printLabelList);
+                        HttpResponseMessage response;
+                        try
+                        {
+                            response = await apiService.Client.PostAsJsonAsync<List<PrintLabel>>(string.Format("printer/print_label"), formPrintLabels._printLabelList);
+                        }
+                        catch (Exception ex)
+                        {
+                            this.Cursor = Cursors.Default;
+                            DevExpress.XtraEditors.XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "PrintProducts_Click"));
+                            return;
+                        }
 
 
                         if (response.IsSuccessStatusCode)
