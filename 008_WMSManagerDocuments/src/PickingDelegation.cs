@@ -224,6 +224,8 @@ namespace WMS.Manager.Documents {
         /// <param name="sender">pošiljatelj</param>
         /// <param name="e">stolpec vrstica in vrednost</param>
         private async void btnSave_Click(object sender, EventArgs e) {
+            if (_workerDelegationList == null) return;
+
             // The request carries the document ids plus worker ids to link and unlink; both worker
             // lists are built from the same changed-row flags.
             PickingDocumentsWorkerDelegation workerDelegation = new PickingDocumentsWorkerDelegation {

@@ -258,6 +258,9 @@ namespace WMS.Manager.Documents
 
         private async void btnSave_Click(object sender, EventArgs e)
         {
+            if (this._workerDelegationList == null)
+                return;
+
             //Create Server object DTO and Save:
             PickingDocumentsWorkerDelegation pickingDocumentsWorkerDelegation = new PickingDocumentsWorkerDelegation
             {
