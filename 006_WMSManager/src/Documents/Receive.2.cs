@@ -96,6 +96,12 @@ namespace WMS.Manager.Documents
                     var responseData = response.Content.ReadAsStringAsync().Result;
                     _documentHead = JsonConvert.DeserializeObject<DocumentHead>(responseData);
 
+                    if(_documentHead == null)
+                    {
+                        _proofOfDeliveryList = new List<WMS.Domain.Manager.Response.ResponseProofOfDelivery>();
+                        gcProofOfDelivery.DataSource = _proofOfDeliveryList;
+                    }
+
                     if(_documentHead != null)
                     {
                         // A document without a payer shows its receiver in the payer fields, so
@@ -321,6 +327,7 @@ namespace WMS.Manager.Documents
                 // The post field is always cleared, because there is no payer value that maps to
                 // it.
                 tePayerPost.Text = "";
+                tePayerPhone.Text = "";
                 tePayerTax.Text = _documentHead.customer_payer.tax_number ?? "";
             }
             else
@@ -346,6 +353,7 @@ namespace WMS.Manager.Documents
                 // The post field is always cleared, because there is no receiver value that maps
                 // to it.
                 teReceiverPost.Text = "";
+                teReceiverPhone.Text = "";
                 teReceiverTax.Text = _documentHead.customer_receiver.tax_number ?? "";
             }
             else
@@ -706,11 +714,15 @@ namespace WMS.Manager.Documents
                 detView.Columns[_idtDocumentPositionDetail].DisplayFormat.FormatString = "g";
             }
 
+            if (detView == null)
+                return;
+
             int _SourceRowHandle = detView.SourceRowHandle;
             // The master row behind this detail is kept as the selected position for the detail
             // popup menu.
             _selectedDocumentPosition = (DocumentPosition)gvPosition.GetRow(_SourceRowHandle);
 
+            detView.PopupMenuShowing -= new PopupMenuShowingEventHandler(DetailView_PopupMenuShowing);
             detView.PopupMenuShowing += new PopupMenuShowingEventHandler(DetailView_PopupMenuShowing);
 
             // Column layout for each detail view is kept under the Receive folder, named after the

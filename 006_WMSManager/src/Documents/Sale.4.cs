@@ -46,9 +46,9 @@ namespace WMS.Manager.Documents
             int sourceRowHandle2 = ((DevExpress.XtraGrid.Views.Base.BaseView)detailView).SourceRowHandle;
             _selectedDocumentPosition = (WMS.Domain.Manager.Internal.DocumentPosition)((DevExpress.XtraGrid.Views.Base.BaseView)gvPosition).GetRow(sourceRowHandle2);
 
-            // The detail view is subscribed each time this event fires for it. Several
-            // subscriptions on the same view would add the menu item once per handler, but
-            // Items.Clear in the handler keeps only the last run's item.
+            // The handler is detached before it is attached, so the same view keeps a single
+            // subscription however often this event fires for it.
+            detailView.PopupMenuShowing -= DetailView_PopupMenuShowing;
             detailView.PopupMenuShowing += DetailView_PopupMenuShowing;
             // The layout file name is "Sale\" plus the detail view name plus ".xml", e.g.
             // "Sale\gvDetail.xml", so each detail level keeps its own saved column layout.

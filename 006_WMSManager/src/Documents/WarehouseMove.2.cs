@@ -52,6 +52,7 @@ namespace WMS.Manager.Documents
                 tePayerEmail.Text = _documentHead.customer_payer.email ?? "";
                 tePayerName.Text = _documentHead.customer_payer.name ?? "";
                 tePayerPost.Text = "";
+                tePayerPhone.Text = "";
                 tePayerTax.Text = _documentHead.customer_payer.tax_number ?? "";
             }
             else
@@ -74,6 +75,7 @@ namespace WMS.Manager.Documents
                 teReceiverEmail.Text = _documentHead.customer_receiver.email ?? "";
                 teReceiverName.Text = _documentHead.customer_receiver.name ?? "";
                 teReceiverPost.Text = "";
+                teReceiverPhone.Text = "";
                 teReceiverTax.Text = _documentHead.customer_receiver.tax_number ?? "";
             }
             else
@@ -443,8 +445,9 @@ namespace WMS.Manager.Documents
             // menu actions.
             _selectedDocumentPosition = (WMS.Domain.Manager.Internal.DocumentPosition)gvPosition.GetRow(sourceRowHandle);
 
-            // The handler is attached every time the caption is requested, so the same view can
-            // collect several subscriptions.
+            // The handler is detached before it is attached, so the same view keeps a single
+            // subscription however often the caption is requested.
+            detailView.PopupMenuShowing -= DetailView_PopupMenuShowing;
             detailView.PopupMenuShowing += DetailView_PopupMenuShowing;
 
             string gridControlPath = "WarehouseMove\\" + detailView.Name + ".xml";
