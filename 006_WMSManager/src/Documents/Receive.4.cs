@@ -162,11 +162,12 @@ namespace WMS.Manager.Documents
 
         /// <summary>
         /// Opens the customer with the code shown in the box. An empty box with a null EditValue
-        /// throws on ToString.
+        /// does nothing.
         /// </summary>
         private void teReceiverCode_DoubleClick(object sender, EventArgs e)
         {
             TextEdit te = (TextEdit)sender;
+            if (te.EditValue == null) return;
             ViewCustomers viewCustomers = new ViewCustomers(_settings, _mainRibbonControl, te.EditValue.ToString());
             viewCustomers.MdiParent = this.MdiParent;
             viewCustomers.Show();
@@ -175,6 +176,7 @@ namespace WMS.Manager.Documents
         private void tePayerCode_DoubleClick(object sender, EventArgs e)
         {
             TextEdit te = (TextEdit)sender;
+            if (te.EditValue == null) return;
             ViewCustomers viewCustomers = new ViewCustomers(_settings, _mainRibbonControl, te.EditValue.ToString());
             viewCustomers.MdiParent = this.MdiParent;
             viewCustomers.Show();
