@@ -217,9 +217,10 @@ namespace WMS.Manager.Documents
 				xtraMessageBoxArgs.Buttons = new DialogResult[] { DialogResult.Yes, DialogResult.Cancel };
 				if (DevExpress.XtraEditors.XtraMessageBox.Show(xtraMessageBoxArgs) == DialogResult.Yes)
 				{
-					for (int i = 0; i < view.GetSelectedRows().Length; i++)
+					int[] selectedRows = view.GetSelectedRows();
+					for (int i = 0; i < selectedRows.Length; i++)
 					{
-						WMS.Domain.Manager.Internal.DocumentPosition documentPosition = (WMS.Domain.Manager.Internal.DocumentPosition)this.gvPosition.GetRow(view.GetSelectedRows()[i]);
+						WMS.Domain.Manager.Internal.DocumentPosition documentPosition = view.GetRow(selectedRows[i]) as WMS.Domain.Manager.Internal.DocumentPosition;
 						if (documentPosition != null)
 						{
 							System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
@@ -228,9 +229,9 @@ namespace WMS.Manager.Documents
 								list.Add(documentPositionDetail.document_position_detail_id.Value);
 							}
 							await this.deletePositionDetail(documentPosition, list);
-							this.getDocumentHeadAsync(this._documentHead.document_head_id);
 						}
 					}
+					this.getDocumentHeadAsync(this._documentHead.document_head_id);
 					return true;
 				}
 			}

@@ -451,11 +451,12 @@ namespace WMS.Manager.Documents
 
                 if (XtraMessageBox.Show(args) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    // GetSelectedRows is read again on each pass, so the loop uses the grid's
-                    // current selection after each update.
-                    for (int i = 0; i < view.GetSelectedRows().Length; i++)
+                    // The selection is read once, before any update, from the view the keys came
+                    // from; rows of a detail view are no positions and are skipped.
+                    int[] selectedRows = view.GetSelectedRows();
+                    for (int i = 0; i < selectedRows.Length; i++)
                     {
-                        var position = gvPosition.GetRow(view.GetSelectedRows()[i]) as DocumentPosition;
+                        var position = view.GetRow(selectedRows[i]) as DocumentPosition;
 
                         if (position != null)
                         {
@@ -469,13 +470,13 @@ namespace WMS.Manager.Documents
 
                             position.sum_amount = 0;
 
-                            // An update is posted and a refresh is started once for each selected
-                            // position, not once for the whole batch.
+                            // An update is posted for each selected position, and the document is
+                            // refreshed once for the whole batch.
                             await updateDocumentPosition(position);
-                            // refresh document
-                            getDocumentHeadAsync(_documentHead.document_head_id);
                         }
                     }
+                    // refresh document
+                    getDocumentHeadAsync(_documentHead.document_head_id);
                     return true;
                 }
             }
