@@ -612,11 +612,11 @@ namespace WMS.Manager.Documents
             PdfData pdfData = (PdfData)item.Tag;
 
             // The document head id, the template id and the template type id are sent together to
-            // generate the report. The result is null when nothing can be shown.
+            // generate the report. The result is empty when nothing can be shown.
             Byte[] result = await getGeneratedReport(pdfData.Document_head.document_head_id, pdfData.Print_template.id, pdfData.Print_template.print_template_type_id);
             this.Cursor = Cursors.Default;
 
-            if (result != null)
+            if (result != null && result.Length > 0)
             {
                 // The returned bytes are loaded as a saved printing-system document and opened in
                 // a modal preview window.

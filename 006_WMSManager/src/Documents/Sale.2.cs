@@ -182,8 +182,8 @@ namespace WMS.Manager.Documents
 
                 Cursor = Cursors.Default;
                 // getGeneratedReport returns an empty array on failure, never null, so an empty
-                // stream is loaded into the preview after an error.
-                if (result != null)
+                // result is skipped and no preview is shown after an error.
+                if (result != null && result.Length > 0)
                 {
                     var stream = new MemoryStream(result);
 
