@@ -49,7 +49,7 @@ namespace WMS.Manager.Documents
 
                     // The clicked detail row is kept in Tag. The click handler reads it back from
                     // the sender, not from the current grid selection.
-                    DXMenuItem changeAmountItem = new DXMenuItem(ls.GetString("Receive_PopUpMenu_ChangeAmount"), (s, e) => ChangeAmount_Click(s, e, _selectedDocumentPosition))
+                    DXMenuItem changeAmountItem = new DXMenuItem(ls.GetString("Receive_PopUpMenu_ChangeAmount"), (s, e) => ChangeAmount_Click(s, e, documentPosition))
                     {
                         Tag = documentPositionDetail,
                         BeginGroup = true
@@ -63,7 +63,7 @@ namespace WMS.Manager.Documents
                     // serial number entry. Every row gets the amount entry.
                     if (!(documentPosition.product.product_type_id != 2 && documentPosition.product.product_type_id != 4) || documentPosition.product.product_type_id == 3)
                     {
-                        DXMenuItem changeSerialNumber = new DXMenuItem(ls.GetString("ViewStock_PopUpMenu_ChangeSerial"), (s, e) => ChangeSerialNumber_Click(s, e, _selectedDocumentPosition))
+                        DXMenuItem changeSerialNumber = new DXMenuItem(ls.GetString("ViewStock_PopUpMenu_ChangeSerial"), (s, e) => ChangeSerialNumber_Click(s, e, documentPosition))
                         {
                             Tag = documentPositionDetail,
                             BeginGroup = true

@@ -29,10 +29,10 @@ namespace WMS.Manager.Documents
         {
             e.RelationName = ls.GetString("PositionDetail_RelationName");
 
-            // GetDetailView returns null until the detail has been created for this row. The null
-            // check guards only the option settings; the lines after the block cast and use
-            // detailView unconditionally.
+            // GetDetailView returns null until the detail has been created for this row. In that
+            // case only the caption is set and the rest of the handler is skipped.
             GridView detailView = gvPosition.GetDetailView(e.RowHandle, e.RelationIndex) as GridView;
+            if (detailView == null) return;
             if (detailView != null)
             {
                 detailView.OptionsView.ColumnAutoWidth = true;
@@ -80,12 +80,11 @@ namespace WMS.Manager.Documents
                     // row can give null here, and row.id_document_position would then throw.
                     WMS.Domain.Manager.Internal.DocumentPositionDetail row = (WMS.Domain.Manager.Internal.DocumentPositionDetail)view.GetRow(eargs.HitInfo.RowHandle);
                     // [0] throws if no position in the head's list matches the detail. The value
-                    // found here is not passed on; the click handler gets
-                    // _selectedDocumentPosition instead.
+                    // found here is passed on to the click handler.
                     WMS.Domain.Manager.Internal.DocumentPosition documentPosition = _documentHead.documentPositionList.Where(dps => dps.position_id == row.id_document_position).ToList()[0];
 
                     DevExpress.Utils.Menu.DXMenuItem changeAmount = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("Receive_PopUpMenu_ChangeAmount"),
-                                                                                                (s, e) => ChangeAmount_Click(s, e, _selectedDocumentPosition));
+                                                                                                (s, e) => ChangeAmount_Click(s, e, documentPosition));
                     // The clicked detail row travels in Tag and is read back from the sender in
                     // ChangeAmount_Click.
                     changeAmount.Tag = row;
