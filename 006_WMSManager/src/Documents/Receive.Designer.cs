@@ -387,6 +387,7 @@ namespace WMS.Manager.Documents
 				{
 					this._documentHead.documentPositionList = (BindingList<WMS.Domain.Manager.Internal.DocumentPosition>)this.gcPosition.DataSource;
 				}
+				int previousStatus = this._documentHead.Status;
 				this._documentHead.Status = (int)this.lueStatus.EditValue;
 				DevExpress.XtraEditors.XtraMessageBoxArgs xtraMessageBoxArgs = new DevExpress.XtraEditors.XtraMessageBoxArgs();
 				xtraMessageBoxArgs.Caption = "";
@@ -413,6 +414,10 @@ namespace WMS.Manager.Documents
 						XtraMessageBox.Show(errorDetail.eCode);
 						base.Cursor = Cursors.Default;
 					}
+				}
+				else
+				{
+					this._documentHead.Status = previousStatus;
 				}
 			}
 			catch (System.Exception ex)

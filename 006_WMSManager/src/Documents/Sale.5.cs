@@ -241,7 +241,8 @@ namespace WMS.Manager.Documents
                         (BindingList<DocumentPosition>)this.gcPosition.DataSource;
 
                 // The status chosen in the lookup is written into the head before the check below,
-                // so the head keeps the new value in memory even when nothing is sent.
+                // and the previous status is restored when nothing is sent.
+                var previousStatus = _documentHead.Status;
                 _documentHead.Status = (int)this.lueStatus.EditValue;
 
                 XtraMessageBoxArgs args = new XtraMessageBoxArgs
@@ -283,6 +284,10 @@ namespace WMS.Manager.Documents
                         XtraMessageBox.Show(errorDetail.eCode);
                         Cursor = Cursors.Default;
                     }
+                }
+                else
+                {
+                    _documentHead.Status = previousStatus;
                 }
             }
             catch (Exception ex)
@@ -422,12 +427,14 @@ namespace WMS.Manager.Documents
 
                 if (XtraMessageBox.Show(args) == DialogResult.Yes)
                 {
-                    // Selected rows are read by handle on every pass through the loop, and the
+                    // Selected positions are collected before the loop, and the
                     // head is reloaded after each deletion.
-                    for (int i = 0; i < view.GetSelectedRows().Length; i++)
+                    List<DocumentPosition> selectedPositions = new List<DocumentPosition>();
+                    foreach (int rowHandle in view.GetSelectedRows())
+                        selectedPositions.Add(view.GetRow(rowHandle) as DocumentPosition);
+                    for (int i = 0; i < selectedPositions.Count; i++)
                     {
-                        DocumentPosition position =
-                        (DocumentPosition)this.gvPosition.GetRow(view.GetSelectedRows()[i]);
+                        DocumentPosition position = selectedPositions[i];
                         if (position != null)
                         {
                             List<int> documentPositionDetailIds = new List<int>();
@@ -568,7 +575,7 @@ namespace WMS.Manager.Documents
             // Recreating a label requires the permission at index 11 of the worker group list. The
             // list must hold at least 12 entries and that entry's Bit_value must be set, or
             // indexing and .Value throw.
-            if (_settings != null && _settings.WorkerGroupPermissions != null && _settings.WorkerGroupPermissions.Count > 0 && _settings.WorkerGroupPermissions[11].Bit_value.Value)
+            if (_settings != null && _settings.WorkerGroupPermissions != null && _settings.WorkerGroupPermissions.Count > 11 && _settings.WorkerGroupPermissions[11].Bit_value.Value)
             {
                 // A label is recreated only while the document has no courier package number; an
                 // existing number means a label is already there and the user is told so.

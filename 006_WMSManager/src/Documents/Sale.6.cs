@@ -245,9 +245,8 @@ namespace WMS.Manager.Documents
         private void btnCancelParcel_Click(object sender, EventArgs e)
         {
             // Index 11 of WorkerGroupPermissions is read by position, so the list must hold at
-            // least 12 entries whenever it is non-empty. Otherwise an out-of-range exception is
-            // thrown here. If Bit_value is null, .Value throws.
-            if (_settings != null && _settings.WorkerGroupPermissions != null && _settings.WorkerGroupPermissions.Count > 0 && _settings.WorkerGroupPermissions[11].Bit_value.Value)
+            // least 12 entries. If Bit_value is null, .Value throws.
+            if (_settings != null && _settings.WorkerGroupPermissions != null && _settings.WorkerGroupPermissions.Count > 11 && _settings.WorkerGroupPermissions[11].Bit_value.Value)
             {
                 XtraMessageBoxArgs args = new XtraMessageBoxArgs();
                 args.Caption = ls.GetString("Action_cancel_parcels");

@@ -296,7 +296,9 @@ namespace WMS.Manager.Documents
                 // null if the grid is bound to another collection type.
                 if (gcPosition.DataSource != null) _documentHead.documentPositionList = gcPosition.DataSource as BindingList<DocumentPosition>;
                 // This unboxing throws if lueStatus has no int value. The catch below then shows
-                // the error and nothing is posted.
+                // the error and nothing is posted. The previous status is restored when nothing
+                // is sent.
+                var previousStatus = _documentHead.Status;
                 _documentHead.Status = (int)lueStatus.EditValue;
 
                 XtraMessageBoxArgs args = new XtraMessageBoxArgs();
@@ -329,6 +331,10 @@ namespace WMS.Manager.Documents
                         XtraMessageBox.Show(errorDetail.eCode);
                         Cursor = System.Windows.Forms.Cursors.Default;
                     }
+                }
+                else
+                {
+                    _documentHead.Status = previousStatus;
                 }
             }
             catch (Exception ex)
