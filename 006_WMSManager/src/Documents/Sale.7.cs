@@ -30,7 +30,7 @@ namespace WMS.Manager.Documents
 
         private void teReceiverCode_DoubleClick(object sender, EventArgs e)
         {
-            // EditValue is turned into a string without a null check; an empty editor throws here.
+            // EditValue is turned into a string; an empty editor gives an empty string.
             var editor = (TextEdit)sender;
 
             // Opens the customer master data window filtered by this code, as a child of the same
@@ -38,7 +38,7 @@ namespace WMS.Manager.Documents
             var document = new WMS.Manager.MasterData.ViewCustomers(
                 _settings,
                 _mainRibbonControl,
-                editor.EditValue.ToString()
+                Convert.ToString(editor.EditValue)
                 );
 
             document.MdiParent = this.MdiParent;
@@ -52,7 +52,7 @@ namespace WMS.Manager.Documents
             var document = new WMS.Manager.MasterData.ViewCustomers(
                 _settings,
                 _mainRibbonControl,
-                editor.EditValue.ToString()
+                Convert.ToString(editor.EditValue)
                 );
 
             document.MdiParent = this.MdiParent;
