@@ -44,6 +44,9 @@ namespace WMS.Manager.Documents
         /// </summary>
         int defaultDateStart = -1;
 
+        // Only the response to the most recent search request is shown in the grid.
+        int _searchRequestId = 0;
+
         private const string FormName = "SearchRoutePlan";
 
         private string _routePlanText;
@@ -251,11 +254,16 @@ namespace WMS.Manager.Documents
             {
                 // Every path below resets the cursor and hides the loading panel, so a failed
                 // request does not leave the grid looking busy.
+                int requestId = ++_searchRequestId;
                 this.Cursor = Cursors.AppStarting;
                 this.gvSearchRoutePlan.ShowLoadingPanel();
 
                 HttpResponseMessage response = await apiService.Client
                     .GetAsync("route-plan/search" + parametersUrl);
+
+                // A newer search was started meanwhile; it will fill the grid and reset the cursor.
+                if (requestId != _searchRequestId)
+                    return;
 
                 if (response.IsSuccessStatusCode)
                 {
