@@ -40,6 +40,7 @@ namespace WMS.Manager.Documents {
         /// caption is requested.
         /// </summary>
         private void gvPositions_MasterRowGetRelationDisplayCaption(object sender, MasterRowGetRelationNameEventArgs e) {
+            if (e.RelationIndex != 0) return;
             e.RelationName = ls.GetString("PositionDetail_RelationName");
             GridView parentView = (GridView)sender;
             GridView detailView = (GridView)parentView.GetDetailView(e.RowHandle, e.RelationIndex);
@@ -217,6 +218,8 @@ namespace WMS.Manager.Documents {
             e.IsEmpty = false;
         }
 
+        private readonly HashSet<int> _childListFetchesPending = new HashSet<int>();
+
         /// <summary>
         /// Each list is created before the await, so the detail view binds to that same instance.
         /// The fetched items are added later, and the BindingList notifies the grid.
@@ -227,6 +230,7 @@ namespace WMS.Manager.Documents {
                 object row = view.GetRow(e.RowHandle);
                 if (row != null) {
                     var head = (DocumentHead)row;
+                    if (!_childListFetchesPending.Add(head.document_head_id)) return;
                     // A fetch runs only while a list is null or empty. A document whose server
                     // list is genuinely empty is therefore fetched again on every expand.
                     if (head.documentPositionList == null || head.documentPositionList.Count == 0) {
@@ -269,6 +273,9 @@ namespace WMS.Manager.Documents {
                             }
                         }));
                     }
+                    gcViewDocuments.BeginInvoke(new MethodInvoker(delegate {
+                        _childListFetchesPending.Remove(head.document_head_id);
+                    }));
                 }
             }
         }
