@@ -279,11 +279,25 @@ namespace WMS.Manager.Documents {
                     // serial. A due date is set only when a serial exists.
                     foreach (DocumentPositionDetail details in position.positionDetailsDataList) {
                         noDetails = false;
-                        printLabel.Serial = details.serial;
+                        PrintLabel detailLabel = new PrintLabel {
+                            Print = printLabel.Print,
+                            Id_document_head = printLabel.Id_document_head,
+                            Erp_head = printLabel.Erp_head,
+                            Label_amount = printLabel.Label_amount,
+                            Amount_in_pack = printLabel.Amount_in_pack,
+                            Ordered_amount = printLabel.Ordered_amount,
+                            Id_printer = printLabel.Id_printer,
+                            Id_product = printLabel.Id_product,
+                            Code = printLabel.Code,
+                            Name = printLabel.Name,
+                            Barcode = printLabel.Barcode,
+                            Product = printLabel.Product
+                        };
+                        detailLabel.Serial = details.serial;
                         if (details.serial != null){
-                            printLabel.Serial_due_date = details.serial_due_date.HasValue ? details.serial_due_date.ToString() : null;
+                            detailLabel.Serial_due_date = details.serial_due_date.HasValue ? details.serial_due_date.ToString() : null;
                         }
-                        labelList.Add(printLabel);
+                        labelList.Add(detailLabel);
                     }
                     // A position without details still gets exactly one label.
                     if (noDetails) {
