@@ -233,7 +233,9 @@ namespace WMS.Manager.Documents
             {
                 // With no document loaded, the change is undone so the box never shows a value
                 // that belongs to no head.
+                ceDataFromActualState.CheckedChanged -= ceDataFromActualState_CheckedChanged;
                 ceDataFromActualState.Checked = !ceDataFromActualState.Checked;
+                ceDataFromActualState.CheckedChanged += ceDataFromActualState_CheckedChanged;
                 return;
             }
             if (ceDataFromActualState.Checked != _inventoryHead.Data_from_actual_state)
@@ -450,6 +452,8 @@ namespace WMS.Manager.Documents
 
         private async void btnCloseInventory_Click(object sender, EventArgs e)
         {
+            if (_inventoryHead == null)
+                return;
             if (XtraMessageBox.Show(
                 ls.GetString($"WarehouseInventory_CloseInventoryClick_{(_inventoryHead?.Id_status == 109 ? "unlock" : "lock")}"),
                 ls.GetString("Closing"),
