@@ -353,20 +353,19 @@ namespace WMS.Manager.Documents
                                     string[] locationCodeAmount = locationAmount.Split(':');
                                     if (!locationCodesAmountsDict.ContainsKey(locationCodeAmount[0]))
                                     {
-                                        // The '.' is replaced with ',' before Convert.ToDecimal,
-                                        // which parses with the current culture. Example: "A1:2.5"
-                                        // is parsed as "2,5" and gives 2.5 only under a culture
-                                        // whose decimal separator is ','. A piece with no ':'
+                                        // A ',' is replaced with '.' before Convert.ToDecimal,
+                                        // which parses with the invariant culture. Example: "A1:2.5"
+                                        // and "A1:2,5" both give 2.5 under any culture. A piece with no ':'
                                         // makes locationCodeAmount[1] throw
                                         // IndexOutOfRangeException, which the outer catch turns
                                         // into the export error message.
-                                        locationCodesAmountsDict.Add(locationCodeAmount[0], Convert.ToDecimal(locationCodeAmount[1].Replace('.', ',')));
+                                        locationCodesAmountsDict.Add(locationCodeAmount[0], Convert.ToDecimal(locationCodeAmount[1].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
                                     }
                                     else
                                     {
                                         // A location code that appears more than once has its
                                         // amounts added up. Example: "A1:2;A1:3" gives A1 = 5.
-                                        locationCodesAmountsDict[locationCodeAmount[0]] = locationCodesAmountsDict[locationCodeAmount[0]] + Convert.ToDecimal(locationCodeAmount[1].Replace('.', ','));
+                                        locationCodesAmountsDict[locationCodeAmount[0]] = locationCodesAmountsDict[locationCodeAmount[0]] + Convert.ToDecimal(locationCodeAmount[1].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                                     }
                                 }
                             }
