@@ -234,6 +234,7 @@ namespace WMS.Manager.Documents
             // delivery tab then gets the warning icon.
             if (_documentHead.deliveryCarrierErrors != null && _documentHead.deliveryCarrierErrors.Count > 0)
             {
+                meDeliveryCarrierErrors.Text = "";
                 for (int i = 0; i < _documentHead.deliveryCarrierErrors.Count; i++)
                 {
                     meDeliveryCarrierErrors.Text += _documentHead.deliveryCarrierErrors[i].EventDatetime.ToString() + " - " + _documentHead.deliveryCarrierErrors[i].ErrorMessage + "\r\n";
@@ -439,6 +440,9 @@ namespace WMS.Manager.Documents
                 detailView.Columns[_idtDocumentPositionDetail].DisplayFormat.FormatString = "g";
             }
 
+            if (detailView == null)
+                return;
+
             int sourceRowHandle = detailView.SourceRowHandle;
 
             // This stores the parent position of the expanded detail for later use by the popup
@@ -470,11 +474,10 @@ namespace WMS.Manager.Documents
                     DocumentPositionDetail dt_row = (DocumentPositionDetail)view.GetRow(eargs.HitInfo.RowHandle);
                     //takto dostanem focusedObject DocumentPosition v detaile
                     DocumentPosition dp_row = _documentHead.documentPositionList.Where(dps => dps.position_id == dt_row.id_document_position).ToList()[0];
-                    // The handler reads _selectedDocumentPosition at click time, not dp_row. That
-                    // field holds the position whose detail view was last set up in
-                    // gvPosition_MasterRowGetRelationDisplayCaption. The clicked detail row
-                    // travels through the item's Tag, which ChangeAmount_Click reads back.
-                    DevExpress.Utils.Menu.DXMenuItem btChangeAmount = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("Receive_PopUpMenu_ChangeAmount"), (s, e) => ChangeAmount_Click(s, e, _selectedDocumentPosition));
+                    // The amount handler receives dp_row, the position that owns the clicked
+                    // detail row. The clicked detail row travels through the item's Tag, which
+                    // ChangeAmount_Click reads back.
+                    DevExpress.Utils.Menu.DXMenuItem btChangeAmount = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("Receive_PopUpMenu_ChangeAmount"), (s, e) => ChangeAmount_Click(s, e, dp_row));
                     btChangeAmount.Tag = dt_row;
                     btChangeAmount.BeginGroup = true;
                     if (navbarImageCollection.Images.Keys.Contains("Drafts_16x16.png"))
@@ -486,7 +489,7 @@ namespace WMS.Manager.Documents
                         dp_row.product.product_type_id == (int)DocumentPosition.ProductType.serialAndDate ||
                         dp_row.product.product_type_id == (int)DocumentPosition.ProductType.lot)
                     {
-                        DevExpress.Utils.Menu.DXMenuItem btChangeSerial = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("ViewStock_PopUpMenu_ChangeSerial"), (s, e) => ChangeSerialNumber_Click(s, e, _selectedDocumentPosition));
+                        DevExpress.Utils.Menu.DXMenuItem btChangeSerial = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("ViewStock_PopUpMenu_ChangeSerial"), (s, e) => ChangeSerialNumber_Click(s, e, dp_row));
                         btChangeSerial.Tag = dt_row;
                         btChangeSerial.BeginGroup = true;
                         if (navbarImageCollection.Images.Keys.Contains("Drafts_16x16.png"))
