@@ -301,7 +301,7 @@ namespace WMS.Manager.Documents
             };
             DialogResult result = XtraMessageBox.Show(args);
             // Cancel or closing the box leaves the document untouched.
-            if (result == DialogResult.Yes)
+            if (_documentHead != null && result == DialogResult.Yes)
             {
                 // The reversal is recorded against the current user's id and the loaded document.
                 createReversalDocument(_settings.UserIdx, _documentHead.document_head_id);

@@ -292,8 +292,8 @@ namespace WMS.Manager.Documents
         }
 
         /// <summary>
-        /// A reversal is created only after an explicit Yes. Cancel or closing the box does
-        /// nothing. _documentHead is not checked for null here.
+        /// A reversal is created only after an explicit Yes, for a loaded document. Cancel or
+        /// closing the box does nothing.
         /// </summary>
         private void btnReversal_Click(object sender, EventArgs e)
         {
@@ -302,7 +302,7 @@ namespace WMS.Manager.Documents
             xtraMessageBoxArgs.Text = ls.GetString("DocumentReversal_confirmation_message");
             xtraMessageBoxArgs.Buttons = new DialogResult[] { DialogResult.Yes, DialogResult.Cancel };
 
-            if (XtraMessageBox.Show(xtraMessageBoxArgs) == System.Windows.Forms.DialogResult.Yes)
+            if (_documentHead != null && XtraMessageBox.Show(xtraMessageBoxArgs) == System.Windows.Forms.DialogResult.Yes)
             {
                 createReversalDocument(_settings.UserIdx, _documentHead.document_head_id);
             }

@@ -87,7 +87,7 @@ namespace WMS.Manager.Documents {
             // Sets the message box buttons.
             args.Buttons = new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.Cancel };
             // Shows the message box based on the specified arguments.
-            if (XtraMessageBox.Show(args) == System.Windows.Forms.DialogResult.Yes) {
+            if (_documentHead != null && XtraMessageBox.Show(args) == System.Windows.Forms.DialogResult.Yes) {
                 createReversalDocument(_settings.UserIdx, _documentHead.document_head_id);
             }
         }
