@@ -216,7 +216,7 @@ namespace WMS.Manager.Documents
             byte[] pdf = await getGeneratedReport(pdfData.Document_head.document_head_id, pdfData.Print_template.id, pdfData.Print_template.print_template_type_id);
             Cursor = System.Windows.Forms.Cursors.Default;
 
-            if (pdf != null)
+            if (pdf != null && pdf.Length > 0)
             {
                 MemoryStream stream = new MemoryStream(pdf);
 
