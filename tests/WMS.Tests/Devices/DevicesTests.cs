@@ -16,11 +16,11 @@ using ResponseConversionWeightToProduct = WMS.Domain.Android.Response.ResponseCo
 namespace WMS.Tests.Devices
 {
     // The host on a database of its own (wms_devices_test) and the devices' stand-ins from stubs/,
-    // each on a free port: the Pricer server, a text scale weighing 12.34 kg and a Modbus TCP scale weighing 7.5.
+    // each on a free port: the Pricer server, a text scale weighing 12.34 kg and Modbus TCP scales weighing 7.5 and 4000.
     public sealed class DevicesDatabase : RunningWebService
     {
         public readonly string Flashes = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        public readonly int PricerPort = FreePort(), TextScalePort = FreePort(), ModbusScalePort = FreePort(), SilentPort = FreePort();
+        public readonly int PricerPort = FreePort(), TextScalePort = FreePort(), ModbusScalePort = FreePort(), HeavyModbusScalePort = FreePort(), SilentPort = FreePort();
         private readonly Process[] standIns;
 
         public DevicesDatabase() : base("wms_devices_test")
@@ -39,7 +39,8 @@ namespace WMS.Tests.Devices
             {
                 start("Pricer", "http://127.0.0.1:" + PricerPort + "/api/public/ pricer secret " + Flashes, PricerPort),
                 start("Scale", "text " + TextScalePort + " 12.34", TextScalePort),
-                start("Scale", "modbus " + ModbusScalePort + " 7.5", ModbusScalePort)
+                start("Scale", "modbus " + ModbusScalePort + " 7.5", ModbusScalePort),
+                start("Scale", "modbus " + HeavyModbusScalePort + " 4000", HeavyModbusScalePort)
             };
         }
 
@@ -107,12 +108,12 @@ namespace WMS.Tests.Devices
         HttpStatusCode Weigh(int scale, out string body)
             => db.Scan("ExternalApi.svc/GetConversionProductToWeight?scale_id=" + scale + "&warehouse_id=1", out body);
 
-        // A weight read from the text scale and from the Modbus one becomes the product of its
-        // weight band; a scale that does not answer is a scale malfunction.
+        // A weight read from the text scale and from the Modbus ones (4000 takes both registers)
+        // becomes the product of its weight band; a scale that does not answer is a scale malfunction.
         [Fact]
         public void WeightConversion_GivesTheProductOfTheWeightBand_OrTheScalesMalfunction()
         {
-            int text, modbus, silent;
+            int text, modbus, heavy, silent;
             using (var connection = new SqlConnection(db.ConnectionString))
             using (var command = new SqlCommand("", connection))
             {
@@ -122,8 +123,9 @@ namespace WMS.Tests.Devices
                 Func<int, int, int> scale = (type, port) => Convert.ToInt32(Scalar(command, "INSERT INTO scale (name, ip, port, id_scale_type) OUTPUT INSERTED.id VALUES ('scale', '127.0.0.1', @p0, @p1)", port, type));
                 text = scale(1, db.TextScalePort);
                 modbus = scale(2, db.ModbusScalePort);
+                heavy = scale(2, db.HeavyModbusScalePort);
                 silent = scale(1, db.SilentPort);
-                foreach (var band in new[] { (text, "SMALL", 10m), (text, "LARGE", 20m), (modbus, "LIGHT", 5m), (modbus, "HEAVY", 10m), (silent, "ANY", 100m) })
+                foreach (var band in new[] { (text, "SMALL", 10m), (text, "LARGE", 20m), (modbus, "LIGHT", 5m), (modbus, "HEAVY", 10m), (heavy, "PALLET", 5000m), (silent, "ANY", 100m) })
                     Scalar(command, "INSERT INTO conversion_weight_to_product (id_scale, id_product, weight_to, amount) VALUES (@p0, @p1, @p2, 1)", band.Item1, product(band.Item2), band.Item3);
             }
 
@@ -132,9 +134,12 @@ namespace WMS.Tests.Devices
             var fromText = JsonConvert.DeserializeObject<ResponseConversionWeightToProduct>(body);
             Assert.Equal(HttpStatusCode.OK, Weigh(modbus, out body));
             var fromModbus = JsonConvert.DeserializeObject<ResponseConversionWeightToProduct>(body);
+            Assert.Equal(HttpStatusCode.OK, Weigh(heavy, out body));
+            var fromHeavy = JsonConvert.DeserializeObject<ResponseConversionWeightToProduct>(body);
 
             Assert.Equal((12.34m, "kg", "LARGE"), (fromText.weight.weight, fromText.weight.unitOfWeight, fromText.product.code));
             Assert.Equal((7.5m, "HEAVY"), (fromModbus.weight.weight, fromModbus.product.code));
+            Assert.Equal((4000m, "PALLET"), (fromHeavy.weight.weight, fromHeavy.product.code));
             Assert.Equal(HttpStatusCode.InternalServerError, Weigh(silent, out body));
             Assert.Contains("\"eCode\":\"" + EnumErrorMsg.EXTERNAL_SCALE_MALFUNCTION + "\"", body);
         }
