@@ -56,6 +56,22 @@ namespace WMS.Tests.Updater
             Directory.Delete(root, true);
         }
 
+        // Run from a folder without wyUpdate.exe, wyUpdate can't be started: the error is logged and
+        // the service stopped for it is started again.
+        [Fact]
+        public void Update_WyUpdateThatCannotStart_StartsTheServicesAgain()
+        {
+            string root = NewFolder(), app = NewFolder(root), state = NewFolder(root);
+            File.Copy(Path.Combine(Bin, "wyUpdate.exe"), Path.Combine(app, "wyUpdate.exe"));
+            File.WriteAllText(Path.Combine(state, "wmskomunikator.status"), "Running");
+
+            string log = RunUpdater(state, root, "\"" + app + "\"");
+
+            Assert.Contains("Napaka: ", log);
+            Assert.Equal("Running", File.ReadAllText(Path.Combine(state, "wmskomunikator.status")));
+            Directory.Delete(root, true);
+        }
+
         [Fact]
         public void Update_WithoutFolderOrWyUpdate_OnlyLogsWhy()
         {
