@@ -55,7 +55,7 @@ namespace WMS.Tests.Database
         }
 
         // The ERP side's queue: imports answer their ids; an exported document is counted, handed
-        // out once and then found in the Manager's transfer log.
+        // out once (the empty queue then hands out nothing) and then found in the Manager's transfer log.
         [Fact]
         public void TransferQueue_ImportsAnswerTheirIds_AndAnExportIsHandedOutToTheLog()
         {
@@ -74,6 +74,7 @@ namespace WMS.Tests.Database
             Assert.Contains("<out>queued</out>", handedOut);
             service.Send("ExternalApi.svc/CountXmlDocumentInTransferOut", out count);
             Assert.Equal("\"0\"", count);
+            Assert.Equal(HttpStatusCode.OK, service.Send("ExternalApi.svc/ExportStrXmlDocumentToErp", out xml));
             Assert.Equal(HttpStatusCode.OK, service.Send("ManagerMasterDataApi.svc/transfer/search?transferType=OUT&fromDt=2000-01-01&toDt=&transferId=&srch=", out log));
             Assert.Contains("\"Xml\":\"<out>queued<\\/out>\"", log);
         }
