@@ -104,6 +104,51 @@ namespace WMS.Tests.WebServiceHost
             Assert.Contains("\"Receiver_signature\":\"AQID\"", body);
         }
 
+        // A document of the given orders (each a picking order of its own) with 3 pieces booked, on a
+        // route plan of its own with them; returns the document's id.
+        private int DocumentOnARoute(string code, int orders, out int route, out int[] orderIds)
+        {
+            int head = Convert.ToInt32(service.Sql("INSERT INTO document_head (wms_head_number, id_status) OUTPUT INSERTED.id VALUES (@p0, 101)", code));
+            int position = Convert.ToInt32(service.Sql("INSERT INTO document_position (id_document_head) OUTPUT INSERTED.id VALUES (@p0)", head));
+            service.Sql("INSERT INTO document_position_detail (id_document_position, amount) VALUES (@p0, 3)", position);
+            route = Convert.ToInt32(service.Sql("INSERT INTO route_plan (name, id_status) OUTPUT INSERTED.id VALUES (@p0, 1105)", code));
+            service.Sql("INSERT INTO document_head_proof_of_delivery (id_document_head, id_route_plan) VALUES (@p0, @p1)", head, route);
+            orderIds = new int[orders];
+            for (int i = 0; i < orders; i++)
+            {
+                orderIds[i] = Convert.ToInt32(service.Sql("INSERT INTO picking_head (erp_head, id_status) OUTPUT INSERTED.id VALUES (@p0, 1)", code + i));
+                service.Sql("INSERT INTO picking_head_link (id_document_head, id_picking_head) VALUES (@p0, @p1)", head, orderIds[i]);
+                service.Sql("INSERT INTO picking_head_proof_of_delivery (id_picking_head, id_route_plan) VALUES (@p0, @p1)", orderIds[i], route);
+            }
+            return head;
+        }
+
+        // The driver's scanner lists a route's document, of an order that two workers pick, with its 3 pieces.
+        [Fact]
+        public void RouteDocument_OfAnOrderOfTwoWorkers_IsListedWithItsAmount()
+        {
+            int route;
+            int[] orders;
+            DocumentOnARoute("ROUTE-SUM", 1, out route, out orders);
+            service.Sql("INSERT INTO picking_worker_link (id_picking_head, id_worker) VALUES (@p0, 1), (@p0, 2)", orders[0]);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/proof-of-delivery/document-heads/" + route, out body));
+            Assert.Contains("\"document_sum_amount\":3,", body);
+        }
+
+        // A document of two orders taken off its route plan on the scanner takes both orders off with it.
+        [Fact]
+        public void DocumentOfTwoOrders_TakenOffTheRoute_TakesBothOrdersOff()
+        {
+            int route;
+            int[] orders;
+            int head = DocumentOnARoute("ROUTE-OFF", 2, out route, out orders);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/proof-of-delivery/delete/document/" + route + "/" + head, out body, method: "PATCH"));
+            Assert.Contains("\"boolVal\":true", body);
+            Assert.Equal(0, Convert.ToInt32(service.Sql("SELECT COUNT(*) FROM picking_head_proof_of_delivery WHERE id_route_plan = @p0", route)));
+        }
+
         // Locations > delete, as the Locations screen sends it: the warehouse W1 (which holds
         // locations) and a location holding stock are refused and stay; an empty location is deleted.
         [Fact]
