@@ -193,6 +193,30 @@ namespace WMS.Tests.WebServiceHost
             Assert.Equal(11m, Convert.ToDecimal(service.Sql("SELECT SUM(amount) FROM stock_log WHERE id_location = @p0", bins[0])));
         }
 
+        // Two linked inventories confirmed together, each with a pallet counted where no stock row was: each
+        // pallet gets a stock row of its own with its count.
+        [Fact]
+        public void LinkedInventories_PutEachFoundPalletOnItsOwnStockRow()
+        {
+            int product = Id("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('INV-PAL', 'INV-PAL', 1, 1, 701)");
+            int location = Id("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES ('INV-PAL', 'INV-PAL', 'INV-PAL', 1, 801, false, 1)");
+            int[] heads = new int[2], pallets = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                heads[i] = Id("INSERT INTO inventory_head (id_status, id_location) OUTPUT INSERTED.id VALUES (101, 1)");
+                pallets[i] = Id("INSERT INTO sscc (code, id_status) OUTPUT INSERTED.id VALUES (@p0, 1301)", "00387000000000006" + i);
+                int position = Id("INSERT INTO inventory_position (id_inventory_head, id_product) OUTPUT INSERTED.id VALUES (@p0, @p1)", heads[i], product);
+                service.Sql("INSERT INTO inventory_position_detail (id_inventory_position, id_location, id_sscc, amount) VALUES (@p0, @p1, @p2, @p3)", position, location, pallets[i], 2 + 3 * i);
+            }
+            service.Sql("INSERT INTO inventory_head_link (id_inventory_head, id_inventory_head_link) VALUES (@p0, @p1)", heads[0], heads[1]);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/inventory_head/" + heads[0] + "/transfer_inventory_to_stock", out body));
+            Assert.Equal("true", body);
+
+            for (int i = 0; i < 2; i++)
+                Assert.Equal(2m + 3 * i, Convert.ToDecimal(service.Sql("SELECT amount FROM stock WHERE id_product = @p0 AND id_sscc = @p1", product, pallets[i])));
+        }
+
         // A received pallet is issued whole, the issue reversed (the pallet active with its pieces again), issued
         // again in the background (its job reported done), and the issue's close leaves it issued (1309) and no
         // longer editable.
