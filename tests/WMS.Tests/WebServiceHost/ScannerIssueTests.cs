@@ -49,6 +49,28 @@ namespace WMS.Tests.WebServiceHost
             Assert.IsType<string>(parcels);
         }
 
+        // With hard reservations on, another open order's reservation of 8, of which 2 are already issued in
+        // two bookings, holds back 6 of the 10 in stock: the issue's 5 pieces get the 4 left.
+        [Fact]
+        public void IssueList_HoldsBackWhatAnotherOrderStillReserves()
+        {
+            int setting, head = NewIssue("RESERVED", DBNull.Value, out setting);
+            int product = Id("SELECT id FROM product WHERE code = 'RESERVED'");
+            int order = Id("INSERT INTO picking_head (erp_head, id_document_erp_setting, id_status) OUTPUT INSERTED.id VALUES ('RESERVED-2', @p0, 101)", setting);
+            int position = Id("INSERT INTO picking_position (id_picking_head, id_product) OUTPUT INSERTED.id VALUES (@p0, @p1)", order, product);
+            int detail = Id("INSERT INTO picking_position_detail (id_picking_position, expected_amount, hard_reservation) OUTPUT INSERTED.id VALUES (@p0, 8, 8)", position);
+            int issued = Id("INSERT INTO document_position (id_document_head, id_product) OUTPUT INSERTED.id VALUES (@p0, @p1)", NewIssue("RESERVED-OUT"), product);
+            service.Sql("INSERT INTO document_position_detail (id_document_position, amount, id_picking_position_detail) VALUES (@p0, 1, @p1), (@p0, 1, @p1)", issued, detail);
+            service.Sql("UPDATE general_setting SET issue_picking_use_hard_reservations = true");
+            try
+            {
+                string body;
+                Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidIssuePickingApi.svc/picking_document_head/" + head + "/document_positions_refactored?product_id=&package_date=", out body));
+                Assert.Contains("\"Qty_Allocated_Now\":4,", body);
+            }
+            finally { service.Sql("UPDATE general_setting SET issue_picking_use_hard_reservations = false"); }
+        }
+
         [Fact]
         public void LotDueDate_IsAnsweredAsTheDate()
         {
