@@ -322,6 +322,30 @@ namespace WMS.Tests.WebServiceHost
                 Assert.DoesNotContain("NEXT-3", body);
             }
         }
+
+        // A pallet received from two bookings and moved whole on a warehouse move holds its pieces once at the new location.
+        [Fact]
+        public void PalletOfTwoBookings_MovedWhole_HoldsItsPiecesOnceAtTheTarget()
+        {
+            const string sscc = "003870000000000079";
+            int product, location, head = NewReceive("PAL-MOVE", out product, out location);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, Book(head, product, location, 4, out body));
+            Assert.Equal(HttpStatusCode.OK, Book(head, product, location, 3, out body));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/sscc/create/receive", out body, method: "POST",
+                json: "{\"sscc\":\"" + sscc + "\",\"id_document_head\":" + head + ",\"id_document_position_list\":[" + service.Sql("SELECT MIN(id) FROM document_position WHERE id_document_head = @p0", head) + "," + service.Sql("SELECT MAX(id) FROM document_position WHERE id_document_head = @p0", head) + "],\"id_location\":" + location + "}"));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/close/1/" + head, out body, method: "PATCH"));
+
+            int setting = Id("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_wms_num, title, wms_mask) OUTPUT INSERTED.id VALUES ('PAL-MOVE-M', 3, 601, 0, 'PAL-MOVE-M', 'XXXX')");
+            int target = Id("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES ('PAL-MOVE-T', 'PAL-MOVE-T', 'PAL-MOVE-T', 1, 801, false, 1)");
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_head/request", out body, method: "POST",
+                json: "{\"worker_id\":1,\"document_type_id\":3,\"document_erp_setting_id\":" + setting + ",\"id_location_from\":1,\"id_location_to\":1}"));
+            int move = Id("SELECT id FROM document_head WHERE id_document_erp_setting = @p0", setting);
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/sscc/move", out body, method: "POST",
+                json: "{\"sscc\":\"" + sscc + "\",\"id_document_head\":" + move + ",\"id_location_to\":" + target + ",\"id_doc_type\":3,\"reverse_action\":false,\"id_source_warehouse\":1,\"id_destination_warehouse\":1}"));
+
+            Assert.Equal(7m, Convert.ToDecimal(service.Sql("SELECT SUM(amount) FROM stock WHERE id_location = @p0", target)));
+        }
     }
 
     public class TerminalLicenceTests : IClassFixture<TerminalLicenceWebService>
