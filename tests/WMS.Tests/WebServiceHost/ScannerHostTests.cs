@@ -346,6 +346,28 @@ namespace WMS.Tests.WebServiceHost
 
             Assert.Equal(7m, Convert.ToDecimal(service.Sql("SELECT SUM(amount) FROM stock WHERE id_location = @p0", target)));
         }
+
+        // Of an inventory position counted on two locations, a count set to 0 on one removes that count alone.
+        [Fact]
+        public void InventoryCountSetToZero_OnOneOfTwoLocations_KeepsThePositionWithTheOther()
+        {
+            int product = Id("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('INV-ZERO', 'INV-ZERO', 1, 1, 701)");
+            int setting = Id("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, last_used_wms_num, last_used_erp_num, title, wms_mask) OUTPUT INSERTED.id VALUES ('INV-ZERO', 4, 601, 0, 0, 'INV-ZERO', 'XXXX')");
+            int warehouse = Id("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade) OUTPUT INSERTED.id VALUES ('INV-ZERO-W', 'INV-ZERO-W', 'INV-ZERO-W', 1, 801, false)");
+            int[] bins = new int[2];
+            for (int i = 0; i < 2; i++)
+                bins[i] = Id("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES (@p0, @p0, @p0, 1, 801, false, @p1)", "INV-ZERO-B" + i, warehouse);
+            string body, scan = "AndroidInventoryApi.svc/inventory_position/position";
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/inventory/new", out body, method: "POST", json: "{\"Id_worker\":1,\"Id_document_erp_setting\":" + setting + ",\"Id_location\":" + warehouse + "}"));
+            string count = ",\"id_inventory_head\":" + JObject.Parse(body)["Id"] + ",\"id_product\":" + product + ",\"id_worker\":1,\"id_status\":201,\"barcode\":\"x\"";
+            Assert.Equal(HttpStatusCode.OK, service.Scan(scan, out body, method: "POST", json: "{\"new_amount\":3,\"id_location\":" + bins[0] + count + "}"));
+            string position = JObject.Parse(body)["id_inventory_position"].ToString(), detail = JObject.Parse(body)["id"].ToString();
+            Assert.Equal(HttpStatusCode.OK, service.Scan(scan, out body, method: "POST", json: "{\"id\":" + position + ",\"new_amount\":2,\"id_location\":" + bins[1] + count + "}"));
+
+            Assert.Equal(HttpStatusCode.OK, service.Scan(scan, out body, method: "POST", json: "{\"id\":" + position + ",\"document_position_detail_id\":" + detail + ",\"new_amount\":0,\"id_location\":" + bins[0] + count + "}"));
+            Assert.Contains("\"id\":-2,", body);
+            Assert.Equal(2m, Convert.ToDecimal(service.Sql("SELECT COALESCE(SUM(d.amount), 0) FROM inventory_position p JOIN inventory_position_detail d ON d.id_inventory_position = p.id WHERE p.id = @p0", Convert.ToInt32(position))));
+        }
     }
 
     public class TerminalLicenceTests : IClassFixture<TerminalLicenceWebService>
