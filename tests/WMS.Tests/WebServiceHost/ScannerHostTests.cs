@@ -368,6 +368,21 @@ namespace WMS.Tests.WebServiceHost
             Assert.Contains("\"id\":-2,", body);
             Assert.Equal(2m, Convert.ToDecimal(service.Sql("SELECT COALESCE(SUM(d.amount), 0) FROM inventory_position p JOIN inventory_position_detail d ON d.id_inventory_position = p.id WHERE p.id = @p0", Convert.ToInt32(position))));
         }
+
+        // The lists of a receive against orders (its positions, and its booking history) answer for a receive on a
+        // location with no warehouse root above it.
+        [Fact]
+        public void ReceivePickingLists_OfAReceiveOnALocationWithoutRoot_AreAnswered()
+        {
+            int product, location, head = NewReceive("NO-ROOT", out product, out location);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, Book(head, product, location, 2, out body));
+            foreach (string list in new[] { "false/document_positions?product_id=" + product, "document_positions_action_history?product_id=" })
+            {
+                Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidReceivePickingApi.svc/picking_document_head/" + head + "/false/" + list, out body));
+                Assert.Contains("\"product_id\":" + product + ",", body);
+            }
+        }
     }
 
     public class TerminalLicenceTests : IClassFixture<TerminalLicenceWebService>
