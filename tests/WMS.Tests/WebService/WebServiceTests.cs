@@ -170,5 +170,59 @@ namespace WMS.Tests.WebService
                 Assert.Equal(3m, row.Amount_erp);
             }
         }
+
+        // The simple production screen asks without a date: every simple production document is
+        // listed, and a document's links are its own, not those of an id that merely contains its digits.
+        [Fact]
+        public void SimpleProductionListsItsDocumentsWithoutADateAndOnlyTheirOwnLinks()
+        {
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                int setting = Convert.ToInt32(Scalar(command, "INSERT INTO document_erp_setting (id_document_type, title) OUTPUT INSERTED.id VALUES (50, 'SP')"));
+                int head = Convert.ToInt32(Scalar(command, "INSERT INTO document_head (id_document_erp_setting, wms_head_number) OUTPUT INSERTED.id VALUES (@p0, 'SP-1')", setting));
+                int other = Convert.ToInt32(Scalar(command, "INSERT INTO document_head (id, wms_head_number) OUTPUT INSERTED.id VALUES (@p0, 'SP-OTHER')", 1000000 + head));
+                Scalar(command, "INSERT INTO document_head_production_link (id_document_head, id_document_head_production_link, id_production_document_type) VALUES (@p0, @p0, 1), (@p1, @p1, 1)", head, other);
+
+                var list = webservice::WMS.WebService.Manager.BusinessLogic.DocumentHeadMethods.GetResponseSimpleProductionList(null, null, "0", db.ConnectionString);
+                Assert.Equal("SP-1", Assert.Single(list).wms_head_number);
+                var links = webservice::WMS.WebService.Manager.BusinessLogic.DocumentHeadMethods.GetLinkedDocumentsForSimpleProductionDocument(head.ToString(), "1", db.ConnectionString);
+                Assert.Equal(head, Assert.Single(links).document_head_id);
+            }
+        }
+
+        // The delegation dialog ticks a worker on an order and unticks no one: the worker is linked.
+        [Fact]
+        public void DelegationThatOnlyAddsAWorkerLinksIt()
+        {
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                int picking = Convert.ToInt32(Scalar(command, "INSERT INTO picking_head (erp_head) OUTPUT INSERTED.id VALUES ('DLG-1')"));
+
+                Assert.True(webservice::WMS.WebService.Manager.BusinessLogic.DocumentHeadMethods.UpdateWorkerDocumentDelegation(new WMS.Domain.Manager.Internal.PickingDocumentsWorkerDelegation
+                {
+                    DocumentIdList = new System.Collections.Generic.List<int> { picking },
+                    AddLinkWorkerList = new System.Collections.Generic.List<int> { 1 },
+                    RemoveLinkWorkerList = new System.Collections.Generic.List<int>()
+                }, 1, db.ConnectionString));
+                Assert.Equal(1, Convert.ToInt32(Scalar(command, "SELECT COUNT(*) FROM picking_worker_link WHERE id_picking_head = @p0 AND id_worker = 1", picking)));
+            }
+        }
+
+        // The scanner looks up a product that has no unit of measure.
+        [Fact]
+        public void ProductWithoutAUnitOfMeasureIsFoundById()
+        {
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                int product = NewProductAndLocations(command, "NOUOM").product;
+
+                var found = webservice::WMS.WebService.Android.DatabaseClasses.MasterData.getProductByProductId(command, product);
+
+                Assert.Equal("NOUOM", found.code);
+            }
+        }
     }
 }
