@@ -166,5 +166,36 @@ namespace WMS.Tests.WebServiceHost
             }
             Assert.Equal(2, Convert.ToInt32(service.Sql("SELECT COUNT(*) FROM location WHERE id IN (1, @p0, @p1)", used, empty)));
         }
+
+        // Process order, as the Process order dialog sends it, for an order that has no positions:
+        // it answers the processing error (BLX_46) and leaves no document behind.
+        [Fact]
+        public void ProcessOrder_OfAnOrderWithoutPositions_AnswersAnErrorAndMakesNoDocument()
+        {
+            object receive = service.Sql("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, title, wms_mask, last_used_erp_num, last_used_wms_num) OUTPUT INSERTED.id VALUES ('PRE', 2, 601, 'Prevzem', 'PREXXXXXXXX', 0, 0)");
+            object order = service.Sql("INSERT INTO picking_head (erp_head) OUTPUT INSERTED.id VALUES ('EMPTY ORDER')");
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/processorderautomatically", true, out body, method: "POST",
+                json: "{\"picking_head_id\":" + order + ",\"document_erp_setting_id\":" + receive + ",\"worker_id\":1,\"id_final_location\":1}"));
+            Assert.Equal("BLX_46", (string)JObject.Parse(body)["Code"]);
+            Assert.Equal(0, Convert.ToInt32(service.Sql("SELECT COUNT(*) FROM document_head WHERE id_document_erp_setting = @p0", receive)));
+        }
+
+        // The Manager's location search by product code and lot lists the location that holds the
+        // lot, with that lot's stock only.
+        [Fact]
+        public void LocationSearch_ByProductAndLot_ListsTheLocationWithTheLotsStock()
+        {
+            object product = service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('LOTTED', 'LOTTED', 1, 1, 701)");
+            object location = service.Sql("INSERT INTO location (code, name, barcode, id_location_type, id_status, id_location_root) OUTPUT INSERTED.id VALUES ('LOTTED', 'LOTTED', 'LOTTED', 1, 801, 1)");
+            object serial = service.Sql("INSERT INTO product_serial (id_product, serial) OUTPUT INSERTED.id VALUES (@p0, 'L-2031')", product);
+            service.Sql("INSERT INTO stock (id_product, id_location, id_product_serial, amount) VALUES (@p0, @p1, @p2, 4), (@p0, @p1, NULL, 3)", product, location, serial);
+
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerWarehouseApi.svc/location/warehouse/search?searchText=&warehouseOnly=false&floorLocationOnly=false&hideWarehouses=false&productCode=LOTTED&serialOrLot=L-20&emptyStockOnly=false&locationWithStock=false&rowCount=10", true, out body));
+            JToken found = JArray.Parse(body).Single();
+            Assert.Equal(Convert.ToInt32(location), (int)found["location_id"]);
+            Assert.Equal(4m, (decimal)found["stock_amount"]);
+        }
     }
 }
