@@ -142,5 +142,16 @@ namespace WMS.Tests.Carriers
             Assert.StartsWith("\"Zaključenih paketov: 2.", service.Call("ManagerApi.svc/package-delivery-methods/close-work-day", new { Id = setting }));
             Assert.Contains("\"file_name\":\"Popis_", service.Call("ManagerMasterDataApi.svc/print-history/files/get?searchText=Popis&deliveryCarrierSettingId=" + setting));
         }
+
+        // A carrier setting added in the Manager with its API token and the token's expiry keeps both.
+        [Fact]
+        public void ANewCarrierSetting_KeepsItsTokenAndItsExpiry()
+        {
+            string body, name = "Token " + Guid.NewGuid().ToString("N");
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerApi.svc/deliveryCarrierSetting/insert", true, out body, method: "POST",
+                json: JsonConvert.SerializeObject(new { Id_delivery_carrier = 1, Name = name, Token = "abc123", Token_expiration_time = "2031-01-31 12:00" })));
+            Assert.Equal("abc123", service.Sql("SELECT token FROM delivery_carrier_setting WHERE name = @p0", name));
+            Assert.Equal("2031-01-31 12:00", service.Sql("SELECT token_expiration_time FROM delivery_carrier_setting WHERE name = @p0", name));
+        }
     }
 }
