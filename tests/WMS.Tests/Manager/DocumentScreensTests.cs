@@ -91,6 +91,46 @@ namespace WMS.Tests.Manager
             Assert.Equal(109, service.Scalar("SELECT id_status FROM document_head WHERE id = 10"));
         }
 
+        // An issue of P-200 x1 from W1 on the Issue screen: Status closed and Save, the closing
+        // question answered Cancel; Save again asks again, and answered Yes the issue is closed.
+        [Fact]
+        public void Sale_ClosingCancelledThenSavedAgain_AsksAgainAndIsClosed()
+        {
+            service.Scalar("INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, id_customer, id_location_from, insert_date) VALUES (11, 2, 101, 'IZD00000011', 1, 1, now())");
+            Assert.True(new ApiService(service.Settings, "/AndroidCommonApi.svc/").Client.PostAsJsonAsync("document_position/position", new RequestDocumentPosition { id_worker = 1, id_status = 101, id_document_head = 11, id_product = 2, new_amount = 1, id_location_from = 1 }).Result.IsSuccessStatusCode);
+            var sale = new Sale(service.Settings, new RibbonControl());
+            sale.showSpecificHeadId(2, 11);
+
+            int asked = 0, step = 0;
+            ManagerWebService.Run(() => sale, f =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o != f);
+                Button cancel = box == null ? null : All(box).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Cancel);
+                if (cancel != null)
+                {
+                    asked++;
+                    // The first question is cancelled, the second answered Yes.
+                    (asked == 1 ? cancel : All(box).OfType<Button>().First(b => b.DialogResult == DialogResult.Yes)).PerformClick();
+                }
+                else if (box == null && step == 0 && Field<DocumentHead>(f, "_documentHead")?.document_head_id == 11 && Field<SimpleButton>(f, "btnSave").Enabled)
+                {
+                    // Outside the timer's tick, whose handler the question would otherwise hold.
+                    step = 1;
+                    f.BeginInvoke((System.Action)(() => { Field<LookUpEdit>(f, "lueStatus").EditValue = 109; Field<SimpleButton>(f, "btnSave").PerformClick(); }));
+                }
+                else if (box == null && step == 1 && asked == 1)
+                {
+                    step = 2;
+                    f.BeginInvoke((System.Action)(() => Field<SimpleButton>(f, "btnSave").PerformClick()));
+                }
+                // Done once the second question is answered, or a box other than the question came up.
+                return (asked == 2 && box == null) || (box != null && cancel == null);
+            }, f => f.ShowDialog());
+
+            Assert.Equal(2, asked);
+            Assert.Equal(109, service.Scalar("SELECT id_status FROM document_head WHERE id = 11"));
+        }
+
         // The move of P-100 x2 from W1 to W1-A is closed on the Warehouse move screen.
         [Fact]
         public void WarehouseMove_ClosedAfterItsYesConfirmation_IsClosed()
