@@ -80,5 +80,51 @@ namespace WMS.Tests.Manager
             Assert.Equal(2, service.Scalar("SELECT id_delivery_method FROM picking_head WHERE erp_head = 'NAR00000001'"));
             Assert.Equal(1, service.Scalar("SELECT id_delivery_method FROM picking_head WHERE erp_head = 'NAR00000002'"));
         }
+
+        // Three orders made as the Order screen makes them; on the Orders screen Up on the last
+        // order moves it one place up and keeps it selected. The orders are deleted afterwards.
+        [Fact]
+        public void Orders_UpOnTheLastOrder_MovesItOnePlaceUpAndKeepsItSelected()
+        {
+            service.Scalar("INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask, last_used_wms_num) VALUES (12, 'NAU', 31, 601, 'Narocilo', 'NAUXXXXXXXX', 0)");
+            var api = new ApiService(service.Settings, "/ManagerApi.svc/");
+            for (int i = 0; i < 3; i++)
+                Assert.True(api.Client.PostAsJsonAsync("picking/new", new RequestInsertPickingHead { Id_worker = 1, Id_document_erp_setting = 12 }).Result.IsSuccessStatusCode);
+            service.Scalar("UPDATE picking_head SET id_status = 101 WHERE id_document_erp_setting = 12");
+            service.LogIn();
+
+            List<string> before = null, after = null;
+            int[] selected = null;
+            try
+            {
+                ManagerWebService.Run(() => new Picking(service.Settings, new RibbonControl()), f =>
+                {
+                    var rows = Field<GridControl>(f, "gcViewPickingDocuments").DataSource as BindingList<PickingHead>;
+                    if (before == null && rows?.Count(h => h.erp_head.StartsWith("NAU")) == 3)
+                    {
+                        before = rows.Select(h => h.erp_head).ToList();
+                        f.BeginInvoke((System.Action)(() =>
+                        {
+                            var view = Field<GridView>(f, "gvPickingDocuments");
+                            view.ClearSelection();
+                            view.FocusedRowHandle = rows.Count - 1;
+                            view.SelectRow(rows.Count - 1);
+                            Field<SimpleButton>(f, "btnDocumentUp").PerformClick();
+                            after = rows.Select(h => h.erp_head).ToList();
+                            selected = view.GetSelectedRows();
+                        }));
+                    }
+                    return selected != null;
+                }, f => f.ShowDialog());
+            }
+            finally
+            {
+                service.Scalar("DELETE FROM picking_head WHERE id_document_erp_setting = 12");
+            }
+
+            int last = before.Count - 1;
+            Assert.Equal(before.Take(last - 1).Concat(new[] { before[last], before[last - 1] }), after);
+            Assert.Equal(new[] { last - 1 }, selected);
+        }
     }
 }
