@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.Utils.Menu;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -11,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
+using WMS.Manager.Common.Settings;
 using WMS.Manager.Documents;
 using Xunit;
 using static WMS.Tests.Manager.ManagerWebService;
@@ -176,6 +178,53 @@ namespace WMS.Tests.Manager
             Assert.Equal(new[] { "Document position list", "Document picking link", "Document services" }, captions);
             Assert.Equal(new[] { "P-100", "P-200" }, Enumerable.Range(0, positions.DataRowCount).Select(i => ((DocumentPosition)positions.GetRow(i)).product.code).OrderBy(c => c));
             Assert.Equal("NAR00000001", (links.GetRow(0) as DocumentPickingLink)?.Erp_document_number);
+        }
+
+        // A receipt (head 12) of P-300, a serial product, as SN-1 and SN-2: in the document list as
+        // MainForm opens it, its row menu's Print products on the printer lists one label for
+        // each serial.
+        [Fact]
+        public void ViewDocuments_PrintProductsOfASerialPosition_ListsALabelForEachSerial()
+        {
+            service.Scalar(@"INSERT INTO product (id, code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES (3, 'P-300', 'Senzor', 3, 701, 1, 1);
+                INSERT INTO printer (name) VALUES ('Etikete');
+                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, id_customer, id_location_to, insert_date) VALUES (12, 1, 101, 'PRE00000012', 1, 1, now())");
+            var api = new ApiService(service.Settings, "/AndroidCommonApi.svc/");
+            // The second serial is scanned onto the position the first one made.
+            foreach (string serial in new[] { "SN-1", "SN-2" })
+                Assert.True(api.Client.PostAsJsonAsync("document_position/position", new RequestDocumentPosition { id = service.Scalar("SELECT id FROM document_position WHERE id_document_head = 12") as int?, id_worker = 1, id_status = 101, id_document_head = 12, id_product = 3, id_product_type = 3, serial = serial, new_amount = 1, id_location_to = 1 }).Result.IsSuccessStatusCode);
+            service.Scalar("UPDATE document_head SET insert_idt = (SELECT max(id) FROM sys_transaction) WHERE id = 12");
+            string caption = new LocalisedString(service.Settings.CInfo).GetString("Picking_PrintProducts");
+
+            bool clicked = false;
+            List<string> serials = null;
+            ManagerWebService.Run(() => new ViewDocuments(service.Settings, new RibbonControl()), f =>
+            {
+                var grid = Field<GridControl>(f, "gcViewDocuments");
+                int row = (grid.DataSource as List<DocumentHead>)?.FindIndex(h => h.document_head_id == 12) ?? -1;
+                if (!clicked && row >= 0 && Field<List<Printer>>(f, "printerList")?.Count == 1)
+                {
+                    clicked = true;
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        DXSubMenuItem print = null;
+                        Field<GridView>(f, "gvViewDocuments").PopupMenuShowing += (s, e) => print = e.Menu.Items.OfType<DXSubMenuItem>().Single(i => i.Caption == caption);
+                        DataGridView table = grid.Controls.OfType<DataGridView>().First();
+                        var cell = table.GetCellDisplayRectangle(0, row, false);
+                        typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
+                        PerformClick(print.Items[0]);
+                    }));
+                }
+                var labels = Application.OpenForms.OfType<PrintLabels>().FirstOrDefault();
+                if (labels != null && serials == null)
+                {
+                    serials = labels._printLabelList.Select(l => l.Serial).OrderBy(x => x).ToList();
+                    labels.BeginInvoke((System.Action)labels.Close);
+                }
+                return serials != null && labels == null;
+            }, f => f.ShowDialog());
+
+            Assert.Equal(new[] { "SN-1", "SN-2" }, serials);
         }
 
         // The issue (head 10) on the Issue screen: its P-100 position, expanded from its row header,
