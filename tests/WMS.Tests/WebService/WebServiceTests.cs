@@ -224,5 +224,79 @@ namespace WMS.Tests.WebService
                 Assert.Equal("NOUOM", found.code);
             }
         }
+
+        // The stock compare screen searched by a product's barcode finds that product's stock.
+        [Fact]
+        public void StockCompareSearchedByBarcodeFindsTheProductsStock()
+        {
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                int product = NewProductAndLocations(command, "CMP-BC").product;
+                Scalar(command, "INSERT INTO product_barcode (barcode, id_product, id_status, is_default) VALUES ('3830001', @p0, 401, true)", product);
+                Scalar(command, "INSERT INTO stock (amount, id_location, id_product) VALUES (4, 1, @p0)", product);
+
+                var rows = new webservice::WMS.WebService.Manager.DatabaseClasses.DbCommStock().StockCompare(command, new webservice::WMS.WebService.Manager.DatabaseClasses.DbCommStock.StockCompareFilterParameters { Barcode = "3830001", IgnoreLocations = true, RowCount = "100" });
+
+                Assert.Equal(4m, Assert.Single(rows).Amount_wms);
+            }
+        }
+
+        // The active workers' list searched by a text that a disabled worker's domain name holds
+        // does not show the disabled worker.
+        [Fact]
+        public void ActiveWorkersSearchLeavesOutADisabledWorker()
+        {
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                Scalar(command, "INSERT INTO worker (full_name, domain_name, pin, id_worker_group, is_disabled) VALUES ('Gone', 'CORP-searchme', '7001', 1, 1)");
+
+                var workers = new webservice::WMS.WebService.Manager.DatabaseClasses.DbCommWorker().GetWorkers("searchme", false, true, command);
+
+                Assert.Empty(workers);
+            }
+        }
+
+        // An order's line may not take a pallet code (SSCC) that was closed less than the reuse
+        // period (30 days) ago.
+        [Fact]
+        public void OrderLineRefusesAClosedSsccInsideItsReusePeriod()
+        {
+            using (var connection = Open())
+            using (var command = new SqlCommand("", connection))
+            {
+                int product = NewProductAndLocations(command, "SSCC-P").product;
+                int order = Convert.ToInt32(Scalar(command, "INSERT INTO picking_head (erp_head, id_status) OUTPUT INSERTED.id VALUES ('NAR-SSCC', 105)"));
+                Scalar(command, "INSERT INTO sscc (code, id_status, insert_date) VALUES ('00383000000000000017', 1309, @p0)", DateTime.Now.AddDays(-2));
+                Scalar(command, "UPDATE general_setting SET sscc_reuse_time_period = 30");
+                try
+                {
+                    var head = new WMS.Domain.Manager.Internal.PickingHead
+                    {
+                        picking_head_id = order,
+                        documentPositionList = new System.ComponentModel.BindingList<WMS.Domain.Manager.Internal.PickingPosition>
+                        {
+                            new WMS.Domain.Manager.Internal.PickingPosition
+                            {
+                                Product = new WMS.Domain.Manager.Internal.Product { product_id = product, code = "SSCC-P" },
+                                PositionDetailsDataList = new System.ComponentModel.BindingList<WMS.Domain.Manager.Internal.PickingPositionDetail>
+                                {
+                                    new WMS.Domain.Manager.Internal.PickingPositionDetail { Expected_amount = 1, Sscc = "00383000000000000017" }
+                                }
+                            }
+                        }
+                    };
+
+                    var result = new webservice::WMS.WebService.Manager.DatabaseClasses.DbCommPickingHead().UpdatePickingDocumentHead_v2(command, 1, head, new WMS.Domain.Manager.Response.ImpExchangeProduct(), 1);
+
+                    Assert.Contains("DbCommPickingHead_UpdatePickingDocumentPositionDetail_SsccExpirationDateNotOver;00383000000000000017", result.ErrorList);
+                }
+                finally
+                {
+                    Scalar(command, "UPDATE general_setting SET sscc_reuse_time_period = 0");
+                }
+            }
+        }
     }
 }
