@@ -182,6 +182,21 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                        document_position_detail.amount detail_amount,
                                        product_serial.serial, product_serial.serial_due_date,
                                        product_barcode.barcode product_default_barcode, document_position_note.note document_position_note ";
+                // The head's own joins, which both queries below use.
+                var headJoins = @"
+                                    LEFT JOIN document_erp_setting document_head_erp_settings ON document_head.id_document_erp_setting = document_head_erp_settings.id  
+                                    LEFT JOIN document_type ON document_head_erp_settings.id_document_type = document_type.id
+                                    LEFT JOIN location locFrom ON document_head.id_location_from = locFrom.id  
+                                    LEFT JOIN location locTo ON document_head.id_location_to = locTo.id  
+                                    LEFT JOIN customer receiver ON receiver.id = document_head.id_customer  
+                                    LEFT JOIN customer payer ON payer.id = receiver.id_customer_payer  
+                                    LEFT JOIN customer department ON document_head.id_customer_department = department.id  
+                                    LEFT JOIN document_erp_setting ON document_erp_setting.id = document_head.id_document_erp_setting  
+                                    LEFT JOIN delivery_method ON delivery_method.id = document_head.id_delivery_method 
+                                    LEFT JOIN sys_transaction stIdt ON document_head.idt = stIdt.id 
+                                    LEFT JOIN sys_transaction stInsert ON document_head.insert_idt = stInsert.id 
+                                    LEFT JOIN worker create_worker on create_worker.id = stInsert.id_worker 
+                                    LEFT JOIN worker close_worker on close_worker.id = stIdt.id_worker ";
 
                 // With any product filter, the query returns only distinct head ids and their
                 // close time. Without one, it returns the head and position columns row by row. TOP is
@@ -202,20 +217,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
 									LEFT JOIN product_barcode ON product_barcode.id_product = product.id AND product_barcode.is_default = @is_default
                                     LEFT JOIN product_type pt ON product.id_product_type = pt.id 
                                     LEFT JOIN unit_of_measure ON product.id_unit_of_measure = unit_of_measure.id
-                                    LEFT JOIN document_position_note ON document_position_note.id_document_position = document_position.id 
-                                    LEFT JOIN document_erp_setting document_head_erp_settings ON document_head.id_document_erp_setting = document_head_erp_settings.id 
-                                    LEFT JOIN document_type ON document_head_erp_settings.id_document_type = document_type.id
-                                    LEFT JOIN location locFrom ON document_head.id_location_from = locFrom.id 
-                                    LEFT JOIN location locTo ON document_head.id_location_to = locTo.id 
-                                    LEFT JOIN customer receiver ON receiver.id = document_head.id_customer 
-                                    LEFT JOIN customer payer ON payer.id = receiver.id_customer_payer 
-                                    LEFT JOIN customer department ON document_head.id_customer_department = department.id 
-                                    LEFT JOIN document_erp_setting ON document_erp_setting.id = document_head.id_document_erp_setting 
-                                    LEFT JOIN delivery_method ON delivery_method.id = document_head.id_delivery_method 
-                                    LEFT JOIN sys_transaction stIdt ON document_head.idt = stIdt.id 
-                                    LEFT JOIN sys_transaction stInsert ON document_head.insert_idt = stInsert.id 
-                                    LEFT JOIN worker create_worker on create_worker.id = stInsert.id_worker 
-                                    LEFT JOIN worker close_worker on close_worker.id = stIdt.id_worker ",
+                                    LEFT JOIN document_position_note ON document_position_note.id_document_position = document_position.id ",
+                                    headJoins,
                                     whereStatement,
                                     @" ORDER BY close_dt DESC", isDistinct ? "" : ", document_head.id, document_position.id");
 
@@ -308,20 +311,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     // which the grouping below relies on.
                     command.Parameters.AddWithValue("@is_default", 1);
                     command.CommandText = @"SELECT " + selectColumns + ", " + selectColumnsPosition + @" 
-                                    FROM document_head  
-                                    LEFT JOIN document_erp_setting document_head_erp_settings ON document_head.id_document_erp_setting = document_head_erp_settings.id  
-                                    LEFT JOIN document_type ON document_head_erp_settings.id_document_type = document_type.id
-                                    LEFT JOIN location locFrom ON document_head.id_location_from = locFrom.id  
-                                    LEFT JOIN location locTo ON document_head.id_location_to = locTo.id  
-                                    LEFT JOIN customer receiver ON receiver.id = document_head.id_customer  
-                                    LEFT JOIN customer payer ON payer.id = receiver.id_customer_payer  
-                                    LEFT JOIN customer department ON document_head.id_customer_department = department.id  
-                                    LEFT JOIN document_erp_setting ON document_erp_setting.id = document_head.id_document_erp_setting  
-                                    LEFT JOIN delivery_method ON delivery_method.id = document_head.id_delivery_method 
-                                    LEFT JOIN sys_transaction stIdt ON document_head.idt = stIdt.id 
-                                    LEFT JOIN sys_transaction stInsert ON document_head.insert_idt = stInsert.id 
-                                    LEFT JOIN worker create_worker on create_worker.id = stInsert.id_worker 
-                                    LEFT JOIN worker close_worker on close_worker.id = stIdt.id_worker 
+                                    FROM document_head  " + headJoins + @"
                                     LEFT JOIN document_position ON document_position.id_document_head = document_head.id 
                                     LEFT JOIN document_position_detail ON document_position_detail.id_document_position = document_position.id 
                                     LEFT JOIN product_serial ON document_position_detail.id_product_serial = product_serial.id 
