@@ -857,7 +857,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public partial class MasterRowGetChildListEventArgs : EventArgs
     {
         public int RowHandle { get; set; }
-        internal int RelationIndex { get; set; }
+        public int RelationIndex { get; set; }
         public IList ChildList { get; set; }
     }
     public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);

@@ -168,7 +168,7 @@ namespace DevExpress.XtraReports.UserDesigner
         public DevExpress.XtraReports.UI.XtraReport Report { get; internal set; }
         public void AddCommandHandler(ICommandHandler handler) { handlers.Add(handler); }
         internal void RemoveCommandHandler(ICommandHandler handler) { handlers.Remove(handler); }
-        internal void ExecCommand(ReportCommand command)
+        public void ExecCommand(ReportCommand command)
         {
             foreach (var h in handlers.AsEnumerable().Reverse())
             {
@@ -183,7 +183,7 @@ namespace DevExpress.XtraReports.UserDesigner
     {
         public XRDesignMdiController() { }
         public XRDesignMdiController(IContainer container) { container?.Add(this); }
-        internal XRDesignPanel ActiveDesignPanel { get; private set; }
+        public XRDesignPanel ActiveDesignPanel { get; private set; }
         public event DesignerLoadedEventHandler DesignPanelLoaded;
         /// <summary>Opens the report in a new design panel and raises DesignPanelLoaded for it.</summary>
         public void OpenReport(DevExpress.XtraReports.UI.XtraReport report)
