@@ -135,6 +135,9 @@ namespace WMS.Manager {
                                                         document.getElementsByName('password')[0].value = 'YOUR_PASSWORD';
                                                         document.getElementsByName('submit')[0].click();
                                                     }");
+                            } else {
+                                // No sign-in form: the requested page is already open.
+                                _navigateUrl = null;
                             }
                             // Set on any non-faulted check, with or without a form, so sign-in is
                             // tried at most once; a faulted check leaves it true for the next
