@@ -180,6 +180,7 @@ namespace WMS.Manager
                             XtraMessageBox.Show(ls.GetString("Login_LoginFailed_WorkerIsDisabled"));
                             tePin.Text = "";
                             tePin.Focus();
+                            _worker = null;
                         }
                         else
                         {
@@ -361,6 +362,7 @@ namespace WMS.Manager
                 }
                 else
                     Close();
+                _worker = null;
             }
         }
         private void TEPassword_KeyDown(object sender, KeyEventArgs e)
@@ -560,10 +562,7 @@ namespace WMS.Manager
                 {
                     TEWebServicePath.Text = _settings.WebServicePath;
                 }
-                if (_settings.Localisation != null)
-                {
-                    fillLocalisationBox();
-                }
+                fillLocalisationBox();
             }
         }
         private String SaveSettingsToFile()
