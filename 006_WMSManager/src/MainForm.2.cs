@@ -281,7 +281,7 @@ namespace WMS.Manager
         /// <summary>
         /// Permission entry 0 controls the settings panel and entry 1 controls the admin panel.
         /// When no worker is signed in, both panels are hidden. When the permission list is null or
-        /// empty, the panels keep their current visibility.
+        /// empty, the panels keep their current visibility; with one entry, the admin panel keeps it.
         /// </summary>
         private void showHideTabsForWorkerGroup()
         {
@@ -290,7 +290,8 @@ namespace WMS.Manager
                 if (_settings != null && _settings.WorkerGroupPermissions != null && _settings.WorkerGroupPermissions.Count > 0)
                 {
                     ribbonSettingsPanel.Visible = _settings.WorkerGroupPermissions[0].Bit_value.Value;
-                    ribbonAdminPanel.Visible = _settings.WorkerGroupPermissions[1].Bit_value.Value;
+                    if (_settings.WorkerGroupPermissions.Count > 1)
+                        ribbonAdminPanel.Visible = _settings.WorkerGroupPermissions[1].Bit_value.Value;
                 }
             }
             else
