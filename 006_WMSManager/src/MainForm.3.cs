@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
@@ -315,6 +316,8 @@ namespace WMS.Manager
                     {
                         CustomHTTPErrorDetail errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
                         XtraMessageBox.Show(errorDetail.eCode);
+                        Cursor = Cursors.Default;
+                        return;
                     }
                 }
                 #region get label
@@ -350,7 +353,7 @@ namespace WMS.Manager
                             done = true;
                         }
                         else
-                            System.Threading.Thread.Sleep(1000);
+                            await Task.Delay(1000);
                     }
                 }
                 stopwatch.Stop();
