@@ -314,6 +314,7 @@ namespace WMS.Manager
         {
             _timer = new System.Timers.Timer();
             _timer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimedEvent);
+            _timer.SynchronizingObject = this;
             _timer.Interval = _refreshTimerInterval;
             _timer.Enabled = true;
         }
