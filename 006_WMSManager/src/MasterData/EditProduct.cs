@@ -670,7 +670,7 @@ namespace WMS.Manager.MasterData
             // passes.
             if (!String.IsNullOrEmpty(_product.product_id.ToString())) dictionary.Add("productId=", _product.product_id.ToString());
 
-            dictionary.Add("onlyInStock=", (ceOnlyInStock.Checked ? "false" : "true"));
+            dictionary.Add("onlyInStock=", (ceOnlyInStock.Checked ? "true" : "false"));
             return UriFriendly.getParameterString(dictionary);
         }
         /// <summary>
@@ -777,6 +777,11 @@ namespace WMS.Manager.MasterData
 
                             // Spremenjena serijska številka znotraj objekta productSerial
                             productSerial.Serial = pcs.New_serial;
+
+                            // The renamed serial is queued for the next merge.
+                            int index = _productSerialChanged.FindIndex(ps => ps.Equals(productSerial));
+                            if (index != -1) _productSerialChanged[index] = productSerial;
+                            else _productSerialChanged.Add(productSerial);
                         }
                     }
                 }
@@ -1057,6 +1062,16 @@ namespace WMS.Manager.MasterData
         private void saveData(bool mainSaveButtonClicked)
         {
             // button save and saveDefaultLocation
+            if (cbStatus.SelectedItem == null)
+            {
+                cbStatus.Focus();
+                return;
+            }
+            if (cbProductType.SelectedItem == null)
+            {
+                cbProductType.Focus();
+                return;
+            }
             if (_product == null)
             {
                 _product = new Product();
