@@ -166,7 +166,7 @@ namespace WMS.Manager.MasterData
                         // the display type combo sets WeekCount to 5.
                         scRoutePlanCalendar.Views.MonthView.ResourcesPerPage = 1;
                         scRoutePlanCalendar.Views.MonthView.CompressWeekend = true;
-                        scRoutePlanCalendar.Views.MonthView.WeekCount = 4;
+                        scRoutePlanCalendar.Views.MonthView.WeekCount = 5;
                         scRoutePlanCalendar.Views.MonthView.AppointmentDisplayOptions.AppointmentAutoHeight = true;
                         scRoutePlanCalendar.Views.MonthView.AppointmentDisplayOptions.EndTimeVisibility = AppointmentTimeVisibility.Never;
                         scRoutePlanCalendar.Views.MonthView.AppointmentDisplayOptions.StartTimeVisibility = AppointmentTimeVisibility.Never;
@@ -306,7 +306,7 @@ namespace WMS.Manager.MasterData
                 // to the server.
                 routeData.route.route_date = e.HitInterval.Start;
                 // Not awaited, so the handler returns before the server answers. The calendar is
-                // not reloaded afterwards.
+                // reloaded only when the server refuses the new date.
                 updateRouteDate(routeData.route);
             }
         }
@@ -324,8 +324,9 @@ namespace WMS.Manager.MasterData
                     {
                         string responseData = response.Content.ReadAsStringAsync().Result;
                         bool success = JsonConvert.DeserializeObject<bool>(responseData);
-                        if (success)
+                        if (!success)
                         {
+                            getDeliveriesData(ParseFilterQueryForUrl());
                         }
                         this.Cursor = Cursors.Default;
                     }
