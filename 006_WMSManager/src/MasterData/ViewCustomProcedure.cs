@@ -247,7 +247,7 @@ namespace WMS.Manager.MasterData
                     {
                         DevExpress.XtraEditors.DateEdit dateEdit = (DevExpress.XtraEditors.DateEdit) pnlParameter.Controls[i];
                         ProcedureParameter currentParam = (ProcedureParameter)pnlParameter.Controls[i].Tag;
-                        string value = dateEdit.DateTime.ToString("yyyy-MM-dd HH:mm:ss");
+                        string value = (dateEdit.EditValue == null || dateEdit.EditValue == DBNull.Value) ? "" : dateEdit.DateTime.ToString("yyyy-MM-dd HH:mm:ss");
                         if (value.Trim() != "")
                         { 
                             paramsList.Add(String.Format("{0} = '{1}'",currentParam.ParamName, value));
