@@ -278,15 +278,16 @@ namespace WMS.Manager.Settings
             if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Return) {
                 int[] selectedRows = gvPackageTypes.GetSelectedRows();
                 PackageTypes row;
-                // Here i is a visible row handle used as an index into _packageTypesList. Visible
-                // order matches list order only while the grid is unsorted and unfiltered.
+                // Here i is a visible row handle. The matching list item is found by
+                // PackageTypeId, because visible order can differ from list order.
                 for (int i = 0; i < gvPackageTypes.RowCount; i++) {
                     if (selectedRows.Contains(i)) {
                         row = gvPackageTypes.GetRow(i) as PackageTypes;
                         // Each selected row flips independently, so a mixed selection stays mixed
                         // rather than being set to one value.
                         row.SelectedType = !row.SelectedType;
-                        _packageTypesList[i].SelectedType = row.SelectedType;
+                        PackageTypes listType = _packageTypesList.FirstOrDefault(t => t.PackageTypeId.Equals(row.PackageTypeId));
+                        if (listType != null) listType.SelectedType = row.SelectedType;
                         if (_DeliveryCarrierSetting.Id_delivery_carrier == 3
                         || _DeliveryCarrierSetting.Id_delivery_carrier == 20
                         || _DeliveryCarrierSetting.Id_delivery_carrier == 2
