@@ -171,6 +171,7 @@ namespace WMS.Manager.Settings
                     }
                     else
                     {
+                        _document = null;
                         DevExpress.XtraEditors.XtraMessageBox.Show(ls.GetString("EditDocument_creation_new_wms_document_not_successful"));
                     }
                 }

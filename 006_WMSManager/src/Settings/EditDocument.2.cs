@@ -505,6 +505,7 @@ namespace WMS.Manager.Settings
                             }
                             else
                             {
+                                _document = null;
                                 XtraMessageBox.Show(ls.GetString("EditDocument_creation_new_wms_document_not_successful"));
                             }
                         }
@@ -668,13 +669,12 @@ namespace WMS.Manager.Settings
 
             if (documentSetting3 == null)
             {
-                // A new entry takes int_value from the serial-or-date checkbox, while an existing
-                // entry takes the combo's selected index.
+                // New and existing entries both take int_value from the combo's selected index.
                 documentSetting3 = new DocumentSetting()
                 {
                     id_document_erp_setting = _document.erp_setting_id,
                     id_setting_type = (int)DocumentSettingType.SET_DOCUMENT_NOTE_TEXT_IF_POSITION_NOTE_IS_FOR_SERIAL_OR_DATE_EXIST,
-                    int_value = this.ceSetPositionNoteIfSerialOrDateNotAsExpected.Checked ? 1 : 0,
+                    int_value = this.cbeSetDocumentNoteIfPositionNoteForSerialOrDateExists.SelectedIndex,
                     string_value = this.teSetDocumentNoteIfPositionNoteForSerialOrDateExists.Text,
                 };
             }
