@@ -87,8 +87,11 @@ namespace WMS.Manager.Settings
             int newValue = ceEnableAddPosition.Checked ? 0 : 1;
             if (!(await mergeDocumentSettingIntValue(2001, newValue)))
             {
-                // If the save fails, the box is set back to the value it had before this change.
+                // If the save fails, the box is set back to the value it had before this change,
+                // without raising this handler again.
+                ceEnableAddPosition.EditValueChanging -= ceEnableAddPosition_EditValueChanging;
                 ceEnableAddPosition.Checked = (Boolean)e.OldValue;
+                ceEnableAddPosition.EditValueChanging += ceEnableAddPosition_EditValueChanging;
             }
         }
 

@@ -89,7 +89,9 @@ namespace WMS.Manager.Settings
                 // By the time the awaited merge returns, the handler has already returned to the
                 // editor and the change is applied. Reverting therefore sets Checked back to the
                 // old value directly.
+                ceEnableAddPosition.EditValueChanging -= ceEnableAddPosition_EditValueChanging;
                 ceEnableAddPosition.Checked = (bool)e.OldValue;
+                ceEnableAddPosition.EditValueChanging += ceEnableAddPosition_EditValueChanging;
             }
         }
         private async void ceAllowMTOAInput_EditValueChanging(object sender, ChangingEventArgs e)
@@ -358,6 +360,9 @@ namespace WMS.Manager.Settings
                 if (!await mergeDocumentSettingIntValue((int)DocumentSetting.SETTINGS_TYPE.ORDER_REQUIRED_CONFIRMATION, newValue))
                 {
                     e.Cancel = true;
+                    ceDefaultOrderConfirmStatus.EditValueChanging -= ceDefaultOrderConfirmStatus_EditValueChanging;
+                    ceDefaultOrderConfirmStatus.Checked = (bool)e.OldValue;
+                    ceDefaultOrderConfirmStatus.EditValueChanging += ceDefaultOrderConfirmStatus_EditValueChanging;
                 }
             }
         }
@@ -370,6 +375,9 @@ namespace WMS.Manager.Settings
                 if (!await mergeDocumentSettingIntValue((int)DocumentSetting.SETTINGS_TYPE.BLOCK_EXPORT, newValue))
                 {
                     e.Cancel = true;
+                    ceBlockExport.EditValueChanging -= ceBlockExport_EditValueChanging;
+                    ceBlockExport.Checked = (bool)e.OldValue;
+                    ceBlockExport.EditValueChanging += ceBlockExport_EditValueChanging;
                 }
             }
         }
@@ -382,6 +390,9 @@ namespace WMS.Manager.Settings
                 if (!await mergeDocumentSettingIntValue((int)DocumentSetting.SETTINGS_TYPE.CONVERT_RECEIPT_TO_SALE_ON_EXPORT, newValue))
                 {
                     e.Cancel = true;
+                    ceConvertReceiveToSaleOnExport.EditValueChanging -= ceConvertReceiveToSaleOnExport_EditValueChanging;
+                    ceConvertReceiveToSaleOnExport.Checked = (bool)e.OldValue;
+                    ceConvertReceiveToSaleOnExport.EditValueChanging += ceConvertReceiveToSaleOnExport_EditValueChanging;
                 }
             }
         }
