@@ -45,7 +45,10 @@ namespace WMS.Manager.Settings
 
                 if (!await mergeDocumentSettingStringValue(1702, newValue.ToString()))
                 {
-                    e.Cancel = true;
+                    BaseEdit editor = (BaseEdit)sender;
+                    editor.EditValueChanging -= CbProductCustomField2_EditValueChanging;
+                    editor.EditValue = e.OldValue;
+                    editor.EditValueChanging += CbProductCustomField2_EditValueChanging;
                 }
             }
         }
