@@ -218,11 +218,16 @@ namespace WMS.Manager.Settings {
         }
         private async void teNumberOfCopies_EditValueChanging(object sender, ChangingEventArgs e) {
             if (_settingsLoadComplete) {
-                // The text arrives as a string. int.Parse throws on anything that is not an
-                // integer, and nothing here catches it. An empty box is reset to "1" instead of
+                // The text arrives as a string. Text that is not an integer is rejected before
+                // anything is saved. An empty box is reset to "1" instead of
                 // being saved.
                 if (!string.IsNullOrEmpty((string)e.NewValue)) {
-                    if (!await mergeDocumentSettingIntValue(1021, int.Parse((string)e.NewValue))) {
+                    int numberOfCopies;
+                    if (!int.TryParse((string)e.NewValue, out numberOfCopies)) {
+                        e.Cancel = true;
+                        return;
+                    }
+                    if (!await mergeDocumentSettingIntValue(1021, numberOfCopies)) {
                         e.Cancel = true;
                     }
                     // The settings are reloaded after every non-empty save, even a failed one, so
@@ -579,7 +584,10 @@ namespace WMS.Manager.Settings {
         private async void cbeAllowSelectedLocationUsageTypes_EditValueChanging(object sender, ChangingEventArgs e) {
             if (_settingsLoadComplete) {
                 // The cast assumes that every item is a KeyValueObject whose Key converts to an
-                // int. A null selection would throw here, because nothing catches the error.
+                // int. A null selection is not saved.
+                if (e.NewValue == null) {
+                    return;
+                }
                 int newValue = Convert.ToInt32(((KeyValueObject)e.NewValue).Key);
 
                 if (!await mergeDocumentSettingIntValue(1059, newValue)) {
