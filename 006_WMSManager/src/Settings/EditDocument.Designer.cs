@@ -8,7 +8,7 @@ namespace WMS.Manager.Settings
             {
                 var row = ( sender as DevExpress.XtraGrid.Views.Grid.GridView ).GetRow( e.RowHandle ) as WMS.Domain.Manager.Internal.FinalScreenSetting;
 
-                _documentListIndex = e.RowHandle;
+                _documentListIndex = ( sender as DevExpress.XtraGrid.Views.Grid.GridView ).GetDataSourceRowIndex( e.RowHandle );
 
                 if( e.Column.FieldName.ToUpper() == "IS_MANDATORY" )
                 {
@@ -161,7 +161,7 @@ namespace WMS.Manager.Settings
             {
                 var row = (sender as DevExpress.XtraGrid.Views.Grid.GridView).GetRow(e.RowHandle) as WMS.Domain.Manager.Internal.FinalScreenSetting;
 
-                _documentListIndex = e.RowHandle;
+                _documentListIndex = (sender as DevExpress.XtraGrid.Views.Grid.GridView).GetDataSourceRowIndex(e.RowHandle);
 
                 if (e.Column.FieldName.ToUpper() == "IS_SELECTED")
                 {
@@ -290,6 +290,9 @@ namespace WMS.Manager.Settings
                 if (!success)
                 {
                     e.Cancel = true;
+                    _settingsLoadComplete = false;
+                    ceCustomerName.Checked = !filterSetting.is_enabled;
+                    _settingsLoadComplete = true;
                     return;
                 }
             }
