@@ -1,6 +1,7 @@
 using System;
 using WMS.Manager.Common;
 using System.Data;
+using System.Globalization;
 using System.Net.Http;
 using System.Text;
 using System.Windows.Forms;
@@ -220,7 +221,7 @@ namespace WMS.Manager.Settings
 
             // An empty box is sent as the literal text "NULL", not as a null reference, so the
             // server receives a string value in every field.
-            if (etIntValue.Text == "")
+            if (etIntValue.Text == "" || etIntValue.Text == "NULL")
                 _newHiddenSetting.Int_Value = "NULL";
             else
             {
@@ -241,14 +242,17 @@ namespace WMS.Manager.Settings
             else
                 _newHiddenSetting.String_Value = etStringValue.Text;
 
-            if (etDecimalValue.Text == "")
+            if (etDecimalValue.Text == "" || etDecimalValue.Text == "NULL")
                 _newHiddenSetting.Decimal_Value = "NULL";
             else
             {
                 decimal n;
-                // Parsing and ToString both use the current culture. The comma is swapped for a
-                // point so that "1,5" under a comma-decimal culture is sent as "1.5".
-                if (Decimal.TryParse(etDecimalValue.Text, out n))
+                // Parsing tries the current culture, then a point as separator, then the current
+                // culture with group separators; ToString uses the current culture. The comma is
+                // swapped for a point so that "1,5" under a comma-decimal culture is sent as "1.5".
+                if (Decimal.TryParse(etDecimalValue.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out n)
+                    || Decimal.TryParse(etDecimalValue.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out n)
+                    || Decimal.TryParse(etDecimalValue.Text, out n))
                     _newHiddenSetting.Decimal_Value = n.ToString().Replace(',', '.');
                 else
                 {
