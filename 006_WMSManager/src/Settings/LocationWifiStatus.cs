@@ -484,6 +484,7 @@ namespace WMS.Manager.Settings
                     // The list is created before the await and filled afterwards, so the same
                     // BindingList instance is the one handed to the grid.
                     experiment.locationWifiChartList = new BindingList<LocationWifiChart>();
+                    e.ChildList = experiment.locationWifiChartList;
                     var tempList = await getPositionListForLocationWifiStatus(ParseFilterQueryForMasterRowUrl(experiment.barcode));
                     if (tempList != null)
                     {
