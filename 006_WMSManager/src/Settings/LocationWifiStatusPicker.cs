@@ -82,9 +82,10 @@ namespace WMS.Manager.Settings
 
 
                     List<LocationWifiPicker> responseLocationWifiStatusList = JsonConvert.DeserializeObject<List<LocationWifiPicker>>(responseData);
-                    // Each call appends to the rows already in this list instead of replacing
-                    // them. The grid stays bound to this same list instance, which was set in
+                    // Each call replaces the rows already in this list. The grid stays bound to
+                    // this same list instance, which was set in
                     // InitGrid.
+                    _responseLocationWifiStatusList.Clear();
                     _responseLocationWifiStatusList.AddRange(responseLocationWifiStatusList);
                     gcViewLocationWifiStatusPicker.DataSource = _responseLocationWifiStatusList;
 
