@@ -124,6 +124,7 @@ namespace WMS.Manager.Settings
                 {
                     reader.Write(_selectedTemplate.report_layout);
                     reader.Flush();
+                    reader.BaseStream.Position = 0;
                     XtraReport xtraReport = XtraReport.FromStream(reader.BaseStream, true);
 
                     //Bind report display name to the report title 
@@ -353,11 +354,11 @@ namespace WMS.Manager.Settings
 
         private void btnSaveReport_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // This hooks the save handler onto the design controller of a new design form rather
-            // than onto reportDesigner1.
-            XRDesignForm form = new XRDesignForm();
-            XRDesignMdiController controller = form.DesignMdiController;
-            controller.DesignPanelLoaded += new DesignerLoadedEventHandler(reportDesigner1_DesignPanelLoaded);
+            // This runs the save command on the active design panel of reportDesigner1, where the
+            // save handler is attached.
+            XRDesignPanel designPanel = reportDesigner1.ActiveDesignPanel;
+            if (designPanel != null)
+                designPanel.ExecCommand(ReportCommand.SaveFile);
 
         }
 
