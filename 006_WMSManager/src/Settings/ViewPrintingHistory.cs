@@ -371,7 +371,9 @@ namespace WMS.Manager.Settings
 
                 for (int i = 0; i < selectedRows.Length; i++)
                 {
-                    selDocumentList.Add((PrintingHistory)gvPrintingHistory.GetRow(selectedRows[i]));
+                    PrintingHistory selRow = gvPrintingHistory.GetRow(selectedRows[i]) as PrintingHistory;
+                    if (selRow != null)
+                        selDocumentList.Add(selRow);
                 }
 
                 menu.Items.Add(CreateSubMenuReprint(selDocumentList));
