@@ -371,6 +371,8 @@ namespace WMS.Manager.Settings
                 bool workerGroupPermissionNull = false;
                 int workerPermissionNullWorkerGroupIndex = -1;
                 int[] selectedRows = gvWorkerGroups.GetSelectedRows();
+                for (var k = 0; k < selectedRows.Length; k++)
+                    selectedRows[k] = gvWorkerGroups.GetDataSourceRowIndex(selectedRows[k]);
                 // The focused type row gives the permission type to change in each selected group.
                 WorkerGroupPermissions workerGroupPermission =  (WorkerGroupPermissions)gvWorkerGroupPermissions.GetFocusedRow();
                 for (var i = 0; i < selectedRows.Length; i++)
@@ -529,6 +531,8 @@ namespace WMS.Manager.Settings
         private void gvWorkerGroups_RowClick(object sender, RowClickEventArgs e)
         {
             int[] selectedRows = gvWorkerGroups.GetSelectedRows();
+            for (var k = 0; k < selectedRows.Length; k++)
+                selectedRows[k] = gvWorkerGroups.GetDataSourceRowIndex(selectedRows[k]);
 
             if (selectedRows.Length == 1)
             {
@@ -540,6 +544,7 @@ namespace WMS.Manager.Settings
             }
             else if (selectedRows.Length > 1)
             {
+                _workerGroupPermissionsList.Clear();
                 for (int i = 0; i < selectedRows.Length; i++)
                 {
                     if (_workerGroupPermissionsList == null || _workerGroupPermissionsList.Count == 0)
@@ -548,6 +553,7 @@ namespace WMS.Manager.Settings
                         // do not alter the group objects that get posted.
                         string serializedObject = JsonConvert.SerializeObject(_workerGroupList[selectedRows[i]].WorkerGroupPermissions);
                         _workerGroupPermissionsList.AddRange(JsonConvert.DeserializeObject<List<WorkerGroupPermissions>>(serializedObject));
+                        FillControlsWithWorkerGroupPermissionsData(_workerGroupList[selectedRows[i]].WorkerGroupPermissions);
                     }
                     else
                     {
