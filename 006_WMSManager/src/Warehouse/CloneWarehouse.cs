@@ -231,8 +231,7 @@ namespace WMS.Manager.Warehouse
                 {
                     // A row marked as the source is never also marked as a target, even if it was
                     // ticked in the target grid.
-                    if (_targetLocations[i].Target_warehouse && !_sourceLocations[i].Source_warehouse)
-                        _sourceLocations[i].Target_warehouse = true;
+                    _sourceLocations[i].Target_warehouse = _targetLocations[i].Target_warehouse && !_sourceLocations[i].Source_warehouse;
 
                     tmpLocations.Add(_sourceLocations[i]);
                 }
