@@ -263,7 +263,7 @@ namespace WMS.Manager.Warehouse
 
         /// <summary>
         /// If no locations were ever loaded or added, the posted list holds just the group header.
-        /// Otherwise the member list is posted as it stands.
+        /// Otherwise the member list is posted with the typed name written into each row.
         /// </summary>
         private async void InsertNewLocationToGroup()
         {
@@ -273,6 +273,11 @@ namespace WMS.Manager.Warehouse
                 {
                     _locationsList = new List<ResponseLocationGroup>();
                     _locationsList.Add(_group);
+                }
+                else
+                {
+                    foreach (ResponseLocationGroup loc in _locationsList)
+                        loc.GroupName = _group.GroupName;
                 }
 
                 // The response body is read as a boolean, but that value is not checked. Any
