@@ -617,13 +617,9 @@ namespace WMS.Manager.Warehouse
             foreach (ResponseLocation dataRow in rl)
             {
                 DevExpress.Utils.Menu.DXMenuItem block = (DevExpress.Utils.Menu.DXMenuItem)sender;
-                // Only locations whose ChildId equals their ParentId get their Blockade flag
-                // changed locally. Every other selected location is still sent to the service with
-                // its current flag unchanged.
-                if (dataRow.ChildId == dataRow.ParentId)
-                {
-                    dataRow.Blockade = (int)block.Tag == 1;
-                }
+                // Every selected location gets its Blockade flag changed locally before the list
+                // is sent to the service.
+                dataRow.Blockade = (int)block.Tag == 1;
             }
             // The blockade request is awaited before the reload, so the refreshed tree shows the
             // state after the update rather than before it.
@@ -892,9 +888,9 @@ namespace WMS.Manager.Warehouse
                     if (success)
                     {
                         // Removing the row from the backing list keeps it out of the tree without
-                        // a reload, and Refresh redraws the tree.
+                        // a reload, and RefreshDataSource rebinds the tree.
                         _locationsList.Remove(selectedLocation);
-                        treeListLocations.Refresh();
+                        treeListLocations.RefreshDataSource();
                     }
                     else
                     {
