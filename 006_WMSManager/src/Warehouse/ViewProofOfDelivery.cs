@@ -303,11 +303,13 @@ namespace WMS.Manager.Warehouse
 
                     XtraMessageBox.Show(errorDetail.eCode);
                     Cursor = Cursors.Default;
+                    gvProofOfDelivery.HideLoadingPanel();
                 }
             }
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
+                gvProofOfDelivery.HideLoadingPanel();
                 XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex));
             }
         }
