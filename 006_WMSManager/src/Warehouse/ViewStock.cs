@@ -1154,14 +1154,14 @@ namespace WMS.Manager.Warehouse
         private void beProductDefaultLocation_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             // The search dialog opens prefilled with the "location from" text. The chosen
-            // location's name, not its code, goes into the field that ParseFilterQueryForUrl sends
+            // location's code goes into the field that ParseFilterQueryForUrl sends
             // as productDefaultLocationCode.
             using (SearchLocation searchForm = new SearchLocation(_settings, txtLocationCodeFrom.Text))
             {
                 if (searchForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
                     beProductDefaultLocation.Tag = searchForm._selectedLocation;
-                    beProductDefaultLocation.Text = searchForm._selectedLocation.name;
+                    beProductDefaultLocation.Text = searchForm._selectedLocation.code;
                 }
             }
         }
@@ -1302,6 +1302,8 @@ namespace WMS.Manager.Warehouse
                 });
             }
 
+            try
+            {
             using (WMS.Manager.Documents.PrintLabels printLabels = new WMS.Manager.Documents.PrintLabels(_settings, _mainRibbonControl, labelList, id_printer))
             {
                 // Check dialog result
@@ -1323,6 +1325,12 @@ namespace WMS.Manager.Warehouse
                         this.Cursor = Cursors.Default;
                     }
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "PrintProducts_Click"));
             }
             this.Cursor = Cursors.Default;
         }
