@@ -379,6 +379,8 @@ namespace WMS.Manager.Warehouse
 				// A right click outside any data row still reaches this point with a row menu
 				// type, so GetRow can return null here.
 				ResponseStockCompare selectedRow = (ResponseStockCompare)gvViewStockCompare.GetRow(e.HitInfo.RowHandle);
+				if (selectedRow == null)
+					return;
 
 				// The change date item is offered only for product types 2 and 4; other rows get
 				// an empty context menu because the default items were cleared above.
