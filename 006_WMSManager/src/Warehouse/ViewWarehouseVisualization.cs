@@ -309,8 +309,8 @@ namespace WMS.Manager.Warehouse
             bool isLayoutForWarehouse = layout.LocationId != -1 && layout.WarehouseGroupId == -1;
             // Locations must be loaded before the map data, because Layer_DataLoaded removes from
             // this list every code already drawn on the map.
-            _locationsWithCodes = isLayoutForWarehouse ? await getWarehouseLocations(layout) : await getWarehouseGroupLocations(layout);
-            _warehouseLayoutStock = isLayoutForWarehouse ? await getWarehouseLayoutStock(layout) : await getWarehouseLayoutGroupStock(layout);
+            _locationsWithCodes = (isLayoutForWarehouse ? await getWarehouseLocations(layout) : await getWarehouseGroupLocations(layout)) ?? new List<ResponseLocation>();
+            _warehouseLayoutStock = (isLayoutForWarehouse ? await getWarehouseLayoutStock(layout) : await getWarehouseLayoutGroupStock(layout)) ?? new List<WarehouseLayoutStock>();
 
             this.mapControl1.Layers.Clear();
 
@@ -732,8 +732,8 @@ namespace WMS.Manager.Warehouse
         }
 
         /// <summary>
-        /// After the dialog, the new code is removed from _locationsWithCodes and added back as a
-        /// stub built only from that code.
+        /// After the dialog, the previous code is added back to _locationsWithCodes as a stub built
+        /// only from that code, and then the new code is removed from it.
         /// </summary>
         private void EditMapPathInfo(MapItem editedMapItem)
         {
@@ -745,10 +745,10 @@ namespace WMS.Manager.Warehouse
                 // repalce or edit location code
                 ReplaceMapItemLocationCode(editedMapItem, editMapPathInfo._locationCode);
 
-                ResponseLocation locationFromMap = new ResponseLocation { Code = editedMapItem.Tag as string, Barcode = editedMapItem.Tag as string, Name = editedMapItem.Tag as string };
+                ResponseLocation locationFromMap = new ResponseLocation { Code = currentLocationCode, Barcode = currentLocationCode, Name = currentLocationCode };
 
-                _locationsWithCodes.RemoveAll(locationWithCode => editMapPathInfo._locationCode == locationWithCode.Code);
                 _locationsWithCodes.Add(locationFromMap);
+                _locationsWithCodes.RemoveAll(locationWithCode => editMapPathInfo._locationCode == locationWithCode.Code);
             }
 
         }
@@ -816,10 +816,18 @@ namespace WMS.Manager.Warehouse
                     customElements.Add((MapCustomElement)mapItem);
                 else
                 {
-                    MapItemAttribute attr = new MapItemAttribute();
-                    attr.Name = "LocationCode";
-                    attr.Value = mapItem.Tag as string;
-                    mapItem.Attributes.Add(attr);
+                    string locationCode = mapItem.Tag as string;
+                    if (locationCode != null)
+                    {
+                        MapItemAttribute attr = mapItem.Attributes.FirstOrDefault(a => a.Name == "LocationCode");
+                        if (attr == null)
+                        {
+                            attr = new MapItemAttribute();
+                            attr.Name = "LocationCode";
+                            mapItem.Attributes.Add(attr);
+                        }
+                        attr.Value = locationCode;
+                    }
 
                     items.Add(mapItem);
                 }
