@@ -32,6 +32,9 @@ namespace WMS.Manager.Common
             if (policyErrors == System.Net.Security.SslPolicyErrors.None)
                 return true;
 
+            if ((policyErrors & ~System.Net.Security.SslPolicyErrors.RemoteCertificateNameMismatch) != System.Net.Security.SslPolicyErrors.None)
+                return false;
+
             string pattern = "";
 
             //recupero dati su certificato ricevuto
