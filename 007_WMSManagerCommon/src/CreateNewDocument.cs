@@ -164,8 +164,8 @@ namespace WMS.Manager.Common
         }
 
         /// <summary>
-        /// Only the document kind adds type entries. For a picking order the list stays empty, even
-        /// though cbeType_SelectedValueChanged handles the picking order type strings.
+        /// Adds the type entries of the chosen kind, matching the type strings that
+        /// cbeType_SelectedValueChanged handles.
         /// </summary>
         private void FillDocumentType()
         {
@@ -179,6 +179,11 @@ namespace WMS.Manager.Common
                 {
                     cbeType.Properties.Items.Add(ls.GetString("CreateNewDocument_wizPageDocumentType_Document_Issue"));
                     cbeType.Properties.Items.Add(ls.GetString("CreateNewDocument_wizPageDocumentType_Document_Warehouse_move"));
+                }
+                else if (_documentOrPickingOrder.Equals(ls.GetString("CreateNewDocument_wizPageDocumentType_PickingOrder")))
+                {
+                    cbeType.Properties.Items.Add(ls.GetString("CreateNewDocument_wizPageDocumentType_PickingOrder_Issue"));
+                    cbeType.Properties.Items.Add(ls.GetString("CreateNewDocument_wizPageDocumentType_PickingOrder_Warehouse_move"));
                 }
             }
             finally
@@ -350,7 +355,7 @@ namespace WMS.Manager.Common
 
         /// <summary>
         /// Picking a new destination warehouse clears the shown location and enables its picker,
-        /// but it does not reset _destinationLocationId, so an earlier location id is still sent.
+        /// and resets the earlier destination location, so a new location must be picked.
         /// </summary>
         private void beDestinationWarehouse_ButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
@@ -363,6 +368,13 @@ namespace WMS.Manager.Common
                     this._destinationWarehouseCode = sl._selectedLocation.code;
                     this.beDestinationWarehouse.Text = sl._selectedLocation.name;
                     this.beDestinationLocation.Text = "";
+                    this._destinationLocationId = -1;
+                    this._destinationLocationName = "";
+                    this._destinationLocationCode = "";
+                    if (_typeID == 3 || _typeID == 33)
+                    {
+                        this.wizPageDocumentHead.AllowNext = false;
+                    }
                     this.beDestinationLocation.Enabled = true;
                 }
             }
@@ -866,9 +878,9 @@ namespace WMS.Manager.Common
                         }
                     }
                     _pickingHead.documentPositionList = positionList;
-                    // The returned Task is not awaited, so the wizard moves to the finish page
-                    // before the update completes, and a failure there does not set _error.
-                    updatePickingHead(_pickingHead);
+                    // The update is awaited, so the wizard moves to the finish page only after it
+                    // completes, and a failure there sets _error.
+                    await updatePickingHead(_pickingHead);
                 }
                 this.wizPageCreateDocument.AllowNext = true;
                 // Moves to the finish page automatically once the work is done. The user never
@@ -986,6 +998,7 @@ namespace WMS.Manager.Common
                 {
                     ExceptionDeserializer exceptionDeserializer = new ExceptionDeserializer(ls);
                     CustomHTTPErrorDetail errorDetail = exceptionDeserializer.getErrorDetail(response);
+                    _error = errorDetail.eCode + " - " + errorDetail.eDetail;
 
                     XtraMessageBox.Show(errorDetail.eCode);
                     
@@ -994,6 +1007,7 @@ namespace WMS.Manager.Common
             }
             catch (Exception ex)
             {
+                _error = ex.Message;
                 ExceptionDeserializer exceptionDeserializer = new ExceptionDeserializer(ls);
                 XtraMessageBox.Show(exceptionDeserializer.getCatchErrorDetail(ex, null, "updatePickingHead"));
                 
@@ -1020,6 +1034,7 @@ namespace WMS.Manager.Common
                 {
                     ExceptionDeserializer exceptionDeserializer = new ExceptionDeserializer(ls);
                     CustomHTTPErrorDetail errorDetail = exceptionDeserializer.getErrorDetail(response);
+                    _error = errorDetail.eCode + " - " + errorDetail.eDetail;
 
                     XtraMessageBox.Show(errorDetail.eCode);
                     
@@ -1028,6 +1043,7 @@ namespace WMS.Manager.Common
             }
             catch (Exception ex)
             {
+                _error = ex.Message;
                 ExceptionDeserializer exceptionDeserializer = new ExceptionDeserializer(ls);
                 XtraMessageBox.Show(exceptionDeserializer.getCatchErrorDetail(ex, null, "getDocumentData"));
                 
