@@ -69,6 +69,11 @@ namespace WMS.Manager.Common.ExcelReader
                                 ColumnType type = getType(cell.SelectSingleNode("ss:Data", ns));
                                 if (cell_index >= dt.Columns.Count)
                                 {
+                                    for (int newcell_index = dt.Columns.Count; newcell_index < cell_index; newcell_index++)
+                                    {
+                                        dt.Columns.Add("Column" + newcell_index, typeof(string));
+                                        columnTypes.Add(getDefaultType());
+                                    }
                                     dt.Columns.Add("Column" + cell_index, type.type);
                                     columnTypes.Add(type);
                                 }
@@ -122,7 +127,7 @@ namespace WMS.Manager.Common.ExcelReader
             static ColumnType getType(XmlNode data)
             {
                 string typeAttr = null;
-                if (data.Attributes["ss:Type"] != null && data.Attributes["ss:Type"].Value != null)
+                if (data != null && data.Attributes["ss:Type"] != null && data.Attributes["ss:Type"].Value != null)
                     typeAttr = data.Attributes["ss:Type"].Value;
                 else
                     typeAttr = "";
@@ -196,6 +201,8 @@ namespace WMS.Manager.Common.ExcelReader
                 if (filePath.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
                 {
                     ds = XMLtoDataTable.ImportExcelXML(filePath, startwithRow, true);
+                    //Rows before the start row are already skipped by the import
+                    startwithRow = 1;
                 }
                 else
                 {
