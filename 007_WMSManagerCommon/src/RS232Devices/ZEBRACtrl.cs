@@ -180,31 +180,41 @@ namespace WMS.Manager.Common.RS232Devices
             if (!serialPort.IsOpen)
                 return;
 
-            // The leading LF ends any partial line left in the printer. The form is then recalled
-            // by name and "?" starts field entry.
-            Send(Convert.ToByte(10)); //enter
-            PosljiUkaz("FR\"" + strForm + "\"");
-            PosljiUkaz("?");
-            byte[] bTemp;
-            // Fields are sent in array order, one LF-terminated line each. An empty array sends no
-            // field lines.
-            foreach(string strParam in strParams)
+            try
             {
-                bTemp = new byte[strParam.Length + 1];
-                for (int i = 0; i < bTemp.Length - 1; i++)
-                    bTemp[i] = Convert.ToByte(strParam[i]);
-                bTemp[bTemp.Length - 1] = Convert.ToByte(10); //enter
-                Send(bTemp);
+                // The leading LF ends any partial line left in the printer. The form is then recalled
+                // by name and "?" starts field entry.
+                Send(Convert.ToByte(10)); //enter
+                PosljiUkaz("FR\"" + strForm + "\"");
+                PosljiUkaz("?");
+                byte[] bTemp;
+                // Fields are sent in array order, one LF-terminated line each. An empty array sends no
+                // field lines.
+                foreach(string strParam in strParams)
+                {
+                    bTemp = new byte[strParam.Length + 1];
+                    for (int i = 0; i < bTemp.Length - 1; i++)
+                        bTemp[i] = Convert.ToByte(strParam[i]);
+                    bTemp[bTemp.Length - 1] = Convert.ToByte(10); //enter
+                    Send(bTemp);
+                }
+                // The barcode bytes are sent as given and then closed by their own LF.
+                Send(bBarCode);
+                Send(Convert.ToByte(10));
+                // "P" plus the copy count starts printing. Example: iCount 3 sends "P3".
+                PosljiUkaz("P" + iCount.ToString());
+                Send(Convert.ToByte(10));
             }
-            // The barcode bytes are sent as given and then closed by their own LF.
-            Send(bBarCode);
-            Send(Convert.ToByte(10));
-            // "P" plus the copy count starts printing. Example: iCount 3 sends "P3".
-            PosljiUkaz("P" + iCount.ToString());
-            Send(Convert.ToByte(10));
-            // Closing after every label keeps the port free between jobs. The DataReceived handler
-            // stays attached because only Close() removes it.
-            serialPort.Close();
+            catch (OverflowException ex)
+            {
+                XtraMessageBox.Show("Napaka pri tiskanju nalepke! Napaka: " + ex.Message);
+            }
+            finally
+            {
+                // Closing after every label keeps the port free between jobs. The DataReceived handler
+                // stays attached because only Close() removes it.
+                serialPort.Close();
+            }
         }
 
         //*******************************************************
