@@ -662,7 +662,14 @@ namespace WMS.Manager.Common
                 // grid does not process the key further before the form closes.
                 if (view.GetSelectedRows().Length == 1)
                 {
-                    _selectedLocation = (Location)gvSearchLocation.GetRow(view.GetSelectedRows()[0]);
+                    if (_productId != null)
+                    {
+                        _selectedWarehouseProductDefaultLocation = (WarehouseProductDefaultLocation)gvSearchLocation.GetRow(view.GetSelectedRows()[0]);
+                    }
+                    else
+                    {
+                        _selectedLocation = (Location)gvSearchLocation.GetRow(view.GetSelectedRows()[0]);
+                    }
                     DialogResult = System.Windows.Forms.DialogResult.OK;
                     e.Handled = true;
                     this.Close();
