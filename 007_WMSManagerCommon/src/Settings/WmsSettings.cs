@@ -79,7 +79,7 @@ namespace WMS.Manager.Common.Settings
                 // value is left as it is.
                 if (!GetSettings("WebserviceUID").StartsWith("[cryptData]") && WebserviceUID != "")
                 {
-                    WebserviceUID = _settProtector.EncrpytString(GetSettings("WebserviceUID"));
+                    WebserviceUID = GetSettings("WebserviceUID");
                     _shouldSave = true;
                 }
             }
@@ -92,7 +92,7 @@ namespace WMS.Manager.Common.Settings
             {
                 if (!GetSettings("WebservicePWD").StartsWith("[cryptData]") && WebservicePWD != "")
                 {
-                    WebservicePWD = _settProtector.EncrpytString(GetSettings("WebservicePWD"));
+                    WebservicePWD = GetSettings("WebservicePWD");
                     _shouldSave = true;
                 }
             }
@@ -105,7 +105,7 @@ namespace WMS.Manager.Common.Settings
             {
                 if (!GetSettings("WebservicePWDMD5").StartsWith("[cryptData]") && WebservicePWDMD5 != "")
                 {
-                    WebservicePWDMD5 = _settProtector.EncrpytString(GetSettings("WebservicePWDMD5"));
+                    WebservicePWDMD5 = GetSettings("WebservicePWDMD5");
                     _shouldSave = true;
                 }
             }
@@ -408,7 +408,7 @@ namespace WMS.Manager.Common.Settings
         public virtual void Save()
         {
             // The whole table is written, replacing the file's contents.
-            _settingsTable.WriteXml(_configFileName);
+            _settingsTable.WriteXml(_configFileName, XmlWriteMode.WriteSchema);
         }
 
         public bool WriteSetting(string name, string value)
