@@ -121,7 +121,7 @@ namespace WMS.Manager.Documents
         }
 
         /// <summary>
-        /// Returns the query for the list request; with empty search text the dictionary stays
+        /// Returns the query for the list request; with empty search text and no location the dictionary stays
         /// empty and the full list is requested.
         /// </summary>
         private string ParseFilterQueryForUrl()
@@ -133,6 +133,8 @@ namespace WMS.Manager.Documents
                 // value without adding one.
                 apiQUery.Add("search_text=", teSearchDocumentHead.Text);
             }
+            if (_location != null && _location.location_id > 0)
+                apiQUery.Add("id_location=", _location.location_id.ToString());
 
             return UriFriendly.getParameterString(apiQUery);
         }

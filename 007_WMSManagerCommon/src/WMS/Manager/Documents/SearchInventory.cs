@@ -95,7 +95,9 @@ namespace WMS.Manager.Documents
             if (_inventoryHead != null && _inventoryHead.Id > 0)
                 queryDict.Add("id_inventory_head=", _inventoryHead.Id.ToString());
 
-            if (_inventoryHead != null && _inventoryHead.Warehouse != null && _inventoryHead.Warehouse.location_id > 0)
+            if (_location != null && _location.location_id > 0)
+                queryDict.Add("id_location=", _location.location_id.ToString());
+            else if (_inventoryHead != null && _inventoryHead.Warehouse != null && _inventoryHead.Warehouse.location_id > 0)
                 queryDict.Add("id_location=", _inventoryHead.Warehouse.location_id.ToString());
 
             // The "show all" entry is matched by its localised text, so this comparison and the
