@@ -450,8 +450,8 @@ namespace WMS.Manager.Documents
         {
             LoadSupplierData(pickingHead.customer_receiver);
             LoadDepartmentData(pickingHead.customer_department);
-            // When both locations are set, location_from is the one shown.
-            if (pickingHead.location_from_id != null)
+            // When both locations are set, the one matching the list type is shown.
+            if (pickingHead.location_from_id != null && (_listDocType == EnumDocumentType.SHIPPING_CARGO_LIST || pickingHead.location_to_id == null))
             {
                 LoadWarehouseData(new Location()
                 {
@@ -962,7 +962,12 @@ namespace WMS.Manager.Documents
                         // The head, with its positions, notes and link type, is posted before the
                         // status request. Import codes cleared above therefore reach the server in
                         // this save.
-                        await updatePickingHead();
+                        if (!await updatePickingHead())
+                        {
+                            e.NewValue = e.OldValue;
+                            ((LookUpEdit)sender).EditValue = e.OldValue;
+                            return;
+                        }
                         Task<bool> updateResult = updatePickingHeadStatus((int)e.NewValue);
                         await updateResult;
                         if (updateResult.Result)
@@ -988,8 +993,9 @@ namespace WMS.Manager.Documents
                         ((LookUpEdit)sender).EditValue = e.OldValue;
                     }
                 }
-            } else
+            } else if (pickingHead != null && (int)e.NewValue != pickingHead.id_status)
             {
+                e.Cancel = true;
                 DevExpress.XtraEditors.XtraMessageBox.Show(ls.GetString("workerGroupPermissions_MAKE_CHANGES_ON_CARGO_LIST_SCREEN_status"));
             }
         }
