@@ -192,6 +192,7 @@ namespace WMS.Manager.Documents {
                     } else {
                         _position.Product = si.SelectedProductList[0];
                         FillProductToControls(_position.Product);
+                        InitGrid();
                     }
                 }
             }
@@ -252,7 +253,7 @@ namespace WMS.Manager.Documents {
                 }
             } else {
                 // A lone S or E product row always closes with quantity 1, whatever was typed.
-                if(_position.Product.product_type_id == Domain.IFC.PRODUCT_TYPE.S || _position.Product.product_type_id == Domain.IFC.PRODUCT_TYPE.E) {
+                if(_position.Product != null && (_position.Product.product_type_id == Domain.IFC.PRODUCT_TYPE.S || _position.Product.product_type_id == Domain.IFC.PRODUCT_TYPE.E)) {
                     expAmout = 1;
                 }
                 _position.Expected_amount = expAmout;
