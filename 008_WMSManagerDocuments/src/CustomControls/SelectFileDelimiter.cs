@@ -20,8 +20,10 @@ namespace WMS.Manager.Documents.CustomControls
 
             if (importSettings != null)
             {
-                // Only the checkbox is restored from saved settings; teStartAtLine keeps its
-                // designer value of "1", so a saved start line above 1 is not shown in the box.
+                // A saved start line above 1 is put in teStartAtLine before the checkbox is set,
+                // so the checkbox handler reads it; otherwise the box keeps its designer value of "1".
+                if (importSettings.startWithRow > 1)
+                    teStartAtLine.Text = importSettings.startWithRow.ToString();
                 ceStartWithRow.Checked = (importSettings.startWithRow > 1) ? true : false;
 
                 // A non-empty delimiter takes precedence over a fixed field mask when both are
