@@ -345,7 +345,7 @@ namespace WMS.Manager.Documents {
                         }
                     }
                     catch (Exception exDoc) {
-                        XtraMessageBox.Show(String.Format(ls.GetString("DocumentExportError_exportErrorMsg2"), ((System.Data.DataRowView)gvExportErrorDocuments.GetRow(selRowIdx))["Head"].ToString()) + Environment.NewLine + exDoc.Message);
+                        XtraMessageBox.Show(String.Format(ls.GetString("DocumentExportError_exportErrorMsg2"), (gvExportErrorDocuments.GetRow(selRowIdx) as ResponseDocumentFull)?.Head?.wms_head_number) + Environment.NewLine + exDoc.Message);
                     }
                 }
                 // getRejectedDocuments is async void and is not awaited, so the reload runs while
@@ -402,7 +402,7 @@ namespace WMS.Manager.Documents {
                     }
                     catch (Exception exDoc)
                     {
-                        XtraMessageBox.Show(String.Format(ls.GetString("DocumentExportError_exportErrorMsg2"), ((System.Data.DataRowView)gvExportErrorDocuments.GetRow(selRowIdx))["Head"].ToString()) + Environment.NewLine + exDoc.Message);
+                        XtraMessageBox.Show(String.Format(ls.GetString("DocumentExportError_exportErrorMsg2"), (gvExportErrorDocuments.GetRow(selRowIdx) as ResponseDocumentFull)?.Head?.wms_head_number) + Environment.NewLine + exDoc.Message);
                     }
                 }
                 // The reload is not awaited. The cursor is reset before it finishes.
@@ -670,7 +670,7 @@ namespace WMS.Manager.Documents {
                             await openDocument(document.Head.document_head_id);
                         }
                         catch (Exception exDoc) {
-                            XtraMessageBox.Show(String.Format(ls.GetString("DocumentExportError_returnToActiveError"), ((System.Data.DataRowView)gvExportErrorDocuments.GetRow(selRowIdx))["Head"].ToString()) + Environment.NewLine + exDoc.Message);
+                            XtraMessageBox.Show(String.Format(ls.GetString("DocumentExportError_returnToActiveError"), (gvExportErrorDocuments.GetRow(selRowIdx) as ResponseDocumentFull)?.Head?.wms_head_number) + Environment.NewLine + exDoc.Message);
                         }
                     }
                     // The success message is shown even if some documents raised errors inside the
