@@ -8,6 +8,7 @@ using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
 using System.Net.Http;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
 
 namespace WMS.Manager.Documents
@@ -27,6 +28,7 @@ namespace WMS.Manager.Documents
         private DocumentDeliveryServices _checkedServices = new DocumentDeliveryServices();
         List<AdditionalServices> _additionalServices = new List<AdditionalServices>();
         private List<string> _supportedServices;
+        private readonly TaskCompletionSource<bool> _supportedLoaded = new TaskCompletionSource<bool>();
 
 
         /// <summary>
@@ -48,8 +50,8 @@ namespace WMS.Manager.Documents
             // _supportedServices stays null until the first request completes.
             getSupportedServices();
             // Checking a box here fires its CheckedChanged handler, which reads _supportedServices
-            // on the uncheck path and disables or enables rows; the result depends on whether the
-            // supported-services response has already been applied.
+            // on the uncheck path and disables or enables rows; the boxes are ticked only after the
+            // supported-services request has finished, so its enabling does not undo the handlers.
             getCheckedDeliveryServices();
         }
 
@@ -185,6 +187,10 @@ namespace WMS.Manager.Documents
                 Cursor = Cursors.Default;
                 XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "getSupportedServices"));
             }
+            finally
+            {
+                _supportedLoaded.TrySetResult(true);
+            }
 
         }
 
@@ -203,6 +209,7 @@ namespace WMS.Manager.Documents
 
                     _checkedServices = JsonConvert.DeserializeObject<DocumentDeliveryServices>(responseData);
 
+                    await _supportedLoaded.Task;
                     checkedServices();
 
                     Cursor = Cursors.Default;
