@@ -470,12 +470,12 @@ namespace WMS.Manager.Documents
 
                 // OldEditValue is only available while the editor is still active. Without an
                 // active editor, only the new value can be removed.
-                addLookUpColumn(oldValue.ToString(), e.Column.AbsoluteIndex);
-                removeLookUpColumn(e.Value.ToString(), e.Column.AbsoluteIndex);
+                addLookUpColumn(Convert.ToString(oldValue), e.Column.AbsoluteIndex);
+                removeLookUpColumn(Convert.ToString(e.Value), e.Column.AbsoluteIndex);
             }
             else
             {
-                removeLookUpColumn(e.Value.ToString(), e.Column.AbsoluteIndex);
+                removeLookUpColumn(Convert.ToString(e.Value), e.Column.AbsoluteIndex);
             }
         }
 
@@ -600,6 +600,8 @@ namespace WMS.Manager.Documents
         private void teFixedFieldMask_TextChanged(object sender, EventArgs e)
         {
             this._importSettings.fixedFieldMask = teFixedFieldMask.Text;
+            if ((String)rgCsvSeparator.EditValue == "fixed" && !String.IsNullOrEmpty(teFixedFieldMask.Text.Trim()))
+                this._importSettings.delimiter = "";
             this.reloadFile();
         }
 
