@@ -201,16 +201,23 @@ namespace WMS.Manager.Documents
                     // This must run after _erpSettingId is set above, because the next work-order
                     // number is per ERP setting. Each new pick overwrites whatever the user typed
                     // in custom field 1.
-                    var response = await this.apiServiceManager.Client.GetAsync("document/getnextworkorder/" + _erpSettingId.ToString());
-                    if (response.IsSuccessStatusCode)
+                    try
                     {
-                        string responseData = response.Content.ReadAsStringAsync().Result;
-                        string responsePrefillCustomField1 = JsonConvert.DeserializeObject<string>(responseData);
+                        var response = await this.apiServiceManager.Client.GetAsync("document/getnextworkorder/" + _erpSettingId.ToString());
+                        if (response.IsSuccessStatusCode)
+                        {
+                            string responseData = response.Content.ReadAsStringAsync().Result;
+                            string responsePrefillCustomField1 = JsonConvert.DeserializeObject<string>(responseData);
 
-                        this.txtCustomField1.Text = responsePrefillCustomField1;
-                        // Validating applies the numeric "d6" mask on txtCustomField1 to the
-                        // prefilled value, so it is displayed and committed in that format.
-                        this.txtCustomField1.DoValidate();
+                            this.txtCustomField1.Text = responsePrefillCustomField1;
+                            // Validating applies the numeric "d6" mask on txtCustomField1 to the
+                            // prefilled value, so it is displayed and committed in that format.
+                            this.txtCustomField1.DoValidate();
+                        }
+                    }
+                    catch (Exception catchEx)
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(catchEx, null, "getNextWorkOrder"));
                     }
                 }
             }
