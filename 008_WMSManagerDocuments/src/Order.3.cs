@@ -475,12 +475,12 @@ namespace WMS.Manager.Documents
 
                     try
                     {
-                        // Any body that deserializes as a DocumentPickingLink counts as the order
-                        // being open on a terminal, including a JSON null body. Only a body that
-                        // fails to deserialize falls through to false.
+                        // A body that deserializes to a DocumentPickingLink counts as the order
+                        // being open on a terminal. A JSON null body, or one that fails to
+                        // deserialize, gives false.
                         DocumentPickingLink documentPickingLink = JsonConvert.DeserializeObject<DocumentPickingLink>(responseData);
                         this.Cursor = Cursors.Default;
-                        return true;
+                        return documentPickingLink != null;
                     }
                     catch (Exception ex)
                     {
