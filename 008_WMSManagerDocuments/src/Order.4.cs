@@ -432,12 +432,12 @@ namespace WMS.Manager.Documents
                         }
                         else
                         {
-                            // The new line number continues from the last row in the list, not the
-                            // largest one, so after re-sorting or copying lines with gaps it can
-                            // repeat an existing number. Example: last row numbered 7 gives 8. A
-                            // last row whose Erp_position_number is null throws here.
-                            rowNumber = _pickingHead.orderPositionList[_pickingHead.orderPositionList.Count - 1]
-                                            .Erp_position_number.Value + 1;
+                            // The new line number continues from the largest number in the list;
+                            // rows without a number are skipped. Example: largest number 7 gives 8.
+                            rowNumber = 1;
+                            foreach (OrderPickingPosition position in _pickingHead.orderPositionList)
+                                if (position.Erp_position_number.HasValue && position.Erp_position_number.Value >= rowNumber)
+                                    rowNumber = position.Erp_position_number.Value + 1;
                         }
 
                         OrderPickingPosition newRow = new OrderPickingPosition
@@ -459,12 +459,12 @@ namespace WMS.Manager.Documents
         }
 
         /// <summary>
-        /// The edit form is blocked for rows with a handle above 0, and an empty line is appended
+        /// The edit form is blocked for the new-item row, and an empty line is appended
         /// in its place.
         /// </summary>
         private void gvPosition_EditFormShowing(object sender, EditFormShowingEventArgs e)
         {
-            if (e.RowHandle > 0)
+            if (e.RowHandle == GridControl.NewItemRowHandle)
             {
                 e.Allow = false;
                 _pickingHead.orderPositionList.Add(new OrderPickingPosition { });
@@ -489,15 +489,16 @@ namespace WMS.Manager.Documents
                     List<OrderPickingPosition> orderPositionList = new List<OrderPickingPosition>();
                     foreach (PickingPosition documentPosition in documentPositionList)
                     {
-                        // Each copied line keeps the source line's head id, position number and
-                        // line id; only the first position detail is used, and missing details
-                        // fall back to -1, empty text, null, or warehouse id 1.
+                        // Each copied line keeps the source line's position number but gets new
+                        // line and detail ids and, when added, this order's head id; only the first
+                        // position detail is used, and missing details fall back to empty text,
+                        // null, or warehouse id 1.
                         OrderPickingPosition newPosition = new OrderPickingPosition
                         {
                             Id_picking_head = documentPosition.Id_picking_head,
                             Erp_position_number = documentPosition.Erp_position_number,
                             Erp_document_number = documentPosition.Erp_document_number,
-                            Id_picking_position = documentPosition.Id_picking_position,
+                            Id_picking_position = default,
                             Product = new WMS.Domain.Manager.Internal.Product
                             {
                                 product_id = documentPosition.Product != null ? documentPosition.Product.product_id : -1,
@@ -522,11 +523,7 @@ namespace WMS.Manager.Documents
                             Import_code = documentPosition.Import_code,
                             Note = documentPosition.Note,
                             Internal_note = documentPosition.Internal_note,
-                            Id_picking_position_detail =
-                                documentPosition.PositionDetailsDataList != null &&
-                                documentPosition.PositionDetailsDataList.Count > 0
-                                    ? documentPosition.PositionDetailsDataList[0].Id_picking_position_detail
-                                    : -1,
+                            Id_picking_position_detail = default,
                             Serial =
                                 documentPosition.PositionDetailsDataList != null &&
                                 documentPosition.PositionDetailsDataList.Count > 0
@@ -576,6 +573,8 @@ namespace WMS.Manager.Documents
                         {
                             // With no loaded head the lines are dropped silently, but the save
                             // below still runs; it does nothing without a line list.
+                            if (_pickingHead != null)
+                                item.Id_picking_head = _pickingHead.picking_head_id;
                             _pickingHead?.orderPositionList.Add(item);
                         }
 
