@@ -202,7 +202,9 @@ namespace WMS.Manager.Documents
                 {
                     PickingHead head = (PickingHead)obj;
                     //Load the child content
-                    if (head.documentPositionList == null || head.documentPositionList.Count == 0)
+                    if (e.RelationIndex == 0 && head.documentPositionList != null && head.documentPositionList.Count > 0)
+                        e.ChildList = head.documentPositionList;
+                    else if (e.RelationIndex == 0)
                     {
                         if (head.documentPositionList == null)
                             head.documentPositionList = new BindingList<PickingPosition>();
@@ -224,13 +226,15 @@ namespace WMS.Manager.Documents
                             }
                         }));
                     }
-                    // Linked documents load after the positions, one request after the other. This
-                    // list is never assigned to e.ChildList here, so it reaches the grid only
-                    // through the object it belongs to.
-                    if (head.documentPickingLink == null || head.documentPickingLink.Count == 0)
+                    // Linked documents belong to the second relation and are loaded when the grid
+                    // asks for that relation. The list is handed to the grid before the await.
+                    if (e.RelationIndex == 1 && head.documentPickingLink != null && head.documentPickingLink.Count > 0)
+                        e.ChildList = head.documentPickingLink;
+                    else if (e.RelationIndex == 1)
                     {
                         if (head.documentPickingLink == null)
                             head.documentPickingLink = new BindingList<DocumentPickingLink>();
+                        e.ChildList = head.documentPickingLink;
                         BindingList<DocumentPickingLink> tempList = await getPickingListForDocument(head.picking_head_id);
                         gcViewPickingDocuments.BeginInvoke(new MethodInvoker(() =>
                         {
@@ -244,8 +248,10 @@ namespace WMS.Manager.Documents
                         }));
                     }
                     // The workers load with background false, so the loading panel and cursor are
-                    // shown and error messages are raised in the usual way.
-                    await AddWorkerDelegationToHead(head, false);
+                    // shown and error messages are raised in the usual way. They load only with
+                    // the first relation.
+                    if (e.RelationIndex == 0)
+                        await AddWorkerDelegationToHead(head, false);
                 }
             }
         }

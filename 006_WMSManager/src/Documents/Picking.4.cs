@@ -659,10 +659,13 @@ namespace WMS.Manager.Documents
                 {
                     WMS.Domain.Manager.Internal.PickingHead head = (WMS.Domain.Manager.Internal.PickingHead)row;
 
-                    // Positions load only when the list is null or empty, so expanding a row a
-                    // second time reuses what was loaded. A document whose backend list really is
-                    // empty is requested again on each expansion.
-                    if (head.documentPositionList == null || head.documentPositionList.Count == 0)
+                    // Positions belong to the first relation and load only when the list is null
+                    // or empty, so expanding a row a second time reuses what was loaded. A
+                    // document whose backend list really is empty is requested again on each
+                    // expansion.
+                    if (e.RelationIndex == 0 && head.documentPositionList != null && head.documentPositionList.Count > 0)
+                        e.ChildList = head.documentPositionList;
+                    else if (e.RelationIndex == 0)
                     {
                         if (head.documentPositionList == null) head.documentPositionList = new BindingList<WMS.Domain.Manager.Internal.PickingPosition>();
 
@@ -688,12 +691,15 @@ namespace WMS.Manager.Documents
                         }));
                     }
 
-                    // Linked documents are loaded after the positions and in sequence, with the
-                    // same "fill only when null or empty" rule. They are not given to the grid as
-                    // a child list here.
-                    if (head.documentPickingLink == null || head.documentPickingLink.Count == 0)
+                    // Linked documents belong to the second relation, with the same "fill only
+                    // when null or empty" rule. The list is handed to the grid before the await.
+                    if (e.RelationIndex == 1 && head.documentPickingLink != null && head.documentPickingLink.Count > 0)
+                        e.ChildList = head.documentPickingLink;
+                    else if (e.RelationIndex == 1)
                     {
                         if (head.documentPickingLink == null) head.documentPickingLink = new BindingList<WMS.Domain.Manager.Internal.DocumentPickingLink>();
+
+                        e.ChildList = head.documentPickingLink;
 
                         BindingList<WMS.Domain.Manager.Internal.DocumentPickingLink> tempList = await getPickingListForDocument(head.picking_head_id);
 
@@ -709,9 +715,10 @@ namespace WMS.Manager.Documents
                         }));
                     }
 
-                    // Workers are loaded in the foreground (background = false) on every
-                    // expansion, unlike positions and links, which load only once.
-                    await AddWorkerDelegationToHead(head, false);
+                    // Workers are loaded in the foreground (background = false) with the first
+                    // relation on every expansion, unlike positions and links, which load only once.
+                    if (e.RelationIndex == 0)
+                        await AddWorkerDelegationToHead(head, false);
                 }
             }
         }
