@@ -325,7 +325,7 @@ namespace WMS.Manager.Documents
                             // assignments fill in row by row. The list is bound again only when
                             // every order was processed without the list changing.
                             bool returnResult = await FillOrdersWithWorkerDelegation(pickingHeadList);
-                            if (returnResult)
+                            if (returnResult && gcViewPickingDocuments.DataSource == pickingHeadList)
                             {
                                 gcViewPickingDocuments.DataSource = pickingHeadList;
                                 gcViewPickingDocuments.RefreshDataSource();
