@@ -287,7 +287,7 @@ namespace WMS.Manager.Documents
         private string ParseFilterQueryForUrl()
         {
             List<string> filterQuery = new List<string>();
-            if (this.glueDestinationWh.EditValue != null && this.glueDestinationWh.EditValue.ToString().Trim() != string.Empty)
+            if (this.glueDestinationWh.EditValue != null && this.glueDestinationWh.EditValue.ToString().Trim() != string.Empty && _selectedDestinationLocation != null)
                 filterQuery.Add("parentId=" + _selectedDestinationLocation.ParentId.ToString());
             if (filterQuery.Count > 0)
                 return "?" + string.Join("&", filterQuery);
@@ -610,6 +610,7 @@ namespace WMS.Manager.Documents
         /// </summary>
         private async void ProcessOrder_Load(object sender, EventArgs e)
         {
+            if (_pickingDocument == null) return;
             await InitProcessOrderDocuments();
             await InitiWarehouseGrids();
             loadControlsWithValues();
