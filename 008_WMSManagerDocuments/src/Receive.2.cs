@@ -167,6 +167,7 @@ namespace WMS.Manager.Documents {
 
 			// delivery carrier errors
 			if (_documentHead.deliveryCarrierErrors != null && _documentHead.deliveryCarrierErrors.Count > 0) {
+				meDeliveryCarrierErrors.Text = "";
 				for (int i = 0; i < _documentHead.deliveryCarrierErrors.Count; i++) {
 					meDeliveryCarrierErrors.Text +=
 						_documentHead.deliveryCarrierErrors[i].EventDatetime.ToString() + " - " +
