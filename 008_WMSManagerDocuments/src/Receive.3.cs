@@ -387,12 +387,14 @@ namespace WMS.Manager.Documents
                 });
                 if (dr == System.Windows.Forms.DialogResult.Yes)
                 {
-                    // The selected rows are read again on every pass, so the loop bound and
-                    // indexes follow the view's current selection rather than a snapshot taken
-                    // before the first update.
-                    for (int i = 0; i < view.GetSelectedRows().Length; i++)
+                    // The selected positions are taken from the given view once, before the first
+                    // update, so the loop works on that snapshot of the selection.
+                    List<DocumentPosition> selectedPositions = new List<DocumentPosition>();
+                    foreach (int rowHandle in view.GetSelectedRows())
+                        selectedPositions.Add(view.GetRow(rowHandle) as DocumentPosition);
+                    for (int i = 0; i < selectedPositions.Count; i++)
                     {
-                        DocumentPosition position = (DocumentPosition)this.gvPosition.GetRow(view.GetSelectedRows()[i]);
+                        DocumentPosition position = selectedPositions[i];
                         if (position != null)
                         {
 
@@ -404,11 +406,10 @@ namespace WMS.Manager.Documents
                             }
                             position.sum_amount = 0;
                             await updateDocumentPosition(position);
-                            // The head is reloaded after each zeroed position, so for three
-                            // selected rows there are three updates and three reloads.
-                            getDocumentHeadAsync(_documentHead.document_head_id);
                         }
                     }
+                    // The head is reloaded once after all selected positions are zeroed.
+                    getDocumentHeadAsync(_documentHead.document_head_id);
                     return true;
                 }
             }
@@ -528,6 +529,8 @@ namespace WMS.Manager.Documents
         {
             // Saving is blocked for any document that is not Active, so a closed document cannot
             // be reopened from this button.
+            if (_documentHead == null)
+                return;
             if (_documentHead.Status == (int)DocumentHeadStatus.Active)
             {
                 await updateDocumentHead();
@@ -548,8 +551,9 @@ namespace WMS.Manager.Documents
                 if (gcPosition.DataSource != null)
                     _documentHead.documentPositionList = (BindingList<DocumentPosition>)gcPosition.DataSource;
 
-                // The status from the lookup is written into the head before the confirmation, so
-                // choosing Cancel still leaves the head holding the chosen status.
+                // The status from the lookup is written into the head before the confirmation; if
+                // the head is not sent, its previous status is put back.
+                var previousStatus = _documentHead.Status;
                 _documentHead.Status = (int)lueStatus.EditValue;
 
                 DevExpress.XtraEditors.XtraMessageBoxArgs closeArgs = new DevExpress.XtraEditors.XtraMessageBoxArgs()
@@ -582,6 +586,10 @@ namespace WMS.Manager.Documents
                         XtraMessageBox.Show(errorDetail.eCode);
                         this.Cursor = Cursors.Default;
                     }
+                }
+                else
+                {
+                    _documentHead.Status = previousStatus;
                 }
             }
             catch (Exception ex)
