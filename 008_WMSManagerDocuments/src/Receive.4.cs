@@ -191,9 +191,9 @@ namespace WMS.Manager.Documents {
                     firstGridMenu.Items.Add(CreateSubMenuGPSCoordinates(selectedProofOfDelivery));
                 }
                 if (selectedProofOfDelivery != null && selectedProofOfDelivery.Count == 1) { //is an single object selected?
-                    // Receiver_signature is read without a null check, so a row with a null
-                    // signature throws here.
-                    if (selectedProofOfDelivery[0].Receiver_signature.Length > 0) {
+                    // A null Receiver_signature counts as no signature, so no item is added for
+                    // that row.
+                    if (selectedProofOfDelivery[0].Receiver_signature != null && selectedProofOfDelivery[0].Receiver_signature.Length > 0) {
                         firstGridMenu.Items.Add(CreateSubMenuSignature(selectedProofOfDelivery[0]));
                     }
                 }

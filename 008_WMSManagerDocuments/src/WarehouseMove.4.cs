@@ -450,7 +450,7 @@ namespace WMS.Manager.Documents
 
                 // The signature item needs exactly one selected row. Receiver_signature must not
                 // be null here, because its Length is read.
-                if (selProofOfDelivery != null && selProofOfDelivery.Count == 1 && selProofOfDelivery[0].Receiver_signature.Length > 0)
+                if (selProofOfDelivery != null && selProofOfDelivery.Count == 1 && selProofOfDelivery[0].Receiver_signature != null && selProofOfDelivery[0].Receiver_signature.Length > 0)
                 {
                     menu.Items.Add(CreateSubMenuSignature(selProofOfDelivery[0]));
                 }

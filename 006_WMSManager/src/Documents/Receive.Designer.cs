@@ -593,7 +593,7 @@ namespace WMS.Manager.Documents
 				{
 					menu.Items.Add(this.CreateSubMenuGPSCoordinates(selectedList));
 				}
-				if (selectedList != null && selectedList.Count == 1 && selectedList[0].Receiver_signature.Length != 0)
+				if (selectedList != null && selectedList.Count == 1 && selectedList[0].Receiver_signature != null && selectedList[0].Receiver_signature.Length != 0)
 				{
 					menu.Items.Add(this.CreateSubMenuSignature(selectedList[0]));
 				}
