@@ -922,6 +922,8 @@ namespace WMS.Manager.Documents {
                 var row = ((GridView)sender).GetRow(e.RowHandle);
                 if (row != null) {
                     DocumentHead head = (DocumentHead)row;
+                    if (head.documentPickingLink == null) head.documentPickingLink = new BindingList<DocumentPickingLink>();
+                    if (head.documentServices == null) head.documentServices = new BindingList<AdditionalServices>();
                     if (head.documentPositionList == null || head.documentPositionList.Count == 0) {
                         if (head.documentPositionList == null) head.documentPositionList = new BindingList<DocumentPosition>();
 
@@ -1195,9 +1197,8 @@ namespace WMS.Manager.Documents {
                 {
                     bool noDetails = true;
 
-                    // One label object per position. Each detail only changes its serial and due
-                    // date and then adds the same object again, so all entries for a position end
-                    // up holding the last detail's serial.
+                    // One label template per position. Each detail gets its own copy holding that
+                    // detail's serial and due date.
                     PrintLabel printLabel = new PrintLabel
                     {
                         Print = !position.product.do_not_print_by_default,
@@ -1218,12 +1219,27 @@ namespace WMS.Manager.Documents {
                     {
                         noDetails = false;
 
-                        printLabel.Serial = details.serial;
+                        PrintLabel detailLabel = new PrintLabel
+                        {
+                            Print = printLabel.Print,
+                            Id_document_head = printLabel.Id_document_head,
+                            Erp_head = printLabel.Erp_head,
+                            Label_amount = printLabel.Label_amount,
+                            Amount_in_pack = printLabel.Amount_in_pack,
+                            Ordered_amount = printLabel.Ordered_amount,
+                            Id_printer = printLabel.Id_printer,
+                            Id_product = printLabel.Id_product,
+                            Code = printLabel.Code,
+                            Name = printLabel.Name,
+                            Barcode = printLabel.Barcode,
+                            Product = printLabel.Product
+                        };
+                        detailLabel.Serial = details.serial;
                         if (details.serial != null)
                         {
-                            printLabel.Serial_due_date = details.serial_due_date.HasValue ? details.serial_due_date.ToString() : null;
+                            detailLabel.Serial_due_date = details.serial_due_date.HasValue ? details.serial_due_date.ToString() : null;
                         }
-                        labelList.Add(printLabel);
+                        labelList.Add(detailLabel);
                     }
 
                     // A position with no details still gets one label.
@@ -1243,20 +1259,28 @@ namespace WMS.Manager.Documents {
                 {
                     if (frmPrintLabels._printLabelList != null)
                     {
-                        HttpResponseMessage response = await apiService.Client.PostAsJsonAsync(
-                            string.Format("printer/print_label"),
-                            frmPrintLabels._printLabelList);
+                        try
+                        {
+                            HttpResponseMessage response = await apiService.Client.PostAsJsonAsync(
+                                string.Format("printer/print_label"),
+                                frmPrintLabels._printLabelList);
 
-                        if (response.IsSuccessStatusCode)
-                        {
-                            XtraMessageBox.Show(ls.GetString("Picking_PrintSuccessful"));
-                            this.Cursor = Cursors.Default;
+                            if (response.IsSuccessStatusCode)
+                            {
+                                XtraMessageBox.Show(ls.GetString("Picking_PrintSuccessful"));
+                                this.Cursor = Cursors.Default;
+                            }
+                            else
+                            {
+                                CustomHTTPErrorDetail errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
+                                XtraMessageBox.Show(errorDetail.eCode);
+                                this.Cursor = Cursors.Default;
+                            }
                         }
-                        else
+                        catch (Exception ex)
                         {
-                            CustomHTTPErrorDetail errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
-                            XtraMessageBox.Show(errorDetail.eCode);
                             this.Cursor = Cursors.Default;
+                            XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "PrintProducts_Click"));
                         }
                     }
                 }

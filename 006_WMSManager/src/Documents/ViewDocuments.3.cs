@@ -231,6 +231,8 @@ namespace WMS.Manager.Documents {
                 if (row != null) {
                     var head = (DocumentHead)row;
                     if (!_childListFetchesPending.Add(head.document_head_id)) return;
+                    if (head.documentPickingLink == null) head.documentPickingLink = new BindingList<DocumentPickingLink>();
+                    if (head.documentServices == null) head.documentServices = new BindingList<AdditionalServices>();
                     // A fetch runs only while a list is null or empty. A document whose server
                     // list is genuinely empty is therefore fetched again on every expand.
                     if (head.documentPositionList == null || head.documentPositionList.Count == 0) {

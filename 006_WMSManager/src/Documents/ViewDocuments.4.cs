@@ -309,15 +309,21 @@ namespace WMS.Manager.Documents {
                 // The labels are sent only when the user confirms the dialog and it returned a
                 // list. Cancelling simply restores the cursor.
                 if (printLabels.ShowDialog() == DialogResult.OK && printLabels._printLabelList != null) {
-                    HttpResponseMessage response = await apiService.Client.PostAsJsonAsync($"printer/print_label", printLabels._printLabelList);
-                    if (response.IsSuccessStatusCode) {
-                        XtraMessageBox.Show(ls.GetString("Picking_PrintSuccessful"));
-                        this.Cursor = Cursors.Default;
+                    try {
+                        HttpResponseMessage response = await apiService.Client.PostAsJsonAsync($"printer/print_label", printLabels._printLabelList);
+                        if (response.IsSuccessStatusCode) {
+                            XtraMessageBox.Show(ls.GetString("Picking_PrintSuccessful"));
+                            this.Cursor = Cursors.Default;
+                        }
+                        else {
+                            CustomHTTPErrorDetail errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
+                            XtraMessageBox.Show(errorDetail.eCode);
+                            this.Cursor = Cursors.Default;
+                        }
                     }
-                    else {
-                        CustomHTTPErrorDetail errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
-                        XtraMessageBox.Show(errorDetail.eCode);
+                    catch (Exception ex) {
                         this.Cursor = Cursors.Default;
+                        XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "PrintProducts_Click"));
                     }
                 }
             }
