@@ -225,6 +225,7 @@ namespace WMS.Manager.Warehouse
                 {
                     // Only the error code is shown to the user.
                     var errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
+                    gvProofOfDelivery.HideLoadingPanel();
                     XtraMessageBox.Show(errorDetail.eCode);
                     Cursor = Cursors.Default;
                 }
@@ -232,6 +233,7 @@ namespace WMS.Manager.Warehouse
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
+                gvProofOfDelivery.HideLoadingPanel();
                 XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "getProofOfDeliveryData"));
             }
         }
