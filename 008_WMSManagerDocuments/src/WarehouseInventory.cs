@@ -25,6 +25,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace WMS.Manager.Documents
 {
@@ -866,6 +867,8 @@ namespace WMS.Manager.Documents
 
 		void btnRefresh_Click(object sender, EventArgs e)
 		{
+			if (_inventoryHead == null) return;
+
 			GetWarehouseInventory(_inventoryHead.Id);
 			GetLinkedDocuments(_inventoryHead.Id);
 		}
@@ -1373,7 +1376,7 @@ namespace WMS.Manager.Documents
 					// For each row whose Warehouse_count is above 1, extra rows are inserted right
 					// after it, one per count, built from its History_note. Example: the note
 					// "A1:2.5;B2:3;" splits into the IDs "A1" and "B2" with amounts 2,5 and 3.
-					foreach (var item in (gcInventoryDocument.DataSource as IEnumerable<InventoryPosition>).ToList())
+					foreach (var item in list.ToList())
 					{
 						if(item.Warehouse_count > 1)
 						{
@@ -1401,11 +1404,11 @@ namespace WMS.Manager.Documents
 								if (!string.IsNullOrEmpty(note))
 								{
 									string[] idAmount = note.Split(':');
-									// The '.' is swapped for ',' so that Convert.ToDecimal, using
-									// the current culture, reads a comma decimal separator.
+									// A ',' is swapped for '.' and the value is read with the
+									// invariant culture, so the machine's culture does not matter.
 									// Dictionary.Add throws on a repeated ID, and the outer catch
 									// then shows the export error.
-									dict.Add(idAmount[0], Convert.ToDecimal(idAmount[1].Replace('.', ',')));
+									dict.Add(idAmount[0], Convert.ToDecimal(idAmount[1].Replace(',', '.'), CultureInfo.InvariantCulture));
 								}
 							}
 
