@@ -366,9 +366,8 @@ namespace WMS.Manager.Documents
         {
             e.RelationName = ls.GetString("PositionDetail_RelationName");
 
-            // GetDetailView can return null for a row whose detail is not yet created; the block
-            // above skips it, but the layout file name below still reads detailView.Name, so this
-            // path relies on the view existing.
+            // GetDetailView can return null for a row whose detail is not yet created; such a row
+            // is left unconfigured and no layout is applied to it.
             DevExpress.XtraGrid.Views.Grid.GridView detailView = (DevExpress.XtraGrid.Views.Grid.GridView)(gvPosition.GetDetailView(e.RowHandle, e.RelationIndex));
 
             if (detailView != null)
@@ -381,6 +380,9 @@ namespace WMS.Manager.Documents
                 // The detail timestamp column uses the general short date-time pattern "g".
                 detailView.Columns[_idtDocumentPositionDetail].DisplayFormat.FormatString = "g";
             }
+
+            if (detailView == null)
+                return;
 
             // Layout is stored per detail view name under the WarehouseMove folder.
             string gridLayoutFileName = @"WarehouseMove\" + detailView.Name + ".xml";
