@@ -282,9 +282,9 @@ namespace WMS.Manager.Documents
 
         private void RenameAndHideColumns(GridView gridView, Dictionary<string, string> columnCaptionsDict, List<string> hiddenColumnsList)
         {
-            // The layout file path is built from the form folder and the view name, e.g. a view
-            // named gvPosition gives WarehouseMove\gvPosition.xml.
-            string fileName = "WarehouseMove\\" + gridView.Name + ".xml";
+            // The layout file path is built from the form folder and the grid control name, e.g. a
+            // view in gcPosition gives WarehouseMove\gcPosition.xml.
+            string fileName = "WarehouseMove\\" + gridView.GridControl.Name + ".xml";
             GridLocalisation gridLocalisation = new GridLocalisation();
             // Captions and hidden columns are applied together with the saved layout, so the
             // dictionaries must be filled before this is called.

@@ -324,15 +324,15 @@ namespace WMS.Manager.Documents {
         }
 
         /// <summary>
-        /// The layout file name is built from the view name. For example, a view named gvPosition
-        /// gives "WarehouseMove\gvPosition.xml".
+        /// The layout file name is built from the grid control name, as SaveGrid stores it. For
+        /// example, a view in gcPosition gives "WarehouseMove\gcPosition.xml".
         /// </summary>
         private void RenameAndHideColumns(
             DevExpress.XtraGrid.Views.Grid.GridView gridView,
             Dictionary<string, string> columnCaptionsDict,
             List<string> hiddenColumnsList) {
 
-            var formName = "WarehouseMove\\" + gridView.Name + ".xml";
+            var formName = "WarehouseMove\\" + gridView.GridControl.Name + ".xml";
             GridLocalisation gridLocalisation = new GridLocalisation();
             gridLocalisation.RenameAndHideColumns(gridView, columnCaptionsDict, hiddenColumnsList, formName);
         }

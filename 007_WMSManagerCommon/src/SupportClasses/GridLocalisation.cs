@@ -155,9 +155,8 @@ namespace WMS.Manager.Common.SupportClasses
         /// </summary>
         public void RenameAndHideColumns(DevExpress.XtraGrid.Views.Grid.GridView gridView, Dictionary<string, string> columnCaptionsDict, List<string> hiddenColumnsList, string xmlFilePath)
         {
-            // Unlike InitGrid, the path is not given a separator here, so xmlFilePath must start
-            // with a backslash.
-            if (xmlFilePath != null) xmlFilePath = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "\\QUANEVEL d.o.o.\\WMS.Manager" + xmlFilePath;
+            // As in InitGrid, a leading backslash is added only when missing.
+            if (xmlFilePath != null) xmlFilePath = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "\\QUANEVEL d.o.o.\\WMS.Manager" + (xmlFilePath.StartsWith("\\") ? xmlFilePath : "\\" + xmlFilePath);
             for (int i = 0; i < gridView.Columns.Count; i++)
             {
                 // Filtering by value rather than by display text keeps filters working after
