@@ -52,7 +52,7 @@ namespace WMS.Manager.MasterData
             LocaliseFormControls();
 
             _customer = customer;
-            if (_customer.id_customer_payer.HasValue)
+            if (_customer != null && _customer.id_customer_payer.HasValue)
             {
                 // This call is not awaited. The payer tab fills in after the request returns,
                 // which can be after the constructor has finished and the form is shown.
@@ -155,6 +155,7 @@ namespace WMS.Manager.MasterData
                 // The designer makes the code field read-only. Only a new record lets the user
                 // type a code, and btnSave_Click copies it only when it creates the object.
                 txtErpCode.Properties.ReadOnly = false;
+                cbStatus.SelectedIndex = 0;
             }          
         }
 
