@@ -453,7 +453,7 @@ namespace WMS.Manager.MasterData
             if (e.ListSourceRowIndex < 0) return;
             if (e.Column.FieldName == "Product_type_short_code" && e.Value != null)
             {
-                if (e.Value != null && productTypesCaptions.ContainsKey(e.Value.ToString())) e.DisplayText = productTypesCaptions[e.Value.ToString()];
+                if (e.Value != null && productTypesCaptions != null && productTypesCaptions.ContainsKey(e.Value.ToString())) e.DisplayText = productTypesCaptions[e.Value.ToString()];
             }
             else if (e.Column.FieldName == "id_status" && e.Value != null)
             {
