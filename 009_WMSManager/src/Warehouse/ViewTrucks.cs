@@ -34,6 +34,7 @@ namespace WMS.Manager.Warehouse
         private RibbonControl _mainRibbonControl = null;
         private LocalisedString ls = null;
         private List<string> hiddenColumns = new List<string>();
+        private int _truckDataRequestId = 0;
         private Dictionary<string, string> columnCaptions = new Dictionary<string, string>();
 
         public ViewTrucks(WmsSettings settings, RibbonControl ribbonControl)
@@ -89,15 +90,18 @@ namespace WMS.Manager.Warehouse
 
         /// <summary>
         /// async void: callers cannot await it, so several calls (for example after each delete)
-        /// can finish in any order, and the last response wins.
+        /// can finish in any order; only the response of the most recently started call is applied.
         /// </summary>
         private async void getTruckData(string parametersUrl)
         {
             try
             {
+                int requestId = ++_truckDataRequestId;
                 Cursor = Cursors.AppStarting;
                 gvTrucks.ShowLoadingPanel();
                 HttpResponseMessage response = await apiService.Client.GetAsync("truck/search" + parametersUrl);
+                if (requestId != _truckDataRequestId)
+                    return;
                 if (response.IsSuccessStatusCode)
                 {
                     // Blocks on the read until the body arrives, unlike the awaited GetAsync
