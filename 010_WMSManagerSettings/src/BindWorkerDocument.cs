@@ -122,7 +122,11 @@ namespace WMS.Manager.Settings
 
                 if (_worker != null)
                 {
-                    HttpResponseMessage response = await apiService.Client.GetAsync("worker/documents" + ParseFilterQueryForUrl(_worker.worker_id));
+                    Worker requestedWorker = _worker;
+                    HttpResponseMessage response = await apiService.Client.GetAsync("worker/documents" + ParseFilterQueryForUrl(requestedWorker.worker_id));
+
+                    if (requestedWorker != _worker)
+                        return false;
 
                     if (response.IsSuccessStatusCode)
                     {
@@ -355,8 +359,8 @@ namespace WMS.Manager.Settings
                     if (worker != null)
                     {
                         _worker = worker;
-                        // The load is not awaited; if focus moves quickly, whichever response
-                        // comes last fills the grid.
+                        // The load is not awaited; if focus moves quickly, only the response
+                        // for the worker still selected fills the grid.
                         getDocumentsForWorkerAsync();
                     }
                 }
@@ -382,7 +386,7 @@ namespace WMS.Manager.Settings
                 GridView view = sender as GridView;
 
                 object value = view.GetRowCellValue(e.RowHandle, gvWorkerDocuments.Columns["id_document_erp"]);
-                getWorkerAssignedDocumentAsync(_worker.worker_id, Convert.ToInt16(value), oldValue);
+                getWorkerAssignedDocumentAsync(_worker.worker_id, Convert.ToInt32(value), oldValue);
             }
         }
 
@@ -420,7 +424,7 @@ namespace WMS.Manager.Settings
                 object documentId = view.GetRowCellValue(e.RowHandle, gvWorkerDocuments.Columns["id_document_erp"]);
                 // The request is not awaited, so the local flag below is set even if the server
                 // call fails and shows an error.
-                getWorkerAssignedDocumentAsync(_worker.worker_id, Convert.ToInt16(documentId), newValue);
+                getWorkerAssignedDocumentAsync(_worker.worker_id, Convert.ToInt32(documentId), newValue);
 
                 // Rows are matched by comparing id_document_erp with the string form of the grid
                 // cell value, so the row object in _documentList is the one changed.
@@ -459,7 +463,7 @@ namespace WMS.Manager.Settings
 
                         // Calls are fired without awaiting, one per row, so several requests can
                         // be in flight at once and finish in any order.
-                        getWorkerAssignedDocumentAsync(_worker.worker_id, Convert.ToInt16(rwd.id_document_erp), rwd.assigned);
+                        getWorkerAssignedDocumentAsync(_worker.worker_id, Convert.ToInt32(rwd.id_document_erp), rwd.assigned);
                     }
                 }
 
@@ -474,6 +478,9 @@ namespace WMS.Manager.Settings
         /// </summary>
         private void gvWorkerDocuments_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
         {
+            if (e.HitInfo.Column == null || !(e.Menu is GridViewMenu))
+                return;
+
             string fieldName = e.HitInfo.Column.FieldName;
             GridViewMenu menu = e.Menu as GridViewMenu;
             menu.Items.Clear();
@@ -523,7 +530,7 @@ namespace WMS.Manager.Settings
 
             foreach (ResponseWorkerDocuments documentData in filteredList)
             {
-                await getWorkerAssignedDocumentAsync(_worker.worker_id, Convert.ToInt16(documentData.id_document_erp), true);
+                await getWorkerAssignedDocumentAsync(_worker.worker_id, Convert.ToInt32(documentData.id_document_erp), true);
             }
 
             // The reload replaces _documentList and the grid source, so local flags are dropped in
@@ -542,7 +549,7 @@ namespace WMS.Manager.Settings
 
             foreach (ResponseWorkerDocuments documentData in filteredList)
             {
-                await getWorkerAssignedDocumentAsync(_worker.worker_id, Convert.ToInt16(documentData.id_document_erp), false);
+                await getWorkerAssignedDocumentAsync(_worker.worker_id, Convert.ToInt32(documentData.id_document_erp), false);
             }
 
             await getDocumentsForWorkerAsync();
