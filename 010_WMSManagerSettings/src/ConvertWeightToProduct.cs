@@ -320,7 +320,7 @@ namespace WMS.Manager.Settings
             {
             // Only positive ids switch the scale and reload the rules. Zero and negative values
             // leave _scaleId and the grid unchanged.
-            if ((int)e.NewValue > 0)
+            if (e.NewValue != null && (int)e.NewValue > 0)
                 {
                 this._scaleId = (int)e.NewValue;
                 await this.getConversionAsync();
