@@ -93,9 +93,14 @@ namespace WMS.Manager.Settings
                         // already buffered after the awaited request, so this returns at once in
                         // practice.
                         string responseData = response.Content.ReadAsStringAsync().Result;
-                        // The parsed bool is never checked: any successful status closes the
-                        // dialog with OK, even if the body says false.
+                        // A body of false means the server rejected the save; the dialog stays
+                        // open and its result stays Cancel.
                         success = JsonConvert.DeserializeObject<bool>(responseData);
+                        if (!success)
+                        {
+                            this.Cursor = Cursors.Default;
+                            return;
+                        }
 
                         // A new setting leaves the copy button disabled from the constructor; it
                         // is re-enabled here once a save has gone through, though the form closes
