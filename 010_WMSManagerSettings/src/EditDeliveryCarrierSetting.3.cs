@@ -218,9 +218,9 @@ namespace WMS.Manager.Settings
         }
 
         /// <summary>
-        /// Space or Return toggles the focused column for every selected row. Unlike a click, this
-        /// path does not call checkAdditionalServicesRules, so the conflicting-default rule is not
-        /// applied here.
+        /// Space or Return toggles the focused column for every selected row. As with a click, a
+        /// default toggle is refused by checkAdditionalServicesRules when a conflicting service is
+        /// already the default.
         /// </summary>
         private void gvAdditionalServices_KeyDown(object sender, KeyEventArgs e)
         {
@@ -230,19 +230,19 @@ namespace WMS.Manager.Settings
                 var selectedRows = gvAdditionalServices.GetSelectedRows();
                 if (gridView.FocusedColumn.FieldName == "IsEnabled")
                 {
-                    // Selected row handles are matched against 0..RowCount-1, and the handle is
-                    // also used as an index into _additionalServicesList. That only lines up while
-                    // the grid is unsorted and unfiltered.
+                    // Selected row handles are matched against 0..RowCount-1, and the matching
+                    // entry in _additionalServicesList is found by ServiceId.
                     for (int i = 0; i < gvAdditionalServices.RowCount; i++)
                     {
                         if (selectedRows.Contains(i))
                         {
                             var selectSevice = gvAdditionalServices.GetRow(i) as AdditionalServices;
+                            var listService = _additionalServicesList.First(s => s.ServiceId.Equals(selectSevice.ServiceId));
                             selectSevice.IsEnabled = !selectSevice.IsEnabled;
                             if (selectSevice.IsDefault) selectSevice.IsDefault = false;
-                            _additionalServicesList[i].IsDefault = false;
+                            listService.IsDefault = false;
                             SaveService(selectSevice);
-                            _additionalServicesList[i].IsEnabled = selectSevice.IsEnabled;
+                            listService.IsEnabled = selectSevice.IsEnabled;
                         }
                     }
                 }
@@ -253,11 +253,16 @@ namespace WMS.Manager.Settings
                         if (selectedRows.Contains(i))
                         {
                             var selectSevice = gvAdditionalServices.GetRow(i) as AdditionalServices;
+                            if (!checkAdditionalServicesRules(selectSevice, _additionalServicesDictionary))
+                            {
+                                continue;
+                            }
+                            var listService = _additionalServicesList.First(s => s.ServiceId.Equals(selectSevice.ServiceId));
                             selectSevice.IsDefault = !selectSevice.IsDefault;
                             if (selectSevice.IsEnabled) selectSevice.IsEnabled = false;
-                            _additionalServicesList[i].IsEnabled = false;
+                            listService.IsEnabled = false;
                             SaveService(selectSevice);
-                            _additionalServicesList[i].IsDefault = selectSevice.IsDefault;
+                            listService.IsDefault = selectSevice.IsDefault;
                         }
                     }
                 }
@@ -471,15 +476,15 @@ namespace WMS.Manager.Settings
             if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Return)
             {
                 var selectedRows = gvPackageTypes.GetSelectedRows();
-                // As with the service grid, the selected row handle doubles as the index into
-                // _packageTypesList, which assumes grid order matches list order.
+                // As with the service grid, the matching entry in _packageTypesList is found by
+                // PackageTypeId.
                 for (int i = 0; i < gvPackageTypes.RowCount; i++)
                 {
                     if (selectedRows.Contains(i))
                     {
                         var selectedPackageType = gvPackageTypes.GetRow(i) as PackageTypes;
                         selectedPackageType.SelectedType = !selectedPackageType.SelectedType;
-                        _packageTypesList[i].SelectedType = selectedPackageType.SelectedType;
+                        _packageTypesList.First(p => p.PackageTypeId.Equals(selectedPackageType.PackageTypeId)).SelectedType = selectedPackageType.SelectedType;
                         if (_DeliveryCarrierSetting.Id_delivery_carrier == 3)
                         {
                             SavePackageTypePostaSlovenije(selectedPackageType);

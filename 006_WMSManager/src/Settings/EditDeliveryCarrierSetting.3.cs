@@ -380,20 +380,21 @@ namespace WMS.Manager.Settings
                 var selectedRows = gvAdditionalServices.GetSelectedRows();
                 if (view.FocusedColumn.FieldName == "IsEnabled")
                 {
-                    // _additionalServicesList[i] is indexed by the grid row index here, which
-                    // assumes the grid rows are in the same order as the list.
+                    // The matching entry in _additionalServicesList is found by ServiceId, because
+                    // the grid rows can be in another order than the list.
                     for (int i = 0; i < gvAdditionalServices.RowCount; i++)
                     {
                         if (selectedRows.Contains(i))
                         {
                             service = gvAdditionalServices.GetRow(i) as AdditionalServices;
+                            AdditionalServices listService = _additionalServicesList.First(s => s.ServiceId.Equals(service.ServiceId));
                             service.IsEnabled = !service.IsEnabled;
                             if (service.IsDefault)
                                 service.IsDefault = false;
-                            _additionalServicesList[i].IsDefault = false;
+                            listService.IsDefault = false;
                             SaveService(service);
 
-                            _additionalServicesList[i].IsEnabled = service.IsEnabled;
+                            listService.IsEnabled = service.IsEnabled;
                         }
                     }
                 }
@@ -405,13 +406,18 @@ namespace WMS.Manager.Settings
                         if (selectedRows.Contains(i))
                         {
                             service = gvAdditionalServices.GetRow(i) as AdditionalServices;
+                            // As with a click, the rules refuse a default that conflicts with one
+                            // already set.
+                            if (!checkAdditionalServicesRules(service, _additionalServicesDictionary))
+                                continue;
+                            AdditionalServices listService = _additionalServicesList.First(s => s.ServiceId.Equals(service.ServiceId));
                             service.IsDefault = !service.IsDefault;
                             if (service.IsEnabled)
                                 service.IsEnabled = false;
-                            _additionalServicesList[i].IsEnabled = false;
+                            listService.IsEnabled = false;
 
                             SaveService(service);
-                            _additionalServicesList[i].IsDefault = service.IsDefault;
+                            listService.IsDefault = service.IsDefault;
                         }
                     }
 
