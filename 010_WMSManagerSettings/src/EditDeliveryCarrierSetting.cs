@@ -277,11 +277,10 @@ namespace WMS.Manager.Settings
                                     // catch shows as a message.
                                     if (_DeliveryCarrierSetting.Ppl_cz_package_type == Int32.Parse(packageType.Code))
                                     {
-                                        // The selected index comes from Id, not from the loop
-                                        // position, so Ids are expected to be 1, 2, 3 in list
-                                        // order. For example, a match on the entry with Id 3
-                                        // selects the third name, index 2.
-                                        comboBoxSelectIndex = (packageType.Id - 1);
+                                        // The selected index is the position of the name just
+                                        // added. For example, a match on the third entry selects
+                                        // the third name, index 2.
+                                        comboBoxSelectIndex = collection.Count - 1;
                                     }
                                 }
                             }

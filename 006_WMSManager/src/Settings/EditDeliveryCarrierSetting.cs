@@ -296,12 +296,11 @@ namespace WMS.Manager.Settings
                                     // the combo.
                                     if (_DeliveryCarrierSetting.Ppl_cz_package_type == Int32.Parse(packageType.Code))
                                     {
-                                        // Assumes the server returns Ids 1..n in the same order as
-                                        // the rows, so Id - 1 is the combo position of the item
-                                        // just added. For example, Id 3 gives SelectedIndex 2. If
-                                        // the stored Ppl_cz_package_type matches no Code, index
-                                        // stays 0 and the first type is shown.
-                                        index = packageType.Id - 1;
+                                        // The combo position of the item just added. For
+                                        // example, the third row gives SelectedIndex 2. If the
+                                        // stored Ppl_cz_package_type matches no Code, index stays
+                                        // 0 and the first type is shown.
+                                        index = coll.Count - 1;
                                     }
                                 }
                             }
