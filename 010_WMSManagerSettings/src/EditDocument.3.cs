@@ -95,8 +95,9 @@ namespace WMS.Manager.Settings
                 {
                     dw.optional_destination_wh = cellValue;
                 }
-                // Every change ends with this save of dw. After the loops above, dw may point at
-                // the row that was cleared, not the edited row, so that row is saved twice.
+                // Every change ends with this save of the edited row. The loops above reuse dw for
+                // other rows, so the edited row is fetched again first.
+                dw = gvWarehouses.GetRow(e.RowHandle) as DocumentWarehouses;
                 await UpdateWarehousesForDocumentAsync(dw);
                 // Redraws the grid so the cleared flag on another row is shown.
                 gvWarehouses.RefreshData();
@@ -227,12 +228,12 @@ namespace WMS.Manager.Settings
 
         private void setCustomFieldValues()
         {
-            // Each call appends two new fields and does not clear the list first. When editing,
-            // the fields from earlier loads stay in the list, next to these.
+            // Each call clears the list and then adds the two fields from the form.
             if (_document.custom_field_list == null)
             {
                 _document.custom_field_list = new List<Domain.Manager.Internal.CustomField>();
             }
+            _document.custom_field_list.Clear();
             var CF1 = new CustomField
             {
                 name = etCF1Name.Text.Trim(),
@@ -279,6 +280,7 @@ namespace WMS.Manager.Settings
             {
                 _document.document_setting_list = new List<Domain.Manager.Internal.DocumentSetting>();
             }
+            _document.document_setting_list.RemoveAll(s => s.id_setting_type == 1037 || s.id_setting_type == 1038 || s.id_setting_type == 1039);
 
             // Lookups use _documentSettingList, the list loaded from the service. When creating a
             // document, that list must already be non-null or Find throws.

@@ -403,8 +403,9 @@ namespace WMS.Manager.Settings
                     dw.optional_destination_wh = cellValue;
                 }
 
-                // Runs for every column, so a newly ticked default is sent a second time here; it
-                // also saves the last row clearing, since dw may now point at the other row.
+                // Runs for every column, so a newly ticked default is sent a second time here. The
+                // loops above reuse dw for other rows, so the edited row is fetched again first.
+                dw = this.gvWarehouses.GetRow(e.RowHandle) as DocumentWarehouses;
                 await UpdateWarehousesForDocumentAsync(dw);
                 // Refresh makes the cleared default on the other row visible in the grid.
                 this.gvWarehouses.RefreshData();
@@ -521,8 +522,8 @@ namespace WMS.Manager.Settings
                             _document.title = etTitle.Text.Trim();
                             _document.erp_document_type = etErpDocType.Text.Trim();
 
-                            // Both helpers append to the existing lists, so each save adds another
-                            // three settings and two custom fields to _document.
+                            // Both helpers replace their entries in the lists, so a repeated save
+                            // sends the three settings and two custom fields once.
                             this.setDocumentSettingList();
                             this.setCustomFieldValues();
 
@@ -576,9 +577,11 @@ namespace WMS.Manager.Settings
 
         private void setCustomFieldValues()
         {
-            // The list is created on first use; items are always appended, never replaced.
+            // The list is created on first use and emptied on each call, so it holds only the two
+            // fields from the form.
             if (_document.custom_field_list == null)
                 _document.custom_field_list = new List<CustomField>();
+            _document.custom_field_list.Clear();
 
             // Each of the two custom fields sends a value and a fixed type code for every
             // property, so the server can tell which option each value belongs to.
@@ -623,6 +626,9 @@ namespace WMS.Manager.Settings
         {
             if (_document.document_setting_list == null)
                 _document.document_setting_list = new List<DocumentSetting>();
+            _document.document_setting_list.RemoveAll(s => s.id_setting_type == (int)DocumentSettingType.NOTE_TEXT_IF_SERIAL_OR_DATE_NOT_AS_EXPECTED
+                || s.id_setting_type == (int)DocumentSettingType.NOTE_TEXT_IF_SERIAL_DATE_SHORTER_THAN_THE_MINIMUM_FOR_CUSTOMER
+                || s.id_setting_type == (int)DocumentSettingType.SET_DOCUMENT_NOTE_TEXT_IF_POSITION_NOTE_IS_FOR_SERIAL_OR_DATE_EXIST);
 
             // Settings already loaded are reused so their existing ids are kept; missing ones are
             // created and tied to the current erp_setting_id, which is -1 for a new document.
