@@ -40,11 +40,15 @@ namespace WMS.Manager.Settings
                 // Looks the setting up again by type so the value is written to the entry held in
                 // _documentSettingList, whether it was just added or already there.
                 newDocumentSetting = _documentSettingList.Find(s => s.id_setting_type == docSettingType);
+                int? previousValue = newDocumentSetting.int_value;
                 newDocumentSetting.int_value = newValue;
                 int? settingId = await MergeDocumentSettingAsync(newDocumentSetting);
-                newDocumentSetting.id = settingId;
-                // A null id from the service counts as failure. The id is still written back, so a
-                // failed save leaves the entry with a null id.
+                // A null id from the service counts as failure. A failed save keeps the known id
+                // and restores the previous value.
+                if (settingId != null)
+                    newDocumentSetting.id = settingId;
+                else
+                    newDocumentSetting.int_value = previousValue;
                 return settingId != null ? true : false;
             }
 
@@ -371,7 +375,9 @@ namespace WMS.Manager.Settings
             int newValue = ((Boolean)e.NewValue) ? 1 : 0;
             if (!(await mergeDocumentSettingIntValue(2005, newValue)))
             {
-                e.Cancel = true;
+                ceDefaultOrderConfirmStatus.EditValueChanging -= ceDefaultOrderConfirmStatus_EditValueChanging;
+                ceDefaultOrderConfirmStatus.Checked = (Boolean)e.OldValue;
+                ceDefaultOrderConfirmStatus.EditValueChanging += ceDefaultOrderConfirmStatus_EditValueChanging;
             }
         }
 
@@ -382,7 +388,9 @@ namespace WMS.Manager.Settings
             int newValue = ((Boolean)e.NewValue) ? 1 : 0;
             if (!(await mergeDocumentSettingIntValue(1007, newValue)))
             {
-                e.Cancel = true;
+                ceBlockExport.EditValueChanging -= ceBlockExport_EditValueChanging;
+                ceBlockExport.Checked = (Boolean)e.OldValue;
+                ceBlockExport.EditValueChanging += ceBlockExport_EditValueChanging;
             }
         }
 
@@ -393,7 +401,9 @@ namespace WMS.Manager.Settings
             int newValue = ((Boolean)e.NewValue) ? 1 : 0;
             if (!(await mergeDocumentSettingIntValue(2008, newValue)))
             {
-                e.Cancel = true;
+                ceConvertReceiveToSaleOnExport.EditValueChanging -= ceConvertReceiveToSaleOnExport_EditValueChanging;
+                ceConvertReceiveToSaleOnExport.Checked = (Boolean)e.OldValue;
+                ceConvertReceiveToSaleOnExport.EditValueChanging += ceConvertReceiveToSaleOnExport_EditValueChanging;
             }
         }
     }

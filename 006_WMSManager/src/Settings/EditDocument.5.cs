@@ -45,10 +45,15 @@ namespace WMS.Manager.Settings
             if (newDocumentSetting.int_value == null || newDocumentSetting.int_value != newValue)
             {
                 newDocumentSetting = _documentSettingList.Find(s => s.id_setting_type == docSettingType);
+                int? previousValue = newDocumentSetting.int_value;
                 newDocumentSetting.int_value = newValue;
                 int? settingId = await MergeDocumentSettingAsync(newDocumentSetting);
-                newDocumentSetting.id = settingId;
-                // The merge result's id is the success test: a null id means the save failed.
+                // The merge result's id is the success test: a null id means the save failed. A
+                // failed save keeps the known id and restores the previous value.
+                if (settingId != null)
+                    newDocumentSetting.id = settingId;
+                else
+                    newDocumentSetting.int_value = previousValue;
                 return settingId == null ? false : true;
             }
             return true;
