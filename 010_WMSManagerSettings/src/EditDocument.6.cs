@@ -270,11 +270,13 @@ namespace WMS.Manager.Settings
                 //Convert from object to KeyValueObject to int
                 int newValue = Convert.ToInt32(((KeyValueObject)e.NewValue).Key);
 
-                // A false result from the save cancels the edit so that the combo keeps its
-                // previous value.
+                // A false result from the save puts the previous value back into the combo.
                 if (!await mergeDocumentSettingIntValue(2003, newValue))
                 {
                     e.Cancel = true;
+                    _firstLoadComplete = false;
+                    ((BaseEdit)sender).EditValue = e.OldValue;
+                    _firstLoadComplete = true;
                 }
             }
         }

@@ -336,12 +336,14 @@ namespace WMS.Manager.Settings
                 // option. Convert.ToInt32 accepts a boxed int or a numeric string, and a
                 // non-numeric key throws here before anything is saved.
                 int newValue = Convert.ToInt32(((KeyValueObject)e.NewValue).Key);
-                // Because the handler awaits, e.Cancel is set only after the save returns, which
-                // is after EditValueChanging has already returned to the editor. A failed save
-                // therefore may not roll the editor back the way a synchronous cancel would.
+                // Because the handler awaits, the editor has already taken the new value when the
+                // save returns, so a failed save puts the previous value back into the combo.
                 if ((await this.mergeDocumentSettingIntValue(2003, newValue)) == false)
                 {
                     e.Cancel = true;
+                    this._firstLoadComplete = false;
+                    ((DevExpress.XtraEditors.BaseEdit)sender).EditValue = e.OldValue;
+                    this._firstLoadComplete = true;
                 }
             }
         }
