@@ -152,11 +152,12 @@ namespace WMS.Manager.Settings
             if (_saopReportIdForDocumentValueChanged)
             {
                 // An empty box saves null for setting 1020 and clears it. Text that is not an
-                // integer makes Convert.ToInt32 throw a FormatException.
+                // integer is not saved.
                 if (!string.IsNullOrEmpty(teSaopReportId.Text))
                 {
-                    var newValue = Convert.ToInt32(teSaopReportId.Text);
-                    await mergeDocumentSettingIntValue(1020, newValue);
+                    int newValue;
+                    if (int.TryParse(teSaopReportId.Text, out newValue))
+                        await mergeDocumentSettingIntValue(1020, newValue);
                 }
                 else
                 {
@@ -582,7 +583,7 @@ namespace WMS.Manager.Settings
 
         /// <summary>
         /// Here a failed save is reverted by setting Checked back to OldValue. Doing so raises
-        /// EditValueChanging again, which sends another save with the opposite value.
+        /// EditValueChanging again, so the load gate is lowered while the value is restored.
         /// </summary>
         private async void ceCertificateWarning_EditValueChanging(object sender, ChangingEventArgs e)
         {
@@ -591,7 +592,9 @@ namespace WMS.Manager.Settings
                 var newValue = ceCertificateWarning.Checked ? 0 : 1;
                 if (!await mergeDocumentSettingIntValue(1042, newValue))
                 {
+                    _settingsLoadComplete = false;
                     ceCertificateWarning.Checked = (bool)e.OldValue;
+                    _settingsLoadComplete = true;
                 }
             }
         }
@@ -800,8 +803,7 @@ namespace WMS.Manager.Settings
 
         /// <summary>
         /// An empty box is not saved. The text is reset to "1", which makes one copy the minimum
-        /// shown, and that raises this event again with "1". Non-numeric input makes int.Parse
-        /// throw.
+        /// shown, and that raises this event again with "1". Non-numeric input is refused.
         /// </summary>
         private async void teNumberOfCopies_EditValueChanging(object sender, ChangingEventArgs e)
         {
@@ -811,7 +813,8 @@ namespace WMS.Manager.Settings
                 {
                     // This save is not awaited by the caller, so a cancelled change may already
                     // have been applied.
-                    if (!await mergeDocumentSettingIntValue(1021, int.Parse((string)e.NewValue)))
+                    int copies;
+                    if (!int.TryParse((string)e.NewValue, out copies) || !await mergeDocumentSettingIntValue(1021, copies))
                     {
                         e.Cancel = true;
                     }

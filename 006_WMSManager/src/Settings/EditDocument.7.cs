@@ -397,10 +397,11 @@ namespace WMS.Manager.Settings
             {
                 if (!String.IsNullOrEmpty(teSaopReportId.Text))
                 {
-                    // The report id box is turned into an int here, so its text must hold a whole
-                    // number in Int32 range when it is not empty.
-                    int newValue = Convert.ToInt32(teSaopReportId.Text);
-                    await mergeDocumentSettingIntValue(1020, newValue);
+                    // The report id box is turned into an int here. Text that is not a whole number
+                    // in Int32 range is not saved.
+                    int newValue;
+                    if (int.TryParse(teSaopReportId.Text, out newValue))
+                        await mergeDocumentSettingIntValue(1020, newValue);
                 }
                 else
                 {
@@ -843,7 +844,8 @@ namespace WMS.Manager.Settings
 
         /// <summary>
         /// Unlike most checkbox handlers, a failed save here puts the old value back directly
-        /// instead of cancelling the change.
+        /// instead of cancelling the change. The load gate is lowered while the value is restored,
+        /// so the restore is not saved again.
         /// </summary>
         private async void ceCertificateWarning_EditValueChanging(object sender, ChangingEventArgs e)
         {
@@ -853,7 +855,9 @@ namespace WMS.Manager.Settings
 
                 if (!await mergeDocumentSettingIntValue(1042, newValue))
                 {
+                    _settingsLoadComplete = false;
                     ceCertificateWarning.Checked = (bool)e.OldValue;
+                    _settingsLoadComplete = true;
                 }
             }
         }
