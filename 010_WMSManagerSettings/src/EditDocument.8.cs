@@ -163,7 +163,7 @@ namespace WMS.Manager.Settings
             this.AcceptButton = this.btnSave;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.btnSave;
+            this.CancelButton = null;
             this.ClientSize = new System.Drawing.Size(990, 510);
             this.Controls.Add(this.tpDocumentSettings);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
