@@ -256,11 +256,12 @@ namespace WMS.Manager.Settings
         }
 
         /// <summary>
-        /// async void: the caller cannot await this, so btnSave_Click returns at once and a second
-        /// click can post again before the first reply.
+        /// async void: the caller cannot await this, so btnSave_Click returns at once; the Save
+        /// button stays disabled until the reply arrives.
         /// </summary>
         private async void insertWorkerAsync(Worker worker)
         {
+            btnSave.Enabled = false;
             try
             {
                 Cursor = Cursors.AppStarting;
@@ -309,6 +310,11 @@ namespace WMS.Manager.Settings
             {
                 Cursor = Cursors.Default;
                 XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, nameof(insertWorkerAsync)));
+            }
+            finally
+            {
+                if (!IsDisposed)
+                    btnSave.Enabled = true;
             }
         }
 
@@ -450,9 +456,9 @@ namespace WMS.Manager.Settings
         private void cbGroup_QueryPopUp(object sender, CancelEventArgs e)
         {
             // Permission at index 2 decides whether the group may be changed; opening the list is
-            // cancelled when its Bit_value is false. Index 2 must exist whenever the list is
-            // non-empty, and Bit_value must not be null.
-            if (_settings != null && _settings.WorkerGroupPermissions != null && _settings.WorkerGroupPermissions.Count > 0 && !_settings.WorkerGroupPermissions[2].Bit_value.Value)
+            // cancelled when its Bit_value is false. The check applies only when index 2 exists,
+            // and Bit_value must not be null.
+            if (_settings != null && _settings.WorkerGroupPermissions != null && _settings.WorkerGroupPermissions.Count > 2 && !_settings.WorkerGroupPermissions[2].Bit_value.Value)
             {
                 XtraMessageBox.Show(ls.GetString("workerGroupPermissions_CHANGE_WORKER_GROUP"));
                 e.Cancel = true;
