@@ -380,7 +380,7 @@ namespace WMS.Manager.Settings
                     if (RowHandle != GridControl.InvalidRowHandle)
                     {
                         // Empty paths are skipped before the link is opened.
-                        if (!val.ToString().Equals(""))
+                        if (val != null && !val.ToString().Equals(""))
                         {
                             OpenVersionLink(val.ToString());
                         }
