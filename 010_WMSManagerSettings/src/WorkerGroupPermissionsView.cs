@@ -28,8 +28,8 @@ namespace WMS.Manager.Settings
         private const string FormName = "WorkerGroupPermissionsView";
 
         /// <summary>
-        /// Row handles from gvWorkerGroups are used directly as indexes into this list, so every
-        /// lookup by handle relies on the grid rows being in the same order as this list.
+        /// Rows of gvWorkerGroups are read back through the view by row handle, so lookups stay
+        /// correct when the grid is sorted or filtered.
         /// </summary>
         private List<WorkerGroup> _workerGroupList;        
 
@@ -251,9 +251,12 @@ namespace WMS.Manager.Settings
 
                 for (int i = 0; i < intArr.Length; i++)
                 {
+                    WorkerGroup workerGroup = (WorkerGroup)gvWorkerGroups.GetRow(intArr[i]);
+                    if (workerGroup == null || workerGroup.WorkerGroupPermissions == null)
+                        continue;
                     // The loop stops at the first permission with a matching type, so only one
                     // entry per group is changed.
-                    foreach (WorkerGroupPermissions workerGroupPermission in _workerGroupList[intArr[i]].WorkerGroupPermissions)
+                    foreach (WorkerGroupPermissions workerGroupPermission in workerGroup.WorkerGroupPermissions)
                     {
                         if (workerGroupPermission.Id_permission_type == workerGroupPermissions.Id_permission_type)
                         {
@@ -267,7 +270,7 @@ namespace WMS.Manager.Settings
                             // Each request starts without being awaited. With three groups
                             // selected, three posts run at once, and their error boxes may appear
                             // in any order.
-                            updateWorkerGroupPermissions(_workerGroupList[intArr[i]]);
+                            updateWorkerGroupPermissions(workerGroup);
                             break;
                         }
                     }
@@ -280,9 +283,12 @@ namespace WMS.Manager.Settings
                 {
                     for (int i = 0; i < intArr.Length; i++)
                     {
-                        for (int j = 0; j < _workerGroupList[intArr[i]].WorkerGroupPermissions.Count; j++)
+                        WorkerGroup workerGroup = (WorkerGroup)gvWorkerGroups.GetRow(intArr[i]);
+                        if (workerGroup == null || workerGroup.WorkerGroupPermissions == null)
+                            continue;
+                        for (int j = 0; j < workerGroup.WorkerGroupPermissions.Count; j++)
                         {
-                            if (_workerGroupList[intArr[i]].WorkerGroupPermissions[j].Id_permission_type == workerGroupPermissions.Id_permission_type)
+                            if (workerGroup.WorkerGroupPermissions[j].Id_permission_type == workerGroupPermissions.Id_permission_type)
                             {
                                 if (e.CellValue == null)
                                     _workerGroupPermissionsList[j].Bit_value = true;
@@ -291,7 +297,8 @@ namespace WMS.Manager.Settings
                                 break;
                             }
                         }
-                        // The loop ends after the first selected group. That group's position j
+                        // The loop ends after the first selected group that has a permission
+                        // list. That group's position j
                         // alone is used to index the merged list.
                         break;
                     }
@@ -395,29 +402,34 @@ namespace WMS.Manager.Settings
             {
                 // A group without a permission list leaves the right grid unchanged, showing
                 // whatever was there before.
-                if(_workerGroupList[intArr[0]] != null && _workerGroupList[intArr[0]].WorkerGroupPermissions != null)
+                WorkerGroup selectedGroup = (WorkerGroup)gvWorkerGroups.GetRow(intArr[0]);
+                if(selectedGroup != null && selectedGroup.WorkerGroupPermissions != null)
                 {
-                    FillControlsWithWorkerGroupPermissionsData(_workerGroupList[intArr[0]].WorkerGroupPermissions);
+                    FillControlsWithWorkerGroupPermissionsData(selectedGroup.WorkerGroupPermissions);
                 }
             }
             else if(intArr.Length > 1)
             {
+                _workerGroupPermissionsList.Clear();
                 for (int i = 0; i < intArr.Length; i++)
                 {
+                    WorkerGroup workerGroup = (WorkerGroup)gvWorkerGroups.GetRow(intArr[i]);
+                    if (workerGroup == null || workerGroup.WorkerGroupPermissions == null)
+                        continue;
                     // The first selected group seeds the merged list. After that, every further
                     // group is compared with it by position.
                     if (_workerGroupPermissionsList == null || _workerGroupPermissionsList.Count == 0)
                     {
                         // A JSON round trip makes deep copies. This lets the merged list set
                         // values to null without altering the first group's own entries.
-                        string srlz = JsonConvert.SerializeObject(_workerGroupList[intArr[i]].WorkerGroupPermissions);
+                        string srlz = JsonConvert.SerializeObject(workerGroup.WorkerGroupPermissions);
                         _workerGroupPermissionsList.AddRange(JsonConvert.DeserializeObject<List<WMS.Domain.Manager.Internal.WorkerGroupPermissions>>(srlz));
                     }
                     else
                     {
-                        for (int j = 0; j < _workerGroupList[intArr[i]].WorkerGroupPermissions.Count; j++)
+                        for (int j = 0; j < workerGroup.WorkerGroupPermissions.Count; j++)
                         {
-                            if (_workerGroupList[intArr[i]].WorkerGroupPermissions[j].Bit_value
+                            if (workerGroup.WorkerGroupPermissions[j].Bit_value
                                 != _workerGroupPermissionsList[j].Bit_value)
                             {
                                 // A null Bit_value is kept through later groups, so once two
@@ -427,10 +439,11 @@ namespace WMS.Manager.Settings
                         }
                     }
                 }
-                // The source is set to the same list instance each time. The merged list is never
-                // emptied here, so later multi-selections compare against the values already in
-                // it.
+                // The source is set to the same list instance each time. The merged list is
+                // emptied at the start of each multi-selection, so it reflects only the current
+                // selection.
                 gcWorkerGroupPermissions.DataSource = _workerGroupPermissionsList;
+                gcWorkerGroupPermissions.RefreshDataSource();
             }
         }
 
