@@ -314,9 +314,9 @@ namespace WMS.Manager.Settings
                 menu.Items.Clear();
 
                 int[] selectedRows = gvWorkerGroups.GetSelectedRows();
-                // A selection that includes row handle 0, 1 or 2 leaves the row menu empty, so no
-                // delete item is offered for it.
-                if (selectedRows.Contains(0) || selectedRows.Contains(1) || selectedRows.Contains(2)) return;
+                // A selection that includes one of the groups 1, 2 and 3, which the service keeps,
+                // leaves the row menu empty, so no delete item is offered for it.
+                if (ContainsProtectedGroup(selectedRows)) return;
 
                 List<WorkerGroup> selectedWorkerList = new List<WorkerGroup>();
                 for (var i = 0; i < selectedRows.Length; i++)
@@ -333,6 +333,11 @@ namespace WMS.Manager.Settings
             var item = new DXMenuItem(ls.GetString("WorkerGroups_deleteWorkerGroup"), DeleteWorkerGroupItem_Click);
             item.Tag = selWorkerGroupList;
             return item;
+        }
+
+        private bool ContainsProtectedGroup(int[] rowHandles)
+        {
+            return rowHandles.Select(h => gvWorkerGroups.GetRow(h) as WorkerGroup).Any(g => g != null && g.group_id >= 1 && g.group_id <= 3);
         }
 
         /// <summary>
@@ -378,9 +383,9 @@ namespace WMS.Manager.Settings
                 // Row handles are read from gvWorkerGroups, not from the focused view checked
                 // above. With a single main view these are the same.
                 int[] selectedRows = gvWorkerGroups.GetSelectedRows();
-                // Same row-handle check as the context menu. Returning here leaves e.Handled
+                // Same check as the context menu. Returning here leaves e.Handled
                 // unset, so the grid still processes the Delete key itself.
-                if (selectedRows.Contains(0) || selectedRows.Contains(1) || selectedRows.Contains(2)) return;
+                if (ContainsProtectedGroup(selectedRows)) return;
                 XtraMessageBoxArgs args = new XtraMessageBoxArgs();
                 args.Caption = ls.GetString("Question");
                 args.Text = ls.GetString("WorkerGroups_deleteWorkerGroupQuestion");
