@@ -288,6 +288,8 @@ namespace WMS.Manager.Settings
 
         private void btnNewUser_Click(object sender, EventArgs e)
         {
+            if (_workerList == null)
+                return;
             // A null worker opens the dialog in create mode.
             using (var editWorkerForm = new EditWorker(null, _workerList.ToList(), _workerGroupList, _settings))
             {
