@@ -469,6 +469,8 @@ namespace WMS.Manager.Warehouse
                 menu.Items.Clear();
 
                 ResponseStock selRow = (ResponseStock)gvViewStock.GetRow(e.HitInfo.RowHandle);
+                if (selRow == null)
+                    return;
                 // Product types 2 and 4 can change their due date and their serial/lot. Types 1
                 // and 3 can only have an existing due date removed, and only when one is set.
                 // Other type ids get neither option.
@@ -1044,6 +1046,8 @@ namespace WMS.Manager.Warehouse
 
             // Only the list returned by the dialog is sent to the printer service, so edits made
             // there replace labelList. When the dialog is cancelled nothing is printed.
+            try
+            {
             using (PrintLabels form = new PrintLabels(_settings, _mainRibbonControl, labelList, id_printer))
             {
                 if (form.ShowDialog() == DialogResult.OK && form._printLabelList != null)
@@ -1062,6 +1066,11 @@ namespace WMS.Manager.Warehouse
                         this.Cursor = Cursors.Default;
                     }
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(new ExceptionDeserializer(ls).getCatchErrorDetail(ex, null, "PrintProducts_Click"));
             }
             this.Cursor = Cursors.Default;
         }

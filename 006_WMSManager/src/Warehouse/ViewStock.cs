@@ -508,6 +508,8 @@ namespace WMS.Manager.Warehouse
                 menu.Items.Clear();
 
                 ResponseStock row = (ResponseStock)gvViewStock.GetRow(e.HitInfo.RowHandle);
+                if (row == null)
+                    return;
 
                 // Product types 2 and 4 can get a new due date. Types 1 and 3 can only have an
                 // existing due date removed. Types 2, 3 and 4 can change their serial or lot. The
