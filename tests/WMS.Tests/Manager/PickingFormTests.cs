@@ -126,5 +126,57 @@ namespace WMS.Tests.Manager
             Assert.Equal(before.Take(last - 1).Concat(new[] { before[last], before[last - 1] }), after);
             Assert.Equal(new[] { last - 1 }, selected);
         }
+
+        // An order of two lines with a receive made from it; on the Orders screen its row is
+        // expanded and its linked documents' tab opened straight away: the lines tab lists each line
+        // once, and the linked documents' tab lists the receive. The order is deleted afterwards.
+        [Fact]
+        public void Orders_RowExpandedAndLinkedDocumentsTabOpened_ListsEachLineOnceAndTheReceive()
+        {
+            service.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask, last_used_wms_num) VALUES (14, 'NAE', 31, 601, 'Narocilo', 'NAEXXXXXXXX', 0), (15, 'PRE', 2, 601, 'Prevzem', 'PREXXXXXXXX', 0);
+                INSERT INTO product (id, code, name, id_product_type, id_status, id_bookkeeping_type) VALUES (14, 'P-14', 'Matica', 1, 701, 1), (15, 'P-15', 'Podlozka', 1, 701, 1)");
+            Assert.True(new ApiService(service.Settings, "/ManagerApi.svc/").Client.PostAsJsonAsync("picking/new", new RequestInsertPickingHead { Id_worker = 1, Id_document_erp_setting = 14 }).Result.IsSuccessStatusCode);
+            int order = (int)service.Scalar("SELECT id FROM picking_head WHERE id_document_erp_setting = 14");
+            service.Scalar($@"UPDATE picking_head SET id_status = 101 WHERE id = {order};
+                INSERT INTO picking_position (id, id_picking_head, id_product, erp_position_number) VALUES (14, {order}, 14, 1), (15, {order}, 15, 2);
+                INSERT INTO picking_position_detail (id_picking_position, expected_amount) VALUES (14, 2), (15, 5);
+                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, insert_date) VALUES (14, 15, 101, 'PRE00000014', now());
+                INSERT INTO picking_head_link (id_picking_head, id_document_head) VALUES ({order}, 14)");
+            service.LogIn();
+
+            PickingHead head = null;
+            object linkedRows = null;
+            try
+            {
+                ManagerWebService.Run(() => new Picking(service.Settings, new RibbonControl()), f =>
+                {
+                    var grid = Field<GridControl>(f, "gcViewPickingDocuments");
+                    var rows = grid.DataSource as BindingList<PickingHead>;
+                    if (head == null && rows?.Any(h => h.picking_head_id == order) == true)
+                    {
+                        head = rows.Single(h => h.picking_head_id == order);
+                        f.BeginInvoke((System.Action)(() =>
+                        {
+                            // A click on the row's mark expands it; its second tab is the linked documents'.
+                            DataGridView table = All(grid).OfType<DataGridView>().First();
+                            var mark = table.GetCellDisplayRectangle(-1, rows.IndexOf(head), false);
+                            MouseClick(table, MouseButtons.Left, mark.X + 5, mark.Y + mark.Height / 2);
+                            TabControl tabs = All(grid).OfType<TabControl>().Single();
+                            tabs.SelectedIndex = 1;
+                            linkedRows = All(tabs.TabPages[1]).OfType<GridControl>().Single().DataSource;
+                        }));
+                    }
+                    return head?.documentPositionList?.Count > 0 && head.documentPickingLink?.Count > 0;
+                }, f => f.ShowDialog());
+            }
+            finally
+            {
+                service.Scalar($"DELETE FROM picking_head_link WHERE id_picking_head = {order}; DELETE FROM picking_head WHERE id = {order}");
+            }
+
+            Assert.Equal(new[] { "P-14", "P-15" }, head.documentPositionList.Select(p => p.Product.code).OrderBy(c => c));
+            Assert.Same(head.documentPickingLink, linkedRows);
+            Assert.Equal("PRE00000014", head.documentPickingLink.Single().Wms_document_number);
+        }
     }
 }
