@@ -59,6 +59,44 @@ namespace WMS.Tests.Manager
             }
         }
 
+        // A cargo list (a receiving list) in making from W2 to W1, chosen in the cargo list's search
+        // as MainForm opens it: the warehouse box shows the receiving warehouse W1, and the list
+        // keeps W1 as its destination.
+        [Fact]
+        public void CargoList_ListFromW2ToW1ChosenInTheSearch_ShowsAndKeepsW1()
+        {
+            Settings();
+            int list = (int)service.Scalar(@"INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (63, '/63/', 'W2', 'Skladisce 2', 'W2', 1, 801, false, 63);
+                INSERT INTO picking_head (id_document_erp_setting, id_status, erp_head, id_location_from, id_location_to) VALUES (60, 105, 'NAK-W2W1', 63, 1) RETURNING id");
+
+            bool searched = false, chosen = false;
+            PickingHead head = null;
+            string shown = null;
+            ManagerWebService.Run(() => new CargoList(service.Settings, new RibbonControl(), EnumDocumentType.CargoList), f =>
+            {
+                if (!searched && Field<int>(f, "_currDocumentErpSetting") == 60)
+                {
+                    searched = true;
+                    f.BeginInvoke((System.Action)(() => All(Field<ButtonEdit>(f, "teDocumentHead")).OfType<Button>().First().PerformClick()));
+                }
+                var search = Application.OpenForms.OfType<SearchPickingDocument>().FirstOrDefault();
+                var rows = search == null ? null : Field<DevExpress.XtraGrid.GridControl>(search, "gcPickingDocuments").DataSource as List<PickingHead>;
+                if (!chosen && rows?.Any(h => h.picking_head_id == list) == true)
+                {
+                    chosen = true;
+                    Field<DevExpress.XtraGrid.Views.Grid.GridView>(search, "gvPickingDocuments").FocusedRowHandle = rows.FindIndex(h => h.picking_head_id == list);
+                    search.BeginInvoke((System.Action)(() => Field<SimpleButton>(search, "btnSelect").PerformClick()));
+                }
+                head = Field<PickingHead>(f, "_pickingHead");
+                shown = Field<ButtonEdit>(f, "lueWarehouseName").Text;
+                return head?.picking_head_id == list && Field<bool>(f, "changesSaved") && !string.IsNullOrEmpty(shown);
+            }, f => f.ShowDialog());
+
+            Assert.Equal("Warehouse", shown);
+            Assert.Equal(1, head.location_to_id);
+            Assert.Equal(63, head.location_from_id);
+        }
+
         // The picking import preview, as MainForm opens it: its setting button's search lists the
         // picking list's setting the import writes to.
         [Fact]
