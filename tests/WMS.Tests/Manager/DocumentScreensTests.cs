@@ -180,6 +180,40 @@ namespace WMS.Tests.Manager
             Assert.Equal("NAR00000001", (links.GetRow(0) as DocumentPickingLink)?.Erp_document_number);
         }
 
+        // The receipt (head 1), made from order NAR00000007, expanded from its row header in the
+        // document list, its order links' tab chosen at once, before its positions have come: that
+        // tab shows the order.
+        [Fact]
+        public void ViewDocuments_ReceiptExpandedAndItsOrderTabChosenAtOnce_ShowsItsOrderLink()
+        {
+            service.Scalar(@"INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask, last_used_erp_num, last_used_wms_num) VALUES (7, 'NAP', 31, 601, 'Narocilo P', 'NAPXXXXXXXX', 0, 0);
+                INSERT INTO picking_head (id, id_document_erp_setting, erp_head, id_status, insert_date) VALUES (7, 7, 'NAR00000007', 101, now());
+                INSERT INTO picking_head_link (id_document_head, id_picking_head) VALUES (1, 7);
+                UPDATE document_head SET insert_idt = (SELECT max(id) FROM sys_transaction) WHERE id = 1");
+            bool clicked = false;
+            GridView links = null;
+            ManagerWebService.Run(() => new ViewDocuments(service.Settings, new RibbonControl()), f =>
+            {
+                var grid = Field<GridControl>(f, "gcViewDocuments");
+                var view = Field<GridView>(f, "gvViewDocuments");
+                int row = (grid.DataSource as List<DocumentHead>)?.FindIndex(h => h.document_head_id == 1) ?? -1;
+                if (!clicked && row >= 0)
+                {
+                    clicked = true;
+                    DataGridView table = grid.Controls.OfType<DataGridView>().First();
+                    var header = table.GetRowDisplayRectangle(row, false);
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        MouseClick(table, MouseButtons.Left, header.X + 5, header.Y + 5);
+                        All(grid).OfType<TabControl>().First().SelectedIndex = 1;
+                    }));
+                }
+                links = row < 0 ? null : view.GetDetailView(row, 1) as GridView;
+                return links?.DataRowCount > 0;
+            }, f => f.ShowDialog());
+            Assert.Equal("NAR00000007", (links?.GetRow(0) as DocumentPickingLink)?.Erp_document_number);
+        }
+
         // A receipt (head 12) of P-300, a serial product, as SN-1 and SN-2: in the document list as
         // MainForm opens it, its row menu's Print products on the printer lists one label for
         // each serial.
