@@ -4,10 +4,12 @@ using System.Linq;
 using System.Net.Http;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraReports.UserDesigner;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
@@ -57,6 +59,65 @@ namespace WMS.Tests.Manager
                 f => f.ShowDialog());
             Assert.Equal("5678", list.Single(w => w.full_name == "Janez Novak").pin);
         }
+
+        // The new-worker dialog as the Workers screen opens it: Save clicked twice before the
+        // service answers stores the worker once.
+        [Fact]
+        public void EditWorker_SaveClickedTwice_IsSavedOnce()
+        {
+            ManagerWebService.Run(() => new EditWorker(null, new List<Worker>(), new List<WorkerGroup>(), service.Settings), f => false, f =>
+            {
+                f.Shown += (s, e) =>
+                {
+                    Field<TextEdit>(f, "etWorker").Text = "Marko Kranjc";
+                    Field<TextEdit>(f, "etPin").Text = "4321";
+                    Field<SimpleButton>(f, "btnSave").PerformClick();
+                    Field<SimpleButton>(f, "btnSave").PerformClick();
+                };
+                f.ShowDialog();
+            });
+
+            Assert.Equal(1, service.Scalar("SELECT COUNT(*) FROM worker WHERE full_name = 'Marko Kranjc'"));
+        }
+
+        // The report designer as MainForm opens it: a stored template opened from New's menu, then
+        // Save, and in the save dialog a new name and Save; the template is stored under that name
+        // with its layout.
+        [Fact]
+        public void ReportEditor_TemplateOpenedThenSaved_IsStoredUnderItsNewName()
+        {
+            int id = (int)service.Scalar("INSERT INTO print_template (name, report_layout, print_template_type_id, is_default) OUTPUT INSERTED.id VALUES ('Dobavnica A', 'layout-A', 2, 0)");
+            int step = 0;
+            ManagerWebService.Run(() => new ReportEditor(service.Settings, null), f =>
+            {
+                var dialog = Application.OpenForms.OfType<SaveReportTemplate>().FirstOrDefault();
+                if (step == 0)
+                {
+                    BarItem template = Items(Field<PopupMenu>(f, "popupMenuNewReport").ItemLinks).FirstOrDefault(i => (i.Tag as PrintTemplate)?.id == id);
+                    if (template != null) { step = 1; PerformClick(template); }
+                }
+                else if (step == 1 && Field<XRDesignMdiController>(f, "reportDesigner1").ActiveDesignPanel != null)
+                {
+                    // Outside the timer's tick, whose handler the save dialog would otherwise hold.
+                    step = 2;
+                    f.BeginInvoke((System.Action)(() => PerformClick(Field<BarButtonItem>(f, "btnSaveReport"))));
+                }
+                else if (step == 2 && dialog != null)
+                {
+                    step = 3;
+                    Field<TextEdit>(dialog, "tePrinterTemplateName").Text = "Dobavnica B";
+                    dialog.BeginInvoke((System.Action)(() => Field<SimpleButton>(dialog, "btnSave").PerformClick()));
+                }
+                return step == 3 && dialog == null;
+            }, f => f.ShowDialog());
+
+            Assert.Equal("Dobavnica B layout-A", service.Scalar($"SELECT name || ' ' || report_layout FROM print_template WHERE id = {id}"));
+        }
+
+        // A menu's items and the items of its drop-downs.
+        private static IEnumerable<BarItem> Items(IEnumerable<BarItemLink> links) => links.SelectMany(l => new[] { l.Item }.Concat(l.Item is BarLinkContainerItem c
+            ? Items((IEnumerable<BarItemLink>)typeof(BarLinkContainerItem).GetProperty("ItemLinks", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c))
+            : Enumerable.Empty<BarItem>()));
 
         // A receive with two positions booked (as DocumentAddItem books them) is closed on the
         // Receive screen: Status set to closed, the confirmation answered Yes; the document is closed
