@@ -166,6 +166,63 @@ namespace WMS.Tests.Manager
             Assert.Null(PopUp(groups));
         }
 
+        // Worker groups, as MainForm opens it, after a group was added and the Moderator group
+        // renamed (it then comes last in the list): the Moderator group selected and Delete pressed
+        // (a question answered Yes) stays stored, as groups 1, 2 and 3 are the service's own.
+        [Fact]
+        public void WorkerGroups_RenamedModeratorGroupSelectedAndDeletePressed_StaysStored()
+        {
+            service.Scalar("INSERT INTO worker_group (id, name) VALUES (4, 'Skladiscniki'); UPDATE worker_group SET name = 'Moderatorji' WHERE id = 2");
+            bool pressed = false;
+            int ticks = 0;
+            ManagerWebService.Run(() => new WMS.Manager.Settings.WorkerGroups(service.Settings, new RibbonControl()), f =>
+            {
+                var grid = Field<GridControl>(f, "gcWorkerGroups");
+                var list = grid.DataSource as List<WorkerGroup>;
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o != f);
+                Button yes = box == null ? null : All(box).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+                if (yes != null) yes.PerformClick();
+                else if (!pressed && list?.Count == 4)
+                {
+                    pressed = true;
+                    var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvWorkerGroups");
+                    view.ClearSelection();
+                    view.SelectRow(list.FindIndex(g => g.group_id == 2));
+                    var rows = grid.Controls.OfType<DataGridView>().First();
+                    f.BeginInvoke((System.Action)(() => Raise(rows, "OnKeyDown", new KeyEventArgs(Keys.Delete))));
+                }
+                return pressed && ++ticks > 10;
+            }, f => f.ShowDialog());
+
+            Assert.Equal("Moderatorji", service.Scalar("SELECT name FROM worker_group WHERE id = 2"));
+        }
+
+        // Hidden settings > New, on a workstation in Slovenian: a decimal value typed with a point,
+        // 1.5, is stored as 1.5.
+        [Fact]
+        public void EditHiddenSetting_DecimalWithAPointInSlovenian_IsStoredAsTyped()
+        {
+            System.Globalization.CultureInfo culture = null;
+            ManagerWebService.Run(() =>
+            {
+                culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("sl-SI");
+                return new WMS.Manager.Settings.EditHiddenSetting(new HiddenSetting(), true, service.Settings);
+            }, f => false, f =>
+            {
+                f.Shown += (s, e) =>
+                {
+                    Field<TextEdit>(f, "etName").Text = "TestDecimal";
+                    Field<TextEdit>(f, "etDecimalValue").Text = "1.5";
+                    Field<SimpleButton>(f, "btnSave").PerformClick();
+                };
+                try { f.ShowDialog(); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            });
+
+            Assert.Equal(1.5m, service.Scalar("SELECT decimal_value FROM general_setting_hidden WHERE name = 'TestDecimal'"));
+        }
+
         private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
         // The drop-down an editor's button opens.
