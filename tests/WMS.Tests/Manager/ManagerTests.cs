@@ -218,6 +218,58 @@ namespace WMS.Tests.Manager
             Assert.Equal(new bool?[] { true, true }, service.Settings.WorkerGroupPermissions.Take(2).Select(p => p.Bit_value));
         }
 
+        // The login as MainForm runs it, for the worker of that name and PIN, until its message box
+        // has been answered (closed) and the login closed: the worker ShowForm hands MainForm.
+        private Worker LogInAnswered(string name, string pin)
+        {
+            Worker worker = null;
+            bool asked = false;
+            ManagerWebService.Run(() => new Login(null, service.Settings), f => asked = asked || Application.OpenForms.Count > 1, f =>
+            {
+                f.Shown += (s, e) =>
+                {
+                    Field<TextEdit>(f, "teName").Text = name;
+                    Field<TextEdit>(f, "tePin").Text = pin;
+                    Field<SimpleButton>(f, "btnLogin").PerformClick();
+                };
+                worker = ((Login)f).ShowForm();
+            });
+            Assert.True(asked);
+            return worker;
+        }
+
+        // A disabled worker's login is refused: once its message is closed and the login with it,
+        // MainForm gets no worker (and ends).
+        [Fact]
+        public void Login_OfADisabledWorker_GivesMainFormNoWorker()
+        {
+            service.Scalar("INSERT INTO worker (id, full_name, pin, id_worker_group, is_disabled) VALUES (11, 'Bivši Delavec', '4321', 1, 1)");
+            try
+            {
+                Assert.Null(LogInAnswered("Bivši Delavec", "4321"));
+            }
+            finally
+            {
+                service.Scalar("DELETE FROM worker WHERE id = 11");
+            }
+        }
+
+        // A login from a Manager older than the mandatory version, its question to open the new
+        // version's page cancelled, gives MainForm no worker (and ends).
+        [Fact]
+        public void Login_BelowTheMandatoryVersionCancelled_GivesMainFormNoWorker()
+        {
+            service.Scalar("INSERT INTO mandatory_version (application_name, mandatory, version_name, version_path) VALUES ('WMS Manager', true, '99.0', 'http://127.0.0.1/WMS.Manager.99.0.zip')");
+            try
+            {
+                Assert.Null(LogInAnswered("Admin", "1234"));
+            }
+            finally
+            {
+                service.Scalar("DELETE FROM mandatory_version");
+            }
+        }
+
         // A list screen loads its list from the web service when it opens.
         [Fact]
         public void WorkersScreen_OnLoad_ListsTheSeededWorker()
