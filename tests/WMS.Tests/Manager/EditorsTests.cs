@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -221,6 +222,33 @@ namespace WMS.Tests.Manager
             });
 
             Assert.Equal(1.5m, service.Scalar("SELECT decimal_value FROM general_setting_hidden WHERE name = 'TestDecimal'"));
+        }
+
+        // Products > a serial product, as the product list opens it: its Serial/Lot tab lists all its
+        // serials, and with "Only in stock" ticked the one in stock alone.
+        [Fact]
+        public void EditProduct_OnlyInStockTicked_ListsTheSerialInStockAlone()
+        {
+            service.Scalar(@"INSERT INTO product (id, code, name, id_product_type, id_status, id_bookkeeping_type) VALUES (81, 'S81', 'Serijski izdelek', 3, 701, 1);
+                INSERT INTO product_serial (id, id_product, serial) VALUES (81, 81, 'SN-A'), (82, 81, 'SN-B');
+                INSERT INTO stock (amount, id_location, id_product, id_product_serial) VALUES (5, 1, 81, 81)");
+            service.LogIn();
+            var product = new Product { product_id = 81, code = "S81", name = "Serijski izdelek", product_type_id = 3, id_status = 701, id_bookkeeping_type = 1 };
+            BindingList<ProductSerial> all = null, inStock = null;
+            ManagerWebService.Run(() => new WMS.Manager.MasterData.EditProduct(service.Settings, product, false), f =>
+            {
+                var rows = Field<GridControl>(f, "gcViewSerial").DataSource as BindingList<ProductSerial>;
+                if (all == null && rows != null)
+                {
+                    all = rows;
+                    f.BeginInvoke((System.Action)(() => Field<CheckEdit>(f, "ceOnlyInStock").Checked = true));
+                }
+                else if (all != null && rows != all) inStock = rows;
+                return inStock != null;
+            }, f => f.ShowDialog());
+
+            Assert.Equal(new[] { "SN-A", "SN-B" }, all.Select(s => s.Serial).OrderBy(s => s));
+            Assert.Equal(new[] { "SN-A" }, inStock.Select(s => s.Serial));
         }
 
         private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
