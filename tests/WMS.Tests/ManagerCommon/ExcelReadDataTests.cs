@@ -45,5 +45,47 @@ namespace WMS.Tests.ManagerCommon
             Assert.Equal(new[] { "code", "amount" }, new[] { named.Columns[0].ColumnName, named.Columns[1].ColumnName });
             Assert.Equal(2, named.Rows.Count);
         }
+
+        private static string NewXmlSpreadsheet(params string[] rows)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(path, "<?xml version=\"1.0\"?><Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\">"
+                + "<Worksheet ss:Name=\"Sheet1\"><Table>" + string.Concat(rows) + "</Table></Worksheet></Workbook>");
+            return path;
+        }
+
+        // An XML spreadsheet (Excel 2003) with its header in row 1, read from row 2: both data rows.
+        [Fact]
+        public void XmlSpreadsheetReadFromTheStartRowKeepsItsFirstDataRow()
+        {
+            string path = NewXmlSpreadsheet(
+                "<Row><Cell><Data ss:Type=\"String\">code</Data></Cell><Cell><Data ss:Type=\"String\">amount</Data></Cell></Row>",
+                "<Row><Cell><Data ss:Type=\"String\">P1</Data></Cell><Cell><Data ss:Type=\"Number\">5</Data></Cell></Row>",
+                "<Row><Cell><Data ss:Type=\"String\">P2</Data></Cell><Cell><Data ss:Type=\"Number\">7</Data></Cell></Row>");
+
+            DataTable rows = new ExcelReadData().GetDataTable(path, 2, null, false);
+
+            Assert.Equal(2, rows.Rows.Count);
+            Assert.Equal("P1", rows.Rows[0][0]);
+            Assert.Equal(7m, Convert.ToDecimal(rows.Rows[1][1]));
+        }
+
+        // Excel writes an empty cell with a style as a Cell without Data, and leaves an empty cell out
+        // with the next cell's ss:Index: the rows are read with their values in their own columns.
+        [Fact]
+        public void XmlSpreadsheetWithEmptyCellsIsReadIntoItsColumns()
+        {
+            string path = NewXmlSpreadsheet(
+                "<Row><Cell><Data ss:Type=\"String\">P1</Data></Cell><Cell ss:StyleID=\"s1\"/><Cell ss:Index=\"4\"><Data ss:Type=\"Number\">5</Data></Cell></Row>",
+                "<Row><Cell><Data ss:Type=\"String\">P2</Data></Cell><Cell ss:Index=\"4\"><Data ss:Type=\"Number\">7</Data></Cell></Row>");
+
+            DataTable rows = new ExcelReadData().GetDataTable(path, 1, null, false);
+
+            Assert.Equal(2, rows.Rows.Count);
+            Assert.Equal(4, rows.Columns.Count);
+            Assert.Equal("P2", rows.Rows[1][0]);
+            Assert.Equal(5m, Convert.ToDecimal(rows.Rows[0][3]));
+            Assert.Equal(7m, Convert.ToDecimal(rows.Rows[1][3]));
+        }
     }
 }
