@@ -128,5 +128,84 @@ namespace WMS.Tests.Manager
             Assert.Equal(6m, service.Scalar("SELECT SUM(amount) FROM stock WHERE id_location = 2 AND id_product = 1"));
             Assert.Equal(4m, service.Scalar("SELECT SUM(amount) FROM stock WHERE id_location = 2 AND id_product = 2"));
         }
+
+        // The same warehouse move up to the destination W1 and W1-A, then the destination warehouse
+        // picked again, now W2: the location field is empty and Next waits for a location of W2,
+        // as W1-A is no location of W2.
+        [Fact]
+        public void Stock_CreateNewDocumentDestinationWarehousePickedAgain_WaitsForItsLocation()
+        {
+            if (service.Scalar("SELECT id FROM location WHERE code = 'W2'") == null)
+                service.Scalar("INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root, idt) VALUES (3, '/3/', 'W2', 'Skladisce 2', 'W2', 1, 801, false, 3, 1)");
+            service.LogIn();
+            string create = new LocalisedString(service.Settings.CInfo).GetString("ViewStock_createNewDocument");
+            Form stock = null, top = null;
+            CreateNewDocument wizard = null;
+            WizardControl pages = null;
+            bool? next = null;
+            string location = null;
+            Action<string> button = text => All(pages).OfType<Button>().Single(b => b.Text == text).PerformClick();
+            Action<string> press = edit => All(Field<ButtonEdit>(wizard, edit)).OfType<Button>().First().PerformClick();
+            Func<string, bool> on = page => top == wizard && pages.SelectedPage.Name == page;
+            Action<string> choose = code =>
+            {
+                Field<GridView>(top, "gvSearchLocation").FocusedRowHandle = Rows<Location>(top, "gcSearchLocation").FindIndex(l => l.code == code);
+                Field<SimpleButton>(top, "btnSelect").PerformClick();
+            };
+            var steps = new (Func<bool> ready, Action act)[]
+            {
+                (() => Rows<ResponseStock>(stock, "gcViewStock")?.Count == 2, () =>
+                {
+                    var view = Field<GridView>(stock, "gvViewStock");
+                    view.SelectRow(0);
+                    view.SelectRow(1);
+                    DXMenuItem item = null;
+                    view.PopupMenuShowing += (s, e) => item = e.Menu.Items.Single(i => i.Caption == create);
+                    DataGridView table = All(Field<GridControl>(stock, "gcViewStock")).OfType<DataGridView>().First();
+                    var cell = table.GetCellDisplayRectangle(0, 0, false);
+                    typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
+                    PerformClick(item);
+                }),
+                (() => on("wizPageDocumentsInfo"), () => button(pages.NextText)),
+                (() => on("wizPageDocumentType"), () =>
+                {
+                    Field<ComboBoxEdit>(wizard, "cbeDocumentOrPickingOrder").SelectedIndex = 0;
+                    Field<ComboBoxEdit>(wizard, "cbeType").SelectedIndex = 1;
+                    press("beErpSetting");
+                }),
+                (() => top is SearchDocumentErpSetting && Rows<Document>(top, "gcSearchDocumentErpSetting")?.Count == 1, () =>
+                {
+                    Field<GridView>(top, "gvSearchDocumentErpSetting").SelectRow(0);
+                    Field<SimpleButton>(top, "btnSelect").PerformClick();
+                }),
+                (() => on("wizPageDocumentType") && pages.SelectedPage.AllowNext, () => button(pages.NextText)),
+                (() => on("wizPageDocumentHead"), () => press("beDestinationWarehouse")),
+                (() => top is SearchLocation && Rows<Location>(top, "gcSearchLocation")?.Count > 0, () => choose("W1")),
+                (() => on("wizPageDocumentHead") && Field<ButtonEdit>(wizard, "beDestinationWarehouse").Text != "", () => press("beDestinationLocation")),
+                (() => top is SearchLocation && Rows<Location>(top, "gcSearchLocation")?.Count > 0, () => choose("W1-A")),
+                (() => on("wizPageDocumentHead") && pages.SelectedPage.AllowNext, () => press("beDestinationWarehouse")),
+                (() => top is SearchLocation && Rows<Location>(top, "gcSearchLocation")?.Count > 0, () => choose("W2")),
+                (() => on("wizPageDocumentHead") && Field<ButtonEdit>(wizard, "beDestinationWarehouse").Text == "Skladisce 2", () =>
+                {
+                    next = pages.SelectedPage.AllowNext;
+                    location = Field<ButtonEdit>(wizard, "beDestinationLocation").Text;
+                }),
+            };
+            int step = 0;
+            ManagerWebService.Run(() => new ViewStock(service.Settings, new RibbonControl(), null), f =>
+            {
+                stock = f;
+                top = Application.OpenForms.Cast<Form>().Last();
+                wizard = Application.OpenForms.OfType<CreateNewDocument>().FirstOrDefault();
+                pages = wizard == null ? null : Field<WizardControl>(wizard, "wizardNewDocument");
+                if (step < steps.Length && steps[step].ready())
+                    top.BeginInvoke(steps[step++].act);
+                return step == steps.Length && next != null;
+            }, f => f.ShowDialog());
+
+            Assert.Equal(steps.Length, step);
+            Assert.Equal("", location);
+            Assert.False(next);
+        }
     }
 }
