@@ -251,6 +251,37 @@ namespace WMS.Tests.Manager
             Assert.Equal(new[] { "SN-A" }, inStock.Select(s => s.Serial));
         }
 
+        // A product's default location > New, as the product's form opens it: the warehouse button
+        // lists the warehouses for the product; Enter on W1 there makes it the item's warehouse.
+        [Fact]
+        public void EditDefaultLocationItem_WarehousePickedWithEnter_IsTheItemsWarehouse()
+        {
+            string warehouse = null;
+            bool pressed = false, entered = false;
+            ManagerWebService.Run(() => new WMS.Manager.MasterData.EditDefaultLocationItem(service.Settings, new Product { product_id = 1, code = "P-100" }, null, null, -1), f =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().Last();
+                var edit = Field<ButtonEdit>(f, "txtWarehouse");
+                if (!pressed) { pressed = true; f.BeginInvoke((System.Action)(() => All(edit).OfType<Button>().First().PerformClick())); }
+                else if (!entered && top is WMS.Manager.Common.SearchLocation && (Field<GridControl>(top, "gcSearchLocation").DataSource as List<WarehouseProductDefaultLocation>)?.Count > 0)
+                {
+                    entered = true;
+                    top.BeginInvoke((System.Action)(() =>
+                    {
+                        var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(top, "gvSearchLocation");
+                        view.ClearSelection();
+                        view.FocusedRowHandle = 0;
+                        view.SelectRow(0);
+                        Raise(All(Field<GridControl>(top, "gcSearchLocation")).OfType<DataGridView>().First(), "OnKeyDown", new KeyEventArgs(Keys.Return));
+                    }));
+                }
+                warehouse = edit.Text;
+                return warehouse != "";
+            }, f => f.ShowDialog());
+
+            Assert.Equal("W1", warehouse);
+        }
+
         private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
         // The drop-down an editor's button opens.
