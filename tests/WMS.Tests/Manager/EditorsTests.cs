@@ -144,6 +144,38 @@ namespace WMS.Tests.Manager
             Assert.Contains("Warehouse", warehouse);
         }
 
+        // Locations, as MainForm opens it: a shelf right-clicked and blocked from the tree's menu is
+        // blocked.
+        [Fact]
+        public void ViewLocations_ShelfBlockedFromTheMenu_IsBlocked()
+        {
+            service.Scalar("INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (72, '/1/72/', 'R3', 'Regal 3', 'R3', 2, 801, false, 1)");
+            string block = new WMS.Manager.Common.Settings.LocalisedString(service.Settings.CInfo).GetString("ViewStock_PopUpMenu_Block_Location");
+            bool clicked = false;
+            ManagerWebService.Run(() => new ViewLocations(service.Settings, new RibbonControl()), f =>
+            {
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(f, "treeListLocations").Controls.OfType<TreeView>().First();
+                tree.ExpandAll();
+                var shelf = Nodes(tree.Nodes).FirstOrDefault(n => n.Text.Contains("Regal 3"));
+                if (!clicked && shelf != null)
+                {
+                    clicked = true;
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        DevExpress.Utils.Menu.DXMenuItem item = null;
+                        Field<DevExpress.XtraTreeList.TreeList>(f, "treeListLocations").PopupMenuShowing += (s, e) => item = e.Menu.Items.OfType<DevExpress.Utils.Menu.DXSubMenuItem>().SelectMany(m => m.Items.Cast<DevExpress.Utils.Menu.DXMenuItem>()).Single(i => i.Caption == block);
+                        var at = new MouseEventArgs(MouseButtons.Right, 1, shelf.Bounds.X + 5, shelf.Bounds.Y + shelf.Bounds.Height / 2, 0);
+                        typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { at });
+                        typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { at });
+                        PerformClick(item);
+                    }));
+                }
+                return clicked && (bool)service.Scalar("SELECT blockade FROM location WHERE id = 72");
+            }, f => f.ShowDialog());
+
+            Assert.Equal(true, service.Scalar("SELECT blockade FROM location WHERE id = 72"));
+        }
+
         // Workers > Edit worker, for a worker whose group may not change worker groups: the group
         // list's button says so and the list stays shut.
         [Fact]
