@@ -176,6 +176,49 @@ namespace WMS.Tests.Manager
             Assert.Equal(true, service.Scalar("SELECT blockade FROM location WHERE id = 72"));
         }
 
+        // Location groups > New group: a name typed, the warehouse added from its dialog, then the
+        // name changed before saving; the group is stored under the changed name with the warehouse.
+        [Fact]
+        public void EditLocationGroups_NameChangedAfterAddingAWarehouse_IsStoredUnderTheNewName()
+        {
+            int step = 0;
+            ManagerWebService.Run(() => new EditLocationGroups(null, service.Settings, new RibbonControl()), f =>
+            {
+                var dialog = Application.OpenForms.OfType<AddLocationsToGroup>().FirstOrDefault();
+                var offered = dialog == null ? null : Field<GridControl>(dialog, "gcLocations").DataSource as List<WMS.Domain.Manager.Response.ResponseLocation>;
+                var members = Field<GridControl>(f, "gcLocations").DataSource as List<WMS.Domain.Manager.Response.ResponseLocationGroup>;
+                if (step == 0)
+                {
+                    step++;
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        Field<TextEdit>(f, "txtName").Text = "Skupina A";
+                        Field<SimpleButton>(f, "btnAddWarehouse").PerformClick();
+                    }));
+                }
+                else if (step == 1 && offered?.Count > 0)
+                {
+                    step++;
+                    var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gvLocations");
+                    view.ClearSelection();
+                    view.SelectRow(offered.FindIndex(l => l.Code == "W1"));
+                    dialog.BeginInvoke((System.Action)(() => Field<SimpleButton>(dialog, "btnConfirm").PerformClick()));
+                }
+                else if (step == 2 && dialog == null && members?.Count == 1)
+                {
+                    step++;
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        Field<TextEdit>(f, "txtName").Text = "Skupina B";
+                        Field<SimpleButton>(f, "btnConfirm").PerformClick();
+                    }));
+                }
+                return step == 3 && service.Scalar("SELECT COUNT(*) FROM location_group") as long? > 0;
+            }, f => f.ShowDialog());
+
+            Assert.Equal("Skupina B", service.Scalar("SELECT g.name FROM location_group g JOIN location l ON l.id_location_group = g.id WHERE l.id = 1"));
+        }
+
         // Workers > Edit worker, for a worker whose group may not change worker groups: the group
         // list's button says so and the list stays shut.
         [Fact]
