@@ -207,5 +207,41 @@ namespace WMS.Tests.Manager
             Assert.Equal("", location);
             Assert.False(next);
         }
+
+        // On the Stock screen as MainForm opens it, W1-A chosen in the default location's search
+        // dialog and the filter run: the list holds P-100's stock alone, whose default location W1-A is.
+        [Fact]
+        public void Stock_DefaultLocationChosenFromItsDialog_ListsTheProductsWithThatDefaultLocation()
+        {
+            service.Scalar("INSERT INTO product_default_location (id_location, id_location_root, id_product) SELECT 2, 1, 1 WHERE NOT EXISTS (SELECT 1 FROM product_default_location)");
+            Form stock = null, top = null;
+            List<ResponseStock> first = null, listed = null;
+            var steps = new (Func<bool> ready, Action act)[]
+            {
+                (() => (first = Rows<ResponseStock>(stock, "gcViewStock"))?.Count > 0,
+                    () => All(Field<ButtonEdit>(stock, "beProductDefaultLocation")).OfType<Button>().First().PerformClick()),
+                (() => top is SearchLocation && Rows<Location>(top, "gcSearchLocation")?.Count > 0, () =>
+                {
+                    Field<GridView>(top, "gvSearchLocation").FocusedRowHandle = Rows<Location>(top, "gcSearchLocation").FindIndex(l => l.code == "W1-A");
+                    Field<SimpleButton>(top, "btnSelect").PerformClick();
+                }),
+                (() => top == stock && Field<ButtonEdit>(stock, "beProductDefaultLocation").Text != "", () => Field<SimpleButton>(stock, "btnFilter").PerformClick()),
+            };
+            int step = 0;
+            ManagerWebService.Run(() => new ViewStock(service.Settings, new RibbonControl(), null), f =>
+            {
+                stock = f;
+                top = Application.OpenForms.Cast<Form>().Last();
+                if (step < steps.Length && steps[step].ready())
+                    top.BeginInvoke(steps[step++].act);
+                var rows = Rows<ResponseStock>(stock, "gcViewStock");
+                if (step == steps.Length && rows != first)
+                    listed = rows;
+                return listed != null;
+            }, f => f.ShowDialog());
+
+            Assert.NotEmpty(listed);
+            Assert.All(listed, r => Assert.Equal("P-100", r.Product_code));
+        }
     }
 }
