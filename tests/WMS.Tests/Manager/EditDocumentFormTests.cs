@@ -73,5 +73,31 @@ namespace WMS.Tests.Manager
             Assert.Equal("3,4 1:false,2:false", service.Scalar(
                 "SELECT string_agg('' || id_final_screen_setting, ',' ORDER BY id_final_screen_setting) || ' ' || string_agg(display_order || ':' || is_mandatory, ',' ORDER BY display_order) FROM document_erp_setting_final_screen_setting_link"));
         }
+
+        // A new document type as Document settings' New opens the form: a WMS type, an ERP type and
+        // a title, the document note option "note" picked with the serial-or-date position note left
+        // off, then Save. The new type's setting 1039 holds the picked option.
+        [Fact]
+        public void EditDocument_NewTypeWithADocumentNoteOptionPicked_StoresThatOption()
+        {
+            bool saved = false;
+            ManagerWebService.Run(() => new EditDocument(null, service.Settings), f =>
+            {
+                var types = Field<LookUpEdit>(f, "lueWMSTypes");
+                if (!saved && types.Properties.DataSource != null)
+                {
+                    saved = true;
+                    types.EditValue = 2;
+                    Field<TextEdit>(f, "etErpDocType").Text = "NOV";
+                    Field<TextEdit>(f, "etTitle").Text = "Nov prevzem";
+                    Field<CheckEdit>(f, "ceSetPositionNoteIfSerialOrDateNotAsExpected").Checked = false;
+                    Field<ComboBoxEdit>(f, "cbeSetDocumentNoteIfPositionNoteForSerialOrDateExists").SelectedIndex = 2;
+                    f.BeginInvoke((Action)(() => Field<SimpleButton>(f, "btnSave").PerformClick()));
+                }
+                return saved && Convert.ToInt32(service.Scalar("SELECT COUNT(*) FROM document_erp_setting WHERE erp_document_type = 'NOV'")) > 0;
+            }, f => f.ShowDialog());
+
+            Assert.Equal(2, service.Scalar("SELECT s.int_value FROM document_setting s JOIN document_erp_setting d ON d.id = s.id_document_erp_setting WHERE d.erp_document_type = 'NOV' AND s.id_setting_type = 1039"));
+        }
     }
 }
