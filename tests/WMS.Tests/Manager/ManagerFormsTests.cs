@@ -273,5 +273,31 @@ namespace WMS.Tests.Manager
             Assert.True(enabled);
             Assert.Equal(1, service.Scalar("SELECT id_inventory_phase FROM inventory_head WHERE id_document_erp_setting = 64"));
         }
+
+        // A PPL CZ carrier setting as the carrier settings list opens it, its package types listed
+        // with ids 2 and 3 (no type 1) and the first one stored: saved unchanged, the setting keeps
+        // the package type it had.
+        [Fact]
+        public void EditDeliveryCarrierSetting_PplCzSavedUnchanged_KeepsItsPackageType()
+        {
+            service.Scalar(@"INSERT INTO ppl_cz_package_types (id, code, name) VALUES (2, '20', 'Paket'), (3, '30', 'Paleta');
+                INSERT INTO delivery_carrier_setting (id, id_delivery_carrier, name, consignment_payer, upn_default_setting, ppl_cz_package_type) VALUES (65, 15, 'PPL', 0, 0, 20)");
+            DeliveryCarrierSetting setting = Newtonsoft.Json.JsonConvert.DeserializeObject<List<DeliveryCarrierSetting>>(
+                new ApiService(service.Settings, "/ManagerApi.svc/").Client.GetStringAsync("deliveryCarrierSetting/list").Result).Single(s => s.Id == 65);
+
+            bool saved = false;
+            ManagerWebService.Run(() => new EditDeliveryCarrierSetting(setting, service.Settings), f =>
+            {
+                if (!saved && Field<ComboBoxEdit>(f, "cbePplCzPackageType").Properties.Items.Count == 2 && Field<LookUpEdit>(f, "lueDeliveryCarrier").EditValue != null)
+                {
+                    saved = true;
+                    f.BeginInvoke((System.Action)(() => Field<SimpleButton>(f, "btnSave").PerformClick()));
+                }
+                return saved && !f.Visible;
+            }, f => f.ShowDialog());
+
+            Assert.True(saved);
+            Assert.Equal(20, service.Scalar("SELECT ppl_cz_package_type FROM delivery_carrier_setting WHERE id = 65"));
+        }
     }
 }
