@@ -99,5 +99,43 @@ namespace WMS.Tests.Manager
 
             Assert.Equal(2, service.Scalar("SELECT s.int_value FROM document_setting s JOIN document_erp_setting d ON d.id = s.id_document_erp_setting WHERE d.erp_document_type = 'NOV' AND s.id_setting_type = 1039"));
         }
+
+        // A receive type from Document settings' list whose two warehouses are both optional
+        // sources: the default destination ticked on the first warehouse row is stored for that
+        // warehouse, and no warehouse setting without a warehouse is stored.
+        [Fact]
+        public void EditDocument_DefaultDestinationTicked_StoresNoWarehouseSettingWithoutAWarehouse()
+        {
+            service.Scalar(@"INSERT INTO location (id, hierarchy, code, name, barcode, id_location_type, id_status, blockade, id_location_root) VALUES (70, '/70/', 'W70', 'Skladisce 70', 'W70', 1, 801, false, 70);
+                INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, last_used_erp_num, last_used_wms_num, title, wms_mask) VALUES (70, 'PRS', 2, 601, 0, 0, 'Prevzem S', 'PRSXXXXXXXX');
+                INSERT INTO document_setting (id_document_erp_setting, id_setting_type, int_value) VALUES (70, 1003, 1), (70, 1003, 70)");
+            Document document = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Document>>(
+                new WMS.Manager.Common.ApiService(service.Settings, "/ManagerDocumentSettingApi.svc/").Client.GetStringAsync("documents/list").Result).Single(d => d.erp_setting_id == 70);
+
+            int ticked = -1;
+            ManagerWebService.Run(() => new EditDocument(document, service.Settings), f =>
+            {
+                var grid = Field<GridControl>(f, "gcWarehouses");
+                var rows = grid.DataSource as List<DocumentWarehouses>;
+                if (ticked < 0 && rows?.Count == 2 && rows.All(w => w.optional_source_wh))
+                {
+                    ticked = rows[0].location.location_id;
+                    var g = grid.Controls.OfType<DataGridView>().First();
+                    // A click on the check box, as Mono's grid gives it: the cell's edit takes the tick, then the content click.
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        g.CurrentCell = g[g.Columns.Cast<DataGridViewColumn>().First(c => (c.Tag as GridColumn)?.FieldName == "default_destination_wh").Index, 0];
+                        g.BeginEdit(false);
+                        ((DataGridViewCheckBoxCell)g.CurrentCell).EditingCellFormattedValue = true;
+                        typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(g, new object[] { new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 0) });
+                    }));
+                }
+                return ticked > 0 && service.Scalar("SELECT int_value FROM document_setting WHERE id_document_erp_setting = 70 AND id_setting_type = 1002") != null;
+            }, f => f.ShowDialog());
+
+            Assert.Equal(ticked, service.Scalar("SELECT int_value FROM document_setting WHERE id_document_erp_setting = 70 AND id_setting_type = 1002"));
+            Assert.Equal(0L, Convert.ToInt64(service.Scalar("SELECT COUNT(*) FROM document_setting WHERE id_document_erp_setting = 70 AND int_value IS NULL")));
+        }
     }
 }
