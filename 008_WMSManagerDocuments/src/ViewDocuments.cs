@@ -1199,7 +1199,7 @@ namespace WMS.Manager.Documents {
 
                     // One label template per position. Each detail gets its own copy holding that
                     // detail's serial and due date.
-                    PrintLabel printLabel = new PrintLabel
+                    Func<PrintLabel> newPrintLabel = () => new PrintLabel
                     {
                         Print = !position.product.do_not_print_by_default,
                         Id_document_head = document.document_head_id,
@@ -1214,26 +1214,13 @@ namespace WMS.Manager.Documents {
                         Barcode= position.product_default_barcode,
                         Product = position.product
                     };
+                    PrintLabel printLabel = newPrintLabel();
 
                     foreach (DocumentPositionDetail details in position.positionDetailsDataList)
                     {
                         noDetails = false;
 
-                        PrintLabel detailLabel = new PrintLabel
-                        {
-                            Print = printLabel.Print,
-                            Id_document_head = printLabel.Id_document_head,
-                            Erp_head = printLabel.Erp_head,
-                            Label_amount = printLabel.Label_amount,
-                            Amount_in_pack = printLabel.Amount_in_pack,
-                            Ordered_amount = printLabel.Ordered_amount,
-                            Id_printer = printLabel.Id_printer,
-                            Id_product = printLabel.Id_product,
-                            Code = printLabel.Code,
-                            Name = printLabel.Name,
-                            Barcode = printLabel.Barcode,
-                            Product = printLabel.Product
-                        };
+                        PrintLabel detailLabel = newPrintLabel();
                         detailLabel.Serial = details.serial;
                         if (details.serial != null)
                         {

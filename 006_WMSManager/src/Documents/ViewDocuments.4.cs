@@ -261,7 +261,7 @@ namespace WMS.Manager.Documents {
                 }
                 foreach (DocumentPosition position in document.documentPositionList) {
                     bool noDetails = true;
-                    PrintLabel printLabel = new PrintLabel {
+                    Func<PrintLabel> newPrintLabel = () => new PrintLabel {
                         Print = (position.product.do_not_print_by_default ? 0 : 1) == 1,
                         Id_document_head = document.document_head_id,
                         Erp_head = document.erp_head_number,
@@ -275,24 +275,12 @@ namespace WMS.Manager.Documents {
                         Barcode = position.product_default_barcode ?? position.product.code,
                         Product = position.product
                     };
+                    PrintLabel printLabel = newPrintLabel();
                     // One label entry is added for each position detail, carrying that detail's
                     // serial. A due date is set only when a serial exists.
                     foreach (DocumentPositionDetail details in position.positionDetailsDataList) {
                         noDetails = false;
-                        PrintLabel detailLabel = new PrintLabel {
-                            Print = printLabel.Print,
-                            Id_document_head = printLabel.Id_document_head,
-                            Erp_head = printLabel.Erp_head,
-                            Label_amount = printLabel.Label_amount,
-                            Amount_in_pack = printLabel.Amount_in_pack,
-                            Ordered_amount = printLabel.Ordered_amount,
-                            Id_printer = printLabel.Id_printer,
-                            Id_product = printLabel.Id_product,
-                            Code = printLabel.Code,
-                            Name = printLabel.Name,
-                            Barcode = printLabel.Barcode,
-                            Product = printLabel.Product
-                        };
+                        PrintLabel detailLabel = newPrintLabel();
                         detailLabel.Serial = details.serial;
                         if (details.serial != null){
                             detailLabel.Serial_due_date = details.serial_due_date.HasValue ? details.serial_due_date.ToString() : null;
