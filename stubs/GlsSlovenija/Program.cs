@@ -1,5 +1,5 @@
 // Stand-in for GLS Slovenija's label web service (SOAP, the ApplicationServicesPortType of the web
-// service's proxy in 002_WMSWebService/src/glsApiSlovenija_v2), no GLS code: written from that proxy and
+// service's proxy in WMS.WebService/src/glsApiSlovenija_v2), no GLS code: written from that proxy and
 // from the calls the web service makes. It answers printlabel and deletelabels as the proxy sends and
 // reads them under Mono: printlabel gives pcount new parcel numbers and a label PDF made from the
 // request (one page per parcel), deletelabels deletes labels it gave; a call it cannot serve answers

@@ -1,7 +1,7 @@
 // Stand-in for System.ServiceModel.Web.WebFaultException<T> (.NET Framework's System.ServiceModel.Web),
 // which Mono's System.ServiceModel.Web lacks: an operation's fault with the HTTP status code to answer
 // with. Compiled into the web service as source (it wins over the framework's type, CS0436); the
-// host (002_WMSWebService/Host) answers with StatusCode and Detail as JSON.
+// host (WMS.WebService/Host) answers with StatusCode and Detail as JSON.
 using System.Net;
 using System.ServiceModel;
 

@@ -1,6 +1,6 @@
 -- Stand-in for SQL Server's T-SQL built-ins (part of the System.Data.SqlClient stand-in): the
 -- functions, operators and casts that the web service's T-SQL uses, as PostgreSQL objects.
--- Applied by 002_WMSWebService/Database/create.sh before the schema. Needs a superuser (pg_cast).
+-- Applied by WMS.WebService/Database/create.sh before the schema. Needs a superuser (pg_cast).
 
 -- bit columns are boolean: `WHERE active = 1`, `SET active = 0`, `VALUES (1)` keep working.
 UPDATE pg_cast SET castcontext = 'a'

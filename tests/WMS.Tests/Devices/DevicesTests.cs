@@ -26,7 +26,7 @@ namespace WMS.Tests.Devices
         public DevicesDatabase() : base("wms_devices_test")
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
-            while (!Directory.Exists(Path.Combine(root, "002_WMSWebService"))) root = Path.GetDirectoryName(root);
+            while (!Directory.Exists(Path.Combine(root, "WMS.WebService"))) root = Path.GetDirectoryName(root);
             Func<string, string, int, Process> start = (name, args, port) =>
             {
                 string exe = Path.Combine(root, "stubs", name, "bin", new DirectoryInfo(bin).Parent.Name, "net48", name + ".exe");

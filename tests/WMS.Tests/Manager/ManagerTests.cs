@@ -38,9 +38,9 @@ namespace WMS.Tests.Manager
         protected ManagerWebService(string database)
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
-            while (!Directory.Exists(Path.Combine(root, "002_WMSWebService"))) root = Path.GetDirectoryName(root);
-            string host = Path.Combine(root, "002_WMSWebService", "Host", "bin", new DirectoryInfo(bin).Parent.Name, "net48");
-            Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" " + database) { UseShellExecute = false }).WaitForExit();
+            while (!Directory.Exists(Path.Combine(root, "WMS.WebService"))) root = Path.GetDirectoryName(root);
+            string host = Path.Combine(root, "WMS.WebService", "Host", "bin", new DirectoryInfo(bin).Parent.Name, "net48");
+            Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "WMS.WebService/Database/create.sh") + "\" " + database) { UseShellExecute = false }).WaitForExit();
             string port = WMS.Tests.WebServiceHost.RunningWebService.FreePort().ToString();
             XDocument config = XDocument.Load(Path.Combine(host, "WMS.WebService.Host.exe.config"));
             config.Descendants("add").Single(e => (string)e.Attribute("key") == "Port").SetAttributeValue("value", port);
@@ -54,7 +54,7 @@ namespace WMS.Tests.Manager
             process.BeginOutputReadLine();
 
             // The settings file the Manager ships beside its exe, with the address of a relay to this host.
-            File.Copy(Path.Combine(root, "006_WMSManager", "Settings.config"), Path.Combine(folder, "Settings.config"));
+            File.Copy(Path.Combine(root, "WMS.Manager", "Settings.config"), Path.Combine(folder, "Settings.config"));
             Settings = new WmsSettings(Path.Combine(folder, "Settings.config"));
             relay = new TcpListener(IPAddress.Loopback, 0);
             relay.Start();

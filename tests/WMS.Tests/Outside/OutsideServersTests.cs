@@ -27,8 +27,8 @@ namespace WMS.Tests.Outside
         public OutsideServers()
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin, config = new DirectoryInfo(bin).Parent.Name;
-            while (!Directory.Exists(Path.Combine(root, "002_WMSWebService"))) root = Path.GetDirectoryName(root);
-            var create = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" " + Database) { UseShellExecute = false });
+            while (!Directory.Exists(Path.Combine(root, "WMS.WebService"))) root = Path.GetDirectoryName(root);
+            var create = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "WMS.WebService/Database/create.sh") + "\" " + Database) { UseShellExecute = false });
             create.WaitForExit();
             Assert.Equal(0, create.ExitCode);
 

@@ -13,7 +13,7 @@ using UpdateMethods = webservice::WMS.WebService.Manager.BusinessLogic.UpdateMet
 
 namespace WMS.Tests.WebService
 {
-    // A database of its own, created once with 002_WMSWebService/Database/create.sh.
+    // A database of its own, created once with WMS.WebService/Database/create.sh.
     public sealed class LabelAndUpdateDatabase
     {
         public readonly string ConnectionString = "Server=127.0.0.1;Database=wms_labels_test;Uid=postgres;Pwd=postgres";
@@ -21,8 +21,8 @@ namespace WMS.Tests.WebService
         public LabelAndUpdateDatabase()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "002_WMSWebService"))) dir = Path.GetDirectoryName(dir);
-            var p = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(dir, "002_WMSWebService/Database/create.sh") + "\" wms_labels_test") { UseShellExecute = false });
+            while (!Directory.Exists(Path.Combine(dir, "WMS.WebService"))) dir = Path.GetDirectoryName(dir);
+            var p = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(dir, "WMS.WebService/Database/create.sh") + "\" wms_labels_test") { UseShellExecute = false });
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);
         }

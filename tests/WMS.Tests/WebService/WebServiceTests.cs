@@ -13,7 +13,7 @@ using StockTransferMethods = webservice::WMS.WebService.Android.BusinessLogic.St
 
 namespace WMS.Tests.WebService
 {
-    // Creates the database once with 002_WMSWebService/Database/create.sh.
+    // Creates the database once with WMS.WebService/Database/create.sh.
     public sealed class WebServiceDatabase
     {
         public const string Name = "wms_webservice_test";
@@ -22,8 +22,8 @@ namespace WMS.Tests.WebService
         public WebServiceDatabase()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "002_WMSWebService"))) dir = Path.GetDirectoryName(dir);
-            var p = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(dir, "002_WMSWebService/Database/create.sh") + "\" " + Name) { UseShellExecute = false });
+            while (!Directory.Exists(Path.Combine(dir, "WMS.WebService"))) dir = Path.GetDirectoryName(dir);
+            var p = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(dir, "WMS.WebService/Database/create.sh") + "\" " + Name) { UseShellExecute = false });
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);
         }

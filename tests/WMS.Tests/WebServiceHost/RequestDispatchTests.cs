@@ -4,7 +4,7 @@ using Xunit;
 
 namespace WMS.Tests.WebServiceHost
 {
-    // What the host bridges of Mono's WCF (002_WMSWebService/Host/MonoHttp.cs), on the same running host.
+    // What the host bridges of Mono's WCF (WMS.WebService/Host/MonoHttp.cs), on the same running host.
     public partial class WebServiceHostTests
     {
         [Fact]

@@ -13,7 +13,7 @@ using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
 namespace WMS.Tests.WebServiceHost
 {
-    // Starts the web service's host program (002_WMSWebService/Host, built in the same configuration
+    // Starts the web service's host program (WMS.WebService/Host, built in the same configuration
     // as the tests) under Mono from a copy with its own App.config: its own database made by
     // create.sh, a free port. The tests ask it over HTTP as the Manager's ApiService does.
     public class RunningWebService : IDisposable
@@ -29,9 +29,9 @@ namespace WMS.Tests.WebServiceHost
         protected RunningWebService(string database)
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory, root = bin;
-            while (!Directory.Exists(Path.Combine(root, "002_WMSWebService"))) root = Path.GetDirectoryName(root);
-            string host = Path.Combine(root, "002_WMSWebService", "Host", "bin", new DirectoryInfo(bin).Parent.Name, "net48");
-            var create = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "002_WMSWebService/Database/create.sh") + "\" " + database) { UseShellExecute = false });
+            while (!Directory.Exists(Path.Combine(root, "WMS.WebService"))) root = Path.GetDirectoryName(root);
+            string host = Path.Combine(root, "WMS.WebService", "Host", "bin", new DirectoryInfo(bin).Parent.Name, "net48");
+            var create = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(root, "WMS.WebService/Database/create.sh") + "\" " + database) { UseShellExecute = false });
             create.WaitForExit();
             Assert.Equal(0, create.ExitCode);
 
