@@ -117,7 +117,7 @@ namespace WMS.Manager
 
     /// <summary>
     /// Print template types (IFC.TEMPLATE_TYPE); DEFAULT is the id of the web service's built-in
-    /// template (-10, DbCommOther.9).
+    /// template (-10, DbCommOther.PrintTemplates).
     /// </summary>
     public enum EnumTemplateTypes
     {

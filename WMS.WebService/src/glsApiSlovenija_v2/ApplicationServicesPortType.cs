@@ -1,4 +1,4 @@
-// The service contract of the GLS Slovenia SOAP proxy (Reference.cs, Reference.2.cs), with the
+// The service contract of the GLS Slovenia SOAP proxy (Reference.cs, Reference.Client.cs), with the
 // response messages that the proxy names and no file declares; written from the proxy.
 namespace WMS.WebService.glsApiSlovenija_v2 {
     
