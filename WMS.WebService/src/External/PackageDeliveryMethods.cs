@@ -21,7 +21,7 @@ namespace WMS.WebService.External
     /// The carrier integrations (labels, cancellations, close of day) and the Metakocka sales
     /// orders. Only the members its callers use are declared here. GLS Slovenija is reached
     /// through its SOAP proxy (glsApiSlovenija_v2), the other carriers and Metakocka through the
-    /// carrier stand-in (stubs/Carriers), whose protocols the first commit does not hold.
+    /// carrier stand-in (stubs/Carriers), as their protocols are not held here.
     /// </summary>
     public class PackageDeliveryMethods
     {

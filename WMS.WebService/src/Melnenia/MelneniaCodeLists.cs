@@ -1,6 +1,6 @@
 // The code lists and the HU element of the Melnenia transport order schema that the generated
-// classes (AGG_CUSORD.cs, MelneniaXmlMessages.cs) name. The first commit holds neither the schema
-// nor the code lists, so the types are declared without values.
+// classes (AGG_CUSORD.cs, MelneniaXmlMessages.cs) name. Neither the schema nor the code lists are
+// held here, so the types are declared without values.
 
 namespace WMS.WebService.Melnenia {
 

@@ -5,7 +5,7 @@ namespace WMS.WebService
 {
     // The code lists the web service names without a namespace. Where the project already
     // numbers a code (EnumStatus, EnumDocumentType, EnumEventType, IFC), the member takes that
-    // number. The first commit gives no number for the rest; those are numbered here, ids of
+    // number. The rest are numbered nowhere else; they are numbered here, ids of
     // setting types from 3001 on, so that a database without such a row reads them as not set.
 
     /// <summary>

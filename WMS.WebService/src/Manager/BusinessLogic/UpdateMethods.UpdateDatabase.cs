@@ -16,8 +16,8 @@ namespace WMS.WebService.Manager.BusinessLogic
         /// Database/create.sh, so the step left is the data of this version: every permission type
         /// that IFC.PERMISSION_TYPE names and permission_type lacks is registered (bit permission,
         /// the constant's name as description, no worker group granted; the Manager's worker group
-        /// screen adds the groups' rows). No mandatory client versions are set, as the first
-        /// commit names none. On an error the transaction is rolled back and success stays false.
+        /// screen adds the groups' rows). No mandatory client versions are set. On an error the
+        /// transaction is rolled back and success stays false.
         /// </summary>
         public ResponseUpdateDbVersion UpdateDatabase(string connectionString)
         {

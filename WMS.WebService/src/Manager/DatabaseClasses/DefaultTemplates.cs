@@ -3,8 +3,8 @@ using DevExpress.XtraReports.UI;
 namespace WMS.Domain.Manager.Print.DefaultTemplates
 {
     // The built-in report layouts, used when a site has stored no layout of its own in
-    // print_template. The first commit holds none of their designs, so each is a blank report of
-    // its kind.
+    // print_template. No design of theirs is held here, so each is a blank report of its
+    // kind.
 
     public class Document : XtraReport
     {
