@@ -82,7 +82,7 @@ namespace WMS.WebService.Komunikator
         /// <summary>
         /// The inventory head log's event type and outcome for the ERP export of an inventory.
         /// </summary>
-        public static class Netbeans
+        public static class InventoryExportLog
         {
             public static class ComponentId
             {

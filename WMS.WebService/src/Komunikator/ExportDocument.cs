@@ -1306,15 +1306,15 @@ namespace WMS.WebService.Komunikator
 					// By default the export goes ahead. It is skipped only when the DONT_BLOCK
 					// setting equals 1. The log text inside the else is not interpolated, so it
 					// contains the literal "{inventoryHeadId}".
-					if (CommonFunctions.GetDocumentSetting(command, inventoryHeadExists: true, intValue: (int)Constants.DocumentSettingTypes.DONT_BLOCK_INVENTORYHEAD_wMS_FOR_EXPORT_TO_ERP_INVENTORY_DO)?.Int_value != 1)
+					if (CommonFunctions.GetDocumentSetting(command, inventoryHeadExists: true, settingTypeId: (int)Constants.DocumentSettingTypes.DONT_BLOCK_INVENTORYHEAD_wMS_FOR_EXPORT_TO_ERP_INVENTORY_DO)?.Int_value != 1)
 					{
-						CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.Netbeans.ComponentId.EXPORT_INVENTORY_DO, workerId, $"exportInventory -> tik pred klicem za exportDocument");
+						CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.InventoryExportLog.ComponentId.EXPORT_INVENTORY_DO, workerId, $"exportInventory -> tik pred klicem za exportDocument");
 						Serilog.Log.Verbose("exportInventory -> tik pred klicem za exportDocument");
 						return this.exportInventory(command, workerId, inventoryHeadId);
 					}
 					else
 					{
-						CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.Netbeans.ComponentId.EXPORT_INVENTORY_DO, workerId, "exportInventory -> Vklopljena je blokada izvoza za ta tip dokumenta. Dokument {inventoryHeadId} ne bo izvožen v ERP.", (int)Constants.Netbeans.LogEventType.WARNING);
+						CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.InventoryExportLog.ComponentId.EXPORT_INVENTORY_DO, workerId, "exportInventory -> Vklopljena je blokada izvoza za ta tip dokumenta. Dokument {inventoryHeadId} ne bo izvožen v ERP.", (int)Constants.InventoryExportLog.LogEventType.WARNING);
 						Serilog.Log.Information($"exportInventory -> Vklopljena je blokada izvoza za ta tip dokumenta. Dokument {inventoryHeadId} ne bo izvožen v ERP.");
 						return false;
 					}
@@ -1342,7 +1342,7 @@ namespace WMS.WebService.Komunikator
 				}
 				if (insertToTransferOut(command, this.serializeToXml<Document>(document), null))
 				{
-					CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.Netbeans.ComponentId.EXPORT_INVENTORY_DO, workerId, $"exportInventory -> Inventory head with id {inventoryHeadId} prepared for export to erp.", (int)Constants.Netbeans.LogEventType.INFO);
+					CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.InventoryExportLog.ComponentId.EXPORT_INVENTORY_DO, workerId, $"exportInventory -> Inventory head with id {inventoryHeadId} prepared for export to erp.", (int)Constants.InventoryExportLog.LogEventType.INFO);
 					DbCommEventLog.WriteToTransferLog(command, string.Format("Inventory head with id {0} prepared for export to erp.", inventoryHeadId), "exportInventory", (int)Constants.EventCode.EXPORT_OUT_INFO_2);
 				}
 				else
@@ -1355,14 +1355,14 @@ namespace WMS.WebService.Komunikator
 					Document documentParent1Linked = getInventoryDataLinkedDocuments(command, workerId, inventoryHeadId);
 					if (documentParent1Linked != null && insertToTransferOut(command, this.serializeToXml<Document>(documentParent1Linked), null))
 					{
-						CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.Netbeans.ComponentId.EXPORT_INVENTORY_DO, workerId, $"exportInventory -> Linked documents for inventory head with id {inventoryHeadId} prepared for export to erp.", (int)Constants.Netbeans.LogEventType.INFO);
+						CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.InventoryExportLog.ComponentId.EXPORT_INVENTORY_DO, workerId, $"exportInventory -> Linked documents for inventory head with id {inventoryHeadId} prepared for export to erp.", (int)Constants.InventoryExportLog.LogEventType.INFO);
 						DbCommEventLog.WriteToTransferLog(command, string.Format("exportInventory -> Linked documents for inventory head with id {0} prepared for export to erp.", inventoryHeadId), "exportInventory", (int)Constants.EventCode.EXPORT_OUT_INFO_2);
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.Netbeans.ComponentId.EXPORT_INVENTORY_DO, workerId, "exportInventory -> napaka: " + ex.Message, (int)Constants.Netbeans.LogEventType.ERROR);
+				CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.InventoryExportLog.ComponentId.EXPORT_INVENTORY_DO, workerId, "exportInventory -> napaka: " + ex.Message, (int)Constants.InventoryExportLog.LogEventType.ERROR);
 				DbCommEventLog.WriteToTransferLog(command, string.Format("exportInventory -> Unable to prepare inventory head for export. Inventory head id: {0}. Error: {1}", inventoryHeadId, ex.Message), "exportInventory", (int)Constants.EventCode.EXPORT_OUT_ERROR_8);
 				updateInventoryStatus(command, inventoryHeadId, (int)Constants.InventoryStatus.INVALID_EXPORT);
 			}
@@ -1394,7 +1394,7 @@ namespace WMS.WebService.Komunikator
 			}
 			catch (Exception ex)
 			{
-				CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.Netbeans.ComponentId.EXPORT_INVENTORY_DO, workerId, "checkIfParentOfLinkedInventories -> napaka: " + ex.Message);
+				CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.InventoryExportLog.ComponentId.EXPORT_INVENTORY_DO, workerId, "checkIfParentOfLinkedInventories -> napaka: " + ex.Message);
 			}
 
 			return false;
@@ -1497,7 +1497,7 @@ namespace WMS.WebService.Komunikator
 			}
 			catch (Exception ex)
 			{
-				CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.Netbeans.ComponentId.EXPORT_INVENTORY_DO, workerId, "getInventoryData -> napaka: " + ex.Message);
+				CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.InventoryExportLog.ComponentId.EXPORT_INVENTORY_DO, workerId, "getInventoryData -> napaka: " + ex.Message);
 				throw;
 			}
 
@@ -1590,7 +1590,7 @@ namespace WMS.WebService.Komunikator
 			}
 			catch (Exception ex)
 			{
-				CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.Netbeans.ComponentId.EXPORT_INVENTORY_DO, workerId, "getInventoryDataLinkedDocuments -> napaka: " + ex.Message);
+				CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.InventoryExportLog.ComponentId.EXPORT_INVENTORY_DO, workerId, "getInventoryDataLinkedDocuments -> napaka: " + ex.Message);
 			}
 
 			// A null return means there were no linked document positions, and the caller then
@@ -1720,7 +1720,7 @@ namespace WMS.WebService.Komunikator
 			}
 			catch (Exception ex)
 			{
-				CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.Netbeans.ComponentId.EXPORT_INVENTORY_DO, workerId, "getInventoryDataLinkedInventories -> napaka: " + ex.Message);
+				CommonFunctions.InventoryHeadLog(null, command, inventoryHeadId, Constants.InventoryExportLog.ComponentId.EXPORT_INVENTORY_DO, workerId, "getInventoryDataLinkedInventories -> napaka: " + ex.Message);
 				throw;
 			}
 
@@ -1818,9 +1818,9 @@ namespace WMS.WebService.Komunikator
 
 					// This setting and the WMS-revaluation setting both stop the lock request.
 					// Only the block setting also writes an export note.
-					if (CommonFunctions.GetDocumentSetting(command, intValue: (int)Constants.DocumentSettingTypes.DONT_BLOCK_ORDER_FOR_EXPORT_TO_ERP_PICKING)?.Int_value != 1)
+					if (CommonFunctions.GetDocumentSetting(command, settingTypeId: (int)Constants.DocumentSettingTypes.DONT_BLOCK_ORDER_FOR_EXPORT_TO_ERP_PICKING)?.Int_value != 1)
 					{
-						if (CommonFunctions.GetDocumentSetting(command, new List<int> { processPickingHead.id_document_erp_setting }, intValue: (int)Constants.DocumentSettingTypes.STOCK_REVALUATION_AND_DOCUMENT_EXPORT_IS_DONE_IN_WMS)?.Int_value != 1)
+						if (CommonFunctions.GetDocumentSetting(command, new List<int> { processPickingHead.id_document_erp_setting }, settingTypeId: (int)Constants.DocumentSettingTypes.STOCK_REVALUATION_AND_DOCUMENT_EXPORT_IS_DONE_IN_WMS)?.Int_value != 1)
 						{
 							Serilog.Log.Verbose("processPickingStatus -> tik pred klicem za exportDocument");
 							if (insertToTransferOut(command, this.serializeToXml<ProcessPickingHead>(processPickingHead), null))

@@ -75,15 +75,15 @@ namespace WMS.WebService.SupportClasses
         }
 
         /// <summary>
-        /// The first document setting of type intValue among the given document types (all of
+        /// The first document setting of type settingTypeId among the given document types (all of
         /// them when the list is null), only among inventory document types when
         /// inventoryHeadExists. Null when there is none.
         /// </summary>
-        public static ResponseDocumentSetting GetDocumentSetting(SqlCommand command, List<int> documentErpSettingIds = null, bool inventoryHeadExists = false, int intValue = 0)
+        public static ResponseDocumentSetting GetDocumentSetting(SqlCommand command, List<int> documentErpSettingIds = null, bool inventoryHeadExists = false, int settingTypeId = 0)
         {
             List<string> conditions = new List<string> { "id_setting_type = @id_setting_type" };
             command.Parameters.Clear();
-            command.Parameters.AddWithValue("@id_setting_type", intValue);
+            command.Parameters.AddWithValue("@id_setting_type", settingTypeId);
 
             if (documentErpSettingIds != null)
             {
