@@ -51,23 +51,23 @@ namespace WMS.WebService.Manager.DatabaseClasses
             // Each setting-type id goes in as a parameter and is used in the matching LEFT JOIN
             // ... AND id_setting_type = @x condition. The names here must match the @names in the
             // SQL below.
-            command.Parameters.AddWithValue("department_required", (int)DEPARTMENT_REQUIRED);
-            command.Parameters.AddWithValue("add_pack_amount_on_position", (int)ADD_PACK_AMOUNT_ON_POSITION);
-            command.Parameters.AddWithValue("default_order_confirm_status", (int)DEFAULT_ORDER_CONFIRM_STATUS);
-            command.Parameters.AddWithValue("number_of_packages", (int)NUMBER_OF_PACKAGES);
-            command.Parameters.AddWithValue("block_export", (int)BLOCK_EXPORT);
-            command.Parameters.AddWithValue("convert_receive_to_sale_on_export", (int)CONVERT_RECEIVE_TO_SALE_ON_EXPORT);
-            command.Parameters.AddWithValue("close_erp_document_on_export", (int)CLOSE_ERP_DOCUMENT_ON_EXPORT);
-            command.Parameters.AddWithValue("disable_automatic_posting_in_erp", (int)DISABLE_AUTOMATIC_POSTING_IN_ERP);
-            command.Parameters.AddWithValue("fefo_issue_mandatory", (int)FEFO_ISSUE_MANDATORY);
-            command.Parameters.AddWithValue("scanned_code_reflection", (int)SCANNED_CODE_REFLECTION);
-            command.Parameters.AddWithValue("add_amount_in_gs1_when_scanned", (int)ADD_AMOUNT_IN_GS1_WHEN_SCANNED);
-            command.Parameters.AddWithValue("add_amount_in_packing_when_scanned", (int)ADD_AMOUNT_IN_PACKING_WHEN_SCANNED);
-            command.Parameters.AddWithValue("add_one_piece_when_scanned", (int)ADD_ONE_PIECE_WHEN_SCANNED);
-            command.Parameters.AddWithValue("fill_amount_to_expected_quantity_when_scanned", (int)FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED);
-            command.Parameters.AddWithValue("allow_issue_lot_not_on_stock", (int)ALLOW_ISSUE_LOT_NOT_ON_STOCK);
-            command.Parameters.AddWithValue("saop_get_pdf_for_document", (int)SAOP_GET_PDF_FOR_DOCUMENT);
-            command.Parameters.AddWithValue("saop_report_id_for_document", (int)SAOP_REPORT_ID_FOR_DOCUMENT);
+            command.Parameters.AddWithValue("department_required", DEPARTMENT_REQUIRED);
+            command.Parameters.AddWithValue("add_pack_amount_on_position", ADD_PACK_AMOUNT_ON_POSITION);
+            command.Parameters.AddWithValue("default_order_confirm_status", DEFAULT_ORDER_CONFIRM_STATUS);
+            command.Parameters.AddWithValue("number_of_packages", NUMBER_OF_PACKAGES);
+            command.Parameters.AddWithValue("block_export", BLOCK_EXPORT);
+            command.Parameters.AddWithValue("convert_receive_to_sale_on_export", CONVERT_RECEIVE_TO_SALE_ON_EXPORT);
+            command.Parameters.AddWithValue("close_erp_document_on_export", CLOSE_ERP_DOCUMENT_ON_EXPORT);
+            command.Parameters.AddWithValue("disable_automatic_posting_in_erp", DISABLE_AUTOMATIC_POSTING_IN_ERP);
+            command.Parameters.AddWithValue("fefo_issue_mandatory", FEFO_ISSUE_MANDATORY);
+            command.Parameters.AddWithValue("scanned_code_reflection", SCANNED_CODE_REFLECTION);
+            command.Parameters.AddWithValue("add_amount_in_gs1_when_scanned", ADD_AMOUNT_IN_GS1_WHEN_SCANNED);
+            command.Parameters.AddWithValue("add_amount_in_packing_when_scanned", ADD_AMOUNT_IN_PACKING_WHEN_SCANNED);
+            command.Parameters.AddWithValue("add_one_piece_when_scanned", ADD_ONE_PIECE_WHEN_SCANNED);
+            command.Parameters.AddWithValue("fill_amount_to_expected_quantity_when_scanned", FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED);
+            command.Parameters.AddWithValue("allow_issue_lot_not_on_stock", ALLOW_ISSUE_LOT_NOT_ON_STOCK);
+            command.Parameters.AddWithValue("saop_get_pdf_for_document", SAOP_GET_PDF_FOR_DOCUMENT);
+            command.Parameters.AddWithValue("saop_report_id_for_document", SAOP_REPORT_ID_FOR_DOCUMENT);
 
             // One parameter is generated per filter value, so the IN list is never built from the
             // values themselves. For example, the list [3, 7] gives "IN (@document_type0,
@@ -345,8 +345,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 " WHERE pe.id_picking_erp_setting = ph.id_document_erp_setting AND des.id_status = @erp_id_status ";
 
             command.Parameters.Clear();
-            command.Parameters.AddWithValue("id_setting_type", (int)DEPARTMENT_REQUIRED);
-            command.Parameters.AddWithValue("erp_id_status", (int)ID_STATUS_ERP_DOCUMENTS);
+            command.Parameters.AddWithValue("id_setting_type", DEPARTMENT_REQUIRED);
+            command.Parameters.AddWithValue("erp_id_status", ID_STATUS_ERP_DOCUMENTS);
             command.Parameters.AddWithValue("picking_head_id", pickingErpSettingId);
 
             using (SqlDataReader reader = command.ExecuteReader())
@@ -401,15 +401,15 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                 "WHERE l.id_status = @id_status AND hierarchy.GetLevel() = @level ORDER BY ds1_int_value DESC, ds2_int_value DESC, ds3_int_value DESC, ds4_int_value DESC, name ASC";
 
             command.Parameters.Clear();
-            command.Parameters.AddWithValue("id_status", (int)ID_STATUS_WAREHOUSE_ACTIVE);
+            command.Parameters.AddWithValue("id_status", ID_STATUS_WAREHOUSE_ACTIVE);
             // Level 1 is the first level below the hierarchyid root, as reported by GetLevel().
             command.Parameters.AddWithValue("level", 1);
             command.Parameters.AddWithValue("id_document_erp_setting", documentId);
-            command.Parameters.AddWithValue("id_setting_type_1", (int)EnumErpSettingType.DEFAULT_SOURCE_WH);
-            command.Parameters.AddWithValue("id_setting_type_2", (int)EnumErpSettingType.DEFAULT_DESTINATION_WH);
-            command.Parameters.AddWithValue("id_setting_type_3", (int)EnumErpSettingType.OPTIONAL_SOURCE_WH);
-            command.Parameters.AddWithValue("id_setting_type_4", (int)EnumErpSettingType.OPTIONAL_DESTINATION_WH);
-            command.Parameters.AddWithValue("id_setting_type_5", (int)EnumErpSettingType.WAREHOUSE_PICKING_ROUTE_COMPATIBILITY);
+            command.Parameters.AddWithValue("id_setting_type_1", EnumErpSettingType.DEFAULT_SOURCE_WH);
+            command.Parameters.AddWithValue("id_setting_type_2", EnumErpSettingType.DEFAULT_DESTINATION_WH);
+            command.Parameters.AddWithValue("id_setting_type_3", EnumErpSettingType.OPTIONAL_SOURCE_WH);
+            command.Parameters.AddWithValue("id_setting_type_4", EnumErpSettingType.OPTIONAL_DESTINATION_WH);
+            command.Parameters.AddWithValue("id_setting_type_5", EnumErpSettingType.WAREHOUSE_PICKING_ROUTE_COMPATIBILITY);
 
 
             using (SqlDataReader reader = command.ExecuteReader())
@@ -461,10 +461,10 @@ namespace WMS.WebService.Manager.DatabaseClasses
             {
                 // This list holds the setting-type ids that GetDocuments, GetDocuments_v2,
                 // GetDocumentsForOrderDocument and GetDocumentTypes make sure of before they read.
-                settingList = new List<int>() { (int)DEFAULT_SOURCE_WH, (int)DEFAULT_DESTINATION_WH, (int)OPTIONAL_SOURCE_WH, (int)OPTIONAL_DESTINATION_WH, (int)DEPARTMENT_REQUIRED, (int)NUMBER_OF_PACKAGES, (int)BLOCK_EXPORT, (int)CLOSE_ERP_DOCUMENT_ON_EXPORT, (int)DISABLE_AUTOMATIC_POSTING_IN_ERP, (int)DOCUMENT_ADD_INFO_AUTOMATIC_CONFIRM, (int)CUSTOM_FIELD_1_NAME, (int)CUSTOM_FIELD_1_VISIBLE, (int)CUSTOM_FIELD_1_EDITABLE, (int)CUSTOM_FIELD_1_OBLIGATORY, (int)CUSTOM_FIELD_1_DATE_SELECTION, (int)CUSTOM_FIELD_1_OBLIGATORY_DATE_SELECTION, (int)CUSTOM_FIELD_2_NAME, (int)CUSTOM_FIELD_2_VISIBLE, (int)CUSTOM_FIELD_2_EDITABLE, (int)CUSTOM_FIELD_2_OBLIGATORY, (int)CUSTOM_FIELD_2_DATE_SELECTION, (int)CUSTOM_FIELD_2_OBLIGATORY_DATE_SELECTION, (int)PRODUCT_DISPLAY_CUSTOM_FIELD_1, (int)PRODUCT_DISPLAY_CUSTOM_FIELD_2, (int)PRODUCT_DISPLAY_CUSTOM_FIELD_3, (int)NAVIGATED_ROUTE_TYPE, (int)FEFO_ISSUE_MANDATORY, (int)SCANNED_CODE_REFLECTION, (int)ADD_AMOUNT_IN_GS1_WHEN_SCANNED, (int)ADD_AMOUNT_IN_PACKING_WHEN_SCANNED, (int)ADD_ONE_PIECE_WHEN_SCANNED, (int)FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED, (int)ALLOW_ISSUE_LOT_NOT_ON_STOCK, (int)SAOP_GET_PDF_FOR_DOCUMENT, (int)SAOP_REPORT_ID_FOR_DOCUMENT, (int)SAOP_REPORT_NUMBER_OF_COPIES, (int)PERSON_REQUIRED, (int)PUT_POSITION_INTO_ISSUE_POSITIONS, (int)LIMIT_AMOUNT_ON_POSITION_ENABLED, (int)GENERATE_LABEL, (int)LIMIT_AMOUNT_ON_POSITION_BY_PACKAGES, (int)HIDE_DOCUMENT_NOTE, (int)HIDE_DOCUMENT_INTERNAL_NOTE, (int)HIDE_POSITION_NOTE, (int)HIDE_POSITION_INTERNAL_NOTE, (int)AUTOMATICALLY_CONFIRM_ALL_LOCATIONS_ON_DOCUMENT, (int)ALLOW_CONNECTING_MULTIPLE_DOCUMENTS, (int)EXPORT_POSITION_ORDER, (int)AUTOMATIC_PRODUCT_CONFIRM, (int)BLOCK_DOCUMENT_CLOSE_IF_NOT_100_COMPLETED, (int)ALLOW_NEGATIVE_AMOUNT_ON_POSITION, (int)SET_POSITION_NOTE_IF_SERIAL_OR_DATE_NOT_AS_EXPECTED, (int)SET_POSITION_NOTE_IF_SERIAL_DATE_SHORTER_THAN_THE_MINIMUM_FOR_CUSTOMER, (int)SET_DOCUMENT_NOTE_IF_POSITION_NOTE_FOR_SERIAL_OR_DATE_EXISTS, (int)DEFAULT_PRINTER_ON_DOCUMENT, (int)PANTHEON_SHOW_CERTIFICATE_WARNING, (int)PANTHEON_SHOW_NOTE_WARNING, (int)PANTHEON_SHOW_DESCRIPTION_WARNING, (int)PANTHEON_SHOW_TECHNICAL_DESCRIPTION_WARNING, (int)SERIAL_NUMBER_IS_OPTIONAL, (int)PRICER_ENABLED, (int)JUNGHEINRICH_ENABLED, (int)EXPORT_DOCUMENT_NOTE_TO_SAOP_WORK_ORDER, (int)WMS_ORDER, (int)PICKTOLIGHT_ENABLED, (int)EXPORT_DOCUMENT_NOTE_TO_SAOP_WORK_ORDER, (int)WMS_ORDER, 1053, 1054, 1055, 1056, 1057, 1058, 1059, 1060, 1080 };
+                settingList = new List<int>() { DEFAULT_SOURCE_WH, DEFAULT_DESTINATION_WH, OPTIONAL_SOURCE_WH, OPTIONAL_DESTINATION_WH, DEPARTMENT_REQUIRED, NUMBER_OF_PACKAGES, BLOCK_EXPORT, CLOSE_ERP_DOCUMENT_ON_EXPORT, DISABLE_AUTOMATIC_POSTING_IN_ERP, DOCUMENT_ADD_INFO_AUTOMATIC_CONFIRM, CUSTOM_FIELD_1_NAME, CUSTOM_FIELD_1_VISIBLE, CUSTOM_FIELD_1_EDITABLE, CUSTOM_FIELD_1_OBLIGATORY, CUSTOM_FIELD_1_DATE_SELECTION, CUSTOM_FIELD_1_OBLIGATORY_DATE_SELECTION, CUSTOM_FIELD_2_NAME, CUSTOM_FIELD_2_VISIBLE, CUSTOM_FIELD_2_EDITABLE, CUSTOM_FIELD_2_OBLIGATORY, CUSTOM_FIELD_2_DATE_SELECTION, CUSTOM_FIELD_2_OBLIGATORY_DATE_SELECTION, PRODUCT_DISPLAY_CUSTOM_FIELD_1, PRODUCT_DISPLAY_CUSTOM_FIELD_2, PRODUCT_DISPLAY_CUSTOM_FIELD_3, NAVIGATED_ROUTE_TYPE, FEFO_ISSUE_MANDATORY, SCANNED_CODE_REFLECTION, ADD_AMOUNT_IN_GS1_WHEN_SCANNED, ADD_AMOUNT_IN_PACKING_WHEN_SCANNED, ADD_ONE_PIECE_WHEN_SCANNED, FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED, ALLOW_ISSUE_LOT_NOT_ON_STOCK, SAOP_GET_PDF_FOR_DOCUMENT, SAOP_REPORT_ID_FOR_DOCUMENT, SAOP_REPORT_NUMBER_OF_COPIES, PERSON_REQUIRED, PUT_POSITION_INTO_ISSUE_POSITIONS, LIMIT_AMOUNT_ON_POSITION_ENABLED, GENERATE_LABEL, LIMIT_AMOUNT_ON_POSITION_BY_PACKAGES, HIDE_DOCUMENT_NOTE, HIDE_DOCUMENT_INTERNAL_NOTE, HIDE_POSITION_NOTE, HIDE_POSITION_INTERNAL_NOTE, AUTOMATICALLY_CONFIRM_ALL_LOCATIONS_ON_DOCUMENT, ALLOW_CONNECTING_MULTIPLE_DOCUMENTS, EXPORT_POSITION_ORDER, AUTOMATIC_PRODUCT_CONFIRM, BLOCK_DOCUMENT_CLOSE_IF_NOT_100_COMPLETED, ALLOW_NEGATIVE_AMOUNT_ON_POSITION, SET_POSITION_NOTE_IF_SERIAL_OR_DATE_NOT_AS_EXPECTED, SET_POSITION_NOTE_IF_SERIAL_DATE_SHORTER_THAN_THE_MINIMUM_FOR_CUSTOMER, SET_DOCUMENT_NOTE_IF_POSITION_NOTE_FOR_SERIAL_OR_DATE_EXISTS, DEFAULT_PRINTER_ON_DOCUMENT, PANTHEON_SHOW_CERTIFICATE_WARNING, PANTHEON_SHOW_NOTE_WARNING, PANTHEON_SHOW_DESCRIPTION_WARNING, PANTHEON_SHOW_TECHNICAL_DESCRIPTION_WARNING, SERIAL_NUMBER_IS_OPTIONAL, PRICER_ENABLED, JUNGHEINRICH_ENABLED, EXPORT_DOCUMENT_NOTE_TO_SAOP_WORK_ORDER, WMS_ORDER, PICKTOLIGHT_ENABLED, EXPORT_DOCUMENT_NOTE_TO_SAOP_WORK_ORDER, WMS_ORDER, 1053, 1054, 1055, 1056, 1057, 1058, 1059, 1060, 1080 };
                 // These ids are appended after the main list and go through the same existence
                 // check.
-                settingList.AddRange(new List<int>() { (int)ENABLE_ADD_POSITION, (int)ALLOW_MORE_THAN_ORDERED_AMOUNT_INPUT, (int)CARGO_LIST_CHECK_PRODUCT_OVERSHIP, (int)ADD_PACK_AMOUNT_ON_POSITION, (int)DEFAULT_ORDER_CONFIRM_STATUS, (int)CHECK_IF_SERIAL_DUE_DATE_EXPIRED, (int)USE_CONFIRMED_COLUMN, (int)CONVERT_RECEIVE_TO_SALE_ON_EXPORT });
+                settingList.AddRange(new List<int>() { ENABLE_ADD_POSITION, ALLOW_MORE_THAN_ORDERED_AMOUNT_INPUT, CARGO_LIST_CHECK_PRODUCT_OVERSHIP, ADD_PACK_AMOUNT_ON_POSITION, DEFAULT_ORDER_CONFIRM_STATUS, CHECK_IF_SERIAL_DUE_DATE_EXPIRED, USE_CONFIRMED_COLUMN, CONVERT_RECEIVE_TO_SALE_ON_EXPORT });
             }
             
             //Add new setting types in arr and run procedure once 
@@ -486,7 +486,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     // @id is added after the branch, so every INSERT gets it.
                     command.Parameters.Clear();
 
-                    if (settingId == (int)EnumErpSettingType.DEFAULT_SOURCE_WH)
+                    if (settingId == EnumErpSettingType.DEFAULT_SOURCE_WH)
                     {
                         // allow_int = 1 marks this type as holding an int value, which here is a
                         // location id.
@@ -494,13 +494,13 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)EnumErpSettingType.DEFAULT_DESTINATION_WH)
+                    else if (settingId == EnumErpSettingType.DEFAULT_DESTINATION_WH)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'Privzeto ciljno skladišče dokumenta')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)EnumErpSettingType.OPTIONAL_SOURCE_WH)
+                    else if (settingId == EnumErpSettingType.OPTIONAL_SOURCE_WH)
                     {
                         // allow_multiple = 1 lets one document type hold several optional source
                         // warehouses, unlike the single default warehouse.
@@ -509,98 +509,98 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         command.Parameters.AddWithValue("allow_multiple", 1);
                     }
 
-                    else if (settingId == (int)EnumErpSettingType.OPTIONAL_DESTINATION_WH)
+                    else if (settingId == EnumErpSettingType.OPTIONAL_DESTINATION_WH)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, allow_multiple, description) VALUES (@id, @int_value, @allow_multiple, 'Opcijsko ciljno skladišče dokumenta')";
                         command.Parameters.AddWithValue("int_value", 1);
                         command.Parameters.AddWithValue("allow_multiple", 1);
                     }
 
-                    else if (settingId == (int)DEPARTMENT_REQUIRED)
+                    else if (settingId == DEPARTMENT_REQUIRED)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'DEPARTMENT_REQUIRED')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)NUMBER_OF_PACKAGES)
+                    else if (settingId == NUMBER_OF_PACKAGES)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'SET_NUMBER_OF_PACKAGES')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)BLOCK_EXPORT)
+                    else if (settingId == BLOCK_EXPORT)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'BLOCK_EXPORT')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)DOCUMENT_ADD_INFO_AUTOMATIC_CONFIRM)
+                    else if (settingId == DOCUMENT_ADD_INFO_AUTOMATIC_CONFIRM)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'DOCUMENT_ADD_INFO_AUTOMATIC_CONFIRM')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CLOSE_ERP_DOCUMENT_ON_EXPORT)
+                    else if (settingId == CLOSE_ERP_DOCUMENT_ON_EXPORT)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CLOSE_ERP_DOCUMENT_ON_EXPORT')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)EnumErpSettingType.DISABLE_AUTOMATIC_POSTING_IN_ERP)
+                    else if (settingId == EnumErpSettingType.DISABLE_AUTOMATIC_POSTING_IN_ERP)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'DISABLE_AUTOMATIC_POSTING_IN_ERP')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)ENABLE_ADD_POSITION)
+                    else if (settingId == ENABLE_ADD_POSITION)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'ENABLE_ADD_POSITION')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)ALLOW_MORE_THAN_ORDERED_AMOUNT_INPUT)
+                    else if (settingId == ALLOW_MORE_THAN_ORDERED_AMOUNT_INPUT)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'ALLOW_MORE_THAN_ORDERED_AMOUNT_INPUT')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CARGO_LIST_CHECK_PRODUCT_OVERSHIP)
+                    else if (settingId == CARGO_LIST_CHECK_PRODUCT_OVERSHIP)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CARGO_LIST_CHECK_PRODUCT_OVERSHIP')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)EnumErpSettingType.ADD_PACK_AMOUNT_ON_POSITION)
+                    else if (settingId == EnumErpSettingType.ADD_PACK_AMOUNT_ON_POSITION)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'ADD_PACK_AMOUNT_ON_POSITION')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)EnumErpSettingType.DEFAULT_ORDER_CONFIRM_STATUS)
+                    else if (settingId == EnumErpSettingType.DEFAULT_ORDER_CONFIRM_STATUS)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'DEFAULT_ORDER_CONFIRM_STATUS')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CHECK_IF_SERIAL_DUE_DATE_EXPIRED)
+                    else if (settingId == CHECK_IF_SERIAL_DUE_DATE_EXPIRED)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CHECK_IF_SERIAL_DUE_DATE_EXPIRED')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)USE_CONFIRMED_COLUMN)
+                    else if (settingId == USE_CONFIRMED_COLUMN)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'USE_CONFIRMED_COLUMN')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CONVERT_RECEIVE_TO_SALE_ON_EXPORT)
+                    else if (settingId == CONVERT_RECEIVE_TO_SALE_ON_EXPORT)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CONVERT_RECEIVE_TO_SALE_ON_EXPORT')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CUSTOM_FIELD_1_NAME)
+                    else if (settingId == CUSTOM_FIELD_1_NAME)
                     {
                         // The name settings set allow_string instead of allow_int, because the
                         // value stored is text.
@@ -608,73 +608,73 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         command.Parameters.AddWithValue("string_value", 1);
                     }
 
-                    else if (settingId == (int)CUSTOM_FIELD_1_VISIBLE)
+                    else if (settingId == CUSTOM_FIELD_1_VISIBLE)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CUSTOM_FIELD_1_VISIBLE')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CUSTOM_FIELD_1_EDITABLE)
+                    else if (settingId == CUSTOM_FIELD_1_EDITABLE)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CUSTOM_FIELD_1_EDITABLE')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CUSTOM_FIELD_1_OBLIGATORY)
+                    else if (settingId == CUSTOM_FIELD_1_OBLIGATORY)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CUSTOM_FIELD_1_OBLIGATORY')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CUSTOM_FIELD_1_DATE_SELECTION)
+                    else if (settingId == CUSTOM_FIELD_1_DATE_SELECTION)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CUSTOM_FIELD_1_DATE_SELECTION')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CUSTOM_FIELD_1_OBLIGATORY_DATE_SELECTION)
+                    else if (settingId == CUSTOM_FIELD_1_OBLIGATORY_DATE_SELECTION)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CUSTOM_FIELD_1_OBLIGATORY_DATE_SELECTION')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CUSTOM_FIELD_2_NAME)
+                    else if (settingId == CUSTOM_FIELD_2_NAME)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_string, description) VALUES (@id, @string_value, 'CUSTOM_FIELD_2_NAME')";
                         command.Parameters.AddWithValue("string_value", 1);
                     }
 
-                    else if (settingId == (int)CUSTOM_FIELD_2_VISIBLE)
+                    else if (settingId == CUSTOM_FIELD_2_VISIBLE)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CUSTOM_FIELD_2_VISIBLE')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CUSTOM_FIELD_2_EDITABLE)
+                    else if (settingId == CUSTOM_FIELD_2_EDITABLE)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CUSTOM_FIELD_2_EDITABLE')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CUSTOM_FIELD_2_OBLIGATORY)
+                    else if (settingId == CUSTOM_FIELD_2_OBLIGATORY)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CUSTOM_FIELD_2_OBLIGATORY')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CUSTOM_FIELD_2_DATE_SELECTION)
+                    else if (settingId == CUSTOM_FIELD_2_DATE_SELECTION)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CUSTOM_FIELD_2_DATE_SELECTION')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)CUSTOM_FIELD_2_OBLIGATORY_DATE_SELECTION)
+                    else if (settingId == CUSTOM_FIELD_2_OBLIGATORY_DATE_SELECTION)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'CUSTOM_FIELD_2_OBLIGATORY_DATE_SELECTION')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)PRODUCT_DISPLAY_CUSTOM_FIELD_1)
+                    else if (settingId == PRODUCT_DISPLAY_CUSTOM_FIELD_1)
                     {
                         // The product display fields allow both an int and a string value.
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, allow_string, description) VALUES (@id, @int_value, @string_value, 'PRODUCT_DISPLAY_CUSTOM_FIELD_1')";
@@ -683,7 +683,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                     }
 
-                    else if (settingId == (int)PRODUCT_DISPLAY_CUSTOM_FIELD_2)
+                    else if (settingId == PRODUCT_DISPLAY_CUSTOM_FIELD_2)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, allow_string, description) VALUES (@id, @int_value, @string_value, 'PRODUCT_DISPLAY_CUSTOM_FIELD_2')";
                         command.Parameters.AddWithValue("int_value", 1);
@@ -691,7 +691,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                     }
 
-                    else if (settingId == (int)PRODUCT_DISPLAY_CUSTOM_FIELD_3)
+                    else if (settingId == PRODUCT_DISPLAY_CUSTOM_FIELD_3)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, allow_string, description) VALUES (@id, @int_value, @string_value, 'PRODUCT_DISPLAY_CUSTOM_FIELD_3')";
                         command.Parameters.AddWithValue("int_value", 1);
@@ -699,97 +699,97 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                     }
 
-                    else if (settingId == (int)NAVIGATED_ROUTE_TYPE)
+                    else if (settingId == NAVIGATED_ROUTE_TYPE)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'NAVIGATED_ROUTE_TYPE')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)FEFO_ISSUE_MANDATORY)
+                    else if (settingId == FEFO_ISSUE_MANDATORY)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'FEFO_ISSUE_MANDATORY')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)SCANNED_CODE_REFLECTION)
+                    else if (settingId == SCANNED_CODE_REFLECTION)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'SCANNED_CODE_REFLECTION')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)ADD_AMOUNT_IN_GS1_WHEN_SCANNED)
+                    else if (settingId == ADD_AMOUNT_IN_GS1_WHEN_SCANNED)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'ADD_AMOUNT_IN_GS1_WHEN_SCANNED')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)ADD_AMOUNT_IN_PACKING_WHEN_SCANNED)
+                    else if (settingId == ADD_AMOUNT_IN_PACKING_WHEN_SCANNED)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'ADD_AMOUNT_IN_PACKING_WHEN_SCANNED')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)ADD_ONE_PIECE_WHEN_SCANNED)
+                    else if (settingId == ADD_ONE_PIECE_WHEN_SCANNED)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'ADD_ONE_PIECE_WHEN_SCANNED')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED)
+                    else if (settingId == FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)ALLOW_ISSUE_LOT_NOT_ON_STOCK)
+                    else if (settingId == ALLOW_ISSUE_LOT_NOT_ON_STOCK)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'ALLOW_ISSUE_LOT_NOT_ON_STOCK')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)SAOP_GET_PDF_FOR_DOCUMENT)
+                    else if (settingId == SAOP_GET_PDF_FOR_DOCUMENT)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'SAOP_GET_PDF_FOR_DOCUMENT')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)SAOP_REPORT_ID_FOR_DOCUMENT)
+                    else if (settingId == SAOP_REPORT_ID_FOR_DOCUMENT)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'SAOP_REPORT_ID_FOR_DOCUMENT')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)SAOP_REPORT_NUMBER_OF_COPIES)
+                    else if (settingId == SAOP_REPORT_NUMBER_OF_COPIES)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'SAOP_REPORT_NUMBER_OF_COPIES')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)EnumErpSettingType.PRICER_ENABLED)
+                    else if (settingId == EnumErpSettingType.PRICER_ENABLED)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'PRICER_ENABLED')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)EnumErpSettingType.JUNGHEINRICH_ENABLED)
+                    else if (settingId == EnumErpSettingType.JUNGHEINRICH_ENABLED)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'JUNGHEINRICH_ENABLED')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)EnumErpSettingType.EXPORT_DOCUMENT_NOTE_TO_SAOP_WORK_ORDER)
+                    else if (settingId == EnumErpSettingType.EXPORT_DOCUMENT_NOTE_TO_SAOP_WORK_ORDER)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'EXPORT_DOCUMENT_NOTE_TO_SAOP_WORK_ORDER')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)EnumErpSettingType.WMS_ORDER)
+                    else if (settingId == EnumErpSettingType.WMS_ORDER)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'WMS_ORDER')";
                         command.Parameters.AddWithValue("int_value", 1);
                     }
 
-                    else if (settingId == (int)EnumErpSettingType.PICKTOLIGHT_ENABLED)
+                    else if (settingId == EnumErpSettingType.PICKTOLIGHT_ENABLED)
                     {
                         command.CommandText = "INSERT INTO setting_type (id, allow_int, description) VALUES (@id, @int_value, 'PICKTOLIGHT_ENABLED')";
                         command.Parameters.AddWithValue("int_value", 1);
@@ -828,7 +828,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                             command.CommandText = "SELECT * FROM document_setting WHERE id_document_erp_setting = @id_document_erp_setting AND id_setting_type = @id_setting_type ";
                             command.Parameters.Clear();
                             command.Parameters.AddWithValue("id_document_erp_setting", document.id_document_erp_setting);
-                            command.Parameters.AddWithValue("id_setting_type", (int)DEFAULT_SOURCE_WH);
+                            command.Parameters.AddWithValue("id_setting_type", DEFAULT_SOURCE_WH);
 
                             // The log line records the requested flags before anything changes,
                             // for audit.
@@ -866,14 +866,14 @@ namespace WMS.WebService.Manager.DatabaseClasses
                             command.Parameters.Clear();
                             command.Parameters.AddWithValue("int_value", document.int_value);
                             command.Parameters.AddWithValue("id_document_erp_setting", document.id_document_erp_setting);
-                            command.Parameters.AddWithValue("id_setting_type", (int)DEFAULT_SOURCE_WH);
+                            command.Parameters.AddWithValue("id_setting_type", DEFAULT_SOURCE_WH);
 
                             command.ExecuteNonQuery();
 
                             command.CommandText = "SELECT * FROM document_setting WHERE id_document_erp_setting = @id_document_erp_setting AND id_setting_type = @id_setting_type";
                             command.Parameters.Clear();
                             command.Parameters.AddWithValue("id_document_erp_setting", document.id_document_erp_setting);
-                            command.Parameters.AddWithValue("id_setting_type", (int)DEFAULT_DESTINATION_WH);
+                            command.Parameters.AddWithValue("id_setting_type", DEFAULT_DESTINATION_WH);
 
                             using (SqlDataReader reader2 = command.ExecuteReader())
                             {
@@ -900,7 +900,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                             command.Parameters.Clear();
                             command.Parameters.AddWithValue("int_value", document.int_value);
                             command.Parameters.AddWithValue("id_document_erp_setting", document.id_document_erp_setting);
-                            command.Parameters.AddWithValue("id_setting_type", (int)DEFAULT_DESTINATION_WH);
+                            command.Parameters.AddWithValue("id_setting_type", DEFAULT_DESTINATION_WH);
 
                             command.ExecuteNonQuery();
 
@@ -909,7 +909,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                             command.CommandText = "SELECT * FROM document_setting WHERE id_document_erp_setting = @id_document_erp_setting AND id_setting_type = @id_setting_type AND int_value = @int_value";
                             command.Parameters.Clear();
                             command.Parameters.AddWithValue("id_document_erp_setting", document.id_document_erp_setting);
-                            command.Parameters.AddWithValue("id_setting_type", (int)OPTIONAL_SOURCE_WH);
+                            command.Parameters.AddWithValue("id_setting_type", OPTIONAL_SOURCE_WH);
                             command.Parameters.AddWithValue("int_value", document.int_value);
 
                             using (SqlDataReader reader2 = command.ExecuteReader())
@@ -933,14 +933,14 @@ namespace WMS.WebService.Manager.DatabaseClasses
                             command.Parameters.Clear();
                             command.Parameters.AddWithValue("int_value", document.int_value);
                             command.Parameters.AddWithValue("id_document_erp_setting", document.id_document_erp_setting);
-                            command.Parameters.AddWithValue("id_setting_type", (int)OPTIONAL_SOURCE_WH);
+                            command.Parameters.AddWithValue("id_setting_type", OPTIONAL_SOURCE_WH);
 
                             command.ExecuteNonQuery();
 
                             command.CommandText = "SELECT * FROM document_setting WHERE id_document_erp_setting = @id_document_erp_setting AND id_setting_type = @id_setting_type AND int_value = @int_value";
                             command.Parameters.Clear();
                             command.Parameters.AddWithValue("id_document_erp_setting", document.id_document_erp_setting);
-                            command.Parameters.AddWithValue("id_setting_type", (int)OPTIONAL_DESTINATION_WH);
+                            command.Parameters.AddWithValue("id_setting_type", OPTIONAL_DESTINATION_WH);
                             command.Parameters.AddWithValue("int_value", document.int_value);
 
                             using (SqlDataReader reader2 = command.ExecuteReader())
@@ -964,7 +964,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                             command.Parameters.Clear();
                             command.Parameters.AddWithValue("int_value", document.int_value);
                             command.Parameters.AddWithValue("id_document_erp_setting", document.id_document_erp_setting);
-                            command.Parameters.AddWithValue("id_setting_type", (int)OPTIONAL_DESTINATION_WH);
+                            command.Parameters.AddWithValue("id_setting_type", OPTIONAL_DESTINATION_WH);
 
                             command.ExecuteNonQuery();
 
@@ -974,7 +974,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                             command.CommandText = "SELECT id FROM document_setting WHERE id_document_erp_setting = @id_document_erp_setting AND id_setting_type = @id_setting_type AND int_value = @int_value";
                             command.Parameters.Clear();
                             command.Parameters.AddWithValue("id_document_erp_setting", document.id_document_erp_setting);
-                            command.Parameters.AddWithValue("id_setting_type", (int)EnumErpSettingType.WAREHOUSE_PICKING_ROUTE_COMPATIBILITY);
+                            command.Parameters.AddWithValue("id_setting_type", EnumErpSettingType.WAREHOUSE_PICKING_ROUTE_COMPATIBILITY);
                             command.Parameters.AddWithValue("int_value", document.location.location_id);
 
                             int documentSettingId = 0;
@@ -994,7 +994,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                 command.Parameters.Clear();
                                 command.Parameters.AddWithValue("int_value", document.location.location_id);
                                 command.Parameters.AddWithValue("id_document_erp_setting", document.id_document_erp_setting);
-                                command.Parameters.AddWithValue("id_setting_type", (int)EnumErpSettingType.WAREHOUSE_PICKING_ROUTE_COMPATIBILITY);
+                                command.Parameters.AddWithValue("id_setting_type", EnumErpSettingType.WAREHOUSE_PICKING_ROUTE_COMPATIBILITY);
                                 documentSettingId = Convert.ToInt32(command.ExecuteScalar());
                             }
 
@@ -1086,16 +1086,16 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                     foreach (DocumentWarehouses document in filteredList)
                     {
-                        if (document.id_setting_type == (int)EnumErpSettingType.OPTIONAL_SOURCE_WH)
+                        if (document.id_setting_type == EnumErpSettingType.OPTIONAL_SOURCE_WH)
                         {
                             // Any id_setting_type other than OPTIONAL_SOURCE_WH is written as
                             // OPTIONAL_DESTINATION_WH.
-                            dataTable.Rows.Add(document.id_document_erp_setting, (int)EnumErpSettingType.OPTIONAL_SOURCE_WH, document.int_value);
+                            dataTable.Rows.Add(document.id_document_erp_setting, EnumErpSettingType.OPTIONAL_SOURCE_WH, document.int_value);
                         }
 
                         else
                         {
-                            dataTable.Rows.Add(document.id_document_erp_setting, (int)EnumErpSettingType.OPTIONAL_DESTINATION_WH, document.int_value);
+                            dataTable.Rows.Add(document.id_document_erp_setting, EnumErpSettingType.OPTIONAL_DESTINATION_WH, document.int_value);
                         }
                     }
 
@@ -1155,14 +1155,14 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                     foreach (DocumentWarehouses document in filteredList)
                     {
-                        if (document.id_setting_type == (int)EnumErpSettingType.OPTIONAL_SOURCE_WH)
+                        if (document.id_setting_type == EnumErpSettingType.OPTIONAL_SOURCE_WH)
                         {
-                            dataTable.Rows.Add(document.id_document_erp_setting, (int)EnumErpSettingType.OPTIONAL_SOURCE_WH, document.int_value);
+                            dataTable.Rows.Add(document.id_document_erp_setting, EnumErpSettingType.OPTIONAL_SOURCE_WH, document.int_value);
                         }
 
                         else
                         {
-                            dataTable.Rows.Add(document.id_document_erp_setting, (int)EnumErpSettingType.OPTIONAL_DESTINATION_WH, document.int_value);
+                            dataTable.Rows.Add(document.id_document_erp_setting, EnumErpSettingType.OPTIONAL_DESTINATION_WH, document.int_value);
                         }
                     }
 
@@ -1276,73 +1276,73 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
             foreach (DocumentSetting item in settingsList)
             {
-                if (item.id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_1_NAME)
+                if (item.id_setting_type == EnumErpSettingType.CUSTOM_FIELD_1_NAME)
                 {
                     CF1.name = item.string_value;
                     CF1.name_type = item.id_setting_type;
                 }
 
-                else if (item.id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_1_VISIBLE)
+                else if (item.id_setting_type == EnumErpSettingType.CUSTOM_FIELD_1_VISIBLE)
                 {
                     CF1.visible = (item.int_value.HasValue && item.int_value.Value == 1) ? true : false;
                     CF1.visible_type = item.id_setting_type;
                 }
 
-                else if (item.id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_1_EDITABLE)
+                else if (item.id_setting_type == EnumErpSettingType.CUSTOM_FIELD_1_EDITABLE)
                 {
                     CF1.editable = (item.int_value.HasValue && item.int_value.Value == 1) ? true : false;
                     CF1.editable_type = item.id_setting_type;
                 }
 
-                else if (item.id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_1_OBLIGATORY)
+                else if (item.id_setting_type == EnumErpSettingType.CUSTOM_FIELD_1_OBLIGATORY)
                 {
                     CF1.obligatory = (item.int_value.HasValue && item.int_value.Value == 1) ? true : false;
                     CF1.obligatory_type = item.id_setting_type;
                 }
 
-                else if (item.id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_1_DATE_SELECTION)
+                else if (item.id_setting_type == EnumErpSettingType.CUSTOM_FIELD_1_DATE_SELECTION)
                 {
                     CF1.date_selection = (item.int_value.HasValue && item.int_value.Value == 1) ? true : false;
                     CF1.date_selection_type = item.id_setting_type;
                 }
 
-                else if (item.id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_1_OBLIGATORY_DATE_SELECTION)
+                else if (item.id_setting_type == EnumErpSettingType.CUSTOM_FIELD_1_OBLIGATORY_DATE_SELECTION)
                 {
                     CF1.obligatory_date_selection = (item.int_value.HasValue && item.int_value.Value == 1) ? true : false;
                     CF1.obligatory_date_selection_type = item.id_setting_type;
                 }
 
-                else if (item.id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_2_NAME)
+                else if (item.id_setting_type == EnumErpSettingType.CUSTOM_FIELD_2_NAME)
                 {
                     CF2.name = item.string_value;
                     CF2.name_type = item.id_setting_type;
                 }
 
-                else if (item.id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_2_VISIBLE)
+                else if (item.id_setting_type == EnumErpSettingType.CUSTOM_FIELD_2_VISIBLE)
                 {
                     CF2.visible = (item.int_value.HasValue && item.int_value.Value == 1) ? true : false;
                     CF2.visible_type = item.id_setting_type;
                 }
 
-                else if (item.id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_2_EDITABLE)
+                else if (item.id_setting_type == EnumErpSettingType.CUSTOM_FIELD_2_EDITABLE)
                 {
                     CF2.editable = (item.int_value.HasValue && item.int_value.Value == 1) ? true : false;
                     CF2.editable_type = item.id_setting_type;
                 }
 
-                else if (item.id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_2_OBLIGATORY)
+                else if (item.id_setting_type == EnumErpSettingType.CUSTOM_FIELD_2_OBLIGATORY)
                 {
                     CF2.obligatory = (item.int_value.HasValue && item.int_value.Value == 1) ? true : false;
                     CF2.obligatory_type = item.id_setting_type;
                 }
 
-                else if (item.id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_2_DATE_SELECTION)
+                else if (item.id_setting_type == EnumErpSettingType.CUSTOM_FIELD_2_DATE_SELECTION)
                 {
                     CF2.date_selection = (item.int_value.HasValue && item.int_value.Value == 1) ? true : false;
                     CF2.date_selection_type = item.id_setting_type;
                 }
 
-                else if (item.id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_2_OBLIGATORY_DATE_SELECTION)
+                else if (item.id_setting_type == EnumErpSettingType.CUSTOM_FIELD_2_OBLIGATORY_DATE_SELECTION)
                 {
                     CF2.obligatory_date_selection = (item.int_value.HasValue && item.int_value.Value == 1) ? true : false;
                     CF2.obligatory_date_selection_type = item.id_setting_type;
@@ -1538,439 +1538,439 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
             if (property.Name.ToLower() == "add_amount_in_gs1_when_scanned".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.ADD_AMOUNT_IN_GS1_WHEN_SCANNED;
+                documentSetting.id_setting_type = EnumErpSettingType.ADD_AMOUNT_IN_GS1_WHEN_SCANNED;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "add_amount_in_packing_when_scanned".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.ADD_AMOUNT_IN_PACKING_WHEN_SCANNED;
+                documentSetting.id_setting_type = EnumErpSettingType.ADD_AMOUNT_IN_PACKING_WHEN_SCANNED;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "add_one_piece_when_scanned".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.ADD_ONE_PIECE_WHEN_SCANNED;
+                documentSetting.id_setting_type = EnumErpSettingType.ADD_ONE_PIECE_WHEN_SCANNED;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "add_pack_amount_on_position".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.ADD_PACK_AMOUNT_ON_POSITION;
+                documentSetting.id_setting_type = EnumErpSettingType.ADD_PACK_AMOUNT_ON_POSITION;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "allow_connecting_multiple_documents".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.ALLOW_CONNECTING_MULTIPLE_DOCUMENTS;
+                documentSetting.id_setting_type = EnumErpSettingType.ALLOW_CONNECTING_MULTIPLE_DOCUMENTS;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "allow_issue_lot_not_on_stock".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.ALLOW_ISSUE_LOT_NOT_ON_STOCK;
+                documentSetting.id_setting_type = EnumErpSettingType.ALLOW_ISSUE_LOT_NOT_ON_STOCK;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.ALLOW_MORE_THAN_ORDERED_AMOUNT_INPUT;
+                documentSetting.id_setting_type = EnumErpSettingType.ALLOW_MORE_THAN_ORDERED_AMOUNT_INPUT;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "allow_negative_amount_on_position".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.ALLOW_NEGATIVE_AMOUNT_ON_POSITION;
+                documentSetting.id_setting_type = EnumErpSettingType.ALLOW_NEGATIVE_AMOUNT_ON_POSITION;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "automatically_confirm_all_locations_on_document".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.AUTOMATICALLY_CONFIRM_ALL_LOCATIONS_ON_DOCUMENT;
+                documentSetting.id_setting_type = EnumErpSettingType.AUTOMATICALLY_CONFIRM_ALL_LOCATIONS_ON_DOCUMENT;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "automatic_product_confirm".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.AUTOMATIC_PRODUCT_CONFIRM;
+                documentSetting.id_setting_type = EnumErpSettingType.AUTOMATIC_PRODUCT_CONFIRM;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "block_document_close_if_not_100_completed".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.BLOCK_DOCUMENT_CLOSE_IF_NOT_100_COMPLETED;
+                documentSetting.id_setting_type = EnumErpSettingType.BLOCK_DOCUMENT_CLOSE_IF_NOT_100_COMPLETED;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "block_export".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.BLOCK_EXPORT;
+                documentSetting.id_setting_type = EnumErpSettingType.BLOCK_EXPORT;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CARGO_LIST_CHECK_PRODUCT_OVERSHIP;
+                documentSetting.id_setting_type = EnumErpSettingType.CARGO_LIST_CHECK_PRODUCT_OVERSHIP;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CHECK_IF_SERIAL_DUE_DATE_EXPIRED;
+                documentSetting.id_setting_type = EnumErpSettingType.CHECK_IF_SERIAL_DUE_DATE_EXPIRED;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "close_erp_document_on_export".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CLOSE_ERP_DOCUMENT_ON_EXPORT;
+                documentSetting.id_setting_type = EnumErpSettingType.CLOSE_ERP_DOCUMENT_ON_EXPORT;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CONVERT_RECEIVE_TO_SALE_ON_EXPORT;
+                documentSetting.id_setting_type = EnumErpSettingType.CONVERT_RECEIVE_TO_SALE_ON_EXPORT;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "custom_field_1_name".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_1_NAME;
+                documentSetting.id_setting_type = EnumErpSettingType.CUSTOM_FIELD_1_NAME;
                 var value = property.GetValue(document, null);
                 documentSetting.string_value = (string)value;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_1_EDITABLE;
+                documentSetting.id_setting_type = EnumErpSettingType.CUSTOM_FIELD_1_EDITABLE;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_1_OBLIGATORY;
+                documentSetting.id_setting_type = EnumErpSettingType.CUSTOM_FIELD_1_OBLIGATORY;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_1_DATE_SELECTION;
+                documentSetting.id_setting_type = EnumErpSettingType.CUSTOM_FIELD_1_DATE_SELECTION;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_1_OBLIGATORY_DATE_SELECTION;
+                documentSetting.id_setting_type = EnumErpSettingType.CUSTOM_FIELD_1_OBLIGATORY_DATE_SELECTION;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_1_VISIBLE;
+                documentSetting.id_setting_type = EnumErpSettingType.CUSTOM_FIELD_1_VISIBLE;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "custom_field_2_name".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_2_NAME;
+                documentSetting.id_setting_type = EnumErpSettingType.CUSTOM_FIELD_2_NAME;
                 var value = property.GetValue(document, null);
                 documentSetting.string_value = (string)value;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_2_VISIBLE;
+                documentSetting.id_setting_type = EnumErpSettingType.CUSTOM_FIELD_2_VISIBLE;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_2_EDITABLE;
+                documentSetting.id_setting_type = EnumErpSettingType.CUSTOM_FIELD_2_EDITABLE;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_2_OBLIGATORY;
+                documentSetting.id_setting_type = EnumErpSettingType.CUSTOM_FIELD_2_OBLIGATORY;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_2_DATE_SELECTION;
+                documentSetting.id_setting_type = EnumErpSettingType.CUSTOM_FIELD_2_DATE_SELECTION;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.CUSTOM_FIELD_1_OBLIGATORY_DATE_SELECTION;
+                documentSetting.id_setting_type = EnumErpSettingType.CUSTOM_FIELD_1_OBLIGATORY_DATE_SELECTION;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.DEFAULT_DESTINATION_WH;
+                documentSetting.id_setting_type = EnumErpSettingType.DEFAULT_DESTINATION_WH;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "default_order_confirm_status".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.DEFAULT_ORDER_CONFIRM_STATUS;
+                documentSetting.id_setting_type = EnumErpSettingType.DEFAULT_ORDER_CONFIRM_STATUS;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "default_printer_on_document".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.DEFAULT_PRINTER_ON_DOCUMENT;
+                documentSetting.id_setting_type = EnumErpSettingType.DEFAULT_PRINTER_ON_DOCUMENT;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.DEFAULT_SOURCE_WH;
+                documentSetting.id_setting_type = EnumErpSettingType.DEFAULT_SOURCE_WH;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "department_required".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.DEPARTMENT_REQUIRED;
+                documentSetting.id_setting_type = EnumErpSettingType.DEPARTMENT_REQUIRED;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.DOCUMENT_ADD_INFO_AUTOMATIC_CONFIRM;
+                documentSetting.id_setting_type = EnumErpSettingType.DOCUMENT_ADD_INFO_AUTOMATIC_CONFIRM;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.ENABLE_ADD_POSITION;
+                documentSetting.id_setting_type = EnumErpSettingType.ENABLE_ADD_POSITION;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "fefo_issue_mandatory".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.FEFO_ISSUE_MANDATORY;
+                documentSetting.id_setting_type = EnumErpSettingType.FEFO_ISSUE_MANDATORY;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "export_document_note_to_saop_work_order".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.EXPORT_DOCUMENT_NOTE_TO_SAOP_WORK_ORDER;
+                documentSetting.id_setting_type = EnumErpSettingType.EXPORT_DOCUMENT_NOTE_TO_SAOP_WORK_ORDER;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "export_position_note_to_saop_work_order".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.EXPORT_POSITION_NOTE_TO_SAOP_WORK_ORDER;
+                documentSetting.id_setting_type = EnumErpSettingType.EXPORT_POSITION_NOTE_TO_SAOP_WORK_ORDER;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "export_position_order".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.EXPORT_POSITION_ORDER;
+                documentSetting.id_setting_type = EnumErpSettingType.EXPORT_POSITION_ORDER;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "fill_to_the_expected_quantity_when_scanned".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED;
+                documentSetting.id_setting_type = EnumErpSettingType.FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "generate_label".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.GENERATE_LABEL;
+                documentSetting.id_setting_type = EnumErpSettingType.GENERATE_LABEL;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = (int)value;
             }
             else if (property.Name.ToLower() == "hide_document_internal_note".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.HIDE_DOCUMENT_INTERNAL_NOTE;
+                documentSetting.id_setting_type = EnumErpSettingType.HIDE_DOCUMENT_INTERNAL_NOTE;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "hide_document_note".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.HIDE_DOCUMENT_NOTE;
+                documentSetting.id_setting_type = EnumErpSettingType.HIDE_DOCUMENT_NOTE;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "hide_position_internal_note".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.HIDE_POSITION_INTERNAL_NOTE;
+                documentSetting.id_setting_type = EnumErpSettingType.HIDE_POSITION_INTERNAL_NOTE;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "hide_position_note".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.HIDE_POSITION_NOTE;
+                documentSetting.id_setting_type = EnumErpSettingType.HIDE_POSITION_NOTE;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.LIMIT_AMOUNT_ON_POSITION_ENABLED;
+                documentSetting.id_setting_type = EnumErpSettingType.LIMIT_AMOUNT_ON_POSITION_ENABLED;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "jungheinrich_enabled".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.JUNGHEINRICH_ENABLED;
+                documentSetting.id_setting_type = EnumErpSettingType.JUNGHEINRICH_ENABLED;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "limit_amount_on_position_by_packages".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.LIMIT_AMOUNT_ON_POSITION_BY_PACKAGES;
+                documentSetting.id_setting_type = EnumErpSettingType.LIMIT_AMOUNT_ON_POSITION_BY_PACKAGES;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.NAVIGATED_ROUTE_TYPE;
+                documentSetting.id_setting_type = EnumErpSettingType.NAVIGATED_ROUTE_TYPE;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.OPTIONAL_DESTINATION_WH;
+                documentSetting.id_setting_type = EnumErpSettingType.OPTIONAL_DESTINATION_WH;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.OPTIONAL_SOURCE_WH;
+                documentSetting.id_setting_type = EnumErpSettingType.OPTIONAL_SOURCE_WH;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "pantheon_show_certificate_warning".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.PANTHEON_SHOW_CERTIFICATE_WARNING;
+                documentSetting.id_setting_type = EnumErpSettingType.PANTHEON_SHOW_CERTIFICATE_WARNING;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "pantheon_show_description_warning".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.PANTHEON_SHOW_DESCRIPTION_WARNING;
+                documentSetting.id_setting_type = EnumErpSettingType.PANTHEON_SHOW_DESCRIPTION_WARNING;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "pantheon_show_note_warning".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.PANTHEON_SHOW_NOTE_WARNING;
+                documentSetting.id_setting_type = EnumErpSettingType.PANTHEON_SHOW_NOTE_WARNING;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "pantheon_show_technical_description_warning".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.PANTHEON_SHOW_TECHNICAL_DESCRIPTION_WARNING;
+                documentSetting.id_setting_type = EnumErpSettingType.PANTHEON_SHOW_TECHNICAL_DESCRIPTION_WARNING;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.PERSON_REQUIRED;
+                documentSetting.id_setting_type = EnumErpSettingType.PERSON_REQUIRED;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "pricer_enabled".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.PRICER_ENABLED;
+                documentSetting.id_setting_type = EnumErpSettingType.PRICER_ENABLED;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.PRODUCT_DISPLAY_CUSTOM_FIELD_1;
+                documentSetting.id_setting_type = EnumErpSettingType.PRODUCT_DISPLAY_CUSTOM_FIELD_1;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.PRODUCT_DISPLAY_CUSTOM_FIELD_2;
+                documentSetting.id_setting_type = EnumErpSettingType.PRODUCT_DISPLAY_CUSTOM_FIELD_2;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.PRODUCT_DISPLAY_CUSTOM_FIELD_3;
+                documentSetting.id_setting_type = EnumErpSettingType.PRODUCT_DISPLAY_CUSTOM_FIELD_3;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.PUT_POSITION_INTO_ISSUE_POSITIONS;
+                documentSetting.id_setting_type = EnumErpSettingType.PUT_POSITION_INTO_ISSUE_POSITIONS;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "saop_get_pdf_for_document".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.SAOP_GET_PDF_FOR_DOCUMENT;
+                documentSetting.id_setting_type = EnumErpSettingType.SAOP_GET_PDF_FOR_DOCUMENT;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "saop_report_id_for_document".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.SAOP_REPORT_ID_FOR_DOCUMENT;
+                documentSetting.id_setting_type = EnumErpSettingType.SAOP_REPORT_ID_FOR_DOCUMENT;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = (int?)value;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.SAOP_REPORT_NUMBER_OF_COPIES;
+                documentSetting.id_setting_type = EnumErpSettingType.SAOP_REPORT_NUMBER_OF_COPIES;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "scanned_code_reflection".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.SCANNED_CODE_REFLECTION;
+                documentSetting.id_setting_type = EnumErpSettingType.SCANNED_CODE_REFLECTION;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = (int)value;
             }
             else if (property.Name.ToLower() == "serial_number_is_optional".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.SERIAL_NUMBER_IS_OPTIONAL;
+                documentSetting.id_setting_type = EnumErpSettingType.SERIAL_NUMBER_IS_OPTIONAL;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "set_document_note_if_position_note_for_serial_or_date_exists".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.SET_DOCUMENT_NOTE_IF_POSITION_NOTE_FOR_SERIAL_OR_DATE_EXISTS;
+                documentSetting.id_setting_type = EnumErpSettingType.SET_DOCUMENT_NOTE_IF_POSITION_NOTE_FOR_SERIAL_OR_DATE_EXISTS;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = (int)value;
             }
             else if (property.Name.ToLower() == "number_of_packages".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.NUMBER_OF_PACKAGES;
+                documentSetting.id_setting_type = EnumErpSettingType.NUMBER_OF_PACKAGES;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "set_position_note_if_serial_date_shorter_than_the_minimum_for_customer".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.SET_POSITION_NOTE_IF_SERIAL_DATE_SHORTER_THAN_THE_MINIMUM_FOR_CUSTOMER;
+                documentSetting.id_setting_type = EnumErpSettingType.SET_POSITION_NOTE_IF_SERIAL_DATE_SHORTER_THAN_THE_MINIMUM_FOR_CUSTOMER;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "set_position_note_if_serial_or_date_not_as_expected".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.SET_POSITION_NOTE_IF_SERIAL_OR_DATE_NOT_AS_EXPECTED;
+                documentSetting.id_setting_type = EnumErpSettingType.SET_POSITION_NOTE_IF_SERIAL_OR_DATE_NOT_AS_EXPECTED;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.SHOW_WAREHOUSE_MODIFY;
+                documentSetting.id_setting_type = EnumErpSettingType.SHOW_WAREHOUSE_MODIFY;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.USE_CONFIRMED_COLUMN;
+                documentSetting.id_setting_type = EnumErpSettingType.USE_CONFIRMED_COLUMN;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
             else if (property.Name.ToLower() == "wms_order".ToLower())
             {
-                documentSetting.id_setting_type = (int)EnumErpSettingType.WMS_ORDER;
+                documentSetting.id_setting_type = EnumErpSettingType.WMS_ORDER;
                 var value = property.GetValue(document, null);
                 documentSetting.int_value = ((bool)value) ? (int)EnumBoolean.TRUE : (int)EnumBoolean.FALSE;
             }
@@ -2400,8 +2400,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@id_document_erp_setting", documentErpSettingId);
-                    command.Parameters.AddWithValue("@custom_field_1_name", (int)EnumErpSettingType.CUSTOM_FIELD_1_NAME);
-                    command.Parameters.AddWithValue("@custom_field_2_name", (int)EnumErpSettingType.CUSTOM_FIELD_2_NAME);
+                    command.Parameters.AddWithValue("@custom_field_1_name", EnumErpSettingType.CUSTOM_FIELD_1_NAME);
+                    command.Parameters.AddWithValue("@custom_field_2_name", EnumErpSettingType.CUSTOM_FIELD_2_NAME);
 
                     using (SqlDataReader reader = command.ExecuteReader())
                     {
@@ -2414,7 +2414,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                             // not read, which is taken to mean no usable setting type.
                             if (id_setting_type != -1)
                             {
-                                if (id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_1_NAME)
+                                if (id_setting_type == EnumErpSettingType.CUSTOM_FIELD_1_NAME)
                                 {
                                     FinalScreenSetting customFieldItem1 = finalScreenSettingList.Find(item => item.id_final_screen_setting == (int)EnumFinalScreenSetting.CUSTOM_FIELD_1);
                                     // The obligatory-date entry of a custom field takes the same
@@ -2427,7 +2427,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                         customFieldItem2.title = string_value;
                                 }
 
-                                else if (id_setting_type == (int)EnumErpSettingType.CUSTOM_FIELD_2_NAME)
+                                else if (id_setting_type == EnumErpSettingType.CUSTOM_FIELD_2_NAME)
                                 {
                                     FinalScreenSetting customFieldItem1 = finalScreenSettingList.Find(item => item.id_final_screen_setting == (int)EnumFinalScreenSetting.CUSTOM_FIELD_2);
                                     FinalScreenSetting customFieldItem2 = finalScreenSettingList.Find(item => item.id_final_screen_setting == (int)EnumFinalScreenSetting.CUSTOM_FIELD_2_OBLIGATORY_DATE_SELECTION);
