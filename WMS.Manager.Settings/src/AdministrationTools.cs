@@ -137,8 +137,8 @@ namespace WMS.Manager.Settings
                 }
                 else
                 {
-                    var cfit = new ExceptionDeserializer(ls);
-                    var errorMsg = cfit.getErrorDetail(response);
+                    var exceptionDeserializer = new ExceptionDeserializer(ls);
+                    var errorMsg = exceptionDeserializer.getErrorDetail(response);
                     // Only the error code is shown, not the full detail.
                     XtraMessageBox.Show(errorMsg.eCode);
 
@@ -148,8 +148,8 @@ namespace WMS.Manager.Settings
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                var cfit = new ExceptionDeserializer(ls);
-                XtraMessageBox.Show(cfit.getCatchErrorDetail(ex, null, "shrinkDatabase"));
+                var exceptionDeserializer = new ExceptionDeserializer(ls);
+                XtraMessageBox.Show(exceptionDeserializer.getCatchErrorDetail(ex, null, "shrinkDatabase"));
             }
             return false;
         }
@@ -172,8 +172,8 @@ namespace WMS.Manager.Settings
                 }
                 else
                 {
-                    var cfit = new ExceptionDeserializer(ls);
-                    var errorMsg = cfit.getErrorDetail(response);
+                    var exceptionDeserializer = new ExceptionDeserializer(ls);
+                    var errorMsg = exceptionDeserializer.getErrorDetail(response);
                     XtraMessageBox.Show(errorMsg.eCode);
 
                     this.Cursor = Cursors.Default;
@@ -182,8 +182,8 @@ namespace WMS.Manager.Settings
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                var cfit = new ExceptionDeserializer(ls);
-                XtraMessageBox.Show(cfit.getCatchErrorDetail(ex, null, "rebuildIndexesInDatabase"));
+                var exceptionDeserializer = new ExceptionDeserializer(ls);
+                XtraMessageBox.Show(exceptionDeserializer.getCatchErrorDetail(ex, null, "rebuildIndexesInDatabase"));
             }
             return false;
         }

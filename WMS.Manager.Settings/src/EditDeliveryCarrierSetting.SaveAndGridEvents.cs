@@ -236,13 +236,13 @@ namespace WMS.Manager.Settings
                     {
                         if (selectedRows.Contains(i))
                         {
-                            var selectSevice = gvAdditionalServices.GetRow(i) as AdditionalServices;
-                            var listService = _additionalServicesList.First(s => s.ServiceId.Equals(selectSevice.ServiceId));
-                            selectSevice.IsEnabled = !selectSevice.IsEnabled;
-                            if (selectSevice.IsDefault) selectSevice.IsDefault = false;
+                            var selectedService = gvAdditionalServices.GetRow(i) as AdditionalServices;
+                            var listService = _additionalServicesList.First(s => s.ServiceId.Equals(selectedService.ServiceId));
+                            selectedService.IsEnabled = !selectedService.IsEnabled;
+                            if (selectedService.IsDefault) selectedService.IsDefault = false;
                             listService.IsDefault = false;
-                            SaveService(selectSevice);
-                            listService.IsEnabled = selectSevice.IsEnabled;
+                            SaveService(selectedService);
+                            listService.IsEnabled = selectedService.IsEnabled;
                         }
                     }
                 }
@@ -252,17 +252,17 @@ namespace WMS.Manager.Settings
                     {
                         if (selectedRows.Contains(i))
                         {
-                            var selectSevice = gvAdditionalServices.GetRow(i) as AdditionalServices;
-                            if (!checkAdditionalServicesRules(selectSevice, _additionalServicesDictionary))
+                            var selectedService = gvAdditionalServices.GetRow(i) as AdditionalServices;
+                            if (!checkAdditionalServicesRules(selectedService, _additionalServicesDictionary))
                             {
                                 continue;
                             }
-                            var listService = _additionalServicesList.First(s => s.ServiceId.Equals(selectSevice.ServiceId));
-                            selectSevice.IsDefault = !selectSevice.IsDefault;
-                            if (selectSevice.IsEnabled) selectSevice.IsEnabled = false;
+                            var listService = _additionalServicesList.First(s => s.ServiceId.Equals(selectedService.ServiceId));
+                            selectedService.IsDefault = !selectedService.IsDefault;
+                            if (selectedService.IsEnabled) selectedService.IsEnabled = false;
                             listService.IsEnabled = false;
-                            SaveService(selectSevice);
-                            listService.IsDefault = selectSevice.IsDefault;
+                            SaveService(selectedService);
+                            listService.IsDefault = selectedService.IsDefault;
                         }
                     }
                 }

@@ -222,12 +222,12 @@ namespace WMS.Manager.Settings
         {
             // The edit dialog gets the row object itself; the list is reloaded from the service
             // only when the dialog returns OK.
-            using (EditScales edPayMethod = new EditScales(scales,_settings))
+            using (EditScales editScales = new EditScales(scales,_settings))
             {
-                edPayMethod.StartPosition = FormStartPosition.CenterParent;
-                edPayMethod.ShowDialog();
+                editScales.StartPosition = FormStartPosition.CenterParent;
+                editScales.ShowDialog();
 
-                if (edPayMethod.DialogResult == System.Windows.Forms.DialogResult.OK)
+                if (editScales.DialogResult == System.Windows.Forms.DialogResult.OK)
                 {
                     getScalesAsync();
                 }
@@ -238,12 +238,12 @@ namespace WMS.Manager.Settings
         private void btnAddScale_Click(object sender, EventArgs e)
         {
             // A null scale opens the dialog in add mode; Cancel leaves the grid untouched.
-            using (EditScales edPayMethod = new EditScales(null,_settings))
+            using (EditScales editScales = new EditScales(null,_settings))
             {
-                edPayMethod.StartPosition = FormStartPosition.CenterParent;
-                edPayMethod.ShowDialog();
+                editScales.StartPosition = FormStartPosition.CenterParent;
+                editScales.ShowDialog();
 
-                if (edPayMethod.DialogResult == System.Windows.Forms.DialogResult.OK)
+                if (editScales.DialogResult == System.Windows.Forms.DialogResult.OK)
                 {
                     getScalesAsync();
                 }

@@ -351,17 +351,17 @@ namespace WMS.Manager.Settings
             }
         }
 
-        private void ShowEditDeliveryCarrierSetting(DeliveryCarrierSetting deliveryNote)
+        private void ShowEditDeliveryCarrierSetting(DeliveryCarrierSetting deliveryCarrierSetting)
         {
-            using (EditDeliveryCarrierSetting EditDeliveryCarrierSettingFormObj = new EditDeliveryCarrierSetting(deliveryNote, _settings))
+            using (EditDeliveryCarrierSetting EditDeliveryCarrierSettingFormObj = new EditDeliveryCarrierSetting(deliveryCarrierSetting, _settings))
             {
                 EditDeliveryCarrierSettingFormObj.StartPosition = FormStartPosition.CenterParent;
                 EditDeliveryCarrierSettingFormObj.ShowDialog();
-                // Only OK triggers a repaint. Reassigning deliveryNote changes only the local
+                // Only OK triggers a repaint. Reassigning deliveryCarrierSetting changes only the local
                 // parameter; the grid repaints from the row objects already in its list.
                 if (EditDeliveryCarrierSettingFormObj.DialogResult == DialogResult.OK)
                 {
-                    deliveryNote = EditDeliveryCarrierSettingFormObj.getDeliveryCarrierSetting();
+                    deliveryCarrierSetting = EditDeliveryCarrierSettingFormObj.getDeliveryCarrierSetting();
                     gcDeliveryCarrierSetting.RefreshDataSource();
                 }
             }
