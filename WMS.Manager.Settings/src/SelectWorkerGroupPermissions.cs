@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Text;
 using System.Windows.Forms;
+using WMS.Domain;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
@@ -185,37 +186,37 @@ namespace WMS.Manager.Settings
                 e.Column.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
                 // Each number from 1 to 16 maps to a localised resource key. A new permission type
                 // needs a new key and a new branch here.
-                if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 1)
+                if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.DISPLAY_SETTINGS_TAB)
                     e.DisplayText = ls.GetString("PermissionType_DISPLAY_SETTINGS_TAB");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 2)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.DISPLAY_SYSTEM_SETTINGS_TAB)
                     e.DisplayText = ls.GetString("PermissionType_DISPLAY_SYSTEM_SETTINGS_TAB");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 3)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.CHANGE_WORKER_GROUP)
                     e.DisplayText = ls.GetString("PermissionType_CHANGE_WORKER_GROUP");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 4)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.MOVE_DOCUMENT_FROM_WAITING_ROOM_TO_TERMINAL)
                     e.DisplayText = ls.GetString("PermissionType_MOVE_DOCUMENT_FROM_WAITING_ROOM_TO_TERMINAL");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 5)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.MOVE_DOCUMENT_FROM_COMPLETED_TO_WAITING_ROOM)
                     e.DisplayText = ls.GetString("PermissionType_MOVE_DOCUMENT_FROM_COMPLETED_TO_WAITING_ROOM");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 6)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.UNLOCK_ORDER_IN_ERP)
                     e.DisplayText = ls.GetString("PermissionType_UNLOCK_ORDER_IN_ERP");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 7)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.CHANGE_DUE_DATE_FOR_LOT)
                     e.DisplayText = ls.GetString("PermissionType_CHANGE_DUE_DATE_FOR_LOT");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 8)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.ASSIGN_USERS_TO_ORDER)
                     e.DisplayText = ls.GetString("PermissionType_ASSIGN_USERS_TO_ORDER");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 9)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.CREATE_RECEIVE_DOCUMENT_ON_GROUND_LOCATION_FROM_ORDER_SCREEN)
                     e.DisplayText = ls.GetString("PermissionType_CREATE_RECEIVE_DOCUMENT_ON_GROUND_LOCATION_FROM_ORDER_SCREEN");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 10)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.MAKE_CHANGES_ON_INVENTORY_SCREEN)
                     e.DisplayText = ls.GetString("PermissionType_MAKE_CHANGES_ON_INVENTORY_SCREEN");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 11)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.MAKE_CHANGES_ON_CARGO_LIST_SCREEN)
                     e.DisplayText = ls.GetString("PermissionType_MAKE_CHANGES_ON_CARGO_LIST_SCREEN");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 12)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.RECREATE_POSTAL_LABEL_AND_CANCEL_EXISTING_ONES)
                     e.DisplayText = ls.GetString("PermissionType_RECREATE_POSTAL_LABEL_AND_CANCEL_EXISTING_ONES");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 13)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.CREATE_NEW_DOCUMENT_FROM_VIEW_STOCK)
                     e.DisplayText = ls.GetString("PermissionType_CREATE_NEW_DOCUMENT_FROM_VIEW_STOCK");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 14)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.PICKING_POSITION_DETAILS_CHANGE_AVAILABLE_AMOUNT)
                     e.DisplayText = ls.GetString("PermissionType_PICKING_POSITION_DETAILS_CHANGE_AVAILABLE_AMOUNT");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 15)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.PICKING_HEAD_CHANGE_CONFIRMED_STATUS)
                     e.DisplayText = ls.GetString("PermissionType_PICKING_HEAD_CHANGE_CONFIRMED_STATUS");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 16)
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == IFC.PERMISSION_TYPE.PICKING_POSITION_CHANGE_CONFIRMED_STATUS)
                     e.DisplayText = ls.GetString("PermissionType_PICKING_POSITION_CHANGE_CONFIRMED_STATUS");
             }
         }

@@ -1,3 +1,4 @@
+using WMS.Domain.Enumerators;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using System;
@@ -207,11 +208,11 @@ namespace WMS.Manager.Settings
             {
                 // Only ids 5 and 6 get a Type text; rows with any other id keep whatever Type the
                 // server sent.
-                if (item.Id_event_type == 5)
+                if (item.Id_event_type == EnumEventType.TRANSFER_IN)
                 {
                     item.Type = ls.GetString("TransferLog_IN");
                 }
-                if (item.Id_event_type == 6)
+                if (item.Id_event_type == EnumEventType.TRANSFER_OUT)
                 {
                     item.Type = ls.GetString("TransferLog_OUT");
                 }
