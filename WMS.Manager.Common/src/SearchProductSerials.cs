@@ -145,7 +145,7 @@ namespace WMS.Manager.Common
         {
             // GetFocusedRow returns null when the grid is empty, and then the dialog stays open.
             ProductSerial item = (ProductSerial)gvSearchProductSerials.GetFocusedRow();
-            if ((object)item != null)
+            if (item != null)
             {
                 _selectedProductSerials = item;
 
@@ -167,7 +167,7 @@ namespace WMS.Manager.Common
             if (info.InRowCell)
             {
                 int rowHandle = info.RowHandle;
-                if (rowHandle != (int)DevExpress.XtraGrid.GridControl.InvalidRowHandle)
+                if (rowHandle != DevExpress.XtraGrid.GridControl.InvalidRowHandle)
                 {
                     _selectedProductSerials = gvSearchProductSerials.GetRow(rowHandle) as ProductSerial;
 

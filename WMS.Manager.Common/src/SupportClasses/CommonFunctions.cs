@@ -10,13 +10,12 @@ namespace WMS.Manager.Common.SupportClasses
         /// </summary>
         public static string getWindowsUser()
         {
-            string wUser = "";
             try
             {
-                System.Security.Principal.WindowsIdentity wUser2 = System.Security.Principal.WindowsIdentity.GetCurrent();
-                if (wUser2 != null && !String.IsNullOrEmpty(wUser2.Name))
+                System.Security.Principal.WindowsIdentity identity = System.Security.Principal.WindowsIdentity.GetCurrent();
+                if (identity != null && !String.IsNullOrEmpty(identity.Name))
                 {
-                    return wUser2.Name;
+                    return identity.Name;
                 }
             }
             catch (Exception)
@@ -32,7 +31,7 @@ namespace WMS.Manager.Common.SupportClasses
             catch (Exception)
             {
             }
-            return wUser;
+            return "";
         }
 
         /// <summary>

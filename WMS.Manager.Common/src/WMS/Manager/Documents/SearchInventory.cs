@@ -322,8 +322,7 @@ namespace WMS.Manager.Documents
                         {
                             // The cast fails if the cell value is not a bool, e.g. null; that is
                             // reported and the row is left unchanged.
-                            bool boolean = !(bool)e.CellValue;
-                            _inventoryList[count].Selected_inventory = boolean;
+                            _inventoryList[count].Selected_inventory = !(bool)e.CellValue;
                             gvSearchInventory.RefreshData();
                         }
                         catch (Exception ex)
