@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using WMS.Domain.Enumerators;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.Languages;
 using DevExpress.XtraGrid.Views.Grid;
@@ -220,27 +221,27 @@ namespace WMS.Manager.Common.SupportClasses
                 {
                     switch (Convert.ToInt32(e.Value))
                     {
-                        case 101: //Status_ACTIVE_DOCUMENT
+                        case EnumStatus.ACTIVE_DOCUMENT:
                             {
                                 e.DisplayText = ls.GetString("Status_ACTIVE_DOCUMENT");
                                 break;
                             }
-                        case 105: // Status_IN_MAKING_DOCUMENT
+                        case EnumStatus.IN_MAKING_DOCUMENT:
                             {
                                 e.DisplayText = ls.GetString("Status_IN_MAKING_DOCUMENT");
                                 break;
                             }
-                        case 108: //Status_REJECTED_DOCUMENT
+                        case EnumStatus.REJECTED_DOCUMENT:
                             {
                                 e.DisplayText = ls.GetString("Status_REJECTED_DOCUMENT");
                                 break;
                             }
-                        case 109: //Status_CLOSED_DOCUMENT
+                        case EnumStatus.CLOSED_DOCUMENT:
                             {
                                 e.DisplayText = ls.GetString("Status_CLOSED_DOCUMENT");
                                 break;
                             }
-                        case 112: //Status_ONHOLD_DOCUMENT
+                        case EnumStatus.ONHOLD_DOCUMENT:
                             {
                                 e.DisplayText = ls.GetString("Status_ONHOLD_DOCUMENT");
                                 break;
