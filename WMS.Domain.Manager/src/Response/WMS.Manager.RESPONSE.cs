@@ -23,8 +23,6 @@ namespace WMS.Domain.Manager.Response
         /// </summary>
         public string ToHtmlString()
         {
-            string html = string.Empty;
-
             // The polyline is checked first, but a null locationsList still throws here; only an
             // empty list is handled. At least one pin is required because the map centre is taken
             // from the last pin.
@@ -43,7 +41,7 @@ namespace WMS.Domain.Manager.Response
             // comma-decimal culture would turn 46.05 into "46,05" and split one array element into
             // two. The initial centre and zoom only matter until fitBounds runs on the decoded
             // polyline.
-            html = @"
+            return @"
 <!DOCTYPE html>
 <html>
 
@@ -122,7 +120,6 @@ namespace WMS.Domain.Manager.Response
 
 </html>
 ";
-            return html;
         }
 
 
