@@ -67,7 +67,7 @@ namespace WMS.Domain.Internal
                 {
                     // Unparseable, null or empty input never throws; it yields 1 January 1900 as
                     // the "no timestamp" value.
-                    return new DateTime(1900, 1, 1);
+                    return IFC.MIN_SQL_DATE_TIME;
                 }
             }
             else
@@ -79,7 +79,7 @@ namespace WMS.Domain.Internal
                 }
                 else
                 {
-                    return new DateTime(1900, 1, 1);
+                    return IFC.MIN_SQL_DATE_TIME;
                 }
             }
         }
