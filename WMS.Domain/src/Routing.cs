@@ -12,11 +12,11 @@ namespace WMS.Domain
 
         public static string GetMasterRoutingDBConnectionString()
         {
-            System.Configuration.Configuration rootWebConfig1 =
+            System.Configuration.Configuration rootWebConfig =
                 System.Web.Configuration.WebConfigurationManager.OpenWebConfiguration("~/");
 
             System.Configuration.ConnectionStringsSection connStringsSection =
-                (System.Configuration.ConnectionStringsSection)rootWebConfig1.GetSection("connectionStrings");
+                (System.Configuration.ConnectionStringsSection)rootWebConfig.GetSection("connectionStrings");
 
             string retVal_ConnectionString = "";
 
@@ -68,11 +68,11 @@ namespace WMS.Domain
         {
             try
             {
-                System.Configuration.Configuration rootWebConfig1 =
+                System.Configuration.Configuration rootWebConfig =
                     System.Web.Configuration.WebConfigurationManager.OpenWebConfiguration("~/");
 
                 System.Configuration.ConnectionStringsSection connStringsSection =
-                    (System.Configuration.ConnectionStringsSection)rootWebConfig1.GetSection("connectionStrings");
+                    (System.Configuration.ConnectionStringsSection)rootWebConfig.GetSection("connectionStrings");
 
                 if (!(connStringsSection.SectionInformation.IsProtected))
                 {
@@ -80,7 +80,7 @@ namespace WMS.Domain
                     // ForceSave makes the protected section get written even though no setting
                     // value changed.
                     connStringsSection.SectionInformation.ForceSave = true;
-                    rootWebConfig1.Save(ConfigurationSaveMode.Modified);
+                    rootWebConfig.Save(ConfigurationSaveMode.Modified);
                 }
 
                 return true;
@@ -99,17 +99,17 @@ namespace WMS.Domain
         {
             try
             {
-                System.Configuration.Configuration rootWebConfig1 =
+                System.Configuration.Configuration rootWebConfig =
                     System.Web.Configuration.WebConfigurationManager.OpenWebConfiguration("~/");
 
                 System.Configuration.ConnectionStringsSection connStringsSection =
-                    (System.Configuration.ConnectionStringsSection)rootWebConfig1.GetSection("connectionStrings");
+                    (System.Configuration.ConnectionStringsSection)rootWebConfig.GetSection("connectionStrings");
 
                 if (connStringsSection.SectionInformation.IsProtected)
                 {
                     connStringsSection.SectionInformation.UnprotectSection();
                     connStringsSection.SectionInformation.ForceSave = true;
-                    rootWebConfig1.Save(ConfigurationSaveMode.Modified);
+                    rootWebConfig.Save(ConfigurationSaveMode.Modified);
                 }
 
                 return true;

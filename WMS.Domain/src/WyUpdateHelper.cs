@@ -15,12 +15,12 @@ namespace WMS.Domain
         /// <summary>
         /// Open a client file and returns the version that will install
         /// </summary>
-        /// <param name="m_Filename"></param>
+        /// <param name="fileName"></param>
         /// <returns></returns>
-        public static VersionInfo OpenClientFile(string m_Filename)
+        public static VersionInfo OpenClientFile(string fileName)
         {
             //open file
-            using (ZipArchive archive = ZipFile.OpenRead(m_Filename))
+            using (ZipArchive archive = ZipFile.OpenRead(fileName))
             {
                 foreach (ZipArchiveEntry entry in archive.Entries)
                 {
