@@ -8,16 +8,17 @@ using Xunit;
 
 namespace WMS.Tests.WebServiceHost
 {
-    // The host program on a database of its own (wms_followup_test).
-    public sealed class FollowupWebService : RunningWebService
+    // The host program on a database of its own (wms_scanner_manager_test), asked as the scanner and
+    // the Manager ask it.
+    public sealed class ScannerAndManagerWebService : RunningWebService
     {
-        public FollowupWebService() : base("wms_followup_test") { }
+        public ScannerAndManagerWebService() : base("wms_scanner_manager_test") { }
     }
 
-    public class HostFollowupTests : IClassFixture<FollowupWebService>
+    public class ScannerAndManagerTests : IClassFixture<ScannerAndManagerWebService>
     {
-        private readonly FollowupWebService service;
-        public HostFollowupTests(FollowupWebService service) { this.service = service; }
+        private readonly ScannerAndManagerWebService service;
+        public ScannerAndManagerTests(ScannerAndManagerWebService service) { this.service = service; }
 
         // An issue (document type 1) from the location with 3 pieces of the product booked; returns the document's id.
         private int IssueOfThree(string code, int product, int location)
