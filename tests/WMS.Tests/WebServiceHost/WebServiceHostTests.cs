@@ -67,12 +67,12 @@ namespace WMS.Tests.WebServiceHost
 
         // The headers of 007's ApiService for the seeded routing row (admin, MD5 of "admin"); with a
         // device id, the scanner's.
-        public HttpStatusCode Send(string path, bool managerHeaders, out string body, string passwordMD5 = "21232f297a57a5a743894a0e4a801fc3", string method = "GET", string json = null, string deviceId = null, string deviceType = "1")
+        public HttpStatusCode Send(string path, bool loginHeaders, out string body, string passwordMD5 = "21232f297a57a5a743894a0e4a801fc3", string method = "GET", string json = null, string deviceId = null, string deviceType = "1")
         {
             var request = (HttpWebRequest)WebRequest.Create(Url + path);
             request.Method = method;
             request.Accept = "application/json";
-            if (managerHeaders)
+            if (loginHeaders)
             {
                 request.Headers.Add("Username", "admin");
                 request.Headers.Add("PasswordMD5", passwordMD5);
