@@ -15,7 +15,7 @@ namespace DevExpress.XtraCharts
     public partial class ChartControl : System.Windows.Forms.Control, System.ComponentModel.ISupportInitialize
     {
         public ChartControl() { DoubleBuffered = true; ResizeRedraw = true; BackColor = Color.White; Series = new DevExpress.XtraCharts.ChartControlCollection<DevExpress.XtraCharts.Series>(Invalidate); Titles = new DevExpress.XtraCharts.ChartControlCollection<DevExpress.XtraCharts.ChartTitle>(Invalidate); }
-        public DevExpress.XtraCharts.ChartHitInfo CalcHitInfo(int a0, int a1) => new DevExpress.XtraCharts.ChartHitInfo { SeriesPoint = RuntimeHitTesting ? Drawn().FirstOrDefault(d => d.Item3.Contains(a0, a1))?.Item2 : null };
+        public DevExpress.XtraCharts.ChartHitInfo CalcHitInfo(int x, int y) => new DevExpress.XtraCharts.ChartHitInfo { SeriesPoint = RuntimeHitTesting ? Drawn().FirstOrDefault(d => d.Item3.Contains(x, y))?.Item2 : null };
         public bool AutoLayout { get; set; }
         public DevExpress.XtraCharts.XYDiagram Diagram { get; set; } = new DevExpress.XtraCharts.XYDiagram();
         public DevExpress.XtraCharts.ChartControlLegend Legend { get; } = new DevExpress.XtraCharts.ChartControlLegend();
@@ -120,7 +120,7 @@ namespace DevExpress.XtraCharts
     public partial class ChartControlPaletteRepository
     {
         internal System.Collections.Generic.Dictionary<string, DevExpress.XtraCharts.Palette> Palettes { get; } = new System.Collections.Generic.Dictionary<string, DevExpress.XtraCharts.Palette>();
-        public void RegisterPalette(DevExpress.XtraCharts.Palette a0) { Palettes[a0.Name ?? ""] = a0; }
+        public void RegisterPalette(DevExpress.XtraCharts.Palette palette) { Palettes[palette.Name ?? ""] = palette; }
     }
 
     public partial class ChartHitInfo
@@ -140,10 +140,10 @@ namespace DevExpress.XtraCharts
     public partial class Palette
     {
         public Palette() { }
-        public Palette(string a0) { Name = a0; }
+        public Palette(string name) { Name = name; }
         internal string Name { get; }
         internal System.Collections.Generic.List<System.Drawing.Color> Colors { get; } = new System.Collections.Generic.List<System.Drawing.Color>();
-        public void Add(System.Drawing.Color a0) { Colors.Add(a0); }
+        public void Add(System.Drawing.Color color) { Colors.Add(color); }
     }
 
     public partial class PieSeriesLabel : DevExpress.XtraCharts.SeriesLabel, System.ComponentModel.ISupportInitialize
@@ -168,7 +168,7 @@ namespace DevExpress.XtraCharts
     {
         public Series() { }
         // A pie series has a pie label and view, as Dashboard casts them.
-        public Series(string a0, DevExpress.XtraCharts.ViewType a1) { Name = a0; ViewType = a1; if (a1 == DevExpress.XtraCharts.ViewType.Pie) { Label = new DevExpress.XtraCharts.PieSeriesLabel(); View = new DevExpress.XtraCharts.PieSeriesView(); } }
+        public Series(string name, DevExpress.XtraCharts.ViewType viewType) { Name = name; ViewType = viewType; if (viewType == DevExpress.XtraCharts.ViewType.Pie) { Label = new DevExpress.XtraCharts.PieSeriesLabel(); View = new DevExpress.XtraCharts.PieSeriesView(); } }
         public string ArgumentDataMember { get; set; }
         public System.Collections.IEnumerable DataSource { get; set; }
         public DevExpress.XtraCharts.SeriesLabel Label { get; private set; } = new DevExpress.XtraCharts.SeriesLabel();
@@ -196,8 +196,8 @@ namespace DevExpress.XtraCharts
     public partial class SeriesPoint
     {
         public SeriesPoint() { }
-        public SeriesPoint(string a0, double[] a1) { Argument = a0; Values = a1; }
-        public SeriesPoint(string a0, object[] a1) { Argument = a0; Values = a1.Select(v => System.Convert.ToDouble(v)).ToArray(); }
+        public SeriesPoint(string argument, double[] values) { Argument = argument; Values = values; }
+        public SeriesPoint(string argument, object[] values) { Argument = argument; Values = values.Select(v => System.Convert.ToDouble(v)).ToArray(); }
         public string Argument { get; set; }
         internal double[] Values { get; set; } = new double[0];
         public string Tag { get; set; }
@@ -206,8 +206,8 @@ namespace DevExpress.XtraCharts
     public partial class SeriesPointFilter
     {
         public SeriesPointFilter() { }
-        public SeriesPointFilter(DevExpress.XtraCharts.SeriesPointKey a0, DevExpress.XtraCharts.DataFilterCondition a1, double a2) { }
-        public SeriesPointFilter(DevExpress.XtraCharts.SeriesPointKey a0, DevExpress.XtraCharts.DataFilterCondition a1, string a2) { }
+        public SeriesPointFilter(DevExpress.XtraCharts.SeriesPointKey key, DevExpress.XtraCharts.DataFilterCondition condition, double value) { }
+        public SeriesPointFilter(DevExpress.XtraCharts.SeriesPointKey key, DevExpress.XtraCharts.DataFilterCondition condition, string value) { }
     }
 
     public partial class XYDiagram : System.ComponentModel.ISupportInitialize

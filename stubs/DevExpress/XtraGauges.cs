@@ -13,7 +13,7 @@ namespace DevExpress.XtraGauges.Core.Base
     public partial class PointF2D
     {
         public PointF2D() { }
-        public PointF2D(float a0, float a1) { }
+        public PointF2D(float x, float y) { }
     }
 }
 
@@ -22,7 +22,7 @@ namespace DevExpress.XtraGauges.Core.Drawing
     public partial class SolidBrushObject
     {
         public SolidBrushObject() { }
-        public SolidBrushObject(string a0) { }
+        public SolidBrushObject(string color) { }
     }
 }
 

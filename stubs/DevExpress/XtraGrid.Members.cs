@@ -92,8 +92,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public partial class GridView
     {
         public event DevExpress.XtraGrid.Views.Base.CustomDrawEventHandler CustomDrawEmptyForeground;
-        public void RefreshRowCell(int a0, DevExpress.XtraGrid.Columns.GridColumn a1) { }
-        public void SetColumnError(DevExpress.XtraGrid.Columns.GridColumn a0, string a1) { }
+        public void RefreshRowCell(int rowHandle, DevExpress.XtraGrid.Columns.GridColumn column) { }
+        public void SetColumnError(DevExpress.XtraGrid.Columns.GridColumn column, string errorText) { }
         public void ShowEditForm() { }
         public DevExpress.XtraGrid.Views.Grid.GridViewAppearance Appearance { get; } = new DevExpress.XtraGrid.Views.Grid.GridViewAppearance();
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }

@@ -59,8 +59,8 @@ namespace DevExpress.XtraMap
     {
         public MapControl() { DoubleBuffered = true; BackColor = Color.White; }
         public event DevExpress.XtraMap.MapItemClickEventHandler MapItemClick;
-        public void ZoomToFit(System.Collections.IEnumerable a0) { }
-        public void ZoomToFit(object[] a0) { }
+        public void ZoomToFit(System.Collections.IEnumerable items) { }
+        public void ZoomToFit(object[] items) { }
         public void ZoomToFitLayerItems() { Invalidate(); }
 
         System.Collections.Generic.IEnumerable<MapShape> Shapes() => Layers.SelectMany(l => l.Data.Items).OfType<MapShape>().Where(s => s.Outline.Length > 2);
@@ -264,7 +264,7 @@ namespace DevExpress.XtraMap
         public event DevExpress.XtraMap.DataLoadedEventHandler DataLoaded;
         /// <summary>Each shape as a placemark with its outline as a polygon, its attributes as ExtendedData (the last of a name, if it has a value),
         /// its fill as PolyStyle's colour and its stroke as LineStyle's colour and width (KML colours are aabbggrr in hex).</summary>
-        public void ExportToKml(string a0)
+        public void ExportToKml(string filePath)
         {
             XNamespace k = "http://www.opengis.net/kml/2.2";
             Func<Color, string> color = c => string.Format("{0:x2}{1:x2}{2:x2}{3:x2}", c.A, c.B, c.G, c.R);
@@ -272,7 +272,7 @@ namespace DevExpress.XtraMap
                 new XElement(k + "Style", new XElement(k + "LineStyle", new XElement(k + "color", color(i.Stroke)), new XElement(k + "width", i.StrokeWidth)), new XElement(k + "PolyStyle", new XElement(k + "color", color(i.Fill)))),
                 new XElement(k + "ExtendedData", i.Attributes.GroupBy(a => a.Name).Select(g => g.Last()).Where(a => a.Value != null).Select(a => new XElement(k + "Data", new XAttribute("name", a.Name ?? ""), a.Value))),
                 new XElement(k + "Polygon", new XElement(k + "outerBoundaryIs", new XElement(k + "LinearRing", new XElement(k + "coordinates",
-                    string.Join(" ", i.Outline.Select(p => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", p.Longitude, p.Latitude)))))))))))).Save(a0);
+                    string.Join(" ", i.Outline.Select(p => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", p.Longitude, p.Latitude)))))))))))).Save(filePath);
         }
         DevExpress.XtraMap.MapItemStorage data = new DevExpress.XtraMap.MapItemStorage();
 

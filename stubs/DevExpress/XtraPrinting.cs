@@ -38,15 +38,15 @@ namespace DevExpress.XtraPrinting
     {
         readonly DevExpress.XtraPrinting.PrintingSystem ps;
         public PrintableComponentLink() : this(new DevExpress.XtraPrinting.PrintingSystem()) { }
-        public PrintableComponentLink(DevExpress.XtraPrinting.PrintingSystem a0) { ps = a0; }
+        public PrintableComponentLink(DevExpress.XtraPrinting.PrintingSystem printingSystem) { ps = printingSystem; }
         /// <summary>The component's column captions and rows, as shown, become the printing system's table and its PDF pages.</summary>
         public void CreateDocument()
         {
             ps.table = Component is DevExpress.XtraGrid.GridControl g ? g.Table() : Component is DevExpress.XtraTreeList.TreeList t ? t.Table() : new List<string[]>();
             ps.document = Pdf(ps.table);
         }
-        public void RestorePageHeaderFooterFromXml(string a0) { }
-        public void SavePageHeaderFooterToXml(string a0) { }
+        public void RestorePageHeaderFooterFromXml(string fileName) { }
+        public void SavePageHeaderFooterToXml(string fileName) { }
         public void ShowPreview() { new DevExpress.XtraPrinting.Preview.PrintPreviewFormEx { PrintingSystem = ps }.Show(); }
         public System.ComponentModel.IComponent Component { get; set; }
         public object PageHeaderFooter { get; set; } = new DevExpress.XtraPrinting.PageHeaderFooter();

@@ -7,7 +7,7 @@ namespace DevExpress.XtraReports.UI
 {
     public partial class ReportPrintTool
     {
-        public ReportPrintTool(object a0) { }
+        public ReportPrintTool(object report) { }
     }
 }
 
@@ -16,7 +16,7 @@ namespace DevExpress.XtraReports.UserDesigner
     public partial class XRDesignDockManager
     {
         public XRDesignDockManager() { }
-        public XRDesignDockManager(System.ComponentModel.IContainer a0) { }
+        public XRDesignDockManager(System.ComponentModel.IContainer container) { }
         public void ForceInitialize() { }
         public object Form { get; set; }
         public object XRDesignPanel { get; set; }

@@ -25,13 +25,13 @@ namespace DevExpress.XtraScheduler
     public partial class AppointmentCustomFieldMapping
     {
         public AppointmentCustomFieldMapping() { }
-        public AppointmentCustomFieldMapping(string a0, string a1) { }
+        public AppointmentCustomFieldMapping(string name, string member) { }
     }
 
     /// <summary>The appointment drawn, with its text (first its subject) and description.</summary>
     public partial class AppointmentDisplayTextEventArgs : System.EventArgs
     {
-        public AppointmentDisplayTextEventArgs(DevExpress.XtraScheduler.Appointment a0) { Appointment = a0; Text = a0.Subject; Description = a0.Description; }
+        public AppointmentDisplayTextEventArgs(DevExpress.XtraScheduler.Appointment appointment) { Appointment = appointment; Text = appointment.Subject; Description = appointment.Description; }
         public DevExpress.XtraScheduler.Appointment Appointment { get; }
         public string Description { get; set; }
         public string Text { get; set; }
@@ -68,7 +68,7 @@ namespace DevExpress.XtraScheduler
     /// <summary>The pop-up menu, with no built-in items: it shows the items the screen puts in.</summary>
     public partial class PopupMenuShowingEventArgsMenu : DevExpress.Utils.Menu.DXPopupMenu
     {
-        public void RemoveMenuItem(DevExpress.XtraScheduler.SchedulerMenuItemId a0) { }
+        public void RemoveMenuItem(DevExpress.XtraScheduler.SchedulerMenuItemId id) { }
         public DevExpress.XtraScheduler.SchedulerMenuItemId Id { get; set; }
     }
 
@@ -259,8 +259,8 @@ namespace DevExpress.XtraScheduler
     public partial class SchedulerDataStorage : System.ComponentModel.ISupportInitialize
     {
         public SchedulerDataStorage() { }
-        public SchedulerDataStorage(System.ComponentModel.IContainer a0) { }
-        public DevExpress.XtraScheduler.Appointment CreateAppointment(DevExpress.XtraScheduler.AppointmentType a0) => new DevExpress.XtraScheduler.Appointment();
+        public SchedulerDataStorage(System.ComponentModel.IContainer container) { }
+        public DevExpress.XtraScheduler.Appointment CreateAppointment(DevExpress.XtraScheduler.AppointmentType type) => new DevExpress.XtraScheduler.Appointment();
         public DevExpress.XtraScheduler.SchedulerDataStorageAppointmentDependencies AppointmentDependencies { get; } = new DevExpress.XtraScheduler.SchedulerDataStorageAppointmentDependencies();
         public DevExpress.XtraScheduler.SchedulerDataStorageAppointments Appointments { get; } = new DevExpress.XtraScheduler.SchedulerDataStorageAppointments();
         public void BeginInit() { }
@@ -276,7 +276,7 @@ namespace DevExpress.XtraScheduler
     {
         internal System.Collections.Generic.List<DevExpress.XtraScheduler.Appointment> Items { get; } = new System.Collections.Generic.List<DevExpress.XtraScheduler.Appointment>();
         internal event System.EventHandler Changed;
-        public void Add(DevExpress.XtraScheduler.Appointment a0) { Items.Add(a0); Changed?.Invoke(this, System.EventArgs.Empty); }
+        public void Add(DevExpress.XtraScheduler.Appointment appointment) { Items.Add(appointment); Changed?.Invoke(this, System.EventArgs.Empty); }
         public void Clear() { Items.Clear(); Changed?.Invoke(this, System.EventArgs.Empty); }
         public System.Collections.Generic.List<DevExpress.XtraScheduler.AppointmentCustomFieldMapping> CustomFieldMappings { get; } = new System.Collections.Generic.List<DevExpress.XtraScheduler.AppointmentCustomFieldMapping>();
         public DevExpress.XtraScheduler.SchedulerDataStorageAppointmentsLabels Labels { get; } = new DevExpress.XtraScheduler.SchedulerDataStorageAppointmentsLabels();
@@ -284,7 +284,7 @@ namespace DevExpress.XtraScheduler
 
     public partial class SchedulerDataStorageAppointmentsLabels
     {
-        public void CreateNewLabel(int a0, string a1, string a2, System.Drawing.Color a3) { }
+        public void CreateNewLabel(int id, string displayName, string menuCaption, System.Drawing.Color color) { }
     }
 
     public partial class TimeRuler

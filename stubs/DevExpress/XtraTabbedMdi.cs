@@ -8,7 +8,7 @@ namespace DevExpress.XtraTabbedMdi
     public partial class XtraTabbedMdiManager : System.ComponentModel.ISupportInitialize
     {
         public XtraTabbedMdiManager() { }
-        public XtraTabbedMdiManager(System.ComponentModel.IContainer a0) { }
+        public XtraTabbedMdiManager(System.ComponentModel.IContainer container) { }
         public object MdiParent { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
