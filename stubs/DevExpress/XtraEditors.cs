@@ -559,7 +559,7 @@ namespace DevExpress.XtraEditors
         internal override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)PropertiesBase;
         public DateTime DateTime { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
-        internal override object ParseText(string text) { DateTime d; return string.IsNullOrWhiteSpace(text) ? null : DateTime.TryParse(text, out d) ? (object)d : EditValue; }
+        internal override object ParseText(string text) { DateTime d; return string.IsNullOrWhiteSpace(text) ? null : DateTime.TryParse(text, out d) ? d : EditValue; }
         internal override string FormatValue(object value)
         {
             if (!(value is DateTime d)) return value == null ? "" : value.ToString();
@@ -582,7 +582,7 @@ namespace DevExpress.XtraEditors
         internal override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeEdit();
         public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)PropertiesBase;
         public DateTime Time { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
-        internal override object ParseText(string text) { DateTime d; return DateTime.TryParse(text, out d) ? (object)d : EditValue; }
+        internal override object ParseText(string text) { DateTime d; return DateTime.TryParse(text, out d) ? d : EditValue; }
         internal override string FormatValue(object value) => value is DateTime d ? d.ToString(string.IsNullOrEmpty(Properties.Mask.EditMask) ? "HH:mm" : Properties.Mask.EditMask) : Convert.ToString(value);
     }
 
