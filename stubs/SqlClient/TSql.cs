@@ -828,8 +828,8 @@ namespace System.Data.SqlClient
                 else if (j == 0 || fromList[j - 1].IsAny("join", ",")) table = k;
             }
             if (table == null) return s;
-            var where2 = where < 0 ? new List<Tok>() : s.GetRange(where, s.Count - where);
-            string sub = Join(fromList) + " " + Join(where2);
+            var whereTokens = where < 0 ? new List<Tok>() : s.GetRange(where, s.Count - where);
+            string sub = Join(fromList) + " " + Join(whereTokens);
             var r = new List<Tok>();
             if (!upd)
             {
