@@ -16,8 +16,8 @@ using WMS.Manager.Common.SupportClasses;
 namespace WMS.Manager.Settings
 {
     /// <summary>
-    /// The members only the 010 copy of EditDocument holds (WMS.Manager.Settings/src/EditDocument.cs,
-    /// .2.cs and .7.cs, which stay out of the build), moved here as they stand there.
+    /// The members only the 010 copy of EditDocument holds (WMS.Manager.Settings/src/EditDocument*,
+    /// which stays out of the build), moved here as they stand there.
     /// </summary>
     public partial class EditDocument : XtraForm
     {
