@@ -35,6 +35,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.UI.PivotGrid;
 using DevExpress.XtraPivotGrid.Printing;
 using DevExpress.XtraPivotGrid;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Documents
 {
@@ -98,15 +99,15 @@ namespace WMS.Manager.Documents
         {
             if (e.Column.FieldName.ToUpper() == "SIGNATURE_STATUS")
             {
-                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1001)
+                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_PACKAGES_ON_TRUCK)
                     e.DisplayText = ls.GetString("Status_POD_PACKAGES_ON_TRUCK");
-               else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1008)
+               else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_UNSIGNED_AND_UNDELIVERED)
                     e.DisplayText = ls.GetString("Status_POD_UNSIGNED_AND_UNDELIVERED");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1009)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_SIGNED_AND_FULLY_DELIVERED)
                     e.DisplayText = ls.GetString("Status_POD_SINGED_AND_FULLY_DELIVERED");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1010)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_SIGNED_AND_PARTIALLY_DELIVERED)
                     e.DisplayText = ls.GetString("Status_POD_SINGED_AND_PARTIALLY_DELIVERED");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1011)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_SIGNED_AND_UNDELIVERED)
                     e.DisplayText = ls.GetString("Status_POD_SIGNED_AND_UNDELIVERED");
                 else
                     e.DisplayText = "";
@@ -130,11 +131,11 @@ namespace WMS.Manager.Documents
                 if (e.RowHandle > -1 && !View.IsRowSelected(e.RowHandle))
                 {
                     ResponseProofOfDelivery proofOfDelivery = (ResponseProofOfDelivery)View.GetRow(e.RowHandle);
-                    if (proofOfDelivery.Signature_status == 1009)
+                    if (proofOfDelivery.Signature_status == EnumStatus.POD_SIGNED_AND_FULLY_DELIVERED)
                         e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFCC");
-                    if (proofOfDelivery.Signature_status == 1010 || proofOfDelivery.Signature_status == 1011)
+                    if (proofOfDelivery.Signature_status == EnumStatus.POD_SIGNED_AND_PARTIALLY_DELIVERED || proofOfDelivery.Signature_status == EnumStatus.POD_SIGNED_AND_UNDELIVERED)
                         e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#F3F68A");
-                    if (proofOfDelivery.Signature_status == 1008)
+                    if (proofOfDelivery.Signature_status == EnumStatus.POD_UNSIGNED_AND_UNDELIVERED)
                         e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#FFCCCC");
 
 

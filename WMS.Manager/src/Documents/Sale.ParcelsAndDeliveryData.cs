@@ -29,6 +29,7 @@ using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
 using WMS.Manager.Settings;
 using System.Net.Http;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Documents
 {
@@ -600,11 +601,11 @@ namespace WMS.Manager.Documents
             {
                 // Only the five listed status codes have a display text. Any other value,
                 // including a non-int, shows as empty.
-                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1001) e.DisplayText = ls.GetString("Status_POD_PACKAGES_ON_TRUCK");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1008) e.DisplayText = ls.GetString("Status_POD_UNSIGNED_AND_UNDELIVERED");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1009) e.DisplayText = ls.GetString("Status_POD_SINGED_AND_FULLY_DELIVERED");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1010) e.DisplayText = ls.GetString("Status_POD_SINGED_AND_PARTIALLY_DELIVERED");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1011) e.DisplayText = ls.GetString("Status_POD_SIGNED_AND_UNDELIVERED");
+                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_PACKAGES_ON_TRUCK) e.DisplayText = ls.GetString("Status_POD_PACKAGES_ON_TRUCK");
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_UNSIGNED_AND_UNDELIVERED) e.DisplayText = ls.GetString("Status_POD_UNSIGNED_AND_UNDELIVERED");
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_SIGNED_AND_FULLY_DELIVERED) e.DisplayText = ls.GetString("Status_POD_SINGED_AND_FULLY_DELIVERED");
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_SIGNED_AND_PARTIALLY_DELIVERED) e.DisplayText = ls.GetString("Status_POD_SINGED_AND_PARTIALLY_DELIVERED");
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_SIGNED_AND_UNDELIVERED) e.DisplayText = ls.GetString("Status_POD_SIGNED_AND_UNDELIVERED");
                 else e.DisplayText = "";
             }
         }
@@ -621,9 +622,9 @@ namespace WMS.Manager.Documents
                     ResponseProofOfDelivery getRow = (ResponseProofOfDelivery)view.GetRow(e.RowHandle);
                     // A status of 1009 gives green, 1010 or 1011 gives yellow and 1008 gives red.
                     // Other statuses keep the default background.
-                    if (getRow.Signature_status == 1009) e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFCC");
-                    if (getRow.Signature_status == 1010 || getRow.Signature_status == 1011) e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#F3F68A");
-                    if (getRow.Signature_status == 1008) e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#FFCCCC");
+                    if (getRow.Signature_status == EnumStatus.POD_SIGNED_AND_FULLY_DELIVERED) e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFCC");
+                    if (getRow.Signature_status == EnumStatus.POD_SIGNED_AND_PARTIALLY_DELIVERED || getRow.Signature_status == EnumStatus.POD_SIGNED_AND_UNDELIVERED) e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#F3F68A");
+                    if (getRow.Signature_status == EnumStatus.POD_UNSIGNED_AND_UNDELIVERED) e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#FFCCCC");
                     e.HighPriority = true;
                 }
             }

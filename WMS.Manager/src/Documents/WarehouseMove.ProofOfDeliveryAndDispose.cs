@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.MasterData;
+using WMS.Domain.Enumerators;
 namespace WMS.Manager.Documents
 {
     public partial class WarehouseMove : XtraForm
@@ -23,23 +24,23 @@ namespace WMS.Manager.Documents
 
                 // The "is int" test means a status boxed as any other numeric type falls through
                 // to the blank text, even when its value matches.
-                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1001)
+                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_PACKAGES_ON_TRUCK)
                 {
                     e.DisplayText = ls.GetString("Status_POD_PACKAGES_ON_TRUCK");
                 }
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1008)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_UNSIGNED_AND_UNDELIVERED)
                 {
                     e.DisplayText = ls.GetString("Status_POD_UNSIGNED_AND_UNDELIVERED");
                 }
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1009)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_SIGNED_AND_FULLY_DELIVERED)
                 {
                     e.DisplayText = ls.GetString("Status_POD_SINGED_AND_FULLY_DELIVERED");
                 }
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1010)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_SIGNED_AND_PARTIALLY_DELIVERED)
                 {
                     e.DisplayText = ls.GetString("Status_POD_SINGED_AND_PARTIALLY_DELIVERED");
                 }
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1011)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_SIGNED_AND_UNDELIVERED)
                 {
                     e.DisplayText = ls.GetString("Status_POD_SIGNED_AND_UNDELIVERED");
                 }
@@ -61,17 +62,17 @@ namespace WMS.Manager.Documents
                 if (e.RowHandle >= 0 && !View.IsRowSelected(e.RowHandle))
                 {
                     ResponseProofOfDelivery row = (ResponseProofOfDelivery)View.GetRow(e.RowHandle);
-                    if(row.Signature_status == 1009)
+                    if(row.Signature_status == EnumStatus.POD_SIGNED_AND_FULLY_DELIVERED)
                     {
                         e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFCC");
                     }
                     // Partially delivered and signed-but-undelivered share one yellow, so the two
                     // are told apart only by their text.
-                    if (row.Signature_status == 1010 || row.Signature_status == 1011)
+                    if (row.Signature_status == EnumStatus.POD_SIGNED_AND_PARTIALLY_DELIVERED || row.Signature_status == EnumStatus.POD_SIGNED_AND_UNDELIVERED)
                     {
                         e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#F3F68A");
                     }
-                    if (row.Signature_status == 1008)
+                    if (row.Signature_status == EnumStatus.POD_UNSIGNED_AND_UNDELIVERED)
                     {
                         e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#FFCCCC");
                     }

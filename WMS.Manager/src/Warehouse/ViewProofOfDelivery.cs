@@ -26,6 +26,7 @@ using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
 using WMS.Manager.Documents;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Warehouse
 {
@@ -234,19 +235,19 @@ namespace WMS.Manager.Warehouse
             switch (cbSignatureStatus.SelectedIndex)
             {
                 case 1:
-                    status = 1001;
+                    status = EnumStatus.POD_PACKAGES_ON_TRUCK;
                     break;
                 case 2:
-                    status = 1008;
+                    status = EnumStatus.POD_UNSIGNED_AND_UNDELIVERED;
                     break;
                 case 3:
-                    status = 1009;
+                    status = EnumStatus.POD_SIGNED_AND_FULLY_DELIVERED;
                     break;
                 case 4:
-                    status = 1010;
+                    status = EnumStatus.POD_SIGNED_AND_PARTIALLY_DELIVERED;
                     break;
                 case 5:
-                    status = 1011;
+                    status = EnumStatus.POD_SIGNED_AND_UNDELIVERED;
                     break;
             }
             // The signature status is always sent, unlike the other filters. -1 stands for "all".
@@ -456,13 +457,13 @@ namespace WMS.Manager.Warehouse
                     //1011 = POD_SIGNED_AND_UNDELIVERED
                     //1008 = POD_UNSIGNED_AND_UNDELIVERED
                     //1001 = POD_PACKAGES_ON_TRUCK
-                    if (row.Signature_status == 1009)
+                    if (row.Signature_status == EnumStatus.POD_SIGNED_AND_FULLY_DELIVERED)
                         e.Appearance.BackColor = ColorTranslator.FromHtml("#CCFFCC");
                     // Partially delivered and signed-but-undelivered share one colour. 1001 has no
                     // colour and keeps the default look.
-                    if (row.Signature_status == 1010 || row.Signature_status == 1011)
+                    if (row.Signature_status == EnumStatus.POD_SIGNED_AND_PARTIALLY_DELIVERED || row.Signature_status == EnumStatus.POD_SIGNED_AND_UNDELIVERED)
                         e.Appearance.BackColor = ColorTranslator.FromHtml("#F3F68A");
-                    if (row.Signature_status == 1008)
+                    if (row.Signature_status == EnumStatus.POD_UNSIGNED_AND_UNDELIVERED)
                         e.Appearance.BackColor = ColorTranslator.FromHtml("#FFCCCC");
 
                     // HighPriority makes the status colour win over other appearance settings,
@@ -482,15 +483,15 @@ namespace WMS.Manager.Warehouse
             // matches. Null, non-int or unknown codes show as empty text instead of a raw number.
             if (e.Column.FieldName.ToUpper() == "SIGNATURE_STATUS")
             {
-                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1001)
+                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_PACKAGES_ON_TRUCK)
                     e.DisplayText = ls.GetString("Status_POD_PACKAGES_ON_TRUCK");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1008)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_UNSIGNED_AND_UNDELIVERED)
                     e.DisplayText = ls.GetString("Status_POD_UNSIGNED_AND_UNDELIVERED");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1009)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_SIGNED_AND_FULLY_DELIVERED)
                     e.DisplayText = ls.GetString("Status_POD_SINGED_AND_FULLY_DELIVERED");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1010)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_SIGNED_AND_PARTIALLY_DELIVERED)
                     e.DisplayText = ls.GetString("Status_POD_SINGED_AND_PARTIALLY_DELIVERED");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 1011)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.POD_SIGNED_AND_UNDELIVERED)
                     e.DisplayText = ls.GetString("Status_POD_SIGNED_AND_UNDELIVERED");
                 else
                     e.DisplayText = "";
@@ -532,7 +533,7 @@ namespace WMS.Manager.Warehouse
                         menu.Items.Add(CreateSubMenuReportTemplate(proofOfDeliveryList));
                         // Codes 1008 and above are the unsigned and signed outcomes. This hides
                         // the email option only for 1001, packages still on the truck.
-                        if (selSinlgeHead.Signature_status>=1008)
+                        if (selSinlgeHead.Signature_status>=EnumStatus.POD_UNSIGNED_AND_UNDELIVERED)
                         {
                             menu.Items.Add(CreateSubMenuSendEmail(selSinlgeHead));
                         }
