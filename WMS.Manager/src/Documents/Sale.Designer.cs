@@ -2372,7 +2372,7 @@ namespace WMS.Manager.Documents
             this.Controls.Add(this.gcToolbar);
             this.Name = FormName;
             this.Text = "Izdaja";
-            this.Activated += new System.EventHandler(this.Receive_Activated);
+            this.Activated += new System.EventHandler(this.Sale_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Sale_FormClosing);
             this.Load += new System.EventHandler(this.Sale_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gvDetails)).EndInit();

@@ -107,7 +107,7 @@ namespace WMS.Manager.Documents
             gridLocalisation.RenameAndHideColumns(gridView, columnCaptionsDict, hiddenColumnsList, xmlFileName);
         }
 
-        private void Receive_Activated(object sender, EventArgs e)
+        private void Sale_Activated(object sender, EventArgs e)
         {
             MainRibbonFunctions.SetRowCount(this._mainRibbonControl, ls, gvPosition);
         }

@@ -1794,7 +1794,7 @@ namespace WMS.Manager.Documents
             Controls.Add(gcToolbar);
             Name = FormName;
             Text = "Prevzem";
-            Activated += Receive_Activated;
+            Activated += WarehouseMove_Activated;
             FormClosing += WarehouseMove_FormClosing;
             Load += WarehouseMove_Load;
             ((System.ComponentModel.ISupportInitialize)(gvDetails)).EndInit();

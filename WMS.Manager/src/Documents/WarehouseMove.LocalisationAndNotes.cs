@@ -343,7 +343,7 @@ namespace WMS.Manager.Documents {
         /// Each time the form is activated, the ribbon's row count is refreshed from the position
         /// grid, so it does not keep the count shown by another form.
         /// </summary>
-        private void Receive_Activated(object sender, EventArgs e) {
+        private void WarehouseMove_Activated(object sender, EventArgs e) {
             MainRibbonFunctions.SetRowCount(_mainRibbonControl, ls, gvPosition);
         }
 
