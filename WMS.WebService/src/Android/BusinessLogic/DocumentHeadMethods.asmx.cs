@@ -275,7 +275,7 @@ namespace WMS.WebService.Android.BusinessLogic
                 return -1;
             }
 
-#if false // closeDocument and confirmPickingHead are built from DocumentHeadMethods.11.cs
+#if false // closeDocument and confirmPickingHead are built from DocumentHeadMethods.CloseDocument.cs
             /// <summary>
             /// Closes the document by setting its status to closed, stamped with the transaction.
             /// The scheduled wave is updated before the type check. For picking list types, the
