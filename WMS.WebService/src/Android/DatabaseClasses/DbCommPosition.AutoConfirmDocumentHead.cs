@@ -611,7 +611,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 				  	});
 				  	// Setting 1099: the carrier's labels of a document now filled to 100 %, in the background too
 				  	// (success is the result this method reports, set below).
-				  	Task.Run(new Action(new ka { documentPositionList = documentPositionList, eaw = new jz { connectionString = connectionString, documentHeadId = documentHeadId, positionIsOutOfStock = positionIsOutOfStock, eas = this, deliveryCarrierId = deliveryCarrierId, printLabel = printLabel, userId = userId, success = true } }.eax));
+				  	Task.Run(new Action(new LabelJob { documentPositionList = documentPositionList, data = new LabelJobData { connectionString = connectionString, documentHeadId = documentHeadId, positionIsOutOfStock = positionIsOutOfStock, owner = this, deliveryCarrierId = deliveryCarrierId, printLabel = printLabel, userId = userId, success = true } }.Run));
 				  
 
 				} else

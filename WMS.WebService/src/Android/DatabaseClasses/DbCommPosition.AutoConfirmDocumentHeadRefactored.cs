@@ -566,7 +566,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 // same command after it is returned.
                 Task.Run(() => { AutomaticallyConfirmEmptyDocumentPositionRefactored(null, null, command, connectionString, Convert.ToByte(true), null); });
                 // Setting 1099: the carrier's labels of a document now filled to 100 %, in the background too.
-                Task.Run(new Action(new kc { connectionString = connectionString, documentHeadId = documentHeadId, positionIsOutOfStock = positionIsOutOfStock, printLabel = printLabel, deliveryCarrierId = deliveryCarrierId, userId = userId, eba = this }.ebc));
+                Task.Run(new Action(new RefactoredLabelJob { connectionString = connectionString, documentHeadId = documentHeadId, positionIsOutOfStock = positionIsOutOfStock, printLabel = printLabel, deliveryCarrierId = deliveryCarrierId, userId = userId, owner = this }.Run));
 
                 success = true;
             }

@@ -90,14 +90,14 @@ namespace WMS.WebService.Android.DatabaseClasses
             }
         }
 
-        private sealed class jz
+        private sealed class LabelJobData
         {
             public int? pickingPositionId;
             public global::WMS.Domain.Android.Request.RequestDocumentPosition fulfilledPosition;
             public string connectionString;
             public int documentHeadId;
             public bool positionIsOutOfStock;
-            public DbCommPosition eas;
+            public DbCommPosition owner;
             public int? deliveryCarrierId;
             public bool printLabel;
             public int userId;
@@ -116,59 +116,57 @@ namespace WMS.WebService.Android.DatabaseClasses
             }
         }
 
-        private sealed class ka
+        private sealed class LabelJob
         {
             public List<global::WMS.Domain.Android.Response.ResponseDocumentPosition> documentPositionList;
-            public jz eaw;
+            public LabelJobData data;
 
-            internal void eax()
+            internal void Run()
             {
-                string connectionString = eaw.connectionString;
-                int? nullable = default(int?);
                 // Everything here runs only when document setting 1099 has Int_value 1. A missing
                 // setting or a null value returns without touching printLabel.
-                global::WMS.Domain.Response.ResponseDocumentSetting documentSetting = CommonFunctions.GetDocumentSetting(null, connectionString, nullable, eaw.documentHeadId, false, 1099);
+                global::WMS.Domain.Response.ResponseDocumentSetting documentSetting = CommonFunctions.GetDocumentSetting(null, data.connectionString, null, data.documentHeadId, false, 1099);
                 if (((documentSetting != null) ? documentSetting.Int_value : null) == 1)
                 {
                     // When the document is not complete, or the position was out of stock, the
                     // else branch logs and clears printLabel.
-                    if (!eaw.positionIsOutOfStock && eaw.eas.isExpectedAmountProcessed(documentPositionList, eaw.documentHeadId, eaw.connectionString))
+                    if (!data.positionIsOutOfStock && data.owner.isExpectedAmountProcessed(documentPositionList, data.documentHeadId, data.connectionString))
                     {
                         // Carrier ids 2, 3, 19 and 20 suppress the label. A null carrier id never
                         // suppresses it.
-                        if (eaw.deliveryCarrierId.HasValue && (!(eaw.deliveryCarrierId != 3 && eaw.deliveryCarrierId != 20 && eaw.deliveryCarrierId != 2) || eaw.deliveryCarrierId == 19))
+                        if (data.deliveryCarrierId.HasValue && (!(data.deliveryCarrierId != 3 && data.deliveryCarrierId != 20 && data.deliveryCarrierId != 2) || data.deliveryCarrierId == 19))
                         {
-                            eaw.printLabel = false;
+                            data.printLabel = false;
                         }
                         // Only the carrier rule above has been applied at this point. A label is
                         // generated only if GenerateLabelCheck passes and the send then succeeds.
-                        if (eaw.printLabel)
+                        if (data.printLabel)
                         {
-                            if (CommonFunctions.GenerateLabelCheck(eaw.connectionString, eaw.documentHeadId.ToString()))
+                            if (CommonFunctions.GenerateLabelCheck(data.connectionString, data.documentHeadId.ToString()))
                             {
                                 int printQuantity = 1;
                                 List<string> ssccNotPrinted = new List<string>();
                                 External.PackageDeliveryMethods packageDeliveryMethods = new External.PackageDeliveryMethods();
-                                if (!packageDeliveryMethods.checkAndSendPackageLabels(eaw.connectionString, Convert.ToInt32(eaw.documentHeadId), eaw.userId, ssccNotPrinted, printQuantity))
-                                    eaw.printLabel = false;
+                                if (!packageDeliveryMethods.checkAndSendPackageLabels(data.connectionString, data.documentHeadId, data.userId, ssccNotPrinted, printQuantity))
+                                    data.printLabel = false;
                             }
                             else
                             {
-                                eaw.printLabel = false;
+                                data.printLabel = false;
                             }
                         }
-                        Serilog.Log.Information(string.Format("AutomaticallyConfirmDocumentHead -> zaključek avtomatskega izpolnjevanja dokumenta, Document ID: {0}, uporabnik: {1}, rezultat: {2} ", eaw.documentHeadId, eaw.userId, eaw.success));
+                        Serilog.Log.Information(string.Format("AutomaticallyConfirmDocumentHead -> zaključek avtomatskega izpolnjevanja dokumenta, Document ID: {0}, uporabnik: {1}, rezultat: {2} ", data.documentHeadId, data.userId, data.success));
                     }
                     else
                     {
-                        Serilog.Log.Information(string.Format("AutomaticallyConfirmDocumentHead -> zaključek avtomatskega izpolnjevanja dokumenta, Document ID: {0}, uporabnik: {1}, rezultat: {2} - dokument ni 100% izpolnjen ", eaw.documentHeadId, eaw.userId, eaw.success));
-                        eaw.printLabel = false;
+                        Serilog.Log.Information(string.Format("AutomaticallyConfirmDocumentHead -> zaključek avtomatskega izpolnjevanja dokumenta, Document ID: {0}, uporabnik: {1}, rezultat: {2} - dokument ni 100% izpolnjen ", data.documentHeadId, data.userId, data.success));
+                        data.printLabel = false;
                     }
                 }
             }
         }
 
-        private sealed class kc
+        private sealed class RefactoredLabelJob
         {
             public int? pickingPositionId;
             public string connectionString;
@@ -177,7 +175,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             public bool printLabel;
             public int? deliveryCarrierId;
             public int userId;
-            public DbCommPosition eba;
+            public DbCommPosition owner;
 
             internal bool ebb(global::WMS.Domain.Android.Internal.DocumentPositionViewLine p)
             {
@@ -185,16 +183,14 @@ namespace WMS.WebService.Android.DatabaseClasses
                 return p.Id_Order_Position.HasValue && p.Id_Order_Position.Value == pickingPositionId.Value;
             }
 
-            internal void ebc()
+            internal void Run()
             {
                 // Any exception ends the job; it is logged and printLabel is cleared.
                 try
                 {
-                    string connectionString = this.connectionString;
-                    int? nullable = default(int?);
-                    // This is the same gate on setting 1099 as in eax. Any value other than 1
+                    // This is the same gate on setting 1099 as in LabelJob.Run. Any value other than 1
                     // leaves printLabel as it was.
-                    global::WMS.Domain.Response.ResponseDocumentSetting documentSetting = CommonFunctions.GetDocumentSetting(null, connectionString, nullable, documentHeadId, false, 1099);
+                    global::WMS.Domain.Response.ResponseDocumentSetting documentSetting = CommonFunctions.GetDocumentSetting(null, connectionString, null, documentHeadId, false, 1099);
                     if ((documentSetting != null ? documentSetting.Int_value : null) != 1)
                         return;
 
@@ -213,13 +209,11 @@ namespace WMS.WebService.Android.DatabaseClasses
                         {
                             int documentType = DocumentHeadMethods.GetDocumentType(sqlCommand, documentHeadId);
                             DbCommPosition dbCommPosition = new DbCommPosition();
-                            SqlCommand scmd = sqlCommand;
-                            int? idWarehouse = default(int?);
-                            var documentPositionList = dbCommPosition.getPickingPositionsIssueRefactored(scmd, idWarehouse, documentHeadId, (global::WMS.Domain.Enumerators.EnumDocumentType)documentType);
+                            var documentPositionList = dbCommPosition.getPickingPositionsIssueRefactored(sqlCommand, null, documentHeadId, (global::WMS.Domain.Enumerators.EnumDocumentType)documentType);
                             // The checks run in a fixed order: completeness, then carrier, then
                             // GenerateLabelCheck, then sending. The first failing check clears
                             // printLabel and stops, so no label is sent.
-                            if (!eba.isExpectedAmountProcessedRefactored(documentPositionList, documentHeadId, connectionString))
+                            if (!owner.isExpectedAmountProcessedRefactored(documentPositionList, documentHeadId, connectionString))
                             {
                                 printLabel = false;
                                 return;
