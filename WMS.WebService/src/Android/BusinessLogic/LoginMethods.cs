@@ -641,7 +641,7 @@ namespace WMS.WebService.Android.BusinessLogic
                                                         // setting. When it is empty, the PDF is not queued,
                                                         // and the signature below is sent with an empty type
                                                         // code.
-                                                        string documentTypeCode = CommonFunctions.GetDocumentSetting(taskCommand, null, erpSettingId, null, true, 1060)?.String_value;
+                                                        string documentTypeCode = CommonFunctions.GetDocumentSetting(taskCommand, null, erpSettingId, null, true, WMS.Domain.IFC.DOCUMENT_SETTING.SAOP_DOCUMENT_TYPE_FOR_ADD_DOCUMENT)?.String_value;
                                                         if (!string.IsNullOrEmpty(documentTypeCode))
                                                         {
                                                             SavePDFToSAOP savePDFToSAOP = new SavePDFToSAOP()

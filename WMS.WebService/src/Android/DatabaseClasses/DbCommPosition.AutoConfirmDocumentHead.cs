@@ -83,7 +83,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 				{
 
 					
-					int? locationUsageTypeSetting = CommonFunctions.GetDocumentSetting(command, null, null, documentHeadId, false, 1059)?.Int_value;
+					int? locationUsageTypeSetting = CommonFunctions.GetDocumentSetting(command, null, null, documentHeadId, false, WMS.Domain.IFC.DOCUMENT_SETTING.LOCATION_USAGE_TYPE)?.Int_value;
 
 					if (pickingPositionId != null)
 					{

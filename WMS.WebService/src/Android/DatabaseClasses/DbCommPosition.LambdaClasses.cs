@@ -125,7 +125,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             {
                 // Everything here runs only when document setting 1099 has Int_value 1. A missing
                 // setting or a null value returns without touching printLabel.
-                global::WMS.Domain.Response.ResponseDocumentSetting documentSetting = CommonFunctions.GetDocumentSetting(null, data.connectionString, null, data.documentHeadId, false, 1099);
+                global::WMS.Domain.Response.ResponseDocumentSetting documentSetting = CommonFunctions.GetDocumentSetting(null, data.connectionString, null, data.documentHeadId, false, WMS.Domain.IFC.DOCUMENT_SETTING.AUTOMATICALLY_PRINT_LABEL_WHEN_100_PERCENT_PROCESSED);
                 if (((documentSetting != null) ? documentSetting.Int_value : null) == 1)
                 {
                     // When the document is not complete, or the position was out of stock, the
@@ -190,7 +190,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 {
                     // This is the same gate on setting 1099 as in LabelJob.Run. Any value other than 1
                     // leaves printLabel as it was.
-                    global::WMS.Domain.Response.ResponseDocumentSetting documentSetting = CommonFunctions.GetDocumentSetting(null, connectionString, null, documentHeadId, false, 1099);
+                    global::WMS.Domain.Response.ResponseDocumentSetting documentSetting = CommonFunctions.GetDocumentSetting(null, connectionString, null, documentHeadId, false, WMS.Domain.IFC.DOCUMENT_SETTING.AUTOMATICALLY_PRINT_LABEL_WHEN_100_PERCENT_PROCESSED);
                     if ((documentSetting != null ? documentSetting.Int_value : null) != 1)
                         return;
 

@@ -332,7 +332,7 @@ namespace WMS.WebService.Android.DatabaseClasses {
                         // first. Otherwise the earliest due date comes first, with null due dates
                         // sorted before dated ones in SQL Server. This order decides which serials
                         // the allocation below consumes first.
-                        int? temp_settings_serials = CommonFunctions.GetDocumentSetting(command, null, null, placeholderInfo.id_document_head, false, 1091)?.Int_value;
+                        int? temp_settings_serials = CommonFunctions.GetDocumentSetting(command, null, null, placeholderInfo.id_document_head, false, WMS.Domain.IFC.DOCUMENT_SETTING.ORDER_STOCK_OF_SERIALS_BY_FIFO_ON_PICKING_DOCUMENTS)?.Int_value;
                         command.CommandText = @"SELECT s.id_product_serial
                                                         ,ps.serial 
 	                                                    ,s.amount as available_amount

@@ -294,7 +294,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             bool isItemRefund = DbCommPosition.checkIfRefund(documentHeadId, command).Result;
             // Setting 1059 picks which location usage types are allowed. Without it, the default
             // allows both usage type 1 and usage type 2.
-            int? allowedLocationUsageType = CommonFunctions.GetDocumentSetting(command, null, null, Convert.ToInt32(documentHeadId), false, 1059)?.Int_value;
+            int? allowedLocationUsageType = CommonFunctions.GetDocumentSetting(command, null, null, documentHeadId, false, WMS.Domain.IFC.DOCUMENT_SETTING.LOCATION_USAGE_TYPE)?.Int_value;
 
             int allowedLocationUsageValue;
             if (allowedLocationUsageType == null)

@@ -132,7 +132,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             // Only resolves to the original when the DocumentDelivery setting for this head has
             // Int_value 1. A missing setting or any other value returns the id passed in
             // unchanged.
-            if (CommonFunctions.GetDocumentSetting(command, null, id_document_head: Convert.ToInt32(documentHeadId), id_setting_type: WMSApplication.DocumentDelivery)?.Int_value == 1)
+            if (CommonFunctions.GetDocumentSetting(command, null, id_document_head: documentHeadId, id_setting_type: WMSApplication.DocumentDelivery)?.Int_value == 1)
             {
                 try
                 {
