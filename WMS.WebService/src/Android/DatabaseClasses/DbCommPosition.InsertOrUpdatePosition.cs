@@ -125,11 +125,11 @@ namespace WMS.WebService.Android.DatabaseClasses
                 {
                     // The lot-generation setting is read only for product type 2. In that case
                     // missing stock at the source is built from other lots instead of rejected.
-                    var flag = (product_type == 2 && MenuMethods.getDocumentSpecificSettingForDocument(command, position.id_document_head, 1018).intValue == 1);
+                    var checkIfAllowsNegativeStocks = (product_type == (int)ProductType.Pharma && MenuMethods.getDocumentSpecificSettingForDocument(command, position.id_document_head, (int)DocumentSettingsField.DontCreateStockLineIfNoStockWithSameLotAndSerialOnSourceLocation).intValue == 1);
                     // negative amount signifies to not take away from stock that were entered wrongly or can exist just in position_detail
-                    if (flag || position.new_amount < 0M) // product doesn't exist at location
+                    if (checkIfAllowsNegativeStocks || position.new_amount < 0M) // product doesn't exist at location
                     {
-                        if (flag)
+                        if (checkIfAllowsNegativeStocks)
                         {
                             // The lot is built for the full delta, and no separate stock update
                             // follows for the source location.
@@ -140,7 +140,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                             // This runs only when new_amount is negative. oldAmount - new_amount
                             // is then positive, so stock is added at the source rather than
                             // removed.
-                            stockFrom = (int?)(dbCommStock.updateOrInsertStock(command, stock.Id, position.id_product, position.id_location_from.Value, (oldAmount - position.new_amount), position.serial, position.serial_due_date_dt, position.serial_lot, product_type, transactionId, stockFromLocation, stockToLocation, position.is_sample, position.production_line, position.id_sscc)); // amount - old_amount because database had a wrong amount - new amount because of this transaction
+                            stockFrom = dbCommStock.updateOrInsertStock(command, stock.Id, position.id_product, position.id_location_from.Value, (oldAmount - position.new_amount), position.serial, position.serial_due_date_dt, position.serial_lot, product_type, transactionId, stockFromLocation, stockToLocation, position.is_sample, position.production_line, position.id_sscc); // amount - old_amount because database had a wrong amount - new amount because of this transaction
                         }
                         stock = dbCommStock.getStockData(command, position.id_product, position.id_location_from.Value, position.serial, null, true);
                     }
@@ -156,8 +156,8 @@ namespace WMS.WebService.Android.DatabaseClasses
                     // new 5 leaves 7. Anything below zero either builds a lot or fails.
                     if ((stock.Amount + (oldAmount - position.new_amount)) < 0M)
                     {
-                        var flag = (product_type == 2 && MenuMethods.getDocumentSpecificSettingForDocument(command, position.id_document_head, 1018).intValue == 1);
-                        if (flag)
+                        var checkIfAllowsNegativeStocks = (product_type == (int)ProductType.Pharma && MenuMethods.getDocumentSpecificSettingForDocument(command, position.id_document_head, (int)DocumentSettingsField.DontCreateStockLineIfNoStockWithSameLotAndSerialOnSourceLocation).intValue == 1);
+                        if (checkIfAllowsNegativeStocks)
                         {
                             stockFrom = GenerateNewLOTStock(command, position.id_product, position.id_location_from, position.serial, position.serial_due_date_dt, position.new_amount - oldAmount, transactionId, position.is_sample, position.production_line, true);
                             stock = dbCommStock.getStockData(command, position.id_product, position.id_location_from.Value, position.serial, null, true);
@@ -379,11 +379,11 @@ namespace WMS.WebService.Android.DatabaseClasses
                 StockData stock = dbCommStock.getStockData(command, position.id_product, position.id_location_from.Value, position.serial, null, true);
                 if (stock.Id == null)
                 {
-                    var flag = (product_type == 2 && MenuMethods.getDocumentSpecificSettingForDocument(command, position.id_document_head, 1018).intValue == 1);
+                    var checkIfAllowsNegativeStocks = (product_type == (int)ProductType.Pharma && MenuMethods.getDocumentSpecificSettingForDocument(command, position.id_document_head, (int)DocumentSettingsField.DontCreateStockLineIfNoStockWithSameLotAndSerialOnSourceLocation).intValue == 1);
                     // negative amount signifies to not take away from stock that were entered wrongly or can exist just in position_detail
-                    if (flag || position.new_amount < 0M) // product doesn't exist at location
+                    if (checkIfAllowsNegativeStocks || position.new_amount < 0M) // product doesn't exist at location
                     {
-                        if (flag) 
+                        if (checkIfAllowsNegativeStocks) 
                         {
                             stockFrom = GenerateNewLOTStock(command, position.id_product, position.id_location_from, position.serial, position.serial_due_date_dt, position.new_amount - oldAmount, transactionId, position.is_sample, position.production_line, true);
                             stock = dbCommStock.getStockData(command, position.id_product, position.id_location_from.Value, position.serial, null, true);
@@ -406,9 +406,9 @@ namespace WMS.WebService.Android.DatabaseClasses
                 {
                     if ((stock.Amount + (oldAmount - position.new_amount)) < 0M)
                     {
-                        var flag = (product_type == 2 && MenuMethods.getDocumentSpecificSettingForDocument(command, position.id_document_head, 1018).intValue == 1);
+                        var checkIfAllowsNegativeStocks = (product_type == (int)ProductType.Pharma && MenuMethods.getDocumentSpecificSettingForDocument(command, position.id_document_head, (int)DocumentSettingsField.DontCreateStockLineIfNoStockWithSameLotAndSerialOnSourceLocation).intValue == 1);
                         // negative amount signifies to not take away from stock that were entered wrongly or can exist just in position_detail
-                        if (flag)
+                        if (checkIfAllowsNegativeStocks)
                         {
                             stockFrom = GenerateNewLOTStock(command, position.id_product, position.id_location_from, position.serial, position.serial_due_date_dt, position.new_amount - oldAmount, transactionId, position.is_sample, position.production_line,true);
                             stock = dbCommStock.getStockData(command, position.id_product, position.id_location_from.Value, position.serial, null, true);
