@@ -262,7 +262,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             // The due date check runs after all stock and detail writes. A throw here relies on
             // the caller's transaction to undo them.
-            int? onDocumentSerialDueDate = MenuMethods.getDocumentSpecificSettingForDocument(command, position.id_document_head, 2006).intValue;
+            int? onDocumentSerialDueDate = MenuMethods.getDocumentSpecificSettingForDocument(command, position.id_document_head, WMS.Domain.IFC.DOCUMENT_SETTING.CHECK_IF_SERIAL_DUE_DATE_EXPIRED).intValue;
             if (onDocumentSerialDueDate != null && onDocumentSerialDueDate.Value == 1)
             {
                 // With a serial, the master-data due date is checked. Without one, the date sent
@@ -505,7 +505,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     stockPositionId = insertPositionDetail(command, transactionId, position, stockFrom, stockTo);
             }
 
-            int? onDocumentSerialDueDate = MenuMethods.getDocumentSpecificSettingForDocument(command, position.id_document_head, 2006).intValue;
+            int? onDocumentSerialDueDate = MenuMethods.getDocumentSpecificSettingForDocument(command, position.id_document_head, WMS.Domain.IFC.DOCUMENT_SETTING.CHECK_IF_SERIAL_DUE_DATE_EXPIRED).intValue;
             if (onDocumentSerialDueDate != null && onDocumentSerialDueDate.Value == 1)
             {
                 if (!String.IsNullOrEmpty(position.serial))

@@ -15,7 +15,7 @@ namespace WMS.WebService.Android.DatabaseClasses {
         {
             // Sign multiplier used to turn a negative expected amount positive for the allocation
             // below, and to turn the placed amount negative again afterwards.
-            int productNotYetNavigatedSignStr = -1;
+            int productNotYetNavigatedSign = -1;
             ResponseNavigationPositionDetailList responseNavigationPositionDetailList = new ResponseNavigationPositionDetailList();
             responseNavigationPositionDetailList.id_document_position = documentPositionId;
 
@@ -46,7 +46,7 @@ namespace WMS.WebService.Android.DatabaseClasses {
             // The per-document customer zone setting only turns on when its int value is exactly
             // 1. A missing setting, a null value or any other number leaves the extra due-date
             // filter off.
-            var customerZoneDueDateSetting = MenuMethods.getDocumentSpecificSettingForDocument(command, placeholderInfo.id_document_head, 2006);
+            var customerZoneDueDateSetting = MenuMethods.getDocumentSpecificSettingForDocument(command, placeholderInfo.id_document_head, WMS.Domain.IFC.DOCUMENT_SETTING.CHECK_IF_SERIAL_DUE_DATE_EXPIRED);
             if (customerZoneDueDateSetting != null && customerZoneDueDateSetting.intValue != null)
             {
                 customerZoneDueDate = customerZoneDueDateSetting.intValue == 1;
@@ -421,7 +421,7 @@ namespace WMS.WebService.Android.DatabaseClasses {
                             if (workorderPosition.expected_amount < 0 && !isRefund)
                             {
                                 reverseAmount = true;
-                                workorderPosition.expected_amount *= productNotYetNavigatedSignStr;
+                                workorderPosition.expected_amount *= productNotYetNavigatedSign;
                             }
                             decimal pickingAmount = Convert.ToDecimal(workorderPosition.expected_amount) - Convert.ToDecimal(workorderPosition.sum_amount);
 
@@ -446,7 +446,7 @@ namespace WMS.WebService.Android.DatabaseClasses {
                                         {
                                             // The placed amount gets its negative sign back when
                                             // the expected amount was flipped above.
-                                            placeAmount = placeAmount * productNotYetNavigatedSignStr;
+                                            placeAmount = placeAmount * productNotYetNavigatedSign;
                                         }
                                         if (workorderPosition.id_picking_position == placeholderInfo.id_picking_position)
                                         {

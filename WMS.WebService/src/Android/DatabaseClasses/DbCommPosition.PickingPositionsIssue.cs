@@ -35,7 +35,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             var newPositionList = new List<ResponseDocumentPosition>();
             var originalErpPositionNumberList = new List<int>();
             bool isConfirmedSettingEnabled = false;
-            ResponseDocumentSetting isConfirmedSettingValue = MenuMethods.getDocumentSpecificSettingForDocument(command, id_document_head, 2007);
+            ResponseDocumentSetting isConfirmedSettingValue = MenuMethods.getDocumentSpecificSettingForDocument(command, id_document_head, WMS.Domain.IFC.DOCUMENT_SETTING.USE_CONFIRMED_COLUMN);
             if (isConfirmedSettingValue != null && isConfirmedSettingValue.intValue != null)
                 isConfirmedSettingEnabled = isConfirmedSettingValue.intValue.Value == 1;
             bool considerSupplierAvailabilityEnabled = false;

@@ -354,7 +354,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             bool onlyConfirmPositionsInColl = false;
             // Document setting 2007 with an integer value of 1 limits the result to confirmed
             // positions. A missing setting or a null value leaves all positions in.
-            ResponseDocumentSetting response = Android.BusinessLogic.MenuMethods.getDocumentSpecificSettingForDocument(command, documentHeadId, 2007);
+            ResponseDocumentSetting response = Android.BusinessLogic.MenuMethods.getDocumentSpecificSettingForDocument(command, documentHeadId, WMS.Domain.IFC.DOCUMENT_SETTING.USE_CONFIRMED_COLUMN);
             if (response != null && response.intValue.HasValue)
             {
                 onlyConfirmPositionsInColl = (response.intValue.GetValueOrDefault() == 1 ? true : false);

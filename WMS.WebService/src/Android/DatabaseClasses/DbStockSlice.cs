@@ -282,11 +282,11 @@ namespace WMS.WebService.Android.DatabaseClasses
             bool prioritizeCloserToDueDateExpirate = false;
             // The setting is read with id 2006. Only an int value of exactly 1 turns on the
             // near-expiry exclusion. Null, a missing setting or any other value leave it off.
-            ResponseDocumentSetting value2003 = MenuMethods.getDocumentSpecificSettingForDocument(command, documentHeadId, 2006);
-            if (value2003 != null && value2003.intValue.HasValue)
+            ResponseDocumentSetting serialDueDateSetting = MenuMethods.getDocumentSpecificSettingForDocument(command, documentHeadId, WMS.Domain.IFC.DOCUMENT_SETTING.CHECK_IF_SERIAL_DUE_DATE_EXPIRED);
+            if (serialDueDateSetting != null && serialDueDateSetting.intValue.HasValue)
             {
 
-                prioritizeCloserToDueDateExpirate = value2003.intValue.GetValueOrDefault() == 1;
+                prioritizeCloserToDueDateExpirate = serialDueDateSetting.intValue.GetValueOrDefault() == 1;
             }
 
             // .Result blocks until the async refund check finishes, because this method is

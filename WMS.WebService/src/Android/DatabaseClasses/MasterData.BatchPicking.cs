@@ -150,7 +150,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             // Document setting 2007 switches on confirmation filtering. Any value other than 1, or
             // a missing setting, leaves it off.
-            ResponseDocumentSetting localSetting = MenuMethods.getDocumentSpecificSetting(command, id_document_erp_setting, 2007);
+            ResponseDocumentSetting localSetting = MenuMethods.getDocumentSpecificSetting(command, id_document_erp_setting, WMS.Domain.IFC.DOCUMENT_SETTING.USE_CONFIRMED_COLUMN);
             bool isConfirmable = false;
             if (localSetting != null && localSetting.intValue.HasValue)
             {

@@ -300,7 +300,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             }
 
             bool filterConfirmed = false;
-            ResponseDocumentSetting documentSetting = MenuMethods.getDocumentSpecificSetting(command, id_document_erp_setting, 2007);
+            ResponseDocumentSetting documentSetting = MenuMethods.getDocumentSpecificSetting(command, id_document_erp_setting, WMS.Domain.IFC.DOCUMENT_SETTING.USE_CONFIRMED_COLUMN);
             if (documentSetting != null && documentSetting.intValue != null)
             {
                 filterConfirmed = documentSetting.intValue == 1;
