@@ -45,7 +45,7 @@ namespace WMS.Manager.Documents
             // reaches the third branch. Every branch sets every control, so a control added here
             // must be set in all four branches, or it keeps the state left by the previously shown
             // document.
-            if ((_pickingHead.id_status == 105 || _newOrder) && _wmsOrder)
+            if ((_pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.IN_MAKING_DOCUMENT || _newOrder) && _wmsOrder)
             {
                 tePickingHead.Properties.ReadOnly = true;
                 tePayerAddress.Properties.ReadOnly = true;
@@ -136,7 +136,7 @@ namespace WMS.Manager.Documents
                 btnSave.Enabled = false;
                 btnNewDocument.Enabled = true;
             }
-            else if (_pickingHead.id_status == 105)
+            else if (_pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.IN_MAKING_DOCUMENT)
             {
                 tePickingHead.Properties.ReadOnly = true;
                 tePayerAddress.Properties.ReadOnly = true;

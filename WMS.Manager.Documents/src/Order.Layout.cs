@@ -19,7 +19,7 @@ namespace WMS.Manager.Documents
         {           
             // Location edits are accepted only while the head's status is 105. For any other
             // status, or with no head loaded, the click does nothing.
-            if (_pickingHead != null && _pickingHead.id_status == 105)
+            if (_pickingHead != null && _pickingHead.id_status == EditableDocumentStatus)
             {
                 // A negative FocusedRowHandle means no data row is focused, so the dialog is not
                 // opened.
@@ -99,7 +99,7 @@ namespace WMS.Manager.Documents
         {           
             // Same rule as for the source location: target locations can be set only while the
             // head's status is 105.
-            if (_pickingHead != null && _pickingHead.id_status == 105)
+            if (_pickingHead != null && _pickingHead.id_status == EditableDocumentStatus)
             {
                 if (gvPosition.FocusedRowHandle > -1)
                 {

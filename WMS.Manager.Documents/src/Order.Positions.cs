@@ -288,7 +288,7 @@ namespace WMS.Manager.Documents
         /// </summary>
         private void bePaymentMethod_Click(object sender, EventArgs e)
         {
-            if (_pickingHead.id_status == 105 && _wmsOrder)
+            if (_pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.IN_MAKING_DOCUMENT && _wmsOrder)
             {
                 using (SearchPaymentMethod searchPaymentMethod = new SearchPaymentMethod(_settings))
                 {
@@ -304,7 +304,7 @@ namespace WMS.Manager.Documents
 
         private void beDeliveryMethod_Click(object sender, EventArgs e)
         {
-            if (_pickingHead.id_status == 105 && _wmsOrder)
+            if (_pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.IN_MAKING_DOCUMENT && _wmsOrder)
             {
                 using (SearchDeliveryMethod searchDeliveryMethod = new SearchDeliveryMethod(_settings))
                 {
@@ -324,7 +324,7 @@ namespace WMS.Manager.Documents
         /// </summary>
         private void beReceiverCode_Click(object sender, EventArgs e)
         {
-            if (_wmsOrder && (_pickingHead.id_status == 105 || _pickingHead.id_status == 101))
+            if (_wmsOrder && (_pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.IN_MAKING_DOCUMENT || _pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.ACTIVE_DOCUMENT))
             {
                 using (SearchCustomer searchCustomer = new SearchCustomer(_settings, "", 2))
                 {
@@ -346,7 +346,7 @@ namespace WMS.Manager.Documents
 
         private void bePayerCode_Click(object sender, EventArgs e)
         {
-            if (_wmsOrder && (_pickingHead.id_status == 105 || _pickingHead.id_status == 101))
+            if (_wmsOrder && (_pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.IN_MAKING_DOCUMENT || _pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.ACTIVE_DOCUMENT))
             {
                 using (SearchCustomer searchCustomer = new SearchCustomer(_settings, "", 1))
                 {
@@ -372,7 +372,7 @@ namespace WMS.Manager.Documents
         /// </summary>
         private void beSaleWarehouseCode_Click(object sender, EventArgs e)
         {
-            if (_pickingHead != null && _pickingHead.id_status == 105)
+            if (_pickingHead != null && _pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.IN_MAKING_DOCUMENT)
             {
                 using (SearchLocation searchWarehouse = new SearchLocation(_settings, "", true, null, null, "", ""))
                 {
@@ -388,7 +388,7 @@ namespace WMS.Manager.Documents
 
         private void beReceiveWarehouseCode_Click(object sender, EventArgs e)
         {
-            if (_pickingHead != null && _pickingHead.id_status == 105)
+            if (_pickingHead != null && _pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.IN_MAKING_DOCUMENT)
             {
                 using (SearchLocation searchWarehouse = new SearchLocation(_settings, "", true, null, null, "", ""))
                 {
@@ -419,7 +419,7 @@ namespace WMS.Manager.Documents
         {
             if (_wmsOrder)
             {
-                if (_pickingHead != null && _pickingHead.id_status == 105)
+                if (_pickingHead != null && _pickingHead.id_status == EditableDocumentStatus)
                 {
                     // The non-short-circuit | evaluates both sides; a new row is added either when
                     // the grid's new-item row is focused or when the insert button forced it.

@@ -36,6 +36,7 @@ using DevExpress.XtraMap;
 using WMS.Domain.Manager;
 using DevExpress.Utils.Internal;
 using static WMS.Domain.IFC;
+using DocumentStatusEnum = WMS.Domain.Enumerators.DocumentStatusEnum;
 
 namespace WMS.Manager.Documents
 {
@@ -112,7 +113,7 @@ namespace WMS.Manager.Documents
                             PickingProofOfDelivery pickingProofOfDelivery = new PickingProofOfDelivery { Id_route_plan = routeData.route.id, Id_picking_head = head.picking_head_id, Id_worker_assignee = routeData.route.id_worker, Id_worker_create = routeData.route.id_worker, Delivery_order = counter++, Expected_delivery_time = routeDate.Date, Created_date_time = DateTime.Now };
                             // Only heads in status 109 carry their document head id into the
                             // proof-of-delivery row.
-                            if (head.id_status == 109) pickingProofOfDelivery.Id_document_head = head.document_head_id;
+                            if (head.id_status == DocumentStatusEnum.CLOSED_DOCUMENT) pickingProofOfDelivery.Id_document_head = head.document_head_id;
                             pickingProofOfDeliveryList.Add(pickingProofOfDelivery);
                         }
                         // Not awaited, so this handler returns at once; insert errors are reported
@@ -734,7 +735,7 @@ namespace WMS.Manager.Documents
                     DXMenuItem subMenuProcessOrder = CreateSubMenuProcessOrder(selDocumentsList);
 
                     // Preveri, če je potrjen. Če je, ne dovoli izvajanja funkcij, ki so možne samo na nepotrjenih dokumentih.
-                    if (selDocumentsList[0] != null && selDocumentsList[0].id_status == 109)
+                    if (selDocumentsList[0] != null && selDocumentsList[0].id_status == DocumentStatusEnum.CLOSED_DOCUMENT)
                     {
                         subMenuChangeNote.Enabled = false;
                         subMenuMarkDocumentAsClosed.Enabled = false;
@@ -746,7 +747,7 @@ namespace WMS.Manager.Documents
                     menu.Items.Add(subMenuProcessOrder);
                     menu.Items.Add(CreateSubMenuCancelDocument(selDocumentsList));
                     DXMenuItem subMenuWorkerDelegation = CreateSubMenuWorkerDelegation(selDocumentsList);
-                    if (selDocumentsList[0] != null && selDocumentsList[0].id_status == 109)
+                    if (selDocumentsList[0] != null && selDocumentsList[0].id_status == DocumentStatusEnum.CLOSED_DOCUMENT)
                     {
                         subMenuWorkerDelegation.Enabled = false;
                     }
@@ -769,7 +770,7 @@ namespace WMS.Manager.Documents
                         break;
 
                     // Preveri, če je potrjen. Če je, ne dovoli izvajanja funkcij, ki so možne samo na nepotrjenih dokumentih.
-                    if (document != null && document.id_status == 109)
+                    if (document != null && document.id_status == DocumentStatusEnum.CLOSED_DOCUMENT)
                         canChangeDelivery = false;
 
                     if (document != null && document.IsLinked)

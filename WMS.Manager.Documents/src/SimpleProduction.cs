@@ -604,7 +604,7 @@ namespace WMS.Manager.Documents
                         if (rowHandle != GridControl.InvalidRowHandle)
                         {
                             SimpleProductionDocumentHead document = (SimpleProductionDocumentHead)gvSimpleProduction.GetRow(rowHandle);
-						    document.Status = 108;
+						    document.Status = EnumStatus.REJECTED_DOCUMENT;
 						    gvSimpleProduction.RefreshRow(rowHandle);
                         }
                     }
@@ -713,11 +713,11 @@ namespace WMS.Manager.Documents
         {
             if (e.Column.FieldName.ToUpper() == "STATUS")
             {
-                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 101)
+                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.ACTIVE_DOCUMENT)
                     e.DisplayText = ls.GetString("Document_Active");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 109)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.CLOSED_DOCUMENT)
                     e.DisplayText = ls.GetString("Document_InActive");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 108)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.REJECTED_DOCUMENT)
                     e.DisplayText = ls.GetString("Document_Rejected");
                 else
                     e.DisplayText = "";
@@ -738,10 +738,10 @@ namespace WMS.Manager.Documents
                     if (document.marked_exported)
                         e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#A2D6E8");
 
-                    if (document.Status == 101)
+                    if (document.Status == EnumStatus.ACTIVE_DOCUMENT)
                         e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFCC");
 
-                    if (document.Status == 108)
+                    if (document.Status == EnumStatus.REJECTED_DOCUMENT)
                         e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#FFCCCC");
 
                     e.HighPriority = true;

@@ -461,8 +461,8 @@ namespace WMS.Manager.Documents
                     // The checks run in order and the last match wins, so status 101 or 108
                     // replaces the colour of an exported row.
                     if (responseProductHistory.Marked_exported) e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#A2D6E8");
-                    if (responseProductHistory.Document_head_id_status == 101) e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFCC");
-                    if (responseProductHistory.Document_head_id_status == 108) e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#FFCCCC");
+                    if (responseProductHistory.Document_head_id_status == EnumStatus.ACTIVE_DOCUMENT) e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFCC");
+                    if (responseProductHistory.Document_head_id_status == EnumStatus.REJECTED_DOCUMENT) e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml("#FFCCCC");
                     // HighPriority makes this colour win over the odd-row appearance the designer
                     // enables.
                     e.HighPriority = true;
@@ -483,9 +483,9 @@ namespace WMS.Manager.Documents
             // get a text; any other value, including null, is shown blank.
             if (e.Column.FieldName.ToUpper() == "STATUS")
             {
-                if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 101) e.DisplayText = ls.GetString("Document_Active");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 109) e.DisplayText = ls.GetString("Document_InActive");
-                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == 108) e.DisplayText = ls.GetString("Document_Rejected");
+                if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == EnumStatus.ACTIVE_DOCUMENT) e.DisplayText = ls.GetString("Document_Active");
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == EnumStatus.CLOSED_DOCUMENT) e.DisplayText = ls.GetString("Document_InActive");
+                else if (e.Value != null && e.Value is Int32 && Convert.ToInt32(e.Value) == EnumStatus.REJECTED_DOCUMENT) e.DisplayText = ls.GetString("Document_Rejected");
                 else e.DisplayText = "";
             }
         }
