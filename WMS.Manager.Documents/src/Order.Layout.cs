@@ -175,15 +175,15 @@ namespace WMS.Manager.Documents
         private void LoadStatusValues()
         {
             var dataSource = new System.Collections.Generic.Dictionary<int, string>();
-            dataSource.Add((int)WMS.Domain.Enumerators.EnumIssueStatus.ACTIVE_DOCUMENT, ls.GetString("Status_ACTIVE_DOCUMENT"));
-            dataSource.Add((int)WMS.Domain.Enumerators.EnumIssueStatus.IN_MAKING_DOCUMENT, ls.GetString("Status_IN_MAKING_DOCUMENT"));
-            dataSource.Add((int)WMS.Domain.Enumerators.EnumIssueStatus.FULL_CARGO_DOCUMENT, ls.GetString("Status_Cargo_CLOSED_DOCUMENT"));
+            dataSource.Add(WMS.Domain.Enumerators.EnumIssueStatus.ACTIVE_DOCUMENT, ls.GetString("Status_ACTIVE_DOCUMENT"));
+            dataSource.Add(WMS.Domain.Enumerators.EnumIssueStatus.IN_MAKING_DOCUMENT, ls.GetString("Status_IN_MAKING_DOCUMENT"));
+            dataSource.Add(WMS.Domain.Enumerators.EnumIssueStatus.FULL_CARGO_DOCUMENT, ls.GetString("Status_Cargo_CLOSED_DOCUMENT"));
 
             lueStatus.Properties.DataSource = dataSource;
             lueStatus.Properties.PopulateColumns();
             lueStatus.Properties.ForceInitialize();
 
-            lueStatus.EditValue = (int)WMS.Domain.Enumerators.EnumIssueStatus.ACTIVE_DOCUMENT;
+            lueStatus.EditValue = WMS.Domain.Enumerators.EnumIssueStatus.ACTIVE_DOCUMENT;
         }
 
         //LOAD HEADER
@@ -589,7 +589,7 @@ namespace WMS.Manager.Documents
 
             // Closer and close date are shown only for closed and full-cargo documents. For all
             // other statuses they are cleared, even if the head carries values.
-            if (_pickingHead.id_status == (int)WMS.Domain.Enumerators.EnumIssueStatus.CLOSED_DOCUMENT || _pickingHead.id_status == (int)WMS.Domain.Enumerators.EnumIssueStatus.FULL_CARGO_DOCUMENT)
+            if (_pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.CLOSED_DOCUMENT || _pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.FULL_CARGO_DOCUMENT)
             {
                 teClosedBy.Text = _pickingHead.closeWorkerName ?? "";
 
@@ -649,13 +649,13 @@ namespace WMS.Manager.Documents
 
             // Only an in-making document enables Save and counts as a new order. Active documents
             // can change status but not save. Every other status locks the status lookup.
-            if (_pickingHead.id_status == (int)WMS.Domain.Enumerators.EnumIssueStatus.ACTIVE_DOCUMENT)
+            if (_pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.ACTIVE_DOCUMENT)
             {
                 lueStatus.ReadOnly = false;
                 _newOrder = false;
                 btnSave.Enabled = false;
             }
-            else if (_pickingHead.id_status == (int)WMS.Domain.Enumerators.EnumIssueStatus.IN_MAKING_DOCUMENT)
+            else if (_pickingHead.id_status == WMS.Domain.Enumerators.EnumIssueStatus.IN_MAKING_DOCUMENT)
             {
                 lueStatus.ReadOnly = false;
                 _newOrder = true;

@@ -190,7 +190,7 @@ namespace WMS.Manager.Documents
             luePickingDocStatus.Properties.DisplayMember = "Value";
             // Active documents are the default filter. Clearing the filter also restores this
             // value.
-            luePickingDocStatus.EditValue = Convert.ToInt32(DocumentStatusEnum.ACTIVE_DOCUMENT);
+            luePickingDocStatus.EditValue = DocumentStatusEnum.ACTIVE_DOCUMENT;
 
             lueDocumentType.Properties.DataSource = fillDocumentType();
             lueDocumentType.Properties.PopulateColumns();
@@ -206,9 +206,9 @@ namespace WMS.Manager.Documents
             // -1 is the "all statuses" entry. The keys must stay distinct from every
             // DocumentStatusEnum value, because Dictionary.Add throws on a duplicate key.
             wms_document_status.Add(-1, ls.GetString("Status_ALL_DOCUMENTS"));
-            wms_document_status.Add((int)DocumentStatusEnum.ACTIVE_DOCUMENT, ls.GetString("Status_ACTIVE_DOCUMENT"));
-            wms_document_status.Add((int)DocumentStatusEnum.IN_MAKING_DOCUMENT, ls.GetString("Status_IN_MAKING_DOCUMENT"));
-            wms_document_status.Add((int)DocumentStatusEnum.CLOSED_DOCUMENT, ls.GetString("Status_CLOSED_DOCUMENT"));
+            wms_document_status.Add(DocumentStatusEnum.ACTIVE_DOCUMENT, ls.GetString("Status_ACTIVE_DOCUMENT"));
+            wms_document_status.Add(DocumentStatusEnum.IN_MAKING_DOCUMENT, ls.GetString("Status_IN_MAKING_DOCUMENT"));
+            wms_document_status.Add(DocumentStatusEnum.CLOSED_DOCUMENT, ls.GetString("Status_CLOSED_DOCUMENT"));
 
             return wms_document_status;
         }
@@ -231,7 +231,7 @@ namespace WMS.Manager.Documents
             // Clears the filter editors and then restores the default status and date. Document
             // type stays empty.
             SearchFilterControls.Clear(navBarFilter);
-            luePickingDocStatus.EditValue = Convert.ToInt32(DocumentStatusEnum.ACTIVE_DOCUMENT);
+            luePickingDocStatus.EditValue = DocumentStatusEnum.ACTIVE_DOCUMENT;
             deInsertDtFrom.DateTime = DateTime.Now;
 
             // Reloads the worker assignments for the rows already shown. No new document query is
