@@ -148,7 +148,7 @@ namespace WMS.Manager.Documents
             this.gvPickingDocuments.OptionsView.ShowGroupPanel = false;
             this.gvPickingDocuments.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gvPickingDocuments_RowCellClick);
             this.gvPickingDocuments.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gvPickingDocuments_RowCellStyle);
-            this.gvPickingDocuments.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(this.gvPickingDocuments_RowStyle_1);
+            this.gvPickingDocuments.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(this.gvPickingDocuments_RowStyle);
             this.gvPickingDocuments.MasterRowEmpty += new DevExpress.XtraGrid.Views.Grid.MasterRowEmptyEventHandler(this.gvPickingDocuments_MasterRowEmpty);
             this.gvPickingDocuments.MasterRowExpanded += new DevExpress.XtraGrid.Views.Grid.CustomMasterRowEventHandler(this.gvPickingDocuments_MasterRowExpanded);
             this.gvPickingDocuments.MasterRowGetChildList += new DevExpress.XtraGrid.Views.Grid.MasterRowGetChildListEventHandler(this.gvPickingDocuments_MasterRowGetChildList);

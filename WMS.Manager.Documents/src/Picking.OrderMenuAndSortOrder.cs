@@ -794,7 +794,7 @@ namespace WMS.Manager.Documents
         }
 
 
-        private void gvPickingDocuments_RowStyle_1(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e)
+        private void gvPickingDocuments_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e)
         {
             try
             {

@@ -112,7 +112,7 @@ namespace WMS.Manager.Documents
             // An empty typed list is bound before the layout is loaded. The grid can then create
             // columns from PickingHead before any data arrives.
             gcViewPickingDocuments.DataSource = new BindingList<PickingHead>();
-            setCoulmnFilterAsCheckedList();
+            setColumnFilterAsCheckedList();
             // The saved grid layout is loaded here and again after the first data bind, once the
             // captions have been applied.
             new GridLocalisation().InitGrid(gcViewPickingDocuments, FormName, gcViewPickingDocuments.Name + ".xml");
@@ -245,7 +245,7 @@ namespace WMS.Manager.Documents
         {
             await getPickingDocuments(ParseFilterQueryForUrl());
         }
-        private void setCoulmnFilterAsCheckedList()
+        private void setColumnFilterAsCheckedList()
         {
             // Column filter popups show a checked list of values instead of the default filter
             // menu.

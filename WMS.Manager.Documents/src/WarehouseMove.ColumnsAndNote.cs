@@ -291,7 +291,7 @@ namespace WMS.Manager.Documents
             gridLocalisation.RenameAndHideColumns(gridView, columnCaptionsDict, hiddenColumnsList, fileName);
         }
 
-        private void Receive_Activated(object sender, EventArgs e)
+        private void WarehouseMove_Activated(object sender, EventArgs e)
         {
             // The ribbon row count is refreshed each time the form is activated, so it shows the
             // position grid of the form in front.

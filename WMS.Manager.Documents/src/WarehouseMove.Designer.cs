@@ -1805,7 +1805,7 @@ namespace WMS.Manager.Documents
             this.Controls.Add(this.gcToolbar);
             this.Name = FormName;
             this.Text = "Prevzem";
-            this.Activated += new System.EventHandler(this.Receive_Activated);
+            this.Activated += new System.EventHandler(this.WarehouseMove_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.WarehouseMove_FormClosing);
             this.Load += new System.EventHandler(this.WarehouseMove_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gvDetails)).EndInit();
