@@ -4,6 +4,7 @@ using System;
 using System.Net.Http;
 using System.Windows.Forms;
 using WMS.Domain.Manager.Internal;
+using WMS.Domain.Enumerators;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
@@ -117,8 +118,8 @@ namespace WMS.Manager.MasterData
             // Keys 501 and 509 are the status ids that LoadCustomerData and loadPayerData compare
             // against. The order of these items is what maps 501 to index 0 and everything else to
             // index 1.
-            cbStatus.Properties.Items.Add(new KeyValueObject(501, ls.GetString("Customer_Active")));
-            cbStatus.Properties.Items.Add(new KeyValueObject(509, ls.GetString("Customer_InActive")));
+            cbStatus.Properties.Items.Add(new KeyValueObject(EnumStatus.ACTIVE_CUSTOMER, ls.GetString("Customer_Active")));
+            cbStatus.Properties.Items.Add(new KeyValueObject(EnumStatus.INACTIVE_CUSTOMER, ls.GetString("Customer_InActive")));
         }
 
         private void LoadCustomerData()
@@ -127,7 +128,7 @@ namespace WMS.Manager.MasterData
             {
                 // Index 0 is the 501 item. Any status other than 501 shows as the 509 item, so
                 // saving unchanged rewrites that status as 509.
-                cbStatus.SelectedIndex = _customer.id_status == 501 ? 0 : 1;
+                cbStatus.SelectedIndex = _customer.id_status == EnumStatus.ACTIVE_CUSTOMER ? 0 : 1;
                 txtErpCode.Text = _customer.erp_code;
                 txtCountry.Text = _customer.country;
                 txtCity.Text = _customer.city;
@@ -348,7 +349,7 @@ namespace WMS.Manager.MasterData
             txtPayerName.Text = _payer.name;
             txtPayerPayer.Text = _payer.customer_payer_name;
             // Only 501 shows as active; every other status id shows as inactive.
-            txtPayerStatus.Text = _payer.id_status == 501 ? ls.GetString("Customer_Active") : ls.GetString("Customer_InActive");
+            txtPayerStatus.Text = _payer.id_status == EnumStatus.ACTIVE_CUSTOMER ? ls.GetString("Customer_Active") : ls.GetString("Customer_InActive");
             txtPayerTaxNumber.Text = _payer.tax_number;
             txtPayerContact.Text = _payer.contact;
             txtPayerCountryCode.Text = _payer.country_code;

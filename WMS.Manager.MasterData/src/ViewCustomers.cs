@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Net.Http;
 using System.Windows.Forms;
 using WMS.Domain.Manager.Internal;
+using WMS.Domain.Enumerators;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
@@ -366,9 +367,9 @@ namespace WMS.Manager.MasterData
             else if (e.Column.FieldName.ToUpper() == "ID_STATUS" && e.Value != null)
             {
                 // Only 501 and 509 are translated. Any other status id keeps its default text.
-                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 501)
+                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.ACTIVE_CUSTOMER)
                     e.DisplayText = ls.GetString("Customer_Active");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 509)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.INACTIVE_CUSTOMER)
                     e.DisplayText = ls.GetString("Customer_InActive");
             }
         }

@@ -21,6 +21,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WMS.Domain;
+using WMS.Domain.Enumerators;
 using static WMS.Domain.IFC;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Request;
@@ -106,8 +107,8 @@ namespace WMS.Manager.MasterData
             productStatusCaptions = new Dictionary<int, string>();
             // Status ids from the server are mapped to localised captions for display. Unlisted
             // ids show their raw value.
-            productStatusCaptions.Add(701, ls.GetString("Product_Active"));
-            productStatusCaptions.Add(702, ls.GetString("Product_InActive"));
+            productStatusCaptions.Add(EnumStatus.ACTIVE_PRODUCT, ls.GetString("Product_Active"));
+            productStatusCaptions.Add(EnumStatus.INACTIVE_PRODUCT, ls.GetString("Product_InActive"));
         }
 
         private void InitGrid()
