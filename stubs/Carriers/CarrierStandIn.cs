@@ -1,4 +1,4 @@
-// Carrier stand-in: NO carrier's real protocol, and no carrier's code. The first commit holds names,
+// Carrier stand-in: NO carrier's real protocol, and no carrier's code. The web service holds names,
 // label folders and settings for DPD, Posta Slovenije (and Moj paket), DHL, Asendia, FAN Courier, InPost,
 // GLS Austria, PPL CZ, Melnenia, Interna dostava and the other carriers without a GLS Slovenija proxy, and
 // Metakocka's field names, but none of their requests, addresses or replies. This class is compiled into

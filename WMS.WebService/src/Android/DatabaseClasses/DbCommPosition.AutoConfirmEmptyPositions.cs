@@ -45,8 +45,8 @@ namespace WMS.WebService.Android.DatabaseClasses
         }
 
         /// <summary>
-        /// Confirms the empty positions of an automatically confirmed document. The first commit
-        /// does not hold it; it throws NotImplementedException, and its caller runs it in a
+        /// Confirms the empty positions of an automatically confirmed document. Its body is not
+        /// in the source: it throws NotImplementedException, and its caller runs it in a
         /// background task.
         /// </summary>
         internal void AutomaticallyConfirmEmptyDocumentPositionRefactored(int? documentHeadId, int? userId, SqlCommand command, string connectionString, byte confirm, int? pickingPositionId)
