@@ -19,6 +19,7 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraMap;
 using DevExpress.XtraMap.ViewController;
 using Newtonsoft.Json;
+using WMS.Domain;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
@@ -38,7 +39,7 @@ namespace WMS.Manager.Settings {
                 // The await hands control back before the change is committed. On failure the old
                 // value is written back by hand rather than through e.Cancel, because the event
                 // has finished by then.
-                if (!await mergeDocumentSettingIntValue(1044, newValue)) {
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.PANTHEON_SHOW_DESCRIPTION_WARNING, newValue)) {
                     ceDescriptionWarning.Checked = (bool)e.OldValue;
                 }
             }
@@ -46,7 +47,7 @@ namespace WMS.Manager.Settings {
         private async void ceTechnicalDescriptionWarning_EditValueChanging(object sender, ChangingEventArgs e) {
             if (_settingsLoadComplete) {
                 int newValue = ceTechnicalDescriptionWarning.Checked ? 0 : 1;
-                if (!await mergeDocumentSettingIntValue(1045, newValue)) {
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.PANTHEON_SHOW_TECHNICAL_DESCRIPTION_WARNING, newValue)) {
                     ceTechnicalDescriptionWarning.Checked = (bool)e.OldValue;
                 }
             }
@@ -56,7 +57,7 @@ namespace WMS.Manager.Settings {
             if (_settingsLoadComplete) {
                 int newValue = ceSerialNumberIsOptional.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1046, newValue)) {
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.SERIAL_NUMBER_IS_OPTIONAL, newValue)) {
                     ceSerialNumberIsOptional.Checked = (bool)e.OldValue;
                 }
             }
@@ -165,7 +166,7 @@ namespace WMS.Manager.Settings {
                         // A null selection is never sent, so clearing the printer goes through
                         // btnClearPrinterOnDocument_Click instead. Setting 1040 is shared by both
                         // paths.
-                        if (!await mergeDocumentSettingIntValue(1040, newValue)) {
+                        if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.DEFAULT_PRINTER_ON_DOCUMENT, newValue)) {
                             e.Cancel = true;
                         }
                     }
@@ -180,7 +181,7 @@ namespace WMS.Manager.Settings {
                 // Passing null clears the stored printer. The combo box is emptied only once the
                 // backend has accepted the change, so the screen never shows a clear that did not
                 // happen.
-                if (await mergeDocumentSettingIntValue(1040, null)) {
+                if (await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.DEFAULT_PRINTER_ON_DOCUMENT, null)) {
                     cbePrinterOnDocument.EditValue = null;
                 }
             }
@@ -202,7 +203,7 @@ namespace WMS.Manager.Settings {
         private async void ceDepartment_EditValueChanging(object sender, ChangingEventArgs e) {
             if (_settingsLoadComplete) {
                 int newValue = ceDepartment.Checked ? 0 : 1;
-                if (!await mergeDocumentSettingIntValue(1005, newValue)) {
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.DEPARTMENT_REQUIRED, newValue)) {
                     ceDepartment.Checked = (bool)e.OldValue;
                 }
             }
@@ -211,7 +212,7 @@ namespace WMS.Manager.Settings {
         private async void ceSetNumberOfPackages_EditValueChanging(object sender, ChangingEventArgs e) {
             if (_settingsLoadComplete) {
                 int newValue = ceSetNumberOfPackages.Checked ? 0 : 1;
-                if (!await mergeDocumentSettingIntValue(1006, newValue)) {
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.SET_NUMBER_OF_PACKAGES, newValue)) {
                     ceSetNumberOfPackages.Checked = (bool)e.OldValue;
                 }
             }
@@ -227,7 +228,7 @@ namespace WMS.Manager.Settings {
                         e.Cancel = true;
                         return;
                     }
-                    if (!await mergeDocumentSettingIntValue(1021, numberOfCopies)) {
+                    if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.SAOP_REPORT_NUMBER_OF_COPIES, numberOfCopies)) {
                         e.Cancel = true;
                     }
                     // The settings are reloaded after every non-empty save, even a failed one, so
@@ -255,7 +256,7 @@ namespace WMS.Manager.Settings {
             if (_settingsLoadComplete) {
                 int newValue = cePricerEnabled.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1047, newValue)) {
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.PRICER_ENABLED, newValue)) {
                     e.Cancel = true;
                 }
             }
@@ -264,7 +265,7 @@ namespace WMS.Manager.Settings {
             if (_settingsLoadComplete) {
                 int newValue = ceJungheinrichAPIEnabled.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1048, newValue)) {
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.JUNGHEINRICH_ENABLED, newValue)) {
                     e.Cancel = true;
                 }
             }
@@ -273,7 +274,7 @@ namespace WMS.Manager.Settings {
             if (_settingsLoadComplete) {
                 int newValue = ceWmsOrder.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1049, newValue)) {
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.WMS_ORDER, newValue)) {
                     ceWmsOrder.Checked = (bool)e.OldValue;
                 }
             }

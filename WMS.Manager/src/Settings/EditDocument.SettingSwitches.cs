@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using WMS.Domain;
 using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using DevExpress.Data;
@@ -130,7 +131,7 @@ namespace WMS.Manager.Settings
             // changes while the settings are being loaded.
             int newValue = ceDocumentAddInfoAutomaticConfirm.Checked ? 0 : 1;
 
-            if (!await mergeDocumentSettingIntValue(1008, newValue))
+            if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.DOCUMENT_ADD_INFO_AUTOMATIC_CONFIRM, newValue))
             {
                 // When the save fails, the box is set back to its old value so the screen matches
                 // the stored setting.
@@ -142,7 +143,7 @@ namespace WMS.Manager.Settings
         {
             int newValue = ceCloseErpDocumentOnExport.Checked ? 0 : 1;
 
-            if (!await mergeDocumentSettingIntValue(1009, newValue))
+            if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.CLOSE_ERP_DOCUMENT_ON_EXPORT, newValue))
             {
                 ceCloseErpDocumentOnExport.Checked = (bool)e.OldValue;
             }
@@ -152,7 +153,7 @@ namespace WMS.Manager.Settings
         {
             int newValue = ceDisableAutomaticPostingInErp.Checked ? 0 : 1;
 
-            if (!await mergeDocumentSettingIntValue(1010, newValue))
+            if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.DISABLE_AUTOMATIC_POSTING_IN_ERP, newValue))
             {
                 ceDisableAutomaticPostingInErp.Checked = (bool)e.OldValue;
             }
@@ -166,7 +167,7 @@ namespace WMS.Manager.Settings
                 // never saved.
                 int newValue = Convert.ToInt32(((KeyValueObject)e.NewValue).Key);
 
-                if (!await mergeDocumentSettingIntValue(1011, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.NAVIGATED_ROUTE_TYPE, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -179,7 +180,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceFEFOIssueMandatory.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1012, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.FEFO_ISSUE_MANDATORY, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -194,7 +195,7 @@ namespace WMS.Manager.Settings
         {
             int newValue = rgScannedCodeReflection.SelectedIndex + 1;
 
-            await mergeDocumentSettingIntValue(1013, newValue);
+            await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.SCANNED_CODE_REFLECTION, newValue);
 
             // The two older GS1 and packing checkboxes only apply to the first scan option, so
             // they are enabled only when that option is selected.
@@ -233,7 +234,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceAddAmountInGs1WhenScannedObsolete.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1014, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.ADD_AMOUNT_IN_GS1_WHEN_SCANNED, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -246,7 +247,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceAddAmountInPackingWhenScannedObsolete.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1015, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.ADD_AMOUNT_IN_PACKING_WHEN_SCANNED, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -259,7 +260,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceFillToTheExpectedQuantity.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1017, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.FILL_AMOUNT_TO_EXPECTED_QUANTITY_WHEN_SCANNED, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -272,7 +273,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceAddAmountInGs1WhenScanned.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1014, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.ADD_AMOUNT_IN_GS1_WHEN_SCANNED, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -285,7 +286,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceAddAmountInPackingWhenScanned.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1015, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.ADD_AMOUNT_IN_PACKING_WHEN_SCANNED, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -298,7 +299,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceAddOnePiece.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1016, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.ADD_ONE_PIECE_WHEN_SCANNED, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -311,7 +312,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceAllowIssueLotNotOnStock.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1018, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.ALLOW_ISSUE_LOT_NOT_ON_STOCK, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -324,7 +325,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceSaopGetPdf.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1019, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.SAOP_GET_PDF_FOR_DOCUMENT, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -401,11 +402,11 @@ namespace WMS.Manager.Settings
                     // in Int32 range is not saved.
                     int newValue;
                     if (int.TryParse(teSaopReportId.Text, out newValue))
-                        await mergeDocumentSettingIntValue(1020, newValue);
+                        await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.SAOP_REPORT_ID_FOR_DOCUMENT, newValue);
                 }
                 else
                 {
-                    await mergeDocumentSettingIntValue(1020, null);
+                    await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.SAOP_REPORT_ID_FOR_DOCUMENT, null);
                 }
             }
 
@@ -479,7 +480,7 @@ namespace WMS.Manager.Settings
         {
             int newValue = ceSaopShipping.Checked ? 0 : 1;
 
-            if (!await mergeDocumentSettingIntValue(1023, newValue))
+            if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.SAOP_CREATE_EXPORTING_SHIPMENT_INVOICE, newValue))
             {
                 ceSaopShipping.Checked = (Boolean) e.OldValue;
             }
@@ -502,7 +503,7 @@ namespace WMS.Manager.Settings
         {
             int newValue = ceImportEmptyDocument.Checked ? 0 : 1;
 
-            if (!await mergeDocumentSettingIntValue(1024, newValue))
+            if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.IMPORT_EMPTY_DOCUMENT, newValue))
             {
                 ceImportEmptyDocument.Checked = (Boolean) e.OldValue;
             }
@@ -534,7 +535,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = Convert.ToInt32(((KeyValueObject)e.NewValue).Key);
 
-                if (!await mergeDocumentSettingIntValue(1025, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.GENERATE_LABEL, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -547,7 +548,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = Convert.ToInt32(((KeyValueObject)e.NewValue).Key);
 
-                if (!await mergeDocumentSettingIntValue(1026, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.LIMIT_AMOUNT_ON_POSITION_BY_PACKAGES, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -558,7 +559,7 @@ namespace WMS.Manager.Settings
         {
             int newValue = ceHideDocumentNote.Checked ? 0 : 1;
 
-            if (!await mergeDocumentSettingIntValue(1027, newValue))
+            if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.HIDE_DOCUMENT_NOTE, newValue))
             {
                 ceHideDocumentNote.Checked = (Boolean) e.OldValue;
             }
@@ -568,7 +569,7 @@ namespace WMS.Manager.Settings
         {
             int newValue = ceHideDocumentInternalNote.Checked ? 0 : 1;
 
-            if (!await mergeDocumentSettingIntValue(1028, newValue))
+            if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.HIDE_DOCUMENT_INTERNAL_NOTE, newValue))
             {
                 ceHideDocumentInternalNote.Checked = (Boolean) e.OldValue;
             }
@@ -578,7 +579,7 @@ namespace WMS.Manager.Settings
         {
             int newValue = ceHidePositionNote.Checked ? 0 : 1;
 
-            if (!await mergeDocumentSettingIntValue(1029, newValue))
+            if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.HIDE_POSITION_NOTE, newValue))
             {
                 ceHidePositionNote.Checked = (Boolean) e.OldValue;
             }
@@ -588,7 +589,7 @@ namespace WMS.Manager.Settings
         {
             int newValue = ceHidePositionInternalNote.Checked ? 0 : 1;
 
-            if (!await mergeDocumentSettingIntValue(1030, newValue))
+            if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.HIDE_POSITION_INTERNAL_NOTE, newValue))
             {
                 ceHidePositionInternalNote.Checked = (Boolean) e.OldValue;
             }
@@ -598,7 +599,7 @@ namespace WMS.Manager.Settings
         {
             int newValue = ceAutomaticallyConfirmAllLocationsOnDocument.Checked ? 0 : 1;
 
-            if (!await mergeDocumentSettingIntValue(1031, newValue))
+            if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.AUTOMATICALLY_CONFIRM_ALL_LOCATIONS_ON_DOCUMENT, newValue))
             {
                 ceAutomaticallyConfirmAllLocationsOnDocument.Checked = (Boolean) e.OldValue;
             }
@@ -610,7 +611,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceAllowConnectingMultipleDocuments.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1032, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.ALLOW_CONNECTING_MULTIPLE_DOCUMENTS, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -623,7 +624,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = Convert.ToInt32(((KeyValueObject)e.NewValue).Key);
 
-                if (!await mergeDocumentSettingIntValue(1033, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.EXPORT_POSITION_ORDER, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -649,7 +650,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceBlockDocumentCloseIfNot100Completed.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1035, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.BLOCK_DOCUMENT_CLOSE_IF_NOT_100_COMPLETED, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -662,7 +663,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceAutomaticProductConfirm.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1034, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.AUTOMATIC_PRODUCT_CONFIRM, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -675,7 +676,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceAllowNegativeAmountOnPosition.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1036, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.ALLOW_NEGATIVE_AMOUNT_ON_POSITION, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -688,7 +689,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceSetPositionNoteIfSerialOrDateNotAsExpected.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1037, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.SET_POSITION_NOTE_IF_SERIAL_OR_DATE_NOT_AS_EXPECTED, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -701,7 +702,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceSetPositionNoteIfSerialDateShorterThanTheMinimumForCustomer.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1038, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.SET_POSITION_NOTE_IF_SERIAL_DATE_SHORTER_THAN_THE_MINIMUM_FOR_CUSTOMER, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -714,7 +715,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = Convert.ToInt32(((KeyValueObject)e.NewValue).Key);
 
-                if (!await mergeDocumentSettingIntValue(1039, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.SET_DOCUMENT_NOTE_IF_POSITION_NOTE_FOR_SERIAL_OR_DATE_EXISTS, newValue))
                 {
                     e.Cancel = true;
                 }
@@ -794,12 +795,12 @@ namespace WMS.Manager.Settings
                     // Setting type 1003 marks an optional source warehouse and 1004 an optional
                     // destination warehouse. The row's location id is sent as the value.
                     dw.optional_source_wh = true;
-                    dw.id_setting_type = 1003;
+                    dw.id_setting_type = IFC.DOCUMENT_SETTING.OPTIONAL_SOURCE_WAREHOUSE;
                 }
                 else if (fieldName == "optional_destination_wh")
                 {
                     dw.optional_destination_wh = true;
-                    dw.id_setting_type = 1004;
+                    dw.id_setting_type = IFC.DOCUMENT_SETTING.OPTIONAL_DESTINATION_WAREHOUSE;
                 }
                 dw.int_value = dw.location.location_id;
                 documentWarehouses.Add(dw);
@@ -827,12 +828,12 @@ namespace WMS.Manager.Settings
                 if (fieldName == "optional_source_wh")
                 {
                     dw.optional_source_wh = false;
-                    dw.id_setting_type = 1003;
+                    dw.id_setting_type = IFC.DOCUMENT_SETTING.OPTIONAL_SOURCE_WAREHOUSE;
                 }
                 else if (fieldName == "optional_destination_wh")
                 {
                     dw.optional_destination_wh = false;
-                    dw.id_setting_type = 1004;
+                    dw.id_setting_type = IFC.DOCUMENT_SETTING.OPTIONAL_DESTINATION_WAREHOUSE;
                 }
                 dw.int_value = dw.location.location_id;
                 documentWarehouses.Add(dw);
@@ -853,7 +854,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceCertificateWarning.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1042, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.PANTHEON_SHOW_CERTIFICATE_WARNING, newValue))
                 {
                     _settingsLoadComplete = false;
                     ceCertificateWarning.Checked = (bool)e.OldValue;
@@ -868,7 +869,7 @@ namespace WMS.Manager.Settings
             {
                 int newValue = ceNoteWarning.Checked ? 0 : 1;
 
-                if (!await mergeDocumentSettingIntValue(1043, newValue))
+                if (!await mergeDocumentSettingIntValue(IFC.DOCUMENT_SETTING.PANTHEON_SHOW_NOTE_WARNING, newValue))
                 {
                     ceNoteWarning.Checked = (bool)e.OldValue;
                 }
