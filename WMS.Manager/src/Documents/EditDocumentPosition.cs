@@ -249,11 +249,11 @@ namespace WMS.Manager.Documents
                         // issue-like documents search at its target location. The same split
                         // decides below whether the chosen stock's location goes into
                         // location_from_id or location_to_id.
-                        if (_documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.RECEIPT || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.INVENTORY_INPUT || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_RECEIPT || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_COMPLIANCE)
+                        if (_documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.RECEIPT || _documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.INVENTORY_INPUT || _documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_RECEIPT || _documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_COMPLIANCE)
                         {
                             location_id = _documentHead.location_from.location_id;
                         }
-                        else if (_documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.ISSUE || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.STATUS_CHANGE || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.INVENTORY_OUTPUT || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_ISSUE)
+                        else if (_documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.ISSUE || _documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.STATUS_CHANGE || _documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.INVENTORY_OUTPUT || _documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_ISSUE)
                         {
                             location_id = _documentHead.location_to.location_id;
                         }
@@ -295,11 +295,11 @@ namespace WMS.Manager.Documents
                             // An issue-like document takes the chosen stock away, so its location
                             // is the detail's source (location_from_id), as the scanner's issue
                             // sends it to document_position/position.
-                            if (_documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.RECEIPT || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.INVENTORY_INPUT || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_RECEIPT || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_COMPLIANCE)
+                            if (_documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.RECEIPT || _documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.INVENTORY_INPUT || _documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_RECEIPT || _documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_COMPLIANCE)
                             {
                                 detail.location_from_id = stock.Location_id;
                             }
-                            else if (_documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.ISSUE || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.STATUS_CHANGE || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.INVENTORY_OUTPUT || _documentHead.document_type_id == (int)WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_ISSUE)
+                            else if (_documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.ISSUE || _documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.STATUS_CHANGE || _documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.INVENTORY_OUTPUT || _documentHead.document_type_id == WMS.Domain.IFC.DOCUMENT_TYPE.PRODUCTION_ISSUE)
                             {
                                 detail.location_from_id = stock.Location_id;
                             }

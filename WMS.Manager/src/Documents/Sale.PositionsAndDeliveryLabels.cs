@@ -218,7 +218,7 @@ namespace WMS.Manager.Documents
         {
             // Saving is allowed only while the stored document status is WMSNalozVKosu. The
             // lookup's new value is applied later, inside updateDocumentHead.
-            if (_documentHead.Status == (int)EnumDocumentStatus.WMSNalozVKosu)
+            if (_documentHead.Status == EnumDocumentStatus.WMSNalozVKosu)
             {
                 var result = await updateDocumentHead();
             }
@@ -255,7 +255,7 @@ namespace WMS.Manager.Documents
                 // Status WMSNalozVKosu saves without asking. Status Delivered saves only after the
                 // user confirms with Yes, since the confirmation text is about closing the
                 // document. Any other selected status saves nothing and returns false.
-                if (_documentHead.Status == (int)EnumDocumentStatus.WMSNalozVKosu|| (_documentHead.Status == (int)EnumDocumentStatus.Delivered && XtraMessageBox.Show(args) == DialogResult.Yes))
+                if (_documentHead.Status == EnumDocumentStatus.WMSNalozVKosu|| (_documentHead.Status == EnumDocumentStatus.Delivered && XtraMessageBox.Show(args) == DialogResult.Yes))
                 {
                     Cursor = Cursors.AppStarting;
 
@@ -339,7 +339,7 @@ namespace WMS.Manager.Documents
             {
                 if (info.InRowCell)
                 {
-                    if (this._documentHead.Status != (int)EnumDocumentStatus.Delivered)
+                    if (this._documentHead.Status != EnumDocumentStatus.Delivered)
                     {
                         int rowHandle = info.RowHandle;
                         // The new-item row opens the add dialog, and the auto-filter row is
@@ -416,7 +416,7 @@ namespace WMS.Manager.Documents
 
             // Positions can be deleted only while the document is in WMSNalozVKosu, and only after
             // the user confirms. Returns false when nothing was attempted.
-            if (_documentHead != null && _documentHead.Status == (int)EnumDocumentStatus.WMSNalozVKosu)
+            if (_documentHead != null && _documentHead.Status == EnumDocumentStatus.WMSNalozVKosu)
             {
                 XtraMessageBoxArgs args = new XtraMessageBoxArgs
                 {
@@ -474,7 +474,7 @@ namespace WMS.Manager.Documents
         private void ShowEditPosition(DocumentPosition documentPosition)
         {
             // The full editor is not opened for documents in WMSNalozNaVozilo status.
-            if (this._documentHead != null && this._documentHead.Status != (int)EnumDocumentStatus.WMSNalozNaVozilo)
+            if (this._documentHead != null && this._documentHead.Status != EnumDocumentStatus.WMSNalozNaVozilo)
             {
                 EditDocumentPosition editDocumentPosition = new EditDocumentPosition(this._settings, this._documentHead, documentPosition);
                 editDocumentPosition.FormClosing += editDocumentPosition_FormClosing;
@@ -493,7 +493,7 @@ namespace WMS.Manager.Documents
         }
         private void ShowAddPositionTehtnica()
         {
-            if (this._documentHead != null && this._documentHead.Status == (int)EnumDocumentStatus.WMSNalozVKosu)
+            if (this._documentHead != null && this._documentHead.Status == EnumDocumentStatus.WMSNalozVKosu)
             {
                 DocumentPosition position = new DocumentPosition()
                 {
@@ -521,7 +521,7 @@ namespace WMS.Manager.Documents
         }
         private void ShowEditPositionTehtnica(DocumentPosition documentPosition)
         {
-            if (this._documentHead != null && this._documentHead.Status == (int)EnumDocumentStatus.WMSNalozVKosu)
+            if (this._documentHead != null && this._documentHead.Status == EnumDocumentStatus.WMSNalozVKosu)
             {
                 using (DocumentAddItem documentAddItem = new DocumentAddItem(this._settings, this._mainRibbonControl, documentPosition, this._documentHead))
                 {

@@ -29,7 +29,7 @@ namespace WMS.Manager.Documents {
                 foreach (DocumentHead head in docList) {
                     DocumentProofOfDelivery documentProofOfDelivery = new DocumentProofOfDelivery {
                         Id_route_plan = (int) head.id_route_plan,
-                        Id_document_head = (int) head.document_head_id
+                        Id_document_head = head.document_head_id
                     };
                     documentProofOfDeliveryList.Add(documentProofOfDelivery);
                 }

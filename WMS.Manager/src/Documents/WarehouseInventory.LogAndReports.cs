@@ -83,12 +83,12 @@ namespace WMS.Manager.Documents
                     foreach (ResponseInventoryLog dbInventoryLog in _responseInventoryLogList)
                     {
                         //изменение поля Дата отправки в ERP и Дата перевода инвентаризации в сток
-                        if (dbInventoryLog.Id_event_type == (int)WebSocketResponseCodes.INVENTORY_SEND_TO_ERP &&
+                        if (dbInventoryLog.Id_event_type == WebSocketResponseCodes.INVENTORY_SEND_TO_ERP &&
                             _sendToERPLastUse == null)
                         {
                             _sendToERPLastUse = dbInventoryLog.Event_datetime;
                         }
-                        else if (dbInventoryLog.Id_event_type == (int)WebSocketResponseCodes.INVENTORY_TRANSFER_INVENTORY_TO_STOCK &&
+                        else if (dbInventoryLog.Id_event_type == WebSocketResponseCodes.INVENTORY_TRANSFER_INVENTORY_TO_STOCK &&
                             _transferInventoryToStockLastUse == null)
                         {
                             _transferInventoryToStockLastUse = dbInventoryLog.Event_datetime;
@@ -157,29 +157,29 @@ namespace WMS.Manager.Documents
             {
                 // Only boxed int values are translated. Other values, and codes not listed here,
                 // keep the grid's default display text.
-                if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == (int)WebSocketResponseCodes.INVENTORY_CREATE_DOCUMENT)
+                if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == WebSocketResponseCodes.INVENTORY_CREATE_DOCUMENT)
                     e.DisplayText = ls.GetString("EventType_INVENTORY_CREATE_DOCUMENT");
-                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == (int)WebSocketResponseCodes.INVENTORY_LOCK_DOCUMENT)
+                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == WebSocketResponseCodes.INVENTORY_LOCK_DOCUMENT)
                     e.DisplayText = ls.GetString("EventType_INVENTORY_LOCK_DOCUMENT");
-                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == (int)WebSocketResponseCodes.INVENTORY_UNLOCK_DOCUMENT)
+                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == WebSocketResponseCodes.INVENTORY_UNLOCK_DOCUMENT)
                     e.DisplayText = ls.GetString("EventType_INVENTORY_UNLOCK_DOCUMENT");
-                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == (int)WebSocketResponseCodes.INVENTORY_SEND_TO_ERP)
+                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == WebSocketResponseCodes.INVENTORY_SEND_TO_ERP)
                     e.DisplayText = ls.GetString("EventType_INVENTORY_SEND_TO_ERP");
-                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == (int)WebSocketResponseCodes.INVENTORY_TRANSFER_INVENTORY_TO_STOCK)
+                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == WebSocketResponseCodes.INVENTORY_TRANSFER_INVENTORY_TO_STOCK)
                     e.DisplayText = ls.GetString("EventType_INVENTORY_TRANSFER_INVENTORY_TO_STOCK");
-                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == (int)WebSocketResponseCodes.INVENTORY_START_NEXT_CYCLE)
+                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == WebSocketResponseCodes.INVENTORY_START_NEXT_CYCLE)
                     e.DisplayText = ls.GetString("EventType_INVENTORY_START_NEXT_CYCLE");
-                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == (int)WebSocketResponseCodes.INVENTORY_NEXT_TIME_SEND_AS_A_NEW_DOCUMENT)
+                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == WebSocketResponseCodes.INVENTORY_NEXT_TIME_SEND_AS_A_NEW_DOCUMENT)
                     e.DisplayText = ls.GetString("EventType_INVENTORY_NEXT_TIME_SEND_AS_A_NEW_DOCUMENT");
-                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == (int)WebSocketResponseCodes.INVENTORY_MERGE_INVENTORIES)
+                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == WebSocketResponseCodes.INVENTORY_MERGE_INVENTORIES)
                     e.DisplayText = ls.GetString("EventType_INVENTORY_MERGE_INVENTORIES");
-                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == (int)WebSocketResponseCodes.INVENTORY_UNMERGE_INVENTORIES)
+                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == WebSocketResponseCodes.INVENTORY_UNMERGE_INVENTORIES)
                     e.DisplayText = ls.GetString("EventType_INVENTORY_UNMERGE_INVENTORIES");
-                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == (int)WebSocketResponseCodes.INVENTORY_SET_DEFAULT_LOCATION)
+                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == WebSocketResponseCodes.INVENTORY_SET_DEFAULT_LOCATION)
                     e.DisplayText = ls.GetString("EventType_INVENTORY_SET_DEFAULT_LOCATION");
-                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == (int)WebSocketResponseCodes.INVENTORY_ERP_ERROR)
+                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == WebSocketResponseCodes.INVENTORY_ERP_ERROR)
                     e.DisplayText = ls.GetString("EventType_INVENTORY_ERP_ERROR");
-                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == (int)WebSocketResponseCodes.INVENTORY_UPDATE_INVENTORY_HEAD)
+                else if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == WebSocketResponseCodes.INVENTORY_UPDATE_INVENTORY_HEAD)
                     e.DisplayText = ls.GetString("EventType_INVENTORY_UPDATE_INVENTORY_HEAD");
             }
             else if (e.Column.FieldName.ToUpper() == "CUSTOMER_MESSAGE")
@@ -187,63 +187,63 @@ namespace WMS.Manager.Documents
                 // Customer_message arrives as a string holding the numeric message code, so it is
                 // parsed to an int before it is compared with the enum. Values that are not
                 // strings keep the grid's default text.
-                if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.SET_DEFAULT_LOCATION_SUCCESS)
+                if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.SET_DEFAULT_LOCATION_SUCCESS)
                     e.DisplayText = ls.GetString("Message_SET_DEFAULT_LOCATION_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.SET_DEFAULT_LOCATION_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.SET_DEFAULT_LOCATION_ERROR)
                     e.DisplayText = ls.GetString("Message_SET_DEFAULT_LOCATION_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.EXPORT_TO_ERP_SENT)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.EXPORT_TO_ERP_SENT)
                     e.DisplayText = ls.GetString("Message_EXPORT_TO_ERP_SENT");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.EXPORT_TO_ERP_BLOCKADE)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.EXPORT_TO_ERP_BLOCKADE)
                     e.DisplayText = ls.GetString("Message_EXPORT_TO_ERP_BLOCKADE");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.EXPORT_TO_ERP_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.EXPORT_TO_ERP_ERROR)
                     e.DisplayText = ls.GetString("Message_EXPORT_TO_ERP_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.TRANSFER_INVENTORY_TO_STOCK_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.TRANSFER_INVENTORY_TO_STOCK_SUCCESS)
                     e.DisplayText = ls.GetString("Message_TRANSFER_INVENTORY_TO_STOCK_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.TRANSFER_INVENTORY_TO_STOCK_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.TRANSFER_INVENTORY_TO_STOCK_ERROR)
                     e.DisplayText = ls.GetString("Message_TRANSFER_INVENTORY_TO_STOCK_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.OPEN_INVENTORY_DOCUMENT_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.OPEN_INVENTORY_DOCUMENT_SUCCESS)
                     e.DisplayText = ls.GetString("Message_OPEN_INVENTORY_DOCUMENT_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.OPEN_INVENTORY_DOCUMENT_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.OPEN_INVENTORY_DOCUMENT_ERROR)
                     e.DisplayText = ls.GetString("Message_OPEN_INVENTORY_DOCUMENT_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.CLOSE_INVENTORY_DOCUMENT_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.CLOSE_INVENTORY_DOCUMENT_SUCCESS)
                     e.DisplayText = ls.GetString("Message_CLOSE_INVENTORY_DOCUMENT_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.CLOSE_INVENTORY_DOCUMENT_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.CLOSE_INVENTORY_DOCUMENT_ERROR)
                     e.DisplayText = ls.GetString("Message_CLOSE_INVENTORY_DOCUMENT_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.START_NEXT_INVENTORY_CYCLE_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.START_NEXT_INVENTORY_CYCLE_SUCCESS)
                     e.DisplayText = ls.GetString("Message_START_NEXT_INVENTORY_CYCLE_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.START_NEXT_INVENTORY_CYCLE_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.START_NEXT_INVENTORY_CYCLE_ERROR)
                     e.DisplayText = ls.GetString("Message_START_NEXT_INVENTORY_CYCLE_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.MERGE_INVENTORY_HEADS_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.MERGE_INVENTORY_HEADS_SUCCESS)
                     e.DisplayText = ls.GetString("Message_MERGE_INVENTORY_HEADS_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.MERGE_INVENTORY_HEADS_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.MERGE_INVENTORY_HEADS_ERROR)
                     e.DisplayText = ls.GetString("Message_MERGE_INVENTORY_HEADS_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.UNMERGE_INVENTORY_HEADS_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.UNMERGE_INVENTORY_HEADS_SUCCESS)
                     e.DisplayText = ls.GetString("Message_UNMERGE_INVENTORY_HEADS_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.UNMERGE_INVENTORY_HEADS_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.UNMERGE_INVENTORY_HEADS_ERROR)
                     e.DisplayText = ls.GetString("Message_UNMERGE_INVENTORY_HEADS_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.UPDATE_ERP_HEAD_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.UPDATE_ERP_HEAD_SUCCESS)
                     e.DisplayText = ls.GetString("Message_UPDATE_ERP_HEAD_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.UPDATE_ERP_HEAD_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.UPDATE_ERP_HEAD_ERROR)
                     e.DisplayText = ls.GetString("Message_UPDATE_ERP_HEAD_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.UPDATE_INVENTORY_HEAD_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.UPDATE_INVENTORY_HEAD_SUCCESS)
                     e.DisplayText = ls.GetString("Message_UPDATE_INVENTORY_HEAD_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.UPDATE_INVENTORY_HEAD_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.UPDATE_INVENTORY_HEAD_ERROR)
                     e.DisplayText = ls.GetString("Message_UPDATE_INVENTORY_HEAD_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.FULL_INVENTORY_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.FULL_INVENTORY_SUCCESS)
                     e.DisplayText = ls.GetString("Message_FULL_INVENTORY_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.MULTIPLE_WAREHOUSE_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.MULTIPLE_WAREHOUSE_SUCCESS)
                     e.DisplayText = ls.GetString("Message_MULTIPLE_WAREHOUSE_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.CREATE_INVENTORY_DOCUMENT_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.CREATE_INVENTORY_DOCUMENT_ERROR)
                     e.DisplayText = ls.GetString("Message_CREATE_INVENTORY_DOCUMENT_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.INSERT_INVENTORY_POSITION_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.INSERT_INVENTORY_POSITION_ERROR)
                     e.DisplayText = ls.GetString("Message_INSERT_INVENTORY_POSITION_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.NEW_INVENTORY_HEAD_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.NEW_INVENTORY_HEAD_SUCCESS)
                     e.DisplayText = ls.GetString("Message_NEW_INVENTORY_HEAD_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.NEW_INVENTORY_HEAD_ERROR)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.NEW_INVENTORY_HEAD_ERROR)
                     e.DisplayText = ls.GetString("Message_NEW_INVENTORY_HEAD_ERROR");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.EXPORT_TO_ERP_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.EXPORT_TO_ERP_SUCCESS)
                     e.DisplayText = ls.GetString("Message_EXPORT_TO_ERP_SUCCESS");
-                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == (int)InventoryLogCustomerMessages.PARTIAL_WAREHOUSE_SUCCESS)
+                else if (e.Value != null && (e.Value is string) && Convert.ToInt32(e.Value) == InventoryLogCustomerMessages.PARTIAL_WAREHOUSE_SUCCESS)
                     e.DisplayText = ls.GetString("Message_PARTIAL_WAREHOUSE_SUCCESS");
             }
         }

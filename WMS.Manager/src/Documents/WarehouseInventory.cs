@@ -144,7 +144,7 @@ namespace WMS.Manager.Documents
 					List<DocumentHead> documentHeads = JsonConvert.DeserializeObject<List<DocumentHead>>(responseData);
 					this._linkedDocuments = documentHeads;
 					// The grid is bound to the same list instance kept in _linkedDocuments.
-					this.gcLinkedDocuments.DataSource = (object)this._linkedDocuments;
+					this.gcLinkedDocuments.DataSource = this._linkedDocuments;
 					string localXmlFileName = "WarehouseInventory\\" + this.gvLinkedDocuments.Name + ".xml";
 					new GridLocalisation().RenameAndHideColumns((GridView)this.gvLinkedDocuments, this.columnCaptionsInventoryHead, this.hiddenColumns, localXmlFileName);
 					this.Cursor = Cursors.Default;
@@ -300,7 +300,7 @@ namespace WMS.Manager.Documents
 		/// </summary>
 		private void FillDataFromInventoryHead()
 		{
-			this.gcInventoryDocument.DataSource = (object)this._inventoryHead.InventoryPositionList;
+			this.gcInventoryDocument.DataSource = this._inventoryHead.InventoryPositionList;
 			string localXmlFileName = "WarehouseInventory\\" + this.gvInventoryDocument.Name + ".xml";
 			new GridLocalisation().RenameAndHideColumns((GridView)this.gvInventoryDocument, this.columnCaptionsInventoryHead, this.hiddenColumns, localXmlFileName);
 			this.teWarehouse.Text = this._inventoryHead.Warehouse != null ? this._inventoryHead.Warehouse.name : null;

@@ -361,14 +361,14 @@ namespace WMS.Manager.Settings
                     // enum's numeric values must follow the same order starting at 0. For example,
                     // Warning has to be 2 to select the third entry. Reordering either side makes
                     // the screen show the wrong level.
-                    cbLogEventLevel.SelectedIndex = Convert.ToInt32(_generalSettings.LogEventLevel);
+                    cbLogEventLevel.SelectedIndex = _generalSettings.LogEventLevel;
                 }
                 if (_generalSettings != null && cbDefaultDateStart.Properties.Items.Count > 0)
                 {
                     // Same positional rule as the log level. A stored value of 0 selects "today",
                     // 1 "first in month" and 2 "first in year", matching the order
                     // FillDefaultDateStartComboBox adds them.
-                    cbDefaultDateStart.SelectedIndex = Convert.ToInt32(_generalSettings.DefaultDateStart);
+                    cbDefaultDateStart.SelectedIndex = _generalSettings.DefaultDateStart;
                 }
                 // Parser flags arrive as a name and enabled pair rather than as fixed fields. An
                 // empty or null list leaves every parser checkbox at its designer default.

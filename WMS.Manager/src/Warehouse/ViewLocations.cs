@@ -59,9 +59,9 @@ namespace WMS.Manager.Warehouse
             cbLocationStatus.Properties.Items.BeginUpdate();
             try
             {
-                cbLocationStatus.Properties.Items.Add((string)ls.GetString("FilterData_ShowAll"));
-                cbLocationStatus.Properties.Items.Add((string)ls.GetString("FilterData_Location_status_active"));
-                cbLocationStatus.Properties.Items.Add((string)ls.GetString("FilterData_Location_status_inactive"));
+                cbLocationStatus.Properties.Items.Add(ls.GetString("FilterData_ShowAll"));
+                cbLocationStatus.Properties.Items.Add(ls.GetString("FilterData_Location_status_active"));
+                cbLocationStatus.Properties.Items.Add(ls.GetString("FilterData_Location_status_inactive"));
             }
             finally
             {
@@ -116,14 +116,14 @@ namespace WMS.Manager.Warehouse
             if (!string.IsNullOrEmpty(txtLocationName.Text.Trim()))
                 filterParameters.Add("locationName=", txtLocationName.Text.Trim());
             // Status
-            if (cbLocationStatus.Text.Equals((string)ls.GetString("FilterData_Location_status_active")))
+            if (cbLocationStatus.Text.Equals(ls.GetString("FilterData_Location_status_active")))
             {
                 // Status filter codes: 801 is sent for the localised "active" entry and 809 for
                 // "inactive". The same pair marks active and inactive rows everywhere else in this
                 // form.
                 filterParameters.Add("locationStatus=", "801");
             }
-            else if (cbLocationStatus.Text.Equals((string)ls.GetString("FilterData_Location_status_inactive")))
+            else if (cbLocationStatus.Text.Equals(ls.GetString("FilterData_Location_status_inactive")))
             {
                 filterParameters.Add("locationStatus=", "809");
             }
@@ -502,37 +502,37 @@ namespace WMS.Manager.Warehouse
             if (treeList.Selection.Count > 0)
             {
 
-                DevExpress.Utils.Menu.DXSubMenuItem menuChangeType = new DevExpress.Utils.Menu.DXSubMenuItem((string)ls.GetString("ViewStock_PopUpMenu_Change_Location_Type"));
+                DevExpress.Utils.Menu.DXSubMenuItem menuChangeType = new DevExpress.Utils.Menu.DXSubMenuItem(ls.GetString("ViewStock_PopUpMenu_Change_Location_Type"));
                 // A Tag of -1 marks items that carry no value. Only the blockade items use Tag,
                 // with 1 to block and 0 to unblock.
                 menuChangeType.Tag = (int)-1;
                 menuChangeType.BeginGroup = true;
-                DevExpress.Utils.Menu.DXMenuItem menuChangeType_ChangeToGround = new DevExpress.Utils.Menu.DXMenuItem((string)ls.GetString("ViewStock_PopUpMenu_Ground_Location"), new EventHandler(ChangeLocationType_Click));
+                DevExpress.Utils.Menu.DXMenuItem menuChangeType_ChangeToGround = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("ViewStock_PopUpMenu_Ground_Location"), new EventHandler(ChangeLocationType_Click));
                 menuChangeType_ChangeToGround.Tag = (int)-1;
                 menuChangeType.Items.Add(menuChangeType_ChangeToGround);
-                DevExpress.Utils.Menu.DXMenuItem menuChangeType_ChangeToNormal = new DevExpress.Utils.Menu.DXMenuItem((string)ls.GetString("ViewStock_PopUpMenu_Normal_Location"), new EventHandler(ChangeLocationType_Click));
+                DevExpress.Utils.Menu.DXMenuItem menuChangeType_ChangeToNormal = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("ViewStock_PopUpMenu_Normal_Location"), new EventHandler(ChangeLocationType_Click));
                 menuChangeType_ChangeToNormal.Tag = (int)-1;
                 menuChangeType.Items.Add(menuChangeType_ChangeToNormal);
                 menu.Items.Add(menuChangeType);
 
-                DevExpress.Utils.Menu.DXSubMenuItem menuChangeUsageType = new DevExpress.Utils.Menu.DXSubMenuItem((string)ls.GetString("ViewStock_PopUpMenu_Change_Usage_Type"));
+                DevExpress.Utils.Menu.DXSubMenuItem menuChangeUsageType = new DevExpress.Utils.Menu.DXSubMenuItem(ls.GetString("ViewStock_PopUpMenu_Change_Usage_Type"));
                 menuChangeUsageType.Tag = (int)-1;
                 menuChangeUsageType.BeginGroup = true;
-                DevExpress.Utils.Menu.DXMenuItem menuChangeUsageType_ChangeCommisionUsageType = new DevExpress.Utils.Menu.DXMenuItem((string)ls.GetString("ViewStock_PopUpMenu_Commission_Location"), new EventHandler(ChangeUsageType_Click));
+                DevExpress.Utils.Menu.DXMenuItem menuChangeUsageType_ChangeCommisionUsageType = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("ViewStock_PopUpMenu_Commission_Location"), new EventHandler(ChangeUsageType_Click));
                 menuChangeUsageType_ChangeCommisionUsageType.Tag = (int)-1;
                 menuChangeUsageType.Items.Add(menuChangeUsageType_ChangeCommisionUsageType);
-                DevExpress.Utils.Menu.DXMenuItem menuChangeUsageType_Silo = new DevExpress.Utils.Menu.DXMenuItem((string)ls.GetString("ViewStock_PopUpMenu_Silo_Location"), new EventHandler(ChangeUsageType_Click));
+                DevExpress.Utils.Menu.DXMenuItem menuChangeUsageType_Silo = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("ViewStock_PopUpMenu_Silo_Location"), new EventHandler(ChangeUsageType_Click));
                 menuChangeUsageType_Silo.Tag = (int)-1;
                 menuChangeUsageType.Items.Add(menuChangeUsageType_Silo);
                 menu.Items.Add(menuChangeUsageType);
 
-                DevExpress.Utils.Menu.DXSubMenuItem menuChangeLocationBlockadePlace = new DevExpress.Utils.Menu.DXSubMenuItem((string)ls.GetString("ViewStock_PopUpMenu_Change_Location_Blockade"));
+                DevExpress.Utils.Menu.DXSubMenuItem menuChangeLocationBlockadePlace = new DevExpress.Utils.Menu.DXSubMenuItem(ls.GetString("ViewStock_PopUpMenu_Change_Location_Blockade"));
                 menuChangeLocationBlockadePlace.Tag = (int)-1;
                 menuChangeLocationBlockadePlace.BeginGroup = true;
-                DevExpress.Utils.Menu.DXMenuItem menuBlockLocalPlace = new DevExpress.Utils.Menu.DXMenuItem((string)ls.GetString("ViewStock_PopUpMenu_Block_Location"), new EventHandler(ChangeLocationBlockade_Click));
+                DevExpress.Utils.Menu.DXMenuItem menuBlockLocalPlace = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("ViewStock_PopUpMenu_Block_Location"), new EventHandler(ChangeLocationBlockade_Click));
                 menuBlockLocalPlace.Tag = (int)1;
                 menuChangeLocationBlockadePlace.Items.Add(menuBlockLocalPlace);
-                DevExpress.Utils.Menu.DXMenuItem menuUnblockLocalPlace = new DevExpress.Utils.Menu.DXMenuItem((string)ls.GetString("ViewStock_PopUpMenu_Unblock_Location"), new EventHandler(ChangeLocationBlockade_Click));
+                DevExpress.Utils.Menu.DXMenuItem menuUnblockLocalPlace = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("ViewStock_PopUpMenu_Unblock_Location"), new EventHandler(ChangeLocationBlockade_Click));
                 menuUnblockLocalPlace.Tag = (int)0;
                 menuChangeLocationBlockadePlace.Items.Add(menuUnblockLocalPlace);
                 menu.Items.Add(menuChangeLocationBlockadePlace);
@@ -545,11 +545,11 @@ namespace WMS.Manager.Warehouse
             {
                 ResponseLocation selectedLocation = (ResponseLocation)treeList.GetRow(treeList.Selection[0].Id);
 
-                DevExpress.Utils.Menu.DXMenuItem menuUpdateLocationStatus = new DevExpress.Utils.Menu.DXMenuItem((string)ls.GetString("ViewLocation_PopUpMenu_Change_Location_Status"), (o, e) => ChangeLocationStatus_Click(o, e, treeList, selectedLocation));
+                DevExpress.Utils.Menu.DXMenuItem menuUpdateLocationStatus = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("ViewLocation_PopUpMenu_Change_Location_Status"), (o, e) => ChangeLocationStatus_Click(o, e, treeList, selectedLocation));
                 menuUpdateLocationStatus.Tag = -1;
                 menu.Items.Add(menuUpdateLocationStatus);
 
-                DevExpress.Utils.Menu.DXMenuItem menuDeleteLocation = new DevExpress.Utils.Menu.DXMenuItem((string)ls.GetString("ViewLocation_PopUpMenu_Delete_Location"), (o, e) => DeleteLocation_Click(o, e, treeList, selectedLocation));
+                DevExpress.Utils.Menu.DXMenuItem menuDeleteLocation = new DevExpress.Utils.Menu.DXMenuItem(ls.GetString("ViewLocation_PopUpMenu_Delete_Location"), (o, e) => DeleteLocation_Click(o, e, treeList, selectedLocation));
                 menuDeleteLocation.Tag = -1;
                 menu.Items.Add(menuDeleteLocation);
             }
@@ -570,13 +570,13 @@ namespace WMS.Manager.Warehouse
                 DevExpress.Utils.Menu.DXMenuItem menuItem = (DevExpress.Utils.Menu.DXMenuItem)sender;
                 // The chosen action is identified by comparing the caption with the localised
                 // text, so the menu captions and these keys must stay the same.
-                if (menuItem.Caption == (string)ls.GetString("ViewStock_PopUpMenu_Ground_Location"))
+                if (menuItem.Caption == ls.GetString("ViewStock_PopUpMenu_Ground_Location"))
                 {
-                        updateLocationType(dataRow, 2, (string)ls.GetString("LocationType_GROUND"));
+                        updateLocationType(dataRow, 2, ls.GetString("LocationType_GROUND"));
                 }
-                else if (menuItem.Caption == (string)ls.GetString("ViewStock_PopUpMenu_Normal_Location"))
+                else if (menuItem.Caption == ls.GetString("ViewStock_PopUpMenu_Normal_Location"))
                 {
-                        updateLocationType(dataRow, 1, (string)ls.GetString("LocationType_REGAL"));
+                        updateLocationType(dataRow, 1, ls.GetString("LocationType_REGAL"));
                 }
             }
         }
@@ -594,11 +594,11 @@ namespace WMS.Manager.Warehouse
                 DevExpress.Utils.Menu.DXMenuItem menuItem = (DevExpress.Utils.Menu.DXMenuItem)sender;
                 // The commission entry sends usage type 1 and the silo entry sends 2, matching the
                 // display mapping in CustomColumnDisplayText.
-                if (menuItem.Caption == (string)ls.GetString("ViewStock_PopUpMenu_Commission_Location"))
+                if (menuItem.Caption == ls.GetString("ViewStock_PopUpMenu_Commission_Location"))
                 {
                     updateUsageType(dataRow, 1);
                 }
-                else if (menuItem.Caption == (string)ls.GetString("ViewStock_PopUpMenu_Silo_Location"))
+                else if (menuItem.Caption == ls.GetString("ViewStock_PopUpMenu_Silo_Location"))
                 {
                     updateUsageType(dataRow, 2);
                 }
@@ -773,7 +773,7 @@ namespace WMS.Manager.Warehouse
             {
                 XtraMessageBoxArgs args = new XtraMessageBoxArgs();
                 args.Caption = "";
-                args.Text = (string)ls.GetString("location_CHANGE_LOCATION_STATUS_WARNING");
+                args.Text = ls.GetString("location_CHANGE_LOCATION_STATUS_WARNING");
                 args.Buttons = new DialogResult[] { DialogResult.Yes,
                                                     DialogResult.No};
                 if (XtraMessageBox.Show(args) == DialogResult.Yes)
@@ -793,7 +793,7 @@ namespace WMS.Manager.Warehouse
             }
             else
             {
-                XtraMessageBox.Show((string)ls.GetString("workerGroupPermissions_CHANGE_LOCATION_STATUS"));
+                XtraMessageBox.Show(ls.GetString("workerGroupPermissions_CHANGE_LOCATION_STATUS"));
             }
         }
 
@@ -821,12 +821,12 @@ namespace WMS.Manager.Warehouse
                         if (newStatusId == 801)
                         {
                             selectedLocation.Id_status = 801;
-                            selectedLocation.Localised_status = (string)ls.GetString("Status_ACTIVE_LOCATION");
+                            selectedLocation.Localised_status = ls.GetString("Status_ACTIVE_LOCATION");
                         }
                         else
                         {
                             selectedLocation.Id_status = 809;
-                            selectedLocation.Localised_status = (string)ls.GetString("Status_INACTIVE_LOCATION");
+                            selectedLocation.Localised_status = ls.GetString("Status_INACTIVE_LOCATION");
                         }
                         treeListLocations.Refresh();
                     }
@@ -856,7 +856,7 @@ namespace WMS.Manager.Warehouse
             {
                 XtraMessageBoxArgs args = new XtraMessageBoxArgs();
                 args.Caption = "";
-                args.Text = (string)ls.GetString("location_DELETE_LOCATION_WARNING");
+                args.Text = ls.GetString("location_DELETE_LOCATION_WARNING");
                 args.Buttons = new DialogResult[] { DialogResult.Yes,
                                                     DialogResult.No};
                 if (XtraMessageBox.Show(args) == DialogResult.Yes)
@@ -868,7 +868,7 @@ namespace WMS.Manager.Warehouse
             }
             else
             {
-                XtraMessageBox.Show((string)ls.GetString("workerGroupPermissions_CHANGE_LOCATION_STATUS"));
+                XtraMessageBox.Show(ls.GetString("workerGroupPermissions_CHANGE_LOCATION_STATUS"));
             }
         }
 
@@ -894,7 +894,7 @@ namespace WMS.Manager.Warehouse
                     }
                     else
                     {
-                        XtraMessageBox.Show((string)ls.GetString("LocationDeleteNotPossibleMessage"));
+                        XtraMessageBox.Show(ls.GetString("LocationDeleteNotPossibleMessage"));
                     }
 
                     this.Cursor = Cursors.Default;
@@ -909,7 +909,7 @@ namespace WMS.Manager.Warehouse
 
                     if (errorDetail.eCode.StartsWith(deleteNotPossibleMessageBeginning))
                     {
-                        XtraMessageBox.Show((string)ls.GetString("LocationDeleteNotPossibleMessage"));
+                        XtraMessageBox.Show(ls.GetString("LocationDeleteNotPossibleMessage"));
                     }
                     else
                     {
