@@ -21,6 +21,7 @@ using static WMS.Domain.IFC;
 using System.Text;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Documents
 {
@@ -795,7 +796,7 @@ namespace WMS.Manager.Documents
             // are removed locally. The rest are deleted on the server, and removed from the grid
             // only after it succeeds.
             if (_documentHead != null
-                && _documentHead.Status == 101)
+                && _documentHead.Status == EnumStatus.ACTIVE_DOCUMENT)
             {
                 RequestDocumentPositionDetailIds requestDocumentPositionDetailIds = new RequestDocumentPositionDetailIds();
                 List<int> detailIds = new List<int>();

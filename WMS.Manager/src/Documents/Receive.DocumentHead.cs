@@ -32,6 +32,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraLayout;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Documents
 {
@@ -431,7 +432,7 @@ namespace WMS.Manager.Documents
 
             // Closing worker and date are shown only for status 108 or 109. For any other status
             // they are cleared, even if closeDt has a value.
-            if (_documentHead.Status == 108 || _documentHead.Status == 109)
+            if (_documentHead.Status == EnumStatus.REJECTED_DOCUMENT || _documentHead.Status == EnumStatus.CLOSED_DOCUMENT)
             {
                 teClosedBy.Text = _documentHead.closeWorkerName ?? "";
 
@@ -546,7 +547,7 @@ namespace WMS.Manager.Documents
             gcDeliveryCarrierServices.RefreshDataSource();
 
             // Save follows the same status 101 rule that ControlsReadOnly uses to unlock fields.
-            btnSave.Enabled = _documentHead.Status == 101;
+            btnSave.Enabled = _documentHead.Status == EnumStatus.ACTIVE_DOCUMENT;
 
             ControlsReadOnly();
 
@@ -562,7 +563,7 @@ namespace WMS.Manager.Documents
         /// </summary>
         private void ControlsReadOnly()
         {
-            if(_documentHead.Status == 101)
+            if(_documentHead.Status == EnumStatus.ACTIVE_DOCUMENT)
             {
                 teDocumentHead.Properties.ReadOnly = false;
 

@@ -21,6 +21,7 @@ using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Documents
 {
@@ -30,7 +31,7 @@ namespace WMS.Manager.Documents
         {
             // The row menu is only rebuilt for a super admin on a document whose status is not
             // 109. In every other case the grid's own menu is left as it is.
-            if (_settings.SuperAdminActivated && _documentHead.Status != 109)
+            if (_settings.SuperAdminActivated && _documentHead.Status != EnumStatus.CLOSED_DOCUMENT)
             {
                 if (eargs.MenuType == GridMenuType.Row)
                 {

@@ -13,6 +13,7 @@ using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Documents
 {
@@ -209,7 +210,7 @@ namespace WMS.Manager.Documents
 
 		private async System.Threading.Tasks.Task<bool> DeletePosition(GridView view)
 		{
-			if (this._documentHead != null && this._documentHead.Status == 101)
+			if (this._documentHead != null && this._documentHead.Status == EnumStatus.ACTIVE_DOCUMENT)
 			{
 				DevExpress.XtraEditors.XtraMessageBoxArgs xtraMessageBoxArgs = new DevExpress.XtraEditors.XtraMessageBoxArgs();
 				xtraMessageBoxArgs.Caption = "";
@@ -313,7 +314,7 @@ namespace WMS.Manager.Documents
 
 		private void ShowEditPosition(WMS.Domain.Manager.Internal.DocumentPosition documentPosition)
 		{
-			if (this._documentHead != null && this._documentHead.Status == 101)
+			if (this._documentHead != null && this._documentHead.Status == EnumStatus.ACTIVE_DOCUMENT)
 			{
 				using (DocumentAddItem documentAddItem = new DocumentAddItem(this._settings, this._mainRibbonControl, documentPosition, this._documentHead))
 				{
@@ -326,7 +327,7 @@ namespace WMS.Manager.Documents
 
 		private void ShowAddPosition()
 		{
-			if (this._documentHead != null && this._documentHead.Status == 101)
+			if (this._documentHead != null && this._documentHead.Status == EnumStatus.ACTIVE_DOCUMENT)
 			{
 				WMS.Domain.Manager.Internal.DocumentPosition documentPosition = new WMS.Domain.Manager.Internal.DocumentPosition
 				{
@@ -368,7 +369,7 @@ namespace WMS.Manager.Documents
 
 		private async void btnSave_Click(object sender, System.EventArgs e)
 		{
-			if (this._documentHead.Status == 101)
+			if (this._documentHead.Status == EnumStatus.ACTIVE_DOCUMENT)
 			{
 				await this.updateDocumentHead();
 			}
@@ -393,7 +394,7 @@ namespace WMS.Manager.Documents
 				xtraMessageBoxArgs.Caption = "";
 				xtraMessageBoxArgs.Text = this.ls.GetString("Receive_close_document_message");
 				xtraMessageBoxArgs.Buttons = new DialogResult[] { DialogResult.Yes, DialogResult.Cancel };
-				if (this._documentHead.Status == 101 || (this._documentHead.Status == 109 && XtraMessageBox.Show(xtraMessageBoxArgs) == DialogResult.Yes))
+				if (this._documentHead.Status == EnumStatus.ACTIVE_DOCUMENT || (this._documentHead.Status == EnumStatus.CLOSED_DOCUMENT && XtraMessageBox.Show(xtraMessageBoxArgs) == DialogResult.Yes))
 				{
 					base.Cursor = Cursors.AppStarting;
 					HttpResponseMessage response = await this.apiService.Client.PostAsJsonAsync<string>("document/update", JsonConvert.SerializeObject(this._documentHead));
@@ -432,7 +433,7 @@ namespace WMS.Manager.Documents
 		{
 			try
 			{
-				if ((int)this.lueStatus.EditValue == 109 && this._documentHead != null && this._documentHead.Status != 109)
+				if ((int)this.lueStatus.EditValue == EnumStatus.CLOSED_DOCUMENT && this._documentHead != null && this._documentHead.Status != EnumStatus.CLOSED_DOCUMENT)
 				{
 					DevExpress.XtraEditors.XtraMessageBoxArgs xtraMessageBoxArgs = new DevExpress.XtraEditors.XtraMessageBoxArgs();
 					xtraMessageBoxArgs.Caption = this.ls.GetString("Action_Close");
@@ -451,11 +452,11 @@ namespace WMS.Manager.Documents
 						this.lueStatus.EditValue = this._documentHead.Status;
 					}
 				}
-				else if ((int)this.lueStatus.EditValue == 109 && this._documentHead != null && this._documentHead.Status == 109)
+				else if ((int)this.lueStatus.EditValue == EnumStatus.CLOSED_DOCUMENT && this._documentHead != null && this._documentHead.Status == EnumStatus.CLOSED_DOCUMENT)
 				{
 					this.lueStatus.ReadOnly = true;
 				}
-				else if ((int)this.lueStatus.EditValue == 101 && this._documentHead != null && this._documentHead.Status == 101)
+				else if ((int)this.lueStatus.EditValue == EnumStatus.ACTIVE_DOCUMENT && this._documentHead != null && this._documentHead.Status == EnumStatus.ACTIVE_DOCUMENT)
 				{
 					this.lueStatus.ReadOnly = false;
 				}

@@ -296,9 +296,9 @@ namespace WMS.Manager.Documents
             Dictionary<int, string> dictStatus = new Dictionary<int, string>();
             // Only these three status codes can be chosen: active, rejected and closed. Their
             // labels are localised.
-            dictStatus.Add(101, ls.GetString("Status_ACTIVE_DOCUMENT"));
-            dictStatus.Add(108, ls.GetString("Status_Cargo_REJECTED_DOCUMENT"));
-            dictStatus.Add(109, ls.GetString("Status_Cargo_CLOSED_DOCUMENT"));
+            dictStatus.Add(EnumStatus.ACTIVE_DOCUMENT, ls.GetString("Status_ACTIVE_DOCUMENT"));
+            dictStatus.Add(EnumStatus.REJECTED_DOCUMENT, ls.GetString("Status_Cargo_REJECTED_DOCUMENT"));
+            dictStatus.Add(EnumStatus.CLOSED_DOCUMENT, ls.GetString("Status_Cargo_CLOSED_DOCUMENT"));
 
             lueStatus.Properties.DataSource = dictStatus;
 
@@ -306,7 +306,7 @@ namespace WMS.Manager.Documents
             lueStatus.Properties.ForceInitialize();
 
             // New or unloaded documents start with the active status, 101.
-            lueStatus.EditValue = 101;
+            lueStatus.EditValue = EnumStatus.ACTIVE_DOCUMENT;
         }
 
         /// <summary>

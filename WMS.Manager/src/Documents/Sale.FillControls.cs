@@ -343,7 +343,7 @@ namespace WMS.Manager.Documents {
             gcDeliveryCarrierServices.RefreshDataSource();
 
             // Save follows the same status 101 rule that ControlsReadOnly uses to unlock fields.
-            btnSave.Enabled = _documentHead.Status == 101;
+            btnSave.Enabled = _documentHead.Status == EnumStatus.ACTIVE_DOCUMENT;
 
             // This reads _documentHead.Status, so it runs after the head and grids are in place.
             ControlsReadOnly();

@@ -12,6 +12,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using WMS.Domain.Enumerators;
 
 
 
@@ -63,7 +64,7 @@ namespace WMS.Manager.Documents
         /// </summary>
         private void DetailView_PopupMenuShowing(object sender, PopupMenuShowingEventArgs eargs)
         {
-            if (_settings.SuperAdminActivated && _documentHead.Status != 109)
+            if (_settings.SuperAdminActivated && _documentHead.Status != EnumStatus.CLOSED_DOCUMENT)
             {
                 if (eargs.MenuType == GridMenuType.Row)
                 {

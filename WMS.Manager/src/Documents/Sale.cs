@@ -368,9 +368,9 @@ namespace WMS.Manager.Documents
             // before any document is loaded.
             var dataSource = new Dictionary<int, string>
             {
-                { 101,    ls.GetString("Status_ACTIVE_DOCUMENT")},
-                { 108,    ls.GetString("Status_Cargo_REJECTED_DOCUMENT")},
-                { 109,    ls.GetString("Status_Cargo_CLOSED_DOCUMENT")}
+                { EnumStatus.ACTIVE_DOCUMENT,    ls.GetString("Status_ACTIVE_DOCUMENT")},
+                { EnumStatus.REJECTED_DOCUMENT,    ls.GetString("Status_Cargo_REJECTED_DOCUMENT")},
+                { EnumStatus.CLOSED_DOCUMENT,    ls.GetString("Status_Cargo_CLOSED_DOCUMENT")}
             };
 
             this.lueStatus.Properties.DataSource = dataSource;
@@ -378,7 +378,7 @@ namespace WMS.Manager.Documents
             this.lueStatus.Properties.ForceInitialize();
             // An unknown status value on a loaded document would not match any key, and the lookup
             // would show no text.
-            this.lueStatus.EditValue = 101;
+            this.lueStatus.EditValue = EnumStatus.ACTIVE_DOCUMENT;
         }
 
         public void showSpecificHeadId(int documentErpSettingId, int headId)

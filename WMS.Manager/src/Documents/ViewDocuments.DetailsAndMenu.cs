@@ -30,6 +30,7 @@ using DevExpress.XtraBars.Docking2010;
 using System.Reflection;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Controls;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Documents {
     public partial class ViewDocuments : XtraForm {
@@ -92,8 +93,8 @@ namespace WMS.Manager.Documents {
                     // Status 108 wins over 101, and both win over the exported colour.
                     var dh = (DocumentHead)view.GetRow(e.RowHandle);
                     if (dh.marked_exported) e.Appearance.BackColor = ColorTranslator.FromHtml("#A2D6E8");
-                    if (dh.Status == 101) e.Appearance.BackColor = ColorTranslator.FromHtml("#CCFFCC");
-                    if (dh.Status == 108) e.Appearance.BackColor = ColorTranslator.FromHtml("#FFCCCC");
+                    if (dh.Status == EnumStatus.ACTIVE_DOCUMENT) e.Appearance.BackColor = ColorTranslator.FromHtml("#CCFFCC");
+                    if (dh.Status == EnumStatus.REJECTED_DOCUMENT) e.Appearance.BackColor = ColorTranslator.FromHtml("#FFCCCC");
                     // HighPriority lets this row colour override the grid's own appearances, such
                     // as odd and even rows.
                     e.HighPriority = true;
@@ -108,11 +109,11 @@ namespace WMS.Manager.Documents {
             // The field name is upper-cased, so the match ignores case. Any status other than 101,
             // 109 or 108, and any non-int value, shows as empty text.
             if (e.Column.FieldName.ToUpper() == "STATUS") {
-                if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == 101) e.DisplayText = ls.GetString("Document_Active");
+                if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == EnumStatus.ACTIVE_DOCUMENT) e.DisplayText = ls.GetString("Document_Active");
                 else
-                if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == 109) e.DisplayText = ls.GetString("Document_InActive");
+                if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == EnumStatus.CLOSED_DOCUMENT) e.DisplayText = ls.GetString("Document_InActive");
                 else
-                if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == 108) e.DisplayText = ls.GetString("Document_Rejected");
+                if (e.Value != null && (e.Value is int) && Convert.ToInt32(e.Value) == EnumStatus.REJECTED_DOCUMENT) e.DisplayText = ls.GetString("Document_Rejected");
                 else e.DisplayText = "";
             }
         }

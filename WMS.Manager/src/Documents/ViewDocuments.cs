@@ -12,6 +12,7 @@ using WMS.Manager.Common.SupportClasses;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Documents {
     public partial class ViewDocuments : DevExpress.XtraEditors.XtraForm {
@@ -220,8 +221,8 @@ namespace WMS.Manager.Documents {
                 cbProductStatus.Properties.Items.Add(new ProductStatus() { Id = -1, LocalisedName = ls.GetString("Status_ALL_DOCUMENTS") });
                 List<ProductStatus> list = new List<ProductStatus>();
                 #region items
-                list.Add(new ProductStatus() { Id = 101, Name = "Active document", LocalisedName = ls.GetString("Status_ACTIVE_DOCUMENT") });
-                list.Add(new ProductStatus() { Id = 109, Name = "Closed document", LocalisedName = ls.GetString("Status_CLOSED_DOCUMENT") });
+                list.Add(new ProductStatus() { Id = EnumStatus.ACTIVE_DOCUMENT, Name = "Active document", LocalisedName = ls.GetString("Status_ACTIVE_DOCUMENT") });
+                list.Add(new ProductStatus() { Id = EnumStatus.CLOSED_DOCUMENT, Name = "Closed document", LocalisedName = ls.GetString("Status_CLOSED_DOCUMENT") });
                 list.Add(new ProductStatus() { Id = 112, Name = "Onhold document", LocalisedName = ls.GetString("Status_ON_HOLD_DOCUMENT") });
                 #endregion
                 cbProductStatus.Properties.Items.AddRange(list);

@@ -57,7 +57,7 @@ namespace WMS.Manager.Documents
         {
             // Statuses 109 and 108 block confirmation. Both give the same message and never reach
             // the server.
-            if (_inventoryHead.Id_status == 109 || _inventoryHead.Id_status == 108)
+            if (_inventoryHead.Id_status == EnumStatus.CLOSED_DOCUMENT || _inventoryHead.Id_status == EnumStatus.REJECTED_DOCUMENT)
             {
                 XtraMessageBox.Show(ls.GetString("BLX_66"));
                 return;
@@ -143,7 +143,7 @@ namespace WMS.Manager.Documents
                 // Status 109 marks a locked count, so the same call unlocks a locked head and
                 // locks any other status. The endpoint is picked from the head shown on screen,
                 // not from the id passed in, so every linked head gets the same action.
-                bool isDocumentClosed = _inventoryHead?.Id_status == 109;
+                bool isDocumentClosed = _inventoryHead?.Id_status == EnumStatus.CLOSED_DOCUMENT;
                 Cursor = Cursors.AppStarting;
                 HttpResponseMessage response = await apiServiceManager.Client.GetAsync(
                     string.Format("inventory_head/{0}/{1}", inventoryHeadId, isDocumentClosed ? "open_inventory" : "close_inventory"));
@@ -352,7 +352,7 @@ namespace WMS.Manager.Documents
             stringFormat.LineAlignment = StringAlignment.Center;
             // Status 101 is a new document with no positions yet. Every other status gets the
             // closed-document wording.
-            if (_inventoryHead.Id_status == 101)
+            if (_inventoryHead.Id_status == EnumStatus.ACTIVE_DOCUMENT)
             {
                 e.Graphics.DrawString(string.Format(ls.GetString("WarehouseInventory_EmptyGrid_NewDocument"), _inventoryHead.Wms_head_number), e.Appearance.Font, SystemBrushes.ControlDark, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), stringFormat);
                 return;
@@ -455,7 +455,7 @@ namespace WMS.Manager.Documents
             if (_inventoryHead == null)
                 return;
             if (XtraMessageBox.Show(
-                ls.GetString($"WarehouseInventory_CloseInventoryClick_{(_inventoryHead?.Id_status == 109 ? "unlock" : "lock")}"),
+                ls.GetString($"WarehouseInventory_CloseInventoryClick_{(_inventoryHead?.Id_status == EnumStatus.CLOSED_DOCUMENT ? "unlock" : "lock")}"),
                 ls.GetString("Closing"),
                 MessageBoxButtons.OKCancel) == DialogResult.OK)
             {

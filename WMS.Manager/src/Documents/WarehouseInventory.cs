@@ -26,6 +26,7 @@ using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
 using DevExpress.XtraGrid.Views.Grid;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Documents
 {
@@ -342,17 +343,17 @@ namespace WMS.Manager.Documents
 			// in place. After a reload, those can belong to the last status shown.
 			switch (this._inventoryHead.Id_status)
 			{
-				case 101:
+				case EnumStatus.ACTIVE_DOCUMENT:
 					this.teStatus.Text = this.ls.GetString("InventoryDocument_Status_Active");
 					this.btnCloseInventory.Text = this.ls.GetString("WarehouseInventory_btnCloseInventory_lock");
 					this.teStatus.BackColor = ColorTranslator.FromHtml("#CCFFCC");
 					break;
-				case 108:
+				case EnumStatus.REJECTED_DOCUMENT:
 					this.teStatus.Text = this.ls.GetString("InventoryDocument_Status_Rejected");
 					this.btnCloseInventory.Text = this.ls.GetString("WarehouseInventory_btnCloseInventory_unlock");
 					this.teStatus.BackColor = ColorTranslator.FromHtml("#FFCCCC");
 					break;
-				case 109:
+				case EnumStatus.CLOSED_DOCUMENT:
 					this.teStatus.Text = this.ls.GetString("InventoryDocument_Status_Closed");
 					this.btnCloseInventory.Text = this.ls.GetString("WarehouseInventory_btnCloseInventory_unlock");
 					// If the default colour was never captured, the previous status colour stays.
@@ -434,7 +435,7 @@ namespace WMS.Manager.Documents
 			this.tpLinkedInventories.Text = this.ls.GetString("WarehouseInventory_tpLinkedInventories");
 			// During construction _inventoryHead is null, so ?. yields null, which is not 109, and
 			// the lock caption is used.
-			this.btnCloseInventory.Text = this._inventoryHead?.Id_status == 109 ? this.ls.GetString("WarehouseInventory_btnCloseInventory_unlock") : this.ls.GetString("WarehouseInventory_btnCloseInventory_lock");
+			this.btnCloseInventory.Text = this._inventoryHead?.Id_status == EnumStatus.CLOSED_DOCUMENT ? this.ls.GetString("WarehouseInventory_btnCloseInventory_unlock") : this.ls.GetString("WarehouseInventory_btnCloseInventory_lock");
 			// Caption and hidden-column maps must be filled before RenameAndHideColumns. The loads
 			// later reuse these same maps.
 			this.SetColumnCaptions();

@@ -26,6 +26,7 @@ using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.SupportClasses;
+using WMS.Domain.Enumerators;
 
 
 namespace WMS.Manager.Documents
@@ -278,7 +279,7 @@ namespace WMS.Manager.Documents
             gcDeliveryCarrierServices.RefreshDataSource();
 
             // Save follows the same status 101 rule that ControlsReadOnly uses to unlock fields.
-            btnSave.Enabled = _documentHead.Status == 101;
+            btnSave.Enabled = _documentHead.Status == EnumStatus.ACTIVE_DOCUMENT;
 
             // ControlsReadOnly depends on Status, so it must run after the head has been filled.
             ControlsReadOnly();

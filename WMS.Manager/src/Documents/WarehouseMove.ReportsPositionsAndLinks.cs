@@ -273,7 +273,7 @@ namespace WMS.Manager.Documents
         {
             // Only documents in status 101 can be saved from this form. This check uses the stored
             // status, not the status chosen in lueStatus.
-            if (_documentHead.Status == 101)
+            if (_documentHead.Status == EnumStatus.ACTIVE_DOCUMENT)
             {
                 await updateDocumentHead();
             }
@@ -308,8 +308,8 @@ namespace WMS.Manager.Documents
 
                 // Only status 101 saves at once. Status 109 saves only after the user confirms
                 // with Yes. Any other status posts nothing and returns false.
-                if (_documentHead.Status == 101
-                    || (_documentHead.Status == 109 && XtraMessageBox.Show(args) == System.Windows.Forms.DialogResult.Yes))
+                if (_documentHead.Status == EnumStatus.ACTIVE_DOCUMENT
+                    || (_documentHead.Status == EnumStatus.CLOSED_DOCUMENT && XtraMessageBox.Show(args) == System.Windows.Forms.DialogResult.Yes))
                 {
                     Cursor = System.Windows.Forms.Cursors.AppStarting;
                     HttpResponseMessage response = await apiService.Client.PostAsJsonAsync("document/update", JsonConvert.SerializeObject(_documentHead));
@@ -448,7 +448,7 @@ namespace WMS.Manager.Documents
         {
             // Positions can only be changed while the document is in status 101. Otherwise nothing
             // happens and false is returned.
-            if (_documentHead != null && _documentHead.Status == 101)
+            if (_documentHead != null && _documentHead.Status == EnumStatus.ACTIVE_DOCUMENT)
             {
                 XtraMessageBoxArgs args = new XtraMessageBoxArgs();
                 args.Caption = "";
@@ -492,7 +492,7 @@ namespace WMS.Manager.Documents
         private void ShowAddPosition()
         {
             // Add and edit are allowed only for status 101 documents.
-            if (_documentHead != null && _documentHead.Status == 101)
+            if (_documentHead != null && _documentHead.Status == EnumStatus.ACTIVE_DOCUMENT)
             {
                 DocumentPosition _newPosition = new DocumentPosition
                 {
@@ -516,7 +516,7 @@ namespace WMS.Manager.Documents
 
         private void ShowEditPosition(DocumentPosition documentPosition)
         {
-            if (_documentHead != null && _documentHead.Status == 101)
+            if (_documentHead != null && _documentHead.Status == EnumStatus.ACTIVE_DOCUMENT)
             {
                 using (DocumentAddItem frmAddItem = new DocumentAddItem(_settings, _mainRibbonControl, documentPosition, _documentHead))
                 {

@@ -290,13 +290,13 @@ namespace WMS.Manager.Documents
         private void LoadStatusValues()
         {
             Dictionary<int, string> dataSource = new Dictionary<int, string>();
-            dataSource.Add(101, ls.GetString("Status_ACTIVE_DOCUMENT"));
-            dataSource.Add(108, ls.GetString("Status_Cargo_REJECTED_DOCUMENT"));
-            dataSource.Add(109, ls.GetString("Status_Cargo_CLOSED_DOCUMENT"));
+            dataSource.Add(EnumStatus.ACTIVE_DOCUMENT, ls.GetString("Status_ACTIVE_DOCUMENT"));
+            dataSource.Add(EnumStatus.REJECTED_DOCUMENT, ls.GetString("Status_Cargo_REJECTED_DOCUMENT"));
+            dataSource.Add(EnumStatus.CLOSED_DOCUMENT, ls.GetString("Status_Cargo_CLOSED_DOCUMENT"));
             this.lueStatus.Properties.DataSource = dataSource;
             this.lueStatus.Properties.PopulateColumns();
             this.lueStatus.Properties.ForceInitialize();
-            this.lueStatus.EditValue = 101;
+            this.lueStatus.EditValue = EnumStatus.ACTIVE_DOCUMENT;
         }
 
         /// <summary>

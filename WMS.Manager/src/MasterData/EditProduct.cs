@@ -31,6 +31,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using System.Threading.Tasks;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.MasterData
 {
@@ -245,8 +246,8 @@ namespace WMS.Manager.MasterData
             cbProductType.Properties.Items.Add(new Common.SupportClasses.KeyValueObject(4, ls.GetString("ProductType_E")));
 
             cbStatus.Properties.Items.Clear();
-            cbStatus.Properties.Items.Add(new Common.SupportClasses.KeyValueObject(701, ls.GetString("Product_Active")));
-            cbStatus.Properties.Items.Add(new Common.SupportClasses.KeyValueObject(702, ls.GetString("Product_InActive")));
+            cbStatus.Properties.Items.Add(new Common.SupportClasses.KeyValueObject(EnumStatus.ACTIVE_PRODUCT, ls.GetString("Product_Active")));
+            cbStatus.Properties.Items.Add(new Common.SupportClasses.KeyValueObject(EnumStatus.INACTIVE_PRODUCT, ls.GetString("Product_InActive")));
         }
 
         private void LoadProductData()
@@ -255,7 +256,7 @@ namespace WMS.Manager.MasterData
             {
                 // Status 701 maps to the first combo entry. Any other value is shown as the second
                 // entry.
-                cbStatus.SelectedIndex = (_product.id_status == 701 ? 0 : 1);
+                cbStatus.SelectedIndex = (_product.id_status == EnumStatus.ACTIVE_PRODUCT ? 0 : 1);
                 txtCode.Text = _product.code;
                 txtBarcode.Text = _product.product_barcode_barcode;
                 txtName.Text = _product.name;

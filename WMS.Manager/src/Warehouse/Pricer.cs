@@ -22,6 +22,7 @@ using WMS.Domain.Manager.Response;
 using WMS.Domain.Manager.Internal;
 using System.Data;
 using static DevExpress.XtraPrinting.ExportOptions;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Warehouse
 {
@@ -170,9 +171,9 @@ namespace WMS.Manager.Warehouse
                     {
                         for (int i = 0; i < _locationsList.Count; i++)
                         {
-                            if (_locationsList[i].Id_status == 801)
+                            if (_locationsList[i].Id_status == EnumStatus.ACTIVE_LOCATION)
                                 _locationsList[i].Localised_status = ls.GetString("Status_ACTIVE_LOCATION");
-                            else if (_locationsList[i].Id_status == 809)
+                            else if (_locationsList[i].Id_status == EnumStatus.INACTIVE_LOCATION)
                                 _locationsList[i].Localised_status = ls.GetString("Status_INACTIVE_LOCATION");
                         }
                     }
@@ -288,7 +289,7 @@ namespace WMS.Manager.Warehouse
                                 existing.Barcode = DataRowHelper.GetStringFromDataRow(dataTable.Rows[i], "KODA");
                                 existing.Alternate_code = DataRowHelper.GetStringFromDataRow(dataTable.Rows[i], "KODA2");
                                 existing.Id_location_type = !DataRowHelper.GetIntNullableFromDataRow(dataTable.Rows[i], "TIP").HasValue ? 1 : DataRowHelper.GetIntFromDataRow(dataTable.Rows[i], "TIP");
-                                existing.Id_status = !DataRowHelper.GetIntNullableFromDataRow(dataTable.Rows[i], "STATUS").HasValue ? 801 : DataRowHelper.GetIntFromDataRow(dataTable.Rows[i], "STATUS");
+                                existing.Id_status = !DataRowHelper.GetIntNullableFromDataRow(dataTable.Rows[i], "STATUS").HasValue ? EnumStatus.ACTIVE_LOCATION : DataRowHelper.GetIntFromDataRow(dataTable.Rows[i], "STATUS");
                                 existing.Weight = DataRowHelper.GetIntNullableFromDataRow(dataTable.Rows[i], "UTEZ");
                                 if (!string.IsNullOrEmpty(existing.LocationCode))
                                     importLocationList.Add(existing);

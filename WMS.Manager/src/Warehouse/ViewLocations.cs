@@ -16,6 +16,7 @@ using WMS.Manager.Common;
 using WMS.Manager.Common.ExcelReader;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Warehouse
 {
@@ -159,10 +160,10 @@ namespace WMS.Manager.Warehouse
                         {
                             // Maps status codes to display text. Codes other than 801 and 809 keep
                             // whatever Localised_status came from the service.
-                            if (_locationsList[i].Id_status == 801)
+                            if (_locationsList[i].Id_status == EnumStatus.ACTIVE_LOCATION)
                                 _locationsList[i].Localised_status = ls.GetString("Status_ACTIVE_LOCATION");
                             else
-                            if (_locationsList[i].Id_status == 809)
+                            if (_locationsList[i].Id_status == EnumStatus.INACTIVE_LOCATION)
                                 _locationsList[i].Localised_status = ls.GetString("Status_INACTIVE_LOCATION");
 
                             // Type 1 is shown as the rack text and type 2 as the ground text. The
@@ -317,7 +318,7 @@ namespace WMS.Manager.Warehouse
                                     Barcode = DataRowHelper.GetStringFromDataRow(workerTable.Rows[i], "KODA"),
                                     Alternate_code = DataRowHelper.GetStringFromDataRow(workerTable.Rows[i], "KODA2"),
                                     Id_location_type = DataRowHelper.GetIntNullableFromDataRow(workerTable.Rows[i], "TIP") == null ? 1 : DataRowHelper.GetIntFromDataRow(workerTable.Rows[i], "TIP"),
-                                    Id_status = DataRowHelper.GetIntNullableFromDataRow(workerTable.Rows[i], "STATUS") == null ? 801 : DataRowHelper.GetIntFromDataRow(workerTable.Rows[i], "STATUS"),
+                                    Id_status = DataRowHelper.GetIntNullableFromDataRow(workerTable.Rows[i], "STATUS") == null ? EnumStatus.ACTIVE_LOCATION : DataRowHelper.GetIntFromDataRow(workerTable.Rows[i], "STATUS"),
                                     Weight = DataRowHelper.GetIntNullableFromDataRow(workerTable.Rows[i], "UTEZ")
                                 };
                                 // Rows without a location code are skipped, so blank spreadsheet
@@ -425,10 +426,10 @@ namespace WMS.Manager.Warehouse
                         // Usage_type is read with .Value, so a null usage type from the edit
                         // dialog throws here and is reported by the catch below.
                         selectedLocation.Usage_type = locationToEdit.usage_type.Value;
-                        if (locationToEdit.id_status == 801)
+                        if (locationToEdit.id_status == EnumStatus.ACTIVE_LOCATION)
                             selectedLocation.Localised_status = ls.GetString("Status_ACTIVE_LOCATION");
                         else
-                        if (locationToEdit.id_status == 809)
+                        if (locationToEdit.id_status == EnumStatus.INACTIVE_LOCATION)
                             selectedLocation.Localised_status = ls.GetString("Status_INACTIVE_LOCATION");
                         // Only the edited node is repainted, and the list is not reloaded.
                         // Children under it keep their old data.
@@ -779,13 +780,13 @@ namespace WMS.Manager.Warehouse
                 if (XtraMessageBox.Show(args) == DialogResult.Yes)
                 {
                     // Toggles between active and inactive. Any status other than 801 becomes 801.
-                    if (location.Id_status == 801)
+                    if (location.Id_status == EnumStatus.ACTIVE_LOCATION)
                     {
-                        updateLocationStatus(treeList, location, 809);
+                        updateLocationStatus(treeList, location, EnumStatus.INACTIVE_LOCATION);
                     }
                     else
                     {
-                        updateLocationStatus(treeList, location, 801);
+                        updateLocationStatus(treeList, location, EnumStatus.ACTIVE_LOCATION);
                     }
                 }
                 else
@@ -818,14 +819,14 @@ namespace WMS.Manager.Warehouse
                     bool success = JsonConvert.DeserializeObject<bool>(responseData);
                     if (success)
                     {
-                        if (newStatusId == 801)
+                        if (newStatusId == EnumStatus.ACTIVE_LOCATION)
                         {
-                            selectedLocation.Id_status = 801;
+                            selectedLocation.Id_status = EnumStatus.ACTIVE_LOCATION;
                             selectedLocation.Localised_status = ls.GetString("Status_ACTIVE_LOCATION");
                         }
                         else
                         {
-                            selectedLocation.Id_status = 809;
+                            selectedLocation.Id_status = EnumStatus.INACTIVE_LOCATION;
                             selectedLocation.Localised_status = ls.GetString("Status_INACTIVE_LOCATION");
                         }
                         treeListLocations.Refresh();

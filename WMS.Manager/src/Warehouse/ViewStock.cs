@@ -20,6 +20,7 @@ using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Warehouse
 {
@@ -1098,10 +1099,10 @@ namespace WMS.Manager.Warehouse
             if (e.Column.FieldName.ToUpper() == "PRODUCT_STATUS")
             {
                 if (e.Value != null && e.Value is int
-                    && Convert.ToInt32(e.Value) == 701)
+                    && Convert.ToInt32(e.Value) == EnumStatus.ACTIVE_PRODUCT)
                     e.DisplayText = ls.GetString("Product_Active");
                 else if (e.Value != null && e.Value is int
-                    && Convert.ToInt32(e.Value) == 702)
+                    && Convert.ToInt32(e.Value) == EnumStatus.INACTIVE_PRODUCT)
                     e.DisplayText = ls.GetString("Product_InActive");
                 else e.DisplayText = "";
             }
@@ -1118,10 +1119,10 @@ namespace WMS.Manager.Warehouse
             else if (e.Column.FieldName.ToUpper() == "WAREHOUSE_STATUS")
             {
                 if (e.Value != null && e.Value is string
-                    && Convert.ToInt32(e.Value) == 801)
+                    && Convert.ToInt32(e.Value) == EnumStatus.ACTIVE_LOCATION)
                     e.DisplayText = ls.GetString("Location_Active");
                 else if (e.Value != null && e.Value is string
-                    && Convert.ToInt32(e.Value) == 809)
+                    && Convert.ToInt32(e.Value) == EnumStatus.INACTIVE_LOCATION)
                     e.DisplayText = ls.GetString("Location_InActive");
                 else e.DisplayText = "";
             }

@@ -20,6 +20,7 @@ using WMS.Domain.Manager.Response;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Warehouse
 {
@@ -474,9 +475,9 @@ namespace WMS.Manager.Warehouse
 			{
 				// Status 801 shows as active and 809 as inactive; any other value, or a value that
 				// is not an int, shows blank.
-				if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 801)
+				if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.ACTIVE_LOCATION)
 					e.DisplayText = ls.GetString("Location_Active");
-				else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == 809)
+				else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == EnumStatus.INACTIVE_LOCATION)
 					e.DisplayText = ls.GetString("Location_InActive");
 				else
 					e.DisplayText = "";
