@@ -536,8 +536,7 @@ namespace WMS.Manager.Documents {
                 HttpResponseMessage response = await apiServiceMasterData.Client.GetAsync(String.Format("route-plan/picking/get/{0}", route.id));
                 if (response.IsSuccessStatusCode) {
                     string responseData = response.Content.ReadAsStringAsync().Result; 
-                    RouteData routeData = JsonConvert.DeserializeObject<RouteData>(responseData);
-                    return routeData;
+                    return JsonConvert.DeserializeObject<RouteData>(responseData);
                 } else {
                     CustomHTTPErrorDetail errorDetail = new ExceptionDeserializer(ls).getErrorDetail(response);
                     XtraMessageBox.Show(errorDetail.eCode);

@@ -339,8 +339,7 @@ namespace WMS.Manager.Settings
 
         private List<String> ExecuteSqlQuery(String queryString)
         {
-            List<String> resultStringList = new List<String>();
-            return resultStringList;
+            return new List<String>();
 
         }
     }
