@@ -199,7 +199,7 @@ namespace WMS.Manager.Common
         {
             Dictionary<String, String> parameters = new Dictionary<String, String>
             {
-                { "id_status=", ((int)ProductStatus.PRODUCT_ACTIVE).ToString()}
+                { "id_status=", ProductStatus.PRODUCT_ACTIVE.ToString()}
             };
 
             if (!string.IsNullOrEmpty(txtProductCode.Text.Trim()))
@@ -489,9 +489,9 @@ namespace WMS.Manager.Common
         {
             if (e.Column.FieldName.ToUpper() == "ID_STATUS")
             {
-                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == (int)ProductStatus.PRODUCT_ACTIVE)
+                if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == ProductStatus.PRODUCT_ACTIVE)
                     e.DisplayText = ls.GetString("Product_Active");
-                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == (int)ProductStatus.PRODUCT_INACTIVE)
+                else if (e.Value != null && e.Value is int && Convert.ToInt32(e.Value) == ProductStatus.PRODUCT_INACTIVE)
                     e.DisplayText = ls.GetString("Product_InActive");
             }
         }

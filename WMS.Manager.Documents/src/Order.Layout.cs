@@ -611,7 +611,7 @@ namespace WMS.Manager.Documents
             //Vystup
             if (_pickingHead.marked_exported_by != null)
             {
-                teMarkedExportBy.Text = (string)_pickingHead.marked_exported_by;
+                teMarkedExportBy.Text = _pickingHead.marked_exported_by;
                 teMarkedExportBy.BackColor = System.Drawing.ColorTranslator.FromHtml("#A2D6E8");
             }
             else
