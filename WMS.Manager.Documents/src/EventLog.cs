@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using WMS.Domain.Manager.Response;
+using WMS.Domain.Enumerators;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
@@ -207,7 +208,7 @@ namespace WMS.Manager.Documents
                 {
                     // Only type 7 gets a localised label; every other type keeps the Type text it
                     // came with.
-                    if(eventLog.Id_type == 7) // Incomplete picking document
+                    if(eventLog.Id_type == EnumEventType.INCOMPLETE_PICKING_DOCUMENT) // Incomplete picking document
                     {
                         eventLog.Type = ls.GetString("EventLog_incomplete_picking_document");
                     }
@@ -242,7 +243,7 @@ namespace WMS.Manager.Documents
                             // The status is changed locally, to the same value the "processed"
                             // filter sends, only when the server reports success. Rows then
                             // repaint green without a reload.
-                            selEventLogsList[i].Id_status = 909;
+                            selEventLogsList[i].Id_status = EnumStatus.PROCESSED_LOG_EVENT;
                         }
                     }
                     else
@@ -271,13 +272,13 @@ namespace WMS.Manager.Documents
             List<string> queryParameters = new List<string>();
 
             if (this.ceEventStatusUnprocessed.Checked)
-                queryParameters.Add("statusUnprocessed=" + 901.ToString());
+                queryParameters.Add("statusUnprocessed=" + EnumStatus.UNPROCESSED_LOG_EVENT.ToString());
 
             if (this.ceEventStatusProcessed.Checked)
-                queryParameters.Add("statusProcessed=" + 909.ToString());
+                queryParameters.Add("statusProcessed=" + EnumStatus.PROCESSED_LOG_EVENT.ToString());
 
             if (this.ceEventTypeIncompleteDocument.Checked)
-                queryParameters.Add("typeIncomplete=" + 7.ToString());
+                queryParameters.Add("typeIncomplete=" + EnumEventType.INCOMPLETE_PICKING_DOCUMENT.ToString());
 
             // The last item is always the "show all" entry, so no rowCount is sent for it.
             // Otherwise the item text is sent as is, e.g. "?statusUnprocessed=901&rowCount=1000".
@@ -345,12 +346,12 @@ namespace WMS.Manager.Documents
                     
                         // 909 (processed) is shown green and 901 (unprocessed) red. Other statuses
                         // keep the default colour.
-                        if (eventLog.Id_status == 909)
+                        if (eventLog.Id_status == EnumStatus.PROCESSED_LOG_EVENT)
                         {
                             e.Appearance.BackColor = ColorTranslator.FromHtml("#CCFFCC");
                         }
            
-                        if (eventLog.Id_status == 901)
+                        if (eventLog.Id_status == EnumStatus.UNPROCESSED_LOG_EVENT)
                         {
                             e.Appearance.BackColor = ColorTranslator.FromHtml("#FFCCCC");
                         }

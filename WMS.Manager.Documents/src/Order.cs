@@ -11,6 +11,7 @@ using DevExpress.XtraEditors.Controls;
 using WMS.Manager.Common.SupportClasses;
 using WMS.Manager.Common.Settings;
 using WMS.Domain.Manager.Internal;
+using WMS.Domain.Enumerators;
 
 namespace WMS.Manager.Documents
 {
@@ -31,7 +32,7 @@ namespace WMS.Manager.Documents
         /// and the in-grid button handlers all compare against it, so changing the value changes
         /// editability everywhere at once.
         /// </summary>
-        private const int EditableDocumentStatus = 105;
+        private const int EditableDocumentStatus = EnumStatus.IN_MAKING_DOCUMENT;
         private Domain.Manager.Internal.PickingHead _pickingHead;
         /// <summary>
         /// Null until a header is loaded or saved.

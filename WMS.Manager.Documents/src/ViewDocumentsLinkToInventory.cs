@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using WMS.Domain.Manager.Internal;
+using WMS.Domain.Enumerators;
 using WMS.Manager.Common.SupportClasses;
 using System;
 using System.Drawing;
@@ -78,7 +79,7 @@ namespace WMS.Manager.Documents
 
             // The status filter is always sent, even with an empty search box, so the list is
             // limited to that status and never returns every count.
-            dict.Add("id_status=", 101.ToString());
+            dict.Add("id_status=", EnumStatus.ACTIVE_DOCUMENT.ToString());
             return UriFriendly.getParameterString(dict);
         }
 
