@@ -17,6 +17,7 @@ using WMS.Manager.Common.Settings;
 using WMS.Manager.Common.SupportClasses;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Columns;
+using WMS.Domain.Enumerators;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
@@ -809,7 +810,7 @@ namespace WMS.Manager.Common
                     }
                     _pickingHead.customer_receiver = _customer;
                     // Every picking order is sent with status 101, regardless of type.
-                    this._pickingHead.id_status = 101;
+                    this._pickingHead.id_status = EnumStatus.ACTIVE_DOCUMENT;
                     if (!String.IsNullOrEmpty(_freeField1))
                     {
                         _pickingHead.Custom_field_1 = _freeField1;
