@@ -921,8 +921,7 @@ namespace WMS.Manager.Documents
                         using (MessageBoxWithGrid messageBox = new MessageBoxWithGrid(getMinimalDateHiddenColumns(), getMinimalDateColumnCaptions(), title, caption, btnCancelCaption, btnConfirmCaption))
                         {
                             messageBox.SetDataSourceForGrid(productDueDateList);
-                            DialogResult x = messageBox.ShowDialog();
-                            if (x == DialogResult.OK)
+                            if (messageBox.ShowDialog() == DialogResult.OK)
                             {
                                 allowUpdate = true;
                             }

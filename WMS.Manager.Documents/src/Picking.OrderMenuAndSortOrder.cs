@@ -144,8 +144,7 @@ namespace WMS.Manager.Documents
                     // Result blocks on the content read; the response headers have already arrived
                     // at this point.
                     String responseData = response.Content.ReadAsStringAsync().Result;
-                    RouteData routeData = JsonConvert.DeserializeObject<RouteData>(responseData);
-                    return routeData;
+                    return JsonConvert.DeserializeObject<RouteData>(responseData);
                 }
                 else
                 {

@@ -110,9 +110,7 @@ namespace WMS.Manager.Documents
             args.Caption = ls.GetString("Question");
             args.Text = ls.GetString("Picking_gcStockDelegation_Unchecked");
             args.Buttons = new DialogResult[] { DialogResult.Yes, System.Windows.Forms.DialogResult.Cancel };
-            DialogResult result = XtraMessageBox.Show(args);
-
-            if (result == DialogResult.Yes)
+            if (XtraMessageBox.Show(args) == DialogResult.Yes)
             {
                 // The send runs while the panel is still enabled. The controls switch back only
                 // after the send finishes.
@@ -274,8 +272,7 @@ namespace WMS.Manager.Documents
             args.Text = "Naročila iz seznama se spremenijo v nepotrjena.";
             args.Buttons = new DialogResult[] { DialogResult.Yes, DialogResult.Cancel };
 
-            DialogResult result = XtraMessageBox.Show(args);
-            if (result == DialogResult.Yes)
+            if (XtraMessageBox.Show(args) == DialogResult.Yes)
             {
                 // All visible rows are marked unconfirmed and their available amounts are cleared
                 // locally before the reset request is sent. The grid therefore shows the reset

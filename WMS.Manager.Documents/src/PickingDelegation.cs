@@ -239,8 +239,7 @@ namespace WMS.Manager.Documents {
                 HttpResponseMessage response = await apiService.Client.PostAsJsonAsync(String.Format("pickingdocumentsworkerdelegation/update"), workerDelegation);
                 if (response.IsSuccessStatusCode) {
                     string responseData = response.Content.ReadAsStringAsync().Result;
-                    bool responseBool = JsonConvert.DeserializeObject<bool>(responseData);
-                    if (responseBool) {
+                    if (JsonConvert.DeserializeObject<bool>(responseData)) {
                         // The local documents are updated only when the server answers true, so
                         // the caller's PickingHead objects stay unchanged on failure or on a false
                         // reply. On false the dialog stays open and no message is shown.

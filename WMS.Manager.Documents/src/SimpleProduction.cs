@@ -540,8 +540,7 @@ namespace WMS.Manager.Documents
             args.Caption = ls.GetString("Question");
             args.Text = ls.GetString("ViewDocuments_moveDocumentToWaitingQueueQuestion");
             args.Buttons = new DialogResult[] { DialogResult.Yes, DialogResult.Cancel };
-            DialogResult dialog = XtraMessageBox.Show(args);
-            if (dialog == DialogResult.Yes)
+            if (XtraMessageBox.Show(args) == DialogResult.Yes)
             {
                 List<SimpleProductionDocumentHead> docList = (List<SimpleProductionDocumentHead>)item.Tag;
                 this.Cursor = Cursors.AppStarting;

@@ -496,8 +496,7 @@ namespace WMS.Manager.Documents
             // kept in the Tag.
             using (SearchLocation form = new SearchLocation(_settings, "", true))
             {
-                DialogResult dialogResult = form.ShowDialog(this);
-                if (dialogResult == DialogResult.OK)
+                if (form.ShowDialog(this) == DialogResult.OK)
                 {
                     // The Tag is what the filter reads; the Text is only for display.
                     this.txtWarehouseCode.Tag = form._selectedLocation;
@@ -510,8 +509,7 @@ namespace WMS.Manager.Documents
         {
             using (SearchProduct form = new SearchProduct(_settings))
             {
-                DialogResult dialogResult = form.ShowDialog(this);
-                if (dialogResult == DialogResult.OK)
+                if (form.ShowDialog(this) == DialogResult.OK)
                 {
                     // The lookup fields are filled straight from the picked product so they show
                     // before any search. A missing value becomes an empty string.
