@@ -922,8 +922,7 @@ namespace WMS.Manager.Common
                     Text = ls.GetString("CreateNewDocument_wizPageFinish_close_document"),
                     Buttons = new DialogResult[] { DialogResult.Yes, DialogResult.Cancel }
                 };
-                DialogResult result = XtraMessageBox.Show(args);
-                if (result == System.Windows.Forms.DialogResult.Yes)
+                if (XtraMessageBox.Show(args) == System.Windows.Forms.DialogResult.Yes)
                 {
                     // If head creation failed, _documentHead is the empty instance from
                     // createNewDocumentHead, so its default id is sent.

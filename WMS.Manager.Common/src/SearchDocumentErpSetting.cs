@@ -200,8 +200,7 @@ namespace WMS.Manager.Common
 			// Every search from this dialog is restricted this way, whatever the caller passes.
 			parameters.Add("showOnlyPickingOrders=", "True");
 
-			var searchParams = UriFriendly.getParameterString(parameters);
-			return searchParams;
+			return UriFriendly.getParameterString(parameters);
 		}
 
 		/// <summary>

@@ -388,9 +388,7 @@ namespace WMS.Manager.Common
             // have run first, or SelectedItem is null.
             parameters.Add("rowCount=", cbShowNumberOfRows.SelectedItem.ToString().Equals(ls.GetString("FilterData_ShowAll")) ? "-1" : cbShowNumberOfRows.SelectedItem.ToString());
 
-            string parameterString = UriFriendly.getParameterString(parameters);
-
-            return parameterString;
+            return UriFriendly.getParameterString(parameters);
         }
 
         private string ParseWarehouseDefaultLocationFilterQueryForUrl()
@@ -407,9 +405,7 @@ namespace WMS.Manager.Common
 
             parameters.Add("rowCount=", cbShowNumberOfRows.SelectedItem.ToString().Equals(ls.GetString("FilterData_ShowAll")) ? "-1" : cbShowNumberOfRows.SelectedItem.ToString());
 
-            string parameterString = UriFriendly.getParameterString(parameters);
-
-            return parameterString;
+            return UriFriendly.getParameterString(parameters);
         }
 
         private string ParseLocationFilterQueryForUrl()
@@ -438,9 +434,7 @@ namespace WMS.Manager.Common
 
             }
 
-            string parameterString = UriFriendly.getParameterString(parameters);
-
-            return parameterString;
+            return UriFriendly.getParameterString(parameters);
         }
 
         private void btnSelect_Click(object sender, EventArgs e)
