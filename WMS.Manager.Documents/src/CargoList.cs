@@ -287,7 +287,7 @@ namespace WMS.Manager.Documents
             {
                 this.Cursor = Cursors.AppStarting;
 
-                int documentTypeSelector = _listDocType == EnumDocumentType.SHIPPING_CARGO_LIST ? 10 : 9;
+                int documentTypeSelector = _listDocType == EnumDocumentType.SHIPPING_CARGO_LIST ? EnumDocumentTypeSelector.SHIPPING_LIST : EnumDocumentTypeSelector.CARGO_LIST;
                 HttpResponseMessage response = await new ApiService(_settings, "/ManagerDocumentSettingApi.svc/").Client.GetAsync(String.Format("documents/list/search?documentTypeSelector={0}&showOnlyPickingOrders={1}", documentTypeSelector, "True"));
                 if (response.IsSuccessStatusCode)
                 {
