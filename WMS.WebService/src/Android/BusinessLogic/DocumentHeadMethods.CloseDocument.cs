@@ -58,7 +58,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     command.CommandText = "UPDATE document_head SET id_status = @id_status, idt = @idt " +
                                                "WHERE id = @id";
                     command.Parameters.Clear();
-                    command.Parameters.AddWithValue("@id_status", (int)EnumDocumentStatus.closed);
+                    command.Parameters.AddWithValue("@id_status", EnumDocumentStatus.closed);
                     command.Parameters.AddWithValue("@idt", transactionId);
                     command.Parameters.AddWithValue("@id", document_head_id);
                     command.ExecuteNonQuery();
@@ -170,7 +170,7 @@ namespace WMS.WebService.Android.BusinessLogic
                                         closePickingHeadProofOfDeliveryOrder(command, (int)routePlanIds[i], (int)pickingHeadIds[i], worker_id);
 
                                         // Provjera da li su svi pickingi za računski plan zatvoreni, ako su stavlja se na ZATVOREN
-                                        if (new DbCommRoutePlan().checkIfAllPickingHeadsForRoutePlanAreClosed((int)route.Id_route_plan, command))
+                                        if (new DbCommRoutePlan().checkIfAllPickingHeadsForRoutePlanAreClosed(route.Id_route_plan, command))
                                         {
                                             Route routePlanUpd = new Route
                                             {
@@ -217,7 +217,7 @@ namespace WMS.WebService.Android.BusinessLogic
 
                     // If no document setting exists for this ERP setting, the status falls back to
                     // waiting.
-                    int? docStatus = CommonFunctions.GetDocumentSetting(command, null, documentErpSettingId, null, false, (int)EnumDocumentSettingsFields.picking_status_after_confirmation)?.Int_value ?? (int)EnumDocumentStatus.waiting;
+                    int? docStatus = CommonFunctions.GetDocumentSetting(command, null, documentErpSettingId, null, false, (int)EnumDocumentSettingsFields.picking_status_after_confirmation)?.Int_value ?? EnumDocumentStatus.waiting;
 
                     command.CommandText = @"UPDATE picking_head SET id_status = @id_status, idt = @idt WHERE id = @id";
                     command.Parameters.Clear();
@@ -231,7 +231,7 @@ namespace WMS.WebService.Android.BusinessLogic
 
                     // The picking is queued for ERP export here only when it is confirmed straight
                     // to closed and per-creation export is off.
-                    if (!exportPickingAfterEveryCreation && docStatus == (int)EnumDocumentStatus.closed)
+                    if (!exportPickingAfterEveryCreation && docStatus == EnumDocumentStatus.closed)
                     {
                         var pickingHead = new DbCommPickingHead().GetPickingHead(command, pickingHeadId);
                         // The positions are loaded separately from the head and attached to it

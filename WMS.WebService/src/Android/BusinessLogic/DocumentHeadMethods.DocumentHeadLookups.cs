@@ -96,8 +96,8 @@ namespace WMS.WebService.Android.BusinessLogic
                 command.Parameters.AddWithValue("@search_string_sscc", searchString);
                 // The two excluded statuses are sent as their integer enum values, because
                 // id_status is compared as an int.
-                command.Parameters.AddWithValue("@status_rejected", (int)WMS.Domain.Enumerators.EnumDocumentStatus.REJECTED);
-                command.Parameters.AddWithValue("@status_history", (int)WMS.Domain.Enumerators.EnumDocumentStatus.HISTORY);
+                command.Parameters.AddWithValue("@status_rejected", WMS.Domain.Enumerators.EnumDocumentStatus.REJECTED);
+                command.Parameters.AddWithValue("@status_history", WMS.Domain.Enumerators.EnumDocumentStatus.HISTORY);
 
                 using (SqlDataReader reader = command.ExecuteReader())
                 {
@@ -375,7 +375,7 @@ namespace WMS.WebService.Android.BusinessLogic
                 // Pallet codes are loaded after the reader is disposed. The same command and
                 // connection are reused, and a second reader cannot be opened while the first is
                 // still open.
-                List<RequestSsccData> ssccList =  getSsccList(command, result.id, (int)WMS.Domain.Enumerators.EnumStock.DOCUMENT_HEAD, true, false);
+                List<RequestSsccData> ssccList =  getSsccList(command, result.id, WMS.Domain.Enumerators.EnumStock.DOCUMENT_HEAD, true, false);
                 // sscc_list is created on demand so the codes can be appended even when the
                 // response object starts with a null list.
                 if (result.sscc_list == null) result.sscc_list = new List<RequestSsccData>();

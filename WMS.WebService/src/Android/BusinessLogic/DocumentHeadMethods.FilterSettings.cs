@@ -189,7 +189,7 @@ namespace WMS.WebService.Android.BusinessLogic
                 // created, so the returned filter always has a status of at least 1.
                 if ((filterData != null ? filterData.status == null : true) || (filterData != null ? filterData.status < 1 : false))
                 {
-                    filterData.status = (int)EnumDocumentStatus.created;
+                    filterData.status = EnumDocumentStatus.created;
                 }
 
                 return filterData;
@@ -623,8 +623,8 @@ namespace WMS.WebService.Android.BusinessLogic
                 // @status_rejected is bound only when the SQL text references it, matching the
                 // branch above.
                 if (!includeRejectedDocuments)
-                    command.Parameters.AddWithValue("@status_rejected", (int)EnumDocumentStatus.documentRejectedFromERP);
-                command.Parameters.AddWithValue("@status_history", (int)EnumDocumentStatus.historyRecord);
+                    command.Parameters.AddWithValue("@status_rejected", EnumDocumentStatus.documentRejectedFromERP);
+                command.Parameters.AddWithValue("@status_history", EnumDocumentStatus.historyRecord);
 
                 using (SqlDataReader sqlDataReader = command.ExecuteReader())
                 {

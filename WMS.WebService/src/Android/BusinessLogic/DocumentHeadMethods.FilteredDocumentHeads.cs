@@ -403,7 +403,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     // still holds the list query's parameters.
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@pickingErpSettingId", pickingErpSettingId);
-                    command.Parameters.AddWithValue("@status", (int) EnumDocumentStatus.ACTIVE);
+                    command.Parameters.AddWithValue("@status", EnumDocumentStatus.ACTIVE);
                     using (SqlDataReader reader = command.ExecuteReader())
                     {
                         while (reader.Read())
@@ -448,19 +448,19 @@ namespace WMS.WebService.Android.BusinessLogic
                         // types that belong to its issue, receive, move or work-order group.
                         switch (EnumDocumentTypeSelector.getSelector(responseDocumentErpSetting.id_document_type))
                         {
-                            case (int)EnumDocumentTypeSelector.ISSUE:
+                            case EnumDocumentTypeSelector.ISSUE:
                                 documentTypeList = EnumDocumentTypeSelector.DOCUMENT_TYPES_PICKING_ORDER_ISSUE;
                                 break;
-                            case (int)EnumDocumentTypeSelector.RECEIVE:
+                            case EnumDocumentTypeSelector.RECEIVE:
                                 documentTypeList = EnumDocumentTypeSelector.DOCUMENT_TYPES_PICKING_ORDER_RECEIVE;
                                 break;
-                            case (int)EnumDocumentTypeSelector.WAREHOUSE_MOVE:
+                            case EnumDocumentTypeSelector.WAREHOUSE_MOVE:
                                 documentTypeList = EnumDocumentTypeSelector.DOCUMENT_TYPES_PICKING_ORDER_WAREHOUSE_MOVE;
                                 break;
-                            case (int)EnumDocumentTypeSelector.WORK_ORDER_ISSUE:
+                            case EnumDocumentTypeSelector.WORK_ORDER_ISSUE:
                                 documentTypeList = EnumDocumentTypeSelector.DOCUMENT_TYPES_PICKING_ORDER_WORK_ORDER_ISSUE;
                                 break;
-                            case (int)EnumDocumentTypeSelector.WORK_ORDER_RECEIVE:
+                            case EnumDocumentTypeSelector.WORK_ORDER_RECEIVE:
                                 documentTypeList = EnumDocumentTypeSelector.DOCUMENT_TYPES_PICKING_ORDER_WORK_ORDER_RECEIVE;
                                 break;
                             default:

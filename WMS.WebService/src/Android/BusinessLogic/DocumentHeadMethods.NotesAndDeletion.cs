@@ -316,7 +316,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     // The scalar is fetched twice: the first call only checks for NULL, the second
                     // converts it. A NULL status skips the check, so the delete goes on, and any
                     // status other than open throws with the status in the inner exception.
-                    if (command.ExecuteScalar() != System.DBNull.Value && (status_document = Convert.ToInt32(command.ExecuteScalar())) != (int)WMS.Domain.Enumerators.EnumDocumentOrOrderStatus.DOCUMENT_STATUS_OPEN)
+                    if (command.ExecuteScalar() != System.DBNull.Value && (status_document = Convert.ToInt32(command.ExecuteScalar())) != WMS.Domain.Enumerators.EnumDocumentOrOrderStatus.DOCUMENT_STATUS_OPEN)
                     {
                         throw new BusinessLogicException(EnumErrorMsg.DBCOMMCOMMON_HEAD_STATUS_NOT_ALLOWING_DELETE, new Exception("Status:" + status_document + ")"));
                     }
@@ -543,7 +543,7 @@ namespace WMS.WebService.Android.BusinessLogic
                 // not counted. The count is returned as a string.
                 command.CommandText = "SELECT COUNT(*) AS NumberOfOpenDocuments FROM picking_head WHERE id_status != @status";
                 command.Parameters.Clear();
-                command.Parameters.AddWithValue("@status", (int)WMS.Domain.Enumerators.EnumDocumentOrOrderStatus.DOCUMENT_STATUS_FINISHED);
+                command.Parameters.AddWithValue("@status", WMS.Domain.Enumerators.EnumDocumentOrOrderStatus.DOCUMENT_STATUS_FINISHED);
                 command.ExecuteNonQuery();
                 using (SqlDataReader dr_head = command.ExecuteReader())
                 {
@@ -593,9 +593,9 @@ namespace WMS.WebService.Android.BusinessLogic
                     // The package count is written while the head is temporarily open. A head that
                     // was not open is switched to open and then restored to its old status after
                     // the update.
-                    if (oldStatus != (int)WMS.Domain.Enumerators.EnumDocumentOrOrderStatus.DOCUMENT_STATUS_OPEN)
+                    if (oldStatus != WMS.Domain.Enumerators.EnumDocumentOrOrderStatus.DOCUMENT_STATUS_OPEN)
                     {
-                        packageDeliveryMethods.updateHeadStatus(command, documentHeadId, (int) EnumDocumentOrOrderStatus.DOCUMENT_STATUS_OPEN);
+                        packageDeliveryMethods.updateHeadStatus(command, documentHeadId, EnumDocumentOrOrderStatus.DOCUMENT_STATUS_OPEN);
                         statusWasChanged = true;
                     }
 

@@ -114,7 +114,7 @@ namespace WMS.WebService.Android.BusinessLogic {
                 // Clearing here drops everything added while building the department filter, so
                 // all parameters the final text uses must be added after this line.
                 command.Parameters.Clear();
-                command.Parameters.AddWithValue("@status_in_making", (int)DocumentStatusEnum.MAKING);
+                command.Parameters.AddWithValue("@status_in_making", DocumentStatusEnum.MAKING);
                 command.Parameters.AddWithValue("@id_worker", workerId);
                 command.Parameters.AddWithValue("@id_document_erp_setting", idDocumentErpSetting);
                 // Null and 0 both mean "all orders". The condition must match the one that adds
@@ -460,7 +460,7 @@ namespace WMS.WebService.Android.BusinessLogic {
                     // breakdown is compared as a bit, so this excludes every pallet marked as
                     // broken down.
                     command.Parameters.AddWithValue("@id_status_break_down", true);
-                    command.Parameters.AddWithValue("@document_active", (int)DocumentStatusEnum.ACTIVE);
+                    command.Parameters.AddWithValue("@document_active", DocumentStatusEnum.ACTIVE);
                     // Under the default of -1 the status column is neither in the SQL nor in the
                     // parameters.
                     if (ssccStatus != -1) {

@@ -737,7 +737,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     {
                         // Only linked documents that are ACTIVE and have zero incomplete positions
                         // are closed; all others are left out of both result lists.
-                        if (document.id_document_head != null && document.linked_document_id_status == (int)WMS.Domain.Enumerators.DocumentStatusEnum.StatusType.ACTIVE)
+                        if (document.id_document_head != null && document.linked_document_id_status == WMS.Domain.Enumerators.DocumentStatusEnum.StatusType.ACTIVE)
                         {
                             if (document.incomplete_positions_count == 0)
                             {

@@ -31,7 +31,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     command,
                     null,
                     null,
-                    Convert.ToInt32(documentHeadId),
+                    documentHeadId,
                     false,
                     1011)
                 ?.Int_value ?? 0;

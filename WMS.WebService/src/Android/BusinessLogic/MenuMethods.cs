@@ -106,11 +106,11 @@ namespace WMS.WebService.Android.BusinessLogic
                                     GROUP BY picking_head.id_document_erp_setting ";
 
             command.Parameters.Clear();
-            command.Parameters.AddWithValue("@picking_document_active", (int)WMS.Domain.Enumerators.EnumPickingDocumentStatus.Active);
+            command.Parameters.AddWithValue("@picking_document_active", WMS.Domain.Enumerators.EnumPickingDocumentStatus.Active);
             command.Parameters.AddWithValue("@id_worker", workerId);
-            command.Parameters.AddWithValue("@confirmation_required_type", (int)WMS.Domain.Enumerators.EnumDocumentSettingType.ReceiptPickListConfirmationRequired);
-            command.Parameters.AddWithValue("@confirm_reqired", (int)WMS.Domain.Enumerators.EnumProjectGlobals.ConfirmIsRequired);
-            command.Parameters.AddWithValue("@confirm_not_reqired", (int)WMS.Domain.Enumerators.EnumProjectGlobals.ConfirmIsNotRequired);
+            command.Parameters.AddWithValue("@confirmation_required_type", WMS.Domain.Enumerators.EnumDocumentSettingType.ReceiptPickListConfirmationRequired);
+            command.Parameters.AddWithValue("@confirm_reqired", WMS.Domain.Enumerators.EnumProjectGlobals.ConfirmIsRequired);
+            command.Parameters.AddWithValue("@confirm_not_reqired", WMS.Domain.Enumerators.EnumProjectGlobals.ConfirmIsNotRequired);
             // Uses today's date at midnight, so orders whose package date is anywhere on or before
             // today are counted. Later dates are hidden.
             command.Parameters.AddWithValue("@prepare_package_date_from", System.DateTime.Now.Date);

@@ -752,7 +752,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 productSerialId = dbCommStock.getOrInsertSerial(command, position.id_product, position.serial, position.serial_due_date_dt, position.serial_lot, idt, false);
             }
 
-            var stockId = DbCommStock.getStockIdIfExists((int)position.id_product, productSerialId, (int)position.id_location, position.id_sscc, command);
+            var stockId = DbCommStock.getStockIdIfExists(position.id_product, productSerialId, (int)position.id_location, position.id_sscc, command);
 
             command.CommandText =
                 " INSERT INTO inventory_position_detail " +
@@ -800,7 +800,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@id_inventory_head", position.id_inventory_head);
             command.Parameters.AddWithValue("@id_product", position.id_product);
-            command.Parameters.AddWithValue("@id_status", (int)EnumStatus.INVENTORY_POSITION_STATUS_ACTIVE);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.INVENTORY_POSITION_STATUS_ACTIVE);
             command.Parameters.AddWithValue("@idt", transactionId);
 
             return Convert.ToInt32(command.ExecuteScalar());
@@ -1036,7 +1036,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             bool allowedToView = false;
 
             bool showExpectedAmounts = false;
-            int phase = (int)EnumStatus.INVENTARISATION_PHASE_1;
+            int phase = EnumStatus.INVENTARISATION_PHASE_1;
 
             command.CommandText = "SELECT id_inventory_phase FROM inventory_head WHERE id = @id_inventory_head";
             command.Parameters.Clear();
@@ -1048,7 +1048,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 phase = Convert.ToInt32(result);
             }
 
-            if (phase == (int)EnumStatus.INVENTARISATION_PHASE_1)
+            if (phase == EnumStatus.INVENTARISATION_PHASE_1)
             {
                 command.CommandText = " SELECT inventory_show_expected_amounts FROM inventory_head " +
                                       "LEFT JOIN worker_setting ON inventory_head.id_document_erp_setting = worker_setting.id_document_erp_setting " +
@@ -1067,8 +1067,8 @@ namespace WMS.WebService.Android.DatabaseClasses
             }
 
             //nasteti parametri, ki nam dejo dovolj, da se izpisejo pricakovane vrednosti v vseh fazah
-            if (phase == (int)EnumStatus.INVENTARISATION_PHASE_2
-                || (phase == (int)EnumStatus.INVENTARISATION_PHASE_1 && showExpectedAmounts))
+            if (phase == EnumStatus.INVENTARISATION_PHASE_2
+                || (phase == EnumStatus.INVENTARISATION_PHASE_1 && showExpectedAmounts))
             {
                 allowedToView = true;
             }
@@ -1185,7 +1185,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             // The product type decides both the duplicate-serial rule and whether a zero amount
             // deletes the row.
-            int productType = CommonFunctions.GetProductType((int)position.id_product, command);
+            int productType = CommonFunctions.GetProductType(position.id_product, command);
 
             decimal currentAmount;
 
@@ -1388,7 +1388,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@id_inventory_head", inventoryHeadId);
                     command.Parameters.AddWithValue("@id_product", activeStock.id_product);
-                    command.Parameters.AddWithValue("@id_status", (int)EnumStatus.INVENTORY_POSITION_STATUS_ACTIVE);
+                    command.Parameters.AddWithValue("@id_status", EnumStatus.INVENTORY_POSITION_STATUS_ACTIVE);
                     command.Parameters.AddWithValue("@idt", transactionId);
 
                     int positionId = Convert.ToInt32(command.ExecuteScalar());
@@ -1439,7 +1439,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@id_warehouse", rootlocationId);
-            command.Parameters.AddWithValue("@product_active", (int)EnumStatus.PRODUCT_ACTIVE);
+            command.Parameters.AddWithValue("@product_active", EnumStatus.PRODUCT_ACTIVE);
             command.Parameters.AddWithValue("@id_product", productId);
 
             DataTable dt = new DataTable("StockTable");

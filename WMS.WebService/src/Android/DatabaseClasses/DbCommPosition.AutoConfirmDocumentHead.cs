@@ -500,7 +500,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 										Log.Information($"AutomaticallyConfirmDocumentHead -> neuspešno potrjen tip N, Document ID: {documentHeadId}, User: {userId}, Nastavitev: {typeOfConfirmation}, PickingPosition ID: {fulfilledPosition.id_picking_position}, DocumentPositionDetail ID: {responseDetail?.id}");
 								
 									    }
-									    if (pickingPositionId != null) positionSumAmount += (decimal)fulfilledPosition.new_amount;
+									    if (pickingPositionId != null) positionSumAmount += fulfilledPosition.new_amount;
 
 
 									}

@@ -51,7 +51,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             {
                 var con = command;
                 var locationUsageTypeSetting = CommonFunctions
-                    .GetDocumentSetting(con, null, null, documentHeadId, false, (int)EnumDocumentSettingType.Id_Location_Usage_Type_Automatic_Document)
+                    .GetDocumentSetting(con, null, null, documentHeadId, false, EnumDocumentSettingType.Id_Location_Usage_Type_Automatic_Document)
                     ?.Int_value;
 
                 // Read once before the loop so every pick can reuse it; 0 means no navigated
@@ -67,7 +67,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
                 // Only documents still in ZAHTEV_KREIRAN status are filled; any other status is
                 // reported as success with nothing written.
-                if (documentHeadIdStatus != (int)EnumDocumentStatus.ZAHTEV_KREIRAN)
+                if (documentHeadIdStatus != EnumDocumentStatus.ZAHTEV_KREIRAN)
                 {
                     success = true;
                     return new ResponseAutomaticallyConfirmDocumentRefactored

@@ -169,7 +169,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     }
                     else 
                     { 
-                        stockFrom = (int?) dbCommStock.updateOrInsertStock(command, stock.Id, position.id_product, position.id_location_from.Value, (oldAmount - position.new_amount), position.serial, position.serial_due_date_dt, position.serial_lot, product_type, transactionId, stockFromLocation, stockToLocation, position.is_sample, position.production_line, position.id_sscc); // amount - old_amount because database had a wrong amount - new amount because of this transaction
+                        stockFrom = dbCommStock.updateOrInsertStock(command, stock.Id, position.id_product, position.id_location_from.Value, (oldAmount - position.new_amount), position.serial, position.serial_due_date_dt, position.serial_lot, product_type, transactionId, stockFromLocation, stockToLocation, position.is_sample, position.production_line, position.id_sscc); // amount - old_amount because database had a wrong amount - new amount because of this transaction
                         // A stock result of -1 stops the method and returns id -1. In this variant
                         // nothing is rolled back here, so the caller owns the transaction.
                         if (stockFrom.Value == -1)
@@ -206,7 +206,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 }
                 // The target changes by the signed difference, so a corrected scan moves only the
                 // change. For example, new 8 and old 5 adds 3.
-                stockTo = (int?)dbCommStock.updateOrInsertStock(command, stock.Id, position.id_product, position.id_location_to.Value, position.new_amount - oldAmount, position.serial, position.serial_due_date_dt, position.serial_lot, product_type, transactionId, stockFromLocation, stockToLocation, position.is_sample, position.production_line, position.id_sscc); // new_amount - oldAmount to auto calculate the difference - is not absolute
+                stockTo = dbCommStock.updateOrInsertStock(command, stock.Id, position.id_product, position.id_location_to.Value, position.new_amount - oldAmount, position.serial, position.serial_due_date_dt, position.serial_lot, product_type, transactionId, stockFromLocation, stockToLocation, position.is_sample, position.production_line, position.id_sscc); // new_amount - oldAmount to auto calculate the difference - is not absolute
                 if (stockTo.Value == -1)
                 {
                     ResponseDocumentPositionDetail returnable = new ResponseDocumentPositionDetail
@@ -420,7 +420,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     }
                     else
                     {
-                        stockFrom = (int?)dbCommStock.updateOrInsertStock(command, stock.Id, position.id_product, position.id_location_from.Value, (oldAmount - position.new_amount), position.serial, position.serial_due_date_dt, position.serial_lot, product_type, transactionId, stockFromLocation, stockToLocation, position.is_sample, position.production_line, position.id_sscc); // amount - old_amount because database had a wrong amount - new amount because of this transaction
+                        stockFrom = dbCommStock.updateOrInsertStock(command, stock.Id, position.id_product, position.id_location_from.Value, (oldAmount - position.new_amount), position.serial, position.serial_due_date_dt, position.serial_lot, product_type, transactionId, stockFromLocation, stockToLocation, position.is_sample, position.production_line, position.id_sscc); // amount - old_amount because database had a wrong amount - new amount because of this transaction
                         if (stockFrom.Value == -1)
                         {
                             ResponseDocumentPositionDetail returnable = new ResponseDocumentPositionDetail
@@ -455,7 +455,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                         throw new BusinessLogicException(EnumErrorMsg.NO_STOCK_FOUND_FOR_SELECTED_PRODUCT, new Exception(stock.Amount.ToString()));
                     }
                 }
-                stockTo = (int?)dbCommStock.updateOrInsertStock(command, stock.Id, position.id_product, position.id_location_to.Value, position.new_amount - oldAmount, position.serial, position.serial_due_date_dt, position.serial_lot, product_type, transactionId, stockFromLocation, stockToLocation, position.is_sample, position.production_line, position.id_sscc); // new_amount - oldAmount to auto calculate the difference - is not absolute
+                stockTo = dbCommStock.updateOrInsertStock(command, stock.Id, position.id_product, position.id_location_to.Value, position.new_amount - oldAmount, position.serial, position.serial_due_date_dt, position.serial_lot, product_type, transactionId, stockFromLocation, stockToLocation, position.is_sample, position.production_line, position.id_sscc); // new_amount - oldAmount to auto calculate the difference - is not absolute
                 if (stockTo.Value == -1)
                 {
                     ResponseDocumentPositionDetail returnable = new ResponseDocumentPositionDetail

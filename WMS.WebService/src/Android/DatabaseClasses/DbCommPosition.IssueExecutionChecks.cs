@@ -160,7 +160,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 if (stockList.Count > 0)
                 {
                     //If SSCC status is free we check available stock
-                    if (ssccStatusId == (int)EnumStatus.FREE)
+                    if (ssccStatusId == EnumStatus.FREE)
                     {
                         if (isInventoryDocument)
                         {

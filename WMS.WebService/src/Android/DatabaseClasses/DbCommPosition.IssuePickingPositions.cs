@@ -312,7 +312,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             int issueSortMode = Convert.ToInt32(CommonFunctions.GetDocumentSetting(command,
                     connectionString: null,
                     id_document_erp_setting: null,
-                    id_document_head: Convert.ToInt32(id_document_head),
+                    id_document_head: id_document_head,
                     inventory: false, 
                     id_setting_type: 1111)?.Int_value);
 

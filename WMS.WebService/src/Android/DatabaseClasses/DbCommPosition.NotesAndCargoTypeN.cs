@@ -546,7 +546,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 picking_head_id = row.Field<int>("head_id"),
                 picking_position_id = row.Field<int>("position_id"),
                 picking_position_detail_id = row.Field<int>("position_detail_id"),
-                expected_amount = (decimal)row.Field<decimal>("expected_amount")
+                expected_amount = row.Field<decimal>("expected_amount")
             }).ToList();
             return list;
         }

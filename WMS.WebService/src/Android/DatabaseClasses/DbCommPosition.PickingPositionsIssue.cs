@@ -54,7 +54,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 command,
                 null,
                 null,
-                Convert.ToInt32(id_document_head),
+                id_document_head,
                 false,
                 1011
             );
@@ -67,7 +67,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 command,
                 null,
                 null,
-                Convert.ToInt32(id_document_head),
+                id_document_head,
                 false,
                 1059
             );
@@ -80,7 +80,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 command,
                 null,
                 null,
-                Convert.ToInt32(id_document_head),
+                id_document_head,
                 false,
                 1091
             );

@@ -384,7 +384,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             // each query.
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@sscc_code", sscc_code);
-            command.Parameters.AddWithValue("@id_status_active", (int)EnumStatus.ACTIVE);
+            command.Parameters.AddWithValue("@id_status_active", EnumStatus.ACTIVE);
 
             using (SqlDataReader dataReader = command.ExecuteReader())
             {

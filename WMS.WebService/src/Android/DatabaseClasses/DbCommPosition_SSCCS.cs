@@ -472,7 +472,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     command.Parameters.AddWithValue("@id_product_type_N", (int)EnumProductType.PRODUCT_TYPE_NORMAL);
                     command.Parameters.AddWithValue("@id_product_type_K", 2);
                     command.Parameters.AddWithValue("@update_stock", !EnumDocumentTypeSelector.DOCUMENT_TYPES_ISSUE.Contains(documentTypeId));
-                    command.Parameters.AddWithValue("@id_status_DOCUMENT_CLOSED", (int)EnumDocumentStatus.DOCUMENT_STATUS_CLOSED);
+                    command.Parameters.AddWithValue("@id_status_DOCUMENT_CLOSED", EnumDocumentStatus.DOCUMENT_STATUS_CLOSED);
                     // After repointing, two details on one position can reference the same plain
                     // stock row. These are summed into the lowest id and the rest are deleted.
                     // Example: details 7 (4 pcs) and 9 (6 pcs) become detail 7 with 10.

@@ -195,9 +195,9 @@ namespace WMS.WebService.Android.DatabaseClasses
             // must be added after this point, including the optional ones added further down.
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@id_document_erp_setting", id_document_erp_setting);
-            command.Parameters.AddWithValue("@picking_document_active", (int)EnumPickingDocumentStatus.PICKING_DOCUMENT_ACTIVE);
+            command.Parameters.AddWithValue("@picking_document_active", EnumPickingDocumentStatus.PICKING_DOCUMENT_ACTIVE);
             command.Parameters.AddWithValue("@oldestAcceptibleTId", oldestAcceptibleTId);
-            command.Parameters.AddWithValue("@picking_document_closed", (int)EnumPickingDocumentStatus.PICKING_DOCUMENT_CLOSED);
+            command.Parameters.AddWithValue("@picking_document_closed", EnumPickingDocumentStatus.PICKING_DOCUMENT_CLOSED);
             command.Parameters.AddWithValue("@document_active", (int)EnumDocumentState.DOCUMENT_ACTIVE);
             command.Parameters.AddWithValue("@document_rejected", (int)EnumDocumentState.DOCUMENT_REJECTED);
             command.Parameters.AddWithValue("@document_closed", (int)EnumDocumentState.DOCUMENT_CLOSED);

@@ -562,11 +562,11 @@ namespace WMS.WebService.Android.DatabaseClasses
                 command.Parameters.Clear();
                 // Absent ids are sent as DBNull so the columns store NULL instead of a default
                 // value.
-                command.Parameters.AddWithValue("@document_head_id", (int?)requestLogUpload.documentHeadId ?? (object)DBNull.Value);
-                command.Parameters.AddWithValue("@picking_head_id", (int?)requestLogUpload.pickingHeadId ?? (object)DBNull.Value);
-                command.Parameters.AddWithValue("@inventory_head_id", (int?)requestLogUpload.inventoryHeadId ?? (object)DBNull.Value);
-                command.Parameters.AddWithValue("@route_plan_id", (int?)requestLogUpload.routePlanId ?? (object)DBNull.Value);
-                command.Parameters.AddWithValue("@worker_id", (int?)requestLogUpload.workerId ?? (object)DBNull.Value);
+                command.Parameters.AddWithValue("@document_head_id", requestLogUpload.documentHeadId ?? (object)DBNull.Value);
+                command.Parameters.AddWithValue("@picking_head_id", requestLogUpload.pickingHeadId ?? (object)DBNull.Value);
+                command.Parameters.AddWithValue("@inventory_head_id", requestLogUpload.inventoryHeadId ?? (object)DBNull.Value);
+                command.Parameters.AddWithValue("@route_plan_id", requestLogUpload.routePlanId ?? (object)DBNull.Value);
+                command.Parameters.AddWithValue("@worker_id", requestLogUpload.workerId ?? (object)DBNull.Value);
                 command.Parameters.AddWithValue("@log", logs);
                 command.ExecuteNonQuery();
 
