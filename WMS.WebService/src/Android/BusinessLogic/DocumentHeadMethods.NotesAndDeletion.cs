@@ -63,8 +63,7 @@ namespace WMS.WebService.Android.BusinessLogic
                             id_location_from = Convert.ToInt32(dr["id_location_from"]);
                             if (dr["id_location_to"] != System.DBNull.Value)
                                 id_location_to = Convert.ToInt32(dr["id_location_to"]);
-                            KeyValuePair<int?, int?> item = new KeyValuePair<int?, int?>(id_location_from, id_location_to);
-                            return item;
+                            return new KeyValuePair<int?, int?>(id_location_from, id_location_to);
                         }
                     }
                 }

@@ -597,8 +597,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     {
                         // The header is removed only if deleteDocument reports success; a false
                         // result rolls back any partial changes made in the transaction.
-                        bool response = DatabaseAccess.deleteDocument(command, document_head_id, id_document_erp_setting);
-                        if (response)
+                        if (DatabaseAccess.deleteDocument(command, document_head_id, id_document_erp_setting))
                         {
                             transaction.Commit();
                             return new ResponseBoolean() { boolVal = true };
@@ -750,8 +749,7 @@ namespace WMS.WebService.Android.BusinessLogic
                                     // new transaction.
                                     command.Transaction = transaction;
 
-                                    bool closeResponse = DatabaseAccess.closeDocument(command, transactionId, worker_id, document.id_document_head.Value, userId).Result;
-                                    if (closeResponse)
+                                    if (DatabaseAccess.closeDocument(command, transactionId, worker_id, document.id_document_head.Value, userId).Result)
                                     {
                                         transaction.Commit();
                                         // The Contains checks keep an id or head number from being

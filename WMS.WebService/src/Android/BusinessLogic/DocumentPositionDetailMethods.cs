@@ -340,8 +340,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     using (SqlCommand command = new SqlCommand("", conn, transaction))
                     {
                         DbCommPosition dbCommPosition = new DbCommPosition();
-                        var responseProductrReceiveAllocation = dbCommPosition.getAllocatedPickingReceiveDetails(command, picking_position_id);
-                        return responseProductrReceiveAllocation;
+                        return dbCommPosition.getAllocatedPickingReceiveDetails(command, picking_position_id);
                     }
                 }
             }
@@ -357,8 +356,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     using (SqlCommand command = new SqlCommand("", conn, transaction))
                     {
                         DbCommPosition dbCommPosition = new DbCommPosition();
-                        var responseProductrReceiveAllocation = dbCommPosition.GetAllocatedReceiveDetailsWithoutOrder(command, position_id);
-                        return responseProductrReceiveAllocation;
+                        return dbCommPosition.GetAllocatedReceiveDetailsWithoutOrder(command, position_id);
                     }
                 }
             }
@@ -374,8 +372,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     using (SqlCommand command = new SqlCommand("", conn, transaction))
                     {
                         DbCommPosition dbCommPosition = new DbCommPosition();
-                        var responseProductrReceiveAllocation = dbCommPosition.GetAllocatedReceiveDetailsWithoutOrderForSscc(command, position_id);
-                        return responseProductrReceiveAllocation;
+                        return dbCommPosition.GetAllocatedReceiveDetailsWithoutOrderForSscc(command, position_id);
                     }
                 }
             }

@@ -320,8 +320,7 @@ namespace WMS.WebService.Android.BusinessLogic
             {
                 connection.Open();
                 var objDb = new DbCommPosition();
-                ResponseDocumentPosition resp = objDb.getPosition(myCommand, document_position_id);
-                return resp;
+                return objDb.getPosition(myCommand, document_position_id);
             }
         }
 
@@ -706,8 +705,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     cargoOrderLink.ToList().ForEach(pHeadId => MasterData.updateDocumentHeadLink(command, cargo_document_head_id, pHeadId, true));
                 }
 
-                bool trans = true;
-                return trans;
+                return true;
             }
 
             /// <summary>
@@ -745,8 +743,7 @@ namespace WMS.WebService.Android.BusinessLogic
                 
                 #endregion
 
-                bool trans = true;
-                return trans;
+                return true;
 
             }
 
