@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using WMS.Domain.Android.Response;
+using WMS.Domain.Enumerators;
 using WMS.Domain.Manager.Internal;
 using System.Linq;
 using WMS.WebService.SupportClasses;
@@ -352,7 +353,7 @@ namespace WMS.WebService.Android.BusinessLogic
 
                 command.Parameters.Clear();
                 // Only delivery methods with status 1201 are listed.
-                command.Parameters.AddWithValue("@id_status", 1201);
+                command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_DELIVERY_METHOD);
 
                 using (SqlDataReader reader = command.ExecuteReader())
                 {

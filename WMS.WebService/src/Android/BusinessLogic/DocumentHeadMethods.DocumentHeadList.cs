@@ -4,6 +4,7 @@ namespace WMS.WebService.Android.BusinessLogic
     using System.Data.SqlClient;
     using WMS.Domain.Android.Request;
     using WMS.Domain.Android.Response;    
+    using WMS.Domain.Enumerators;
     using WMS.Domain.Manager.Internal;
     using WMS.Domain.Manager.Response;
     using WMS.WebService.Manager;
@@ -122,8 +123,8 @@ namespace WMS.WebService.Android.BusinessLogic
                 command.Parameters.Clear();
                 // Refund lists use status 109 in place of 101; closed documents remain visible
                 // either way through the close_date window.
-                if (refund) command.Parameters.AddWithValue("@status_active", 109);
-                else command.Parameters.AddWithValue("@status_active", 101);
+                if (refund) command.Parameters.AddWithValue("@status_active", EnumStatus.CLOSED_DOCUMENT);
+                else command.Parameters.AddWithValue("@status_active", EnumStatus.ACTIVE_DOCUMENT);
                 // A closed document stays listed while close_date is later than now minus this
                 // many minutes; e.g. with 30, a document closed 20 minutes ago is shown and one
                 // closed 40 minutes ago is not.
@@ -258,7 +259,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     // One extra query per listed head runs on the same command after the reader is
                     // closed; the reader must be disposed first because the command cannot execute
                     // while it is open.
-                    List<RequestSsccData> sscc_list = getSsccList(command, item.id, new int?(1301), new bool?(true), new bool?(false));
+                    List<RequestSsccData> sscc_list = getSsccList(command, item.id, new int?(EnumStatus.SSCC_ACTIVE), new bool?(true), new bool?(false));
                     // Existing entries in sscc_list are kept and the new codes are appended.
                     if (item.sscc_list == null) item.sscc_list = new List<RequestSsccData>();
                     item.sscc_list.AddRange(sscc_list);

@@ -111,7 +111,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     // the same result.
                     command.Parameters.AddWithValue("@id_customer", (newDocument.document_type_id != 21 || (newDocument.customer_id != null && newDocument.customer_id != -1)) ? ((newDocument.customer_id == null || newDocument.customer_id == -1) ? DBNull.Value : (object)newDocument.customer_id) : DBNull.Value);
                     command.Parameters.AddWithValue("@id_customer_payer", (newDocument.document_type_id != 21 || (newDocument.customer_payer_id != null && newDocument.customer_payer_id != -1)) ? ((newDocument.customer_payer_id == null || newDocument.customer_payer_id == -1) ? DBNull.Value : (object)newDocument.customer_payer_id) : DBNull.Value);
-                    command.Parameters.AddWithValue("@id_status", 101);
+                    command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_DOCUMENT);
                     command.Parameters.AddWithValue("@idt", transactionId);
                     // A value sent in the request wins over the one copied from the picking order.
                     // Without a picking order the copied strings are empty rather than null, so an
@@ -185,7 +185,7 @@ namespace WMS.WebService.Android.BusinessLogic
 
                     // New headers are always created with status 101, the same value written in
                     // the insert above.
-                    ret.id_status = 101;
+                    ret.id_status = EnumStatus.ACTIVE_DOCUMENT;
 
                     // A production link is written only when the request marks a production
                     // document and gives both a type and a head id other than -1. The new document
@@ -278,7 +278,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     command.Parameters.AddWithValue("@route_date", route_date);
                     command.Parameters.AddWithValue("@idt", idt);
                     // New route plans always start with status 1105.
-                    command.Parameters.AddWithValue("@id_status", 1105);
+                    command.Parameters.AddWithValue("@id_status", EnumStatus.IN_MAKING_ROUTE_PLAN);
 
                     // The new id is taken from the insert itself through SCOPE_IDENTITY in the
                     // same batch.

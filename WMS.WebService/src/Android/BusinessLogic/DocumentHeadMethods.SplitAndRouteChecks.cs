@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using WMS.Domain.Android.Response;
+using WMS.Domain.Enumerators;
 using WMS.Domain.Manager.Response;
 using Serilog;
 using System.Threading.Tasks;
@@ -123,8 +124,8 @@ namespace WMS.WebService.Android.BusinessLogic
 
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@documentHeadId", documentHeadId);
-                    command.Parameters.AddWithValue("@signature_status_packages_on_truck", 1001);
-                    command.Parameters.AddWithValue("@signature_status_route_prepared", 1002);
+                    command.Parameters.AddWithValue("@signature_status_packages_on_truck", EnumStatus.POD_PACKAGES_ON_TRUCK);
+                    command.Parameters.AddWithValue("@signature_status_route_prepared", EnumStatus.POD_ROUTE_PREPARED);
 
                     using (SqlDataReader r = command.ExecuteReader())
                     {
@@ -526,7 +527,7 @@ namespace WMS.WebService.Android.BusinessLogic
                 command.CommandText = "UPDATE picking_head SET id_status = @id_status, idt = @idt WHERE id = @id";
 
                 command.Parameters.Clear();
-                command.Parameters.AddWithValue("@id_status", 109);
+                command.Parameters.AddWithValue("@id_status", EnumPickingDocumentStatus.PICKING_DOCUMENT_CLOSED);
                 command.Parameters.AddWithValue("@idt", transactionId);
                 command.Parameters.AddWithValue("@id", picking_head_id);
 

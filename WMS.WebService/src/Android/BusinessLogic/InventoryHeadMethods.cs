@@ -388,7 +388,7 @@ namespace WMS.WebService.Android.BusinessLogic
                             {
                                 command.CommandText = "UPDATE inventory_head SET id_status = @id_status, close_idt = @idt, idt = @idt WHERE id = @id";
                                 command.Parameters.Clear();
-                                command.Parameters.AddWithValue("@id_status", 109);
+                                command.Parameters.AddWithValue("@id_status", EnumStatus.CLOSED_DOCUMENT);
                                 command.Parameters.AddWithValue("@idt", transaction_id);
                                 command.Parameters.AddWithValue("@id", id);
 
@@ -452,7 +452,7 @@ namespace WMS.WebService.Android.BusinessLogic
 
                             // Status 109 is logged as a lock, and any other status as an unlock,
                             // each with its own log codes.
-                            if (id_status == 109)
+                            if (id_status == EnumStatus.CLOSED_DOCUMENT)
                                 CommonFunctions.InventoryHeadLog(null, command, id_inventory_head, 12, worker_id, "OpenCloseInventoryDocument -> Uspešno zaklepanja dokumenta", 10);
                             else
                                 CommonFunctions.InventoryHeadLog(null, command, id_inventory_head, 13, worker_id, "OpenCloseInventoryDocument -> Uspešno odklepanja dokumenta", 8);
@@ -461,7 +461,7 @@ namespace WMS.WebService.Android.BusinessLogic
                     catch (Exception e)
                     {
                         if (trans.Connection != null) trans.Rollback();
-                        if (id_status == 109) CommonFunctions.InventoryHeadLog(connectionString, null, id_inventory_head, 12, worker_id, "OpenCloseInventoryDocument -> napaka: " + e.Message, 11);
+                        if (id_status == EnumStatus.CLOSED_DOCUMENT) CommonFunctions.InventoryHeadLog(connectionString, null, id_inventory_head, 12, worker_id, "OpenCloseInventoryDocument -> napaka: " + e.Message, 11);
                         else CommonFunctions.InventoryHeadLog(connectionString, null, id_inventory_head, 13, worker_id, "OpenCloseInventoryDocument -> napaka: " + e.Message, 9);
                         throw new Exception(e.Message);
                     }

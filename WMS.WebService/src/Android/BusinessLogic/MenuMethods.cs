@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using WMS.Domain.Enumerators;
 using WMS.Domain.Exceptions;
 using System.Data.SqlClient;
 using WMS.WebService.SupportClasses;
@@ -58,7 +59,7 @@ namespace WMS.WebService.Android.BusinessLogic
             command.Parameters.AddWithValue("@WorkerId", workerId);
             // Only document settings in status 601 become menu entries. The other statuses are
             // filtered out in SQL.
-            command.Parameters.AddWithValue("@erp_id_status", 601);
+            command.Parameters.AddWithValue("@erp_id_status", EnumStatus.ENABLED_ERP_DOCUMENT);
 
             using (SqlDataReader reader = command.ExecuteReader())
             {

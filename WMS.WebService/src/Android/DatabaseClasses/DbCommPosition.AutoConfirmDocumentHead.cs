@@ -56,7 +56,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
 
 			  // AUTOMATIC DOCUMENT CONFIRMATION
-			  if (documentHeadIdStatus == 101)
+			  if (documentHeadIdStatus == EnumStatus.ACTIVE_DOCUMENT)
 			  {	// pridobimo pozicije dokumenta
 
 				var dbCommPosition = new DbCommPosition();
@@ -549,7 +549,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 					  	var allLabels = DbCommLabelPrinter.GetDocumentLabelList("all", documentHeadId, false, command);
 					  	var document = DocumentHeadManager.LoadItem(documentHeadId, command, true);
 
-					  	if (documentHeadIdStatus == 101) // samo za aktivne dokumente
+					  	if (documentHeadIdStatus == EnumStatus.ACTIVE_DOCUMENT) // samo za aktivne dokumente
 					  	{ 
 						    if (allLabels == null || allLabels.list_of_values.Count == 0)
 							{

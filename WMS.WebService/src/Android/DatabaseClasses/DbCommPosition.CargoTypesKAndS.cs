@@ -181,7 +181,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 command.Parameters.AddWithValue("@id_product", currCargoDetail.id_product);
                 command.Parameters.AddWithValue("@id_picking_position", linkToOrder.picking_position_id);
                 // New S-type positions always start with status 201.
-                command.Parameters.AddWithValue("@id_status", 201);
+                command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_POSITION);
                 command.Parameters.AddWithValue("@idt", transactionId);
 
                 data_id = Convert.ToInt32(command.ExecuteScalar());

@@ -39,7 +39,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 // Both null and -1 mean "no picking position" and are stored as NULL. The same
                 // test is repeated for the note copy, so the two must stay in step.
                 command.Parameters.AddWithValue("@id_picking_position", (position.id_picking_position != null && position.id_picking_position != -1) ? (object)position.id_picking_position : DBNull.Value);
-                command.Parameters.AddWithValue("@id_status", 201);
+                command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_POSITION);
                 command.Parameters.AddWithValue("@idt", transactionId);
 
                 result = Convert.ToInt32(command.ExecuteScalar());

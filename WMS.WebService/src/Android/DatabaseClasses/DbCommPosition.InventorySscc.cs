@@ -42,7 +42,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                         throw new BusinessLogicException(EnumErrorMsg.SSCC_ALREADY_INVENTORIED, null);
                     }
 
-                    List<StockContentForSSCC> stockForSSCC = GetStockForSSCCContent(requestInventorySscc.sscc, 1301, requestInventorySscc.id_document_head, command, true);
+                    List<StockContentForSSCC> stockForSSCC = GetStockForSSCCContent(requestInventorySscc.sscc, EnumStatus.SSCC_ACTIVE, requestInventorySscc.id_document_head, command, true);
 
                     if (stockForSSCC != null && stockForSSCC.Count > 0)
                     {

@@ -49,7 +49,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                         DbCommPosition dbCommPosition = new DbCommPosition();
 
                         // Poiščemo vsebino sscc
-                        List<StockContentForSSCC> stockContentForSSCCList = GetStockForSSCCContent(requestMoveSscc.sscc, 1301, requestMoveSscc.id_document_head, command, false);
+                        List<StockContentForSSCC> stockContentForSSCCList = GetStockForSSCCContent(requestMoveSscc.sscc, EnumStatus.SSCC_ACTIVE, requestMoveSscc.id_document_head, command, false);
 
                         // Both lists are read before the move runs. The remaining quantities and
                         // the SSCC content they hold describe the state without this pallet, which
@@ -280,7 +280,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                         command.Parameters.AddWithValue("@idt", idt);
                         command.Parameters.AddWithValue("@id_document_head", requestMoveSscc.id_document_head);
                         // Status applied to document positions created by this move.
-                        command.Parameters.AddWithValue("@id_status", 201);
+                        command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_POSITION);
                         command.Parameters.AddWithValue("@id_worker", userId);
                         // Passed as 0 or 1 because the SQL tests @reverse_action against those
                         // integers.

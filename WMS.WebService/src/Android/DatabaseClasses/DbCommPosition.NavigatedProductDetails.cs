@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
+using WMS.Domain.Enumerators;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.SupportClasses;
 
@@ -241,7 +242,7 @@ namespace WMS.WebService.Android.DatabaseClasses {
                                         WHERE dpd.id_document_position = @id_document_position
 	                                        AND s.id_location = @id_location";
                     command.Parameters.Clear();
-                    command.Parameters.AddWithValue("@sscc_id_status", 1301);
+                    command.Parameters.AddWithValue("@sscc_id_status", EnumStatus.SSCC_ACTIVE);
                     command.Parameters.AddWithValue("@id_document_position", documentPositionId);
                     command.Parameters.AddWithValue("@id_location", placeholderInfo.id_location_navigated);
                     if (customerId != null)

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using WMS.Domain.Android.Response;
 using static WMS.WebService.Android.DatabaseClasses.DbCommPosition;
+using WMS.Domain.Enumerators;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.SupportClasses;
 using WMS.Domain;
@@ -117,7 +118,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             command.Parameters.Clear();
             // Parameters like this one are added even when the query text does not use them.
-            command.Parameters.AddWithValue("@sscc_id_status", 1301);
+            command.Parameters.AddWithValue("@sscc_id_status", EnumStatus.SSCC_ACTIVE);
             command.Parameters.AddWithValue("@document_position_id", document_position_id);
             command.Parameters.AddWithValue("@location_from_id", (object)location_from_id ?? DBNull.Value);
             command.Parameters.AddWithValue("@location_to_id", (object)location_to_id ?? DBNull.Value);

@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using WMS.Domain.Android.Response;
 using static WMS.Domain.IFC;
+using WMS.Domain.Enumerators;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.SupportClasses;
 
@@ -198,7 +199,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             command.Parameters.AddWithValue("@acceptable", 1);
             // Rows with an SSCC are kept only when the SSCC has this status. Rows with no SSCC
             // pass through the OUTER JOIN's NULL status.
-            command.Parameters.AddWithValue("@sscc_active_status", 1301);
+            command.Parameters.AddWithValue("@sscc_active_status", EnumStatus.SSCC_ACTIVE);
 
             {
                 // A null productId is sent as DBNull, and ISNULL(@product_id, s.id_product) then

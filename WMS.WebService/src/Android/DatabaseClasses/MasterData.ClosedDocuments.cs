@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Text;
 using WMS.Domain.Android.Response;
 using static WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
+using WMS.Domain.Enumerators;
 using WMS.WebService.SupportClasses;
 using WMS.WebService.Manager.DatabaseClasses;
 
@@ -64,8 +65,8 @@ namespace WMS.WebService.Android.DatabaseClasses
             command.Parameters.AddWithValue("@id_document_head", id_document_head);
             // These values are bound to the parameters named for the closed and rejected statuses
             // used in the WHERE clause.
-            command.Parameters.AddWithValue("@document_status_closed", 109);
-            command.Parameters.AddWithValue("@document_status_rejected", 108);
+            command.Parameters.AddWithValue("@document_status_closed", EnumStatus.CLOSED_DOCUMENT);
+            command.Parameters.AddWithValue("@document_status_rejected", EnumStatus.REJECTED_DOCUMENT);
             // These parameters are added only when the refund branch of the WHERE clause was
             // chosen, which keeps the parameter list matched to the SQL text.
             if (id_document_type == 100)

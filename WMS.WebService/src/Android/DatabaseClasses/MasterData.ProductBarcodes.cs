@@ -5,6 +5,7 @@ using System.Data.SqlClient;              //knjižnice za delo s sql komandami
 using System.Xml.Serialization;
 using System.Web;
 using System.IO;
+using WMS.Domain.Enumerators;
 using WMS.WebService.SupportClasses;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
@@ -80,7 +81,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 command.Parameters.AddWithValue("@is_default", isDefault);
                 command.Parameters.AddWithValue("@id_product", product_id);
                 command.Parameters.AddWithValue("@amount_in_pack", 1);
-                command.Parameters.AddWithValue("@id_status", 401);
+                command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_BARCODE);
                 command.Parameters.AddWithValue("@idt", transactionId);
                 command.Parameters.AddWithValue("@added_on_terminal", addedOnTerminal);
                 command.ExecuteNonQuery();
@@ -542,7 +543,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             sb.Append(" ORDER BY TempOrder, erp_code, name OFFSET @offset ROWS ");
 
             // Add ID_status parameter
-            command.Parameters.AddWithValue("@id_status", 501);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_CUSTOMER);
 
             // Add offset parameter
             command.Parameters.AddWithValue("@offset", (!offset.HasValue ? 0 : offset));

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Web;
 using WMS.Domain.Android.Response;
+using WMS.Domain.Enumerators;
 using WMS.WebService.SupportClasses;
 
 namespace WMS.WebService.Android.DatabaseClasses
@@ -90,7 +91,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@is_default", 1);
             command.Parameters.AddWithValue("@id", id);
-            command.Parameters.AddWithValue("@active_product", 701);
+            command.Parameters.AddWithValue("@active_product", EnumStatus.ACTIVE_PRODUCT);
             // With no warehouse, -1 is bound instead of NULL, so the default-location join still
             // gets a value. The product row is returned either way because the join is LEFT.
             command.Parameters.AddWithValue("@warehouse_id", warehouse_id.GetValueOrDefault(-1));
@@ -198,7 +199,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@is_default", 1);
             command.Parameters.AddWithValue("@id", id);
-            command.Parameters.AddWithValue("@active_product", 701);
+            command.Parameters.AddWithValue("@active_product", EnumStatus.ACTIVE_PRODUCT);
             // -1 stands in for a missing warehouse, as in the lookup by product id.
             command.Parameters.AddWithValue("@warehouse_id", warehouse_id.GetValueOrDefault( - 1) );
 
@@ -277,7 +278,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@sscc_id", ssccId);
-            command.Parameters.AddWithValue("@id_status", 1309);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.SSCC_INACTIVE);
 
             using (SqlDataReader reader = command.ExecuteReader())
             {
@@ -316,7 +317,7 @@ namespace WMS.WebService.Android.DatabaseClasses
 
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@sscc_code", barcode);
-            command.Parameters.AddWithValue("@id_status", 1309);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.SSCC_INACTIVE);
 
             using (SqlDataReader reader = command.ExecuteReader())
             {
@@ -349,7 +350,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 ");
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@sscc_code", barcode);
-            command.Parameters.AddWithValue("@id_status", 1309);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.SSCC_INACTIVE);
 
             // SQL Server accepts OFFSET only after ORDER BY. Sorting by code and then newest date
             // keeps the pages stable between calls.
@@ -459,7 +460,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             }
 
             whereConditions.Add(" product.id_status = @product_active_status");
-            command.Parameters.AddWithValue("@product_active_status", 701);
+            command.Parameters.AddWithValue("@product_active_status", EnumStatus.ACTIVE_PRODUCT);
             // Bound even without content, because TempOrder always refers to @startMatch.
             command.Parameters.AddWithValue("@startMatch", string.Format("{0}%", string.IsNullOrEmpty(content) ? "" : content));
 

@@ -5,6 +5,7 @@ using System.Linq;
 using WMS.Domain.Android.Request;
 using WMS.Domain.Android.Response;
 //using WMS.Domain.Android.ResponseTO;
+using WMS.Domain.Enumerators;
 using WMS.Domain.Manager.Internal;
 using WMS.WebService.Android.BusinessLogic;
 using static WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
@@ -81,7 +82,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             // would leave nothing to clear for those calls, and clearing them later would leave
             // stale parameters in this query.
             command.Parameters.AddWithValue("@idRoutePlan", idRoutePlan);
-            command.Parameters.AddWithValue("@picking_document_active", 101);
+            command.Parameters.AddWithValue("@picking_document_active", EnumPickingDocumentStatus.PICKING_DOCUMENT_ACTIVE);
             command.Parameters.AddWithValue("@id_worker", idUser);
 
             if (!string.IsNullOrEmpty(content))
@@ -355,7 +356,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             // This value is bound even when it is -1. In that case the query text never references
             // it.
             command.Parameters.AddWithValue("@id_document_head", id_document_head);
-            command.Parameters.AddWithValue("@picking_document_closed", 109);
+            command.Parameters.AddWithValue("@picking_document_closed", EnumStatus.CLOSED_DOCUMENT);
             command.Parameters.AddWithValue("@id_document_erp_setting", id_document_erp_setting);
             command.Parameters.AddWithValue("@id_worker", id_user);
             if (filterConfirmed)

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using WMS.Domain.Android.Response;
+using WMS.Domain.Enumerators;
 using WMS.Domain.Manager;
 using WMS.WebService.SupportClasses;
 
@@ -213,7 +214,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 sb1.Append(" AND A.block_manual_select = 0 ");
             }
 
-            command.Parameters.AddWithValue("@id_status", 801);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_LOCATION);
             command.Parameters.AddWithValue("@parentId", warehouse_id);
 
             // SQL Server allows OFFSET only after ORDER BY. A null offset starts at row 0. Without
@@ -273,7 +274,7 @@ namespace WMS.WebService.Android.DatabaseClasses
             }
 
             command.Parameters.Clear();
-            command.Parameters.AddWithValue("@id_status", 801);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_LOCATION);
             if (!string.IsNullOrEmpty(content))
             {
                 whereClause.Append(" AND (A.code LIKE @content OR A.name LIKE @content OR A.barcode LIKE @content OR A.alternate_code LIKE @content) ");
@@ -374,7 +375,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 command.Parameters.AddWithValue("@id_document_erp_setting", id_document_erp_setting != null ? id_document_erp_setting : (object)DBNull.Value);
                 command.Parameters.AddWithValue("@id_setting_type_default_wh", 1003);
                 command.Parameters.AddWithValue("@id_setting_type_optional_wh", 1001);
-                command.Parameters.AddWithValue("@id_status", 801);
+                command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_LOCATION);
                 command.Parameters.AddWithValue("@hierarchy", 1); //root=0, == warehouse = 1
                 
                 //FIRST
@@ -402,7 +403,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 command.Parameters.AddWithValue("@id_document_erp_setting", id_document_erp_setting != null ? id_document_erp_setting : (object)DBNull.Value);
                 command.Parameters.AddWithValue("@id_setting_type_default_wh", 1004);
                 command.Parameters.AddWithValue("@id_setting_type_optional_wh", 1002);
-                command.Parameters.AddWithValue("@id_status", 801);
+                command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_LOCATION);
                 command.Parameters.AddWithValue("@hierarchy", 1); //root=0, == warehouse = 1
 
                 //FIRST
@@ -431,7 +432,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                 // The fallback uses only status and hierarchy, so the earlier setting parameters
                 // are cleared.
                 command.Parameters.Clear();
-                command.Parameters.AddWithValue("@id_status", 801);
+                command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_LOCATION);
                 command.Parameters.AddWithValue("@hierarchy", 1); //root=0, == warehouse = 1
             }
 
