@@ -87,8 +87,8 @@ namespace WMS.WebService.Android.BusinessLogic
                     Int32? deivceLicenceId = DocumentHeadMethods.DatabaseAccess.getdeviceLicenceId(deviceId, command);
 
                     List<DocumentSetting> documentSetting = new DbCommDocumentSetting().getDocumentSettings(command, newDocument.document_erp_setting_id);
-                    DocumentSetting documentSettingPrintWms = documentSetting.Find(s => s.id_setting_type == 1056);
-                    DocumentSetting documentSettingPrintErp = documentSetting.Find(s => s.id_setting_type == 1019);
+                    DocumentSetting documentSettingPrintWms = documentSetting.Find(s => s.id_setting_type == WMS.Domain.IFC.DOCUMENT_SETTING.WMS_GET_PDF_FOR_DOCUMENT);
+                    DocumentSetting documentSettingPrintErp = documentSetting.Find(s => s.id_setting_type == WMS.Domain.IFC.DOCUMENT_SETTING.SAOP_GET_PDF_FOR_DOCUMENT);
 
                     //insert header
                     command.CommandText = @"INSERT INTO document_head (wms_head_number, id_document_erp_setting,  id_location_from, id_location_to, id_customer_department, id_customer, id_customer_payer,  

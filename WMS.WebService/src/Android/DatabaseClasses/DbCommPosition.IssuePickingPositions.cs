@@ -314,7 +314,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                     id_document_erp_setting: null,
                     id_document_head: id_document_head,
                     inventory: false, 
-                    id_setting_type: 1111)?.Int_value);
+                    id_setting_type: WMS.Domain.IFC.DOCUMENT_SETTING.METHOD_OF_ISSUING_STOCK)?.Int_value);
 
             DbDocument document = DbDocument.Load(command, id_document_head);
 
