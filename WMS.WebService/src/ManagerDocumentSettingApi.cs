@@ -81,7 +81,7 @@ namespace WMS.WebService
                 // new value falls through to the unfiltered call at the end.
                 switch (documentTypeSelectorNumeric)
                 {
-                    case (int)EnumDocumentTypeSelector.ALL_DOCUMENTS:
+                    case EnumDocumentTypeSelector.ALL_DOCUMENTS:
                         {
                             return DocumentSettingMethods.GetDocuments(header.connectionString, null, searchText, showOnlyPickingOrders); ;
                         }

@@ -786,7 +786,7 @@ namespace WMS.WebService
 
                 // The body is JSON. Malformed JSON throws JsonReaderException. The literal text
                 // "null" yields null, which is passed on as is.
-                ProductSerial productSerial = (ProductSerial)JsonConvert.DeserializeObject<ProductSerial>(productSerialString);
+                ProductSerial productSerial = JsonConvert.DeserializeObject<ProductSerial>(productSerialString);
 
                 // The deserialized object goes through without checks.
                 return WarehouseLocationMethods.UpdateProductSerialDueDate(productSerial, header.user_id, header.connectionString);
@@ -812,7 +812,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // A null result from JSON "null" is not checked here.
-                ProductChangedSerial productChangedSerial = (ProductChangedSerial)JsonConvert.DeserializeObject<ProductChangedSerial>(productSerialString);
+                ProductChangedSerial productChangedSerial = JsonConvert.DeserializeObject<ProductChangedSerial>(productSerialString);
 
                 // The change is recorded with header.user_id.
                 return WarehouseLocationMethods.UpdateProductSerialNumber(productChangedSerial, header.user_id, header.connectionString);
@@ -839,7 +839,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // Malformed JSON throws and is logged below.
-                WarehouseChangedLocationType warehouseChangedLocationType = (WarehouseChangedLocationType)JsonConvert.DeserializeObject<WarehouseChangedLocationType>(warehouseLocationString);
+                WarehouseChangedLocationType warehouseChangedLocationType = JsonConvert.DeserializeObject<WarehouseChangedLocationType>(warehouseLocationString);
 
                 // The change is recorded with header.user_id.
                 return WarehouseLocationMethods.UpdateWarehouseLocationType(warehouseChangedLocationType, header.user_id, header.connectionString);
@@ -866,7 +866,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // The same payload class is reused for the usage type.
-                WarehouseChangedLocationType warehouseChangedLocationType = (WarehouseChangedLocationType)JsonConvert.DeserializeObject<WarehouseChangedLocationType>(warehouseLocationString);
+                WarehouseChangedLocationType warehouseChangedLocationType = JsonConvert.DeserializeObject<WarehouseChangedLocationType>(warehouseLocationString);
 
                 // The change is recorded with header.user_id.
                 return WarehouseLocationMethods.UpdateWarehouseUsageType(warehouseChangedLocationType, header.user_id, header.connectionString);
@@ -971,7 +971,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // A null result from JSON "null" is not checked here.
-                WarehouseChangedLocationStatus warehouseChangedLocationStatus = (WarehouseChangedLocationStatus)JsonConvert.DeserializeObject<WarehouseChangedLocationStatus>(warehouseLocationString);
+                WarehouseChangedLocationStatus warehouseChangedLocationStatus = JsonConvert.DeserializeObject<WarehouseChangedLocationStatus>(warehouseLocationString);
 
                 // The change is recorded with header.user_id.
                 return WarehouseLocationMethods.UpdateWarehouseLocationStatus(warehouseChangedLocationStatus, header.user_id, header.connectionString);
@@ -997,7 +997,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // The body must be a JSON object, not an array.
-                ResponseLocation warehouseDeletedLocation = (ResponseLocation)JsonConvert.DeserializeObject<ResponseLocation>(warehouseLocationString);
+                ResponseLocation warehouseDeletedLocation = JsonConvert.DeserializeObject<ResponseLocation>(warehouseLocationString);
 
                 // The deletion is recorded with header.user_id.
                 return WarehouseLocationMethods.DeleteWarehouseLocation(warehouseDeletedLocation, header.user_id, header.connectionString);
@@ -1021,7 +1021,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // The JSON string is read as DocumentPositionDetailChangedSerial.
-                DocumentPositionDetailChangedSerial documentPositionDetailChangedSerial = (DocumentPositionDetailChangedSerial)JsonConvert.DeserializeObject<DocumentPositionDetailChangedSerial>(documentPositionDetailSerialString);
+                DocumentPositionDetailChangedSerial documentPositionDetailChangedSerial = JsonConvert.DeserializeObject<DocumentPositionDetailChangedSerial>(documentPositionDetailSerialString);
 
                 // The change is recorded with header.user_id.
                 return WarehouseLocationMethods.UpdateDocumentPositionDetailSerialNumber(documentPositionDetailChangedSerial, header.user_id, header.connectionString);
@@ -1221,7 +1221,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // Malformed JSON throws before the update call.
-                WarehouseLayout warehouseLayoutObject = (WarehouseLayout)JsonConvert.DeserializeObject<WarehouseLayout>(warehouseLayout);
+                WarehouseLayout warehouseLayoutObject = JsonConvert.DeserializeObject<WarehouseLayout>(warehouseLayout);
 
                 // The change is recorded with header.user_id.
                 return WarehouseLocationMethods.UpdateWarehouseLayout(warehouseLayoutObject, header.user_id, header.connectionString);
@@ -1247,7 +1247,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // Uses the same WarehouseLayout payload as UpdateWarehouseLayout.
-                WarehouseLayout warehouseLayoutObject = (WarehouseLayout)JsonConvert.DeserializeObject<WarehouseLayout>(warehouseLayout);
+                WarehouseLayout warehouseLayoutObject = JsonConvert.DeserializeObject<WarehouseLayout>(warehouseLayout);
 
                 // The new layout is recorded with header.user_id.
                 return WarehouseLocationMethods.CreateWarehouseLayout(warehouseLayoutObject, header.user_id, header.connectionString);
@@ -1320,7 +1320,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // Malformed JSON throws before the update call.
-                ResponseLocation locationObject = (ResponseLocation)JsonConvert.DeserializeObject<ResponseLocation>(locationJson);
+                ResponseLocation locationObject = JsonConvert.DeserializeObject<ResponseLocation>(locationJson);
 
                 // The change is recorded with header.user_id.
                 return WarehouseLocationMethods.UpdateLocationRegistry(locationObject, header.user_id, header.connectionString);
@@ -1367,7 +1367,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // Malformed JSON throws before the update call.
-                ResponseLocationTransportPoint locationTransportPointObject = (ResponseLocationTransportPoint)JsonConvert.DeserializeObject<ResponseLocationTransportPoint>(locationTransportPointJson);
+                ResponseLocationTransportPoint locationTransportPointObject = JsonConvert.DeserializeObject<ResponseLocationTransportPoint>(locationTransportPointJson);
 
                 // The change is recorded with header.user_id.
                 return WarehouseLocationMethods.UpdateLocationTransportPointRegistry(locationTransportPointObject, header.user_id, header.connectionString);
@@ -1393,7 +1393,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // Uses the same payload class as the update.
-                ResponseLocationTransportPoint locationTransportPointObject = (ResponseLocationTransportPoint)JsonConvert.DeserializeObject<ResponseLocationTransportPoint>(locationTransportPointJson);
+                ResponseLocationTransportPoint locationTransportPointObject = JsonConvert.DeserializeObject<ResponseLocationTransportPoint>(locationTransportPointJson);
 
                 // The deletion is recorded with header.user_id.
                 return WarehouseLocationMethods.DeleteLocationTransportPointRegistry(locationTransportPointObject, header.user_id, header.connectionString);
@@ -1440,7 +1440,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // Malformed JSON throws before the update call.
-                ResponseLocationTransportConnection locationTransportConnectionObject = (ResponseLocationTransportConnection)JsonConvert.DeserializeObject<ResponseLocationTransportConnection>(locationTransportConnectionJson);
+                ResponseLocationTransportConnection locationTransportConnectionObject = JsonConvert.DeserializeObject<ResponseLocationTransportConnection>(locationTransportConnectionJson);
 
                 // The change is recorded with header.user_id.
                 return WarehouseLocationMethods.UpdateLocationTransportConnectionRegistry(locationTransportConnectionObject, header.user_id, header.connectionString);
@@ -1466,7 +1466,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // Uses the same payload class as the update.
-                ResponseLocationTransportConnection locationTransportConnectionObject = (ResponseLocationTransportConnection)JsonConvert.DeserializeObject<ResponseLocationTransportConnection>(locationTransportConnectionJson);
+                ResponseLocationTransportConnection locationTransportConnectionObject = JsonConvert.DeserializeObject<ResponseLocationTransportConnection>(locationTransportConnectionJson);
 
                 // The deletion is recorded with header.user_id.
                 return WarehouseLocationMethods.DeleteLocationTransportConnectionRegistry(locationTransportConnectionObject, header.user_id, header.connectionString);
@@ -1536,7 +1536,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // Malformed JSON throws before the update call.
-                ResponseLocationZone locationZoneObject = (ResponseLocationZone)JsonConvert.DeserializeObject<ResponseLocationZone>(locationZoneJson);
+                ResponseLocationZone locationZoneObject = JsonConvert.DeserializeObject<ResponseLocationZone>(locationZoneJson);
 
                 // The change is recorded with header.user_id.
                 return WarehouseLocationMethods.UpdateLocationZone(locationZoneObject, header.user_id, header.connectionString);
@@ -1562,7 +1562,7 @@ namespace WMS.WebService
                 AuthHeader authHeader = new AuthHeader(header);
 
                 // Uses the same payload class as UpdateLocationZone.
-                ResponseLocationZone locationZoneObject = (ResponseLocationZone)JsonConvert.DeserializeObject<ResponseLocationZone>(locationZoneJson);
+                ResponseLocationZone locationZoneObject = JsonConvert.DeserializeObject<ResponseLocationZone>(locationZoneJson);
 
                 // The deletion is recorded with header.user_id.
                 return WarehouseLocationMethods.DeleteLocationZone(locationZoneObject, header.user_id, header.connectionString);

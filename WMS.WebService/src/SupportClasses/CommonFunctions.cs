@@ -458,7 +458,7 @@ namespace WMS.WebService.SupportClasses
             // document, and of type 32 otherwise.
             command.Parameters.AddWithValue("@id_document_type", (id_document_type == (int)DocumentTypes.DOCUMENT_PICKING ? 31 : 32));
             command.Parameters.AddWithValue("@id_root_location", (id_document_type == (int)DocumentTypes.DOCUMENT_PICKING ? cargoRootLocations.id_root_location_from : cargoRootLocations.id_root_location_to));
-            command.Parameters.AddWithValue("@id_status", (int)DocumentStatusEnum.WB_STATUS_FINISHED);
+            command.Parameters.AddWithValue("@id_status", DocumentStatusEnum.WB_STATUS_FINISHED);
 
             using (SqlDataReader dr = command.ExecuteReader())
             {
@@ -1537,7 +1537,7 @@ namespace WMS.WebService.SupportClasses
                         requestDocumentHead.number_of_packages = documentHead.number_of_packages;
 
 
-                    requestDocumentHead.id_status = (int)(DocumentStatusEnum.WB_STATUS_OPENED);
+                    requestDocumentHead.id_status = DocumentStatusEnum.WB_STATUS_OPENED;
                     requestDocumentHead.id_device_licence = documentHead.id_device_licence;
                     requestDocumentHead.print_wms = documentHead.print_wms;
                     requestDocumentHead.print_erp = documentHead.print_erp;

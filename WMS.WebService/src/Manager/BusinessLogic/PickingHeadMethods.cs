@@ -138,7 +138,7 @@ namespace WMS.WebService.Manager.BusinessLogic
                     pickingFilterParameters.picking_head_id = DbCommPickingHead.PickingFilterParameters.getIntNullableValue(pickingHeadId, null);
 
                     //status
-                    pickingFilterParameters.documentStatus = DbCommPickingHead.PickingFilterParameters.getIntValue(status, (int)EnumStatus.UnClosedDoc);
+                    pickingFilterParameters.documentStatus = DbCommPickingHead.PickingFilterParameters.getIntValue(status, EnumStatus.UnClosedDoc);
                     pickingFilterParameters.documentType = DbCommPickingHead.PickingFilterParameters.getIntNullableValue(documentType, null);
                     pickingFilterParameters.pickingErpHead = pickingErpHead;
                     pickingFilterParameters.insertDtFrom = DbCommPickingHead.PickingFilterParameters.getDateTimeValue(insertDtFrom, DateTime.MinValue);
@@ -657,7 +657,7 @@ namespace WMS.WebService.Manager.BusinessLogic
                         * Manjkajoča polja pri izdelavi dokumenta: komitent, lokacija od, lokacija v, oddelek, status dokumenta
                         * V primeru neizpolnjenih polj na dokumentu se ne dovoli zaključek dokumenta
                         */
-                        if (dbPicking.id_status == (int)EnumStatus.NotClosedDoc)
+                        if (dbPicking.id_status == EnumStatus.NotClosedDoc)
                         {
 
                             DbCommDocumentSetting dbCommDocumentSetting = new DbCommDocumentSetting();

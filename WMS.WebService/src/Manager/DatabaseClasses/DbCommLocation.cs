@@ -1407,7 +1407,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                                 long transactionId = CommonFunctions.GetTransactionId(workerId, command);
                                                 if (locationToBeInserted.id_location_source_warehouse != locationToBeInserted.id_location_root_source_warehouse) //Preprečevanje dodajanja default lokacije source warehouse-a v target
                                                 {
-                                                    MasterData.insertOrUpdateDefaultLocation(command, productDefaultLocation.id_product, (int)locationToBeInserted.location_id, -1, transactionId, workerId);
+                                                    MasterData.insertOrUpdateDefaultLocation(command, productDefaultLocation.id_product, locationToBeInserted.location_id, -1, transactionId, workerId);
                                                 }
                                                 else //Dodajanje default lokacij source warehouse-a na roote vseh target warehouse-ov
                                                 {

@@ -119,7 +119,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                                                         // The location rule is looked up only for products
                                                         // of the serial type that have a real location.
-                                                        if ((int)pickingPosition.id_product_type == (int)EnumProductType.IS_SERIALS && locationId > 0)
+                                                        if (pickingPosition.id_product_type == (int)EnumProductType.IS_SERIALS && locationId > 0)
                                                         {
                                                             DbCommLocation dbCommLocation = new DbCommLocation();
                                                             checkUniqueLot = dbCommLocation.CheckIfLocationAllowsMultipleLotsForProduct(locationId, command);
@@ -322,7 +322,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     {
                         return new List<ParamItem> { new ParamItem { Key = "PROCESS_ORDER_AUTOMATICALLY_ERROR_SERIAL_OR_LOT_IS_MISSING", Value = productCode } };
                     }
-                    if (productStatus != (int)EnumStatus.PRODUCT_ACTIVE)
+                    if (productStatus != EnumStatus.PRODUCT_ACTIVE)
                     {
                         return new List<ParamItem> { new ParamItem { Key = "PROCESS_ORDER_AUTOMATICALLY_ERROR_PRODUCT_IS_INACTIVE", Value = productCode } };
                     }

@@ -426,11 +426,11 @@ namespace WMS.WebService.Manager.DatabaseClasses
         /// </summary>
         public PickingHead GetFullPickingHeadByType(SqlCommand command, int document_type, int order)
         {
-            if (order == (int)WMS.Domain.Enumerators.EnumSortOrder.ASC)
+            if (order == WMS.Domain.Enumerators.EnumSortOrder.ASC)
             {
                 command.CommandText = @"SELECT MIN(id) FROM picking_head WHERE id_document_erp_setting = @document_type";
             }
-            else if (order == (int)WMS.Domain.Enumerators.EnumSortOrder.DESC)
+            else if (order == WMS.Domain.Enumerators.EnumSortOrder.DESC)
             {
                 command.CommandText = @"SELECT MAX(id) FROM picking_head WHERE id_document_erp_setting = @document_type";
             }

@@ -1024,8 +1024,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.Parameters.AddWithValue("@documentPositionDetailId", documentChangedAmount.Document_position_detail_id);
             command.Parameters.AddWithValue("@productCode", documentChangedAmount.Product_code);
             // These two status parameters are not used in the UPDATE.
-            command.Parameters.AddWithValue("@statusActiveDocument", (int)EnumStatus.Document.ACTIVE);
-            command.Parameters.AddWithValue("@statusClosedDocument", (int)EnumStatus.Document.CLOSED);
+            command.Parameters.AddWithValue("@statusActiveDocument", EnumStatus.Document.ACTIVE);
+            command.Parameters.AddWithValue("@statusClosedDocument", EnumStatus.Document.CLOSED);
             
             // The number of affected rows is not checked, so the log entry below is written even
             // when no row matched.
@@ -1292,9 +1292,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
 	                                    LEFT JOIN picking_head_link on id_document_head = document_head.id";
 
             command.Parameters.Clear();
-            command.Parameters.AddWithValue("@statusRejectedDocument", (int)EnumStatus.Document.REJECTED);
-            command.Parameters.AddWithValue("@statusActiveDocument", (int)EnumStatus.Document.ACTIVE);
-            command.Parameters.AddWithValue("@statusClosedDocument", (int)EnumStatus.Document.CLOSED);
+            command.Parameters.AddWithValue("@statusRejectedDocument", EnumStatus.Document.REJECTED);
+            command.Parameters.AddWithValue("@statusActiveDocument", EnumStatus.Document.ACTIVE);
+            command.Parameters.AddWithValue("@statusClosedDocument", EnumStatus.Document.CLOSED);
 
             using (SqlDataReader reader = command.ExecuteReader())
             {
@@ -1319,7 +1319,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 	                                    LEFT JOIN picking_head_link on id_picking_head = picking_head.id";
 
             command.Parameters.Clear();
-            command.Parameters.AddWithValue("@statusActiveDocument", (int)EnumStatus.Document.ACTIVE);
+            command.Parameters.AddWithValue("@statusActiveDocument", EnumStatus.Document.ACTIVE);
 
             using (SqlDataReader reader = command.ExecuteReader())
             {

@@ -1235,7 +1235,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
               " LEFT JOIN product_barcode product_default_barcode ON product_default_barcode.id_product = product.id AND product_default_barcode.is_default = 1");
 
             whereStatementList.Add(" stock.amount != @amount ");
-            command.Parameters.AddWithValue("@amount", (int)0);
+            command.Parameters.AddWithValue("@amount", 0);
             // @ignore_date is always added, although only the customer branch of the CASE uses it.
             command.Parameters.AddWithValue("@ignore_date", new DateTime(1900, 1, 1));
 
@@ -1766,7 +1766,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                 // Null dates are compared as DateTime.MinValue, so two missing
                                 // dates count as equal, while one missing and one present count as
                                 // a difference.
-                                if (((DateTime)stock.Serial_due_date_erp.GetValueOrDefault(DateTime.MinValue)).CompareTo(stock.Serial_due_date_wms.GetValueOrDefault(DateTime.MinValue)) != 0) condition = true;
+                                if (stock.Serial_due_date_erp.GetValueOrDefault(DateTime.MinValue).CompareTo(stock.Serial_due_date_wms.GetValueOrDefault(DateTime.MinValue)) != 0) condition = true;
                                 if (condition)
                                 {
                                     response.Add(stock);
@@ -1956,7 +1956,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                             {
                                 bool condition = false;
                                 if (stock.Amount_wms != stock.Amount_erp) condition = true;
-                                if (((DateTime)stock.Serial_due_date_erp.GetValueOrDefault(DateTime.MinValue)).CompareTo(stock.Serial_due_date_wms.GetValueOrDefault(DateTime.MinValue)) != 0) condition = true;
+                                if (stock.Serial_due_date_erp.GetValueOrDefault(DateTime.MinValue).CompareTo(stock.Serial_due_date_wms.GetValueOrDefault(DateTime.MinValue)) != 0) condition = true;
                                 if (condition)
                                 {
                                     response.Add(stock);

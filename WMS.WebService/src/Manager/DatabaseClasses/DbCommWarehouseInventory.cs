@@ -1084,7 +1084,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                         command.Parameters.Clear();
                         command.Parameters.AddWithValue("@id_inventory_head", id_inventory_head);
                         command.Parameters.AddWithValue("@id_product", inventoryPositionList[i].Product_id);
-                        command.Parameters.AddWithValue("@id_status", (int)EnumDocumentStatus.POSITION_ACTIVE);
+                        command.Parameters.AddWithValue("@id_status", EnumDocumentStatus.POSITION_ACTIVE);
                         command.Parameters.AddWithValue("@idt", idt);
                         // SCOPE_IDENTITY returns the id from this batch, not from inserts made
                         // elsewhere. It comes back as decimal, so it is converted to int.
@@ -1158,7 +1158,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.Parameters.AddWithValue("@id_document_erp_setting", insertInventoryHead.Id_document_erp_setting);
                 command.Parameters.AddWithValue("@id_location", insertInventoryHead.Id_location);
                 command.Parameters.AddWithValue("@id_customer_department", insertInventoryHead.Id_department.HasValue ? insertInventoryHead.Id_department.Value: DBNull.Value);
-                command.Parameters.AddWithValue("@id_status", (int)EnumDocumentStatus.HEAD_ACTIVE);
+                command.Parameters.AddWithValue("@id_status", EnumDocumentStatus.HEAD_ACTIVE);
                 command.Parameters.AddWithValue("@is_full_inventory", insertInventoryHead.Is_full_inventory ? 1 : 0);
                 command.Parameters.AddWithValue("@idt", transactionId);
                 // New heads always start with data_from_actual_state = 1; UpdateInventoryHead can
