@@ -417,7 +417,7 @@ namespace WMS.WebService
             {
                 new AuthHeader(header);
                 int? warehouse_id_num = !string.IsNullOrEmpty(warehouse_id) ? new Nullable<int>(Convert.ToInt32(warehouse_id)) : null;
-                string location_barcode1 = !string.IsNullOrEmpty(location_barcode) ? Convert.ToString(location_barcode) : null;
+                string location_barcode1 = !string.IsNullOrEmpty(location_barcode) ? location_barcode : null;
                 bool services_only1 = !string.IsNullOrEmpty(services_only) ? Convert.ToBoolean(services_only) : false;
                 return DocumentPositionDetailMethods.GetProductList(Convert.ToInt32(offset), Convert.ToInt32(limit), content, location_barcode1, warehouse_id_num, services_only1, header.connectionString);
             }

@@ -1285,7 +1285,7 @@ namespace WMS.WebService
                 {
                     var export = new WMS.WebService.Komunikator.ExportDocument();
 
-                    var id_erp_setting = export.getPickingErpSetting(header.connectionString, null, Convert.ToInt32(documentId));
+                    var id_erp_setting = export.getPickingErpSetting(header.connectionString, null, documentId);
 
                     var documentSetting = CommonFunctions.GetDocumentSetting(null, header.connectionString, id_erp_setting, null, false, (int)DocumentSettings.DoNotSendPickingListToCourier);
 
@@ -1295,7 +1295,7 @@ namespace WMS.WebService
 
                         Task task = Task.Run(() =>
                         {
-                            export.exportDocument(header.connectionString, Convert.ToInt32(documentId), header.user_id);
+                            export.exportDocument(header.connectionString, documentId, header.user_id);
                         });
                     }
                     else
@@ -1367,7 +1367,7 @@ namespace WMS.WebService
                         }
                     }
 
-                    var id_erp_setting = export.getPickingErpSetting(header.connectionString, null, Convert.ToInt32(documentId));
+                    var id_erp_setting = export.getPickingErpSetting(header.connectionString, null, documentId);
 
                     var documentSetting = CommonFunctions.GetDocumentSetting(null, header.connectionString, id_erp_setting, null, false, (int)DocumentSettings.DoNotSendPickingListToCourier);
 
@@ -1377,7 +1377,7 @@ namespace WMS.WebService
 
                         Task task = Task.Run(() =>
                         {
-                            export.exportDocumentRetry(header.connectionString, Convert.ToInt32(documentId), header.user_id);
+                            export.exportDocumentRetry(header.connectionString, documentId, header.user_id);
                         });
                     }
                     else

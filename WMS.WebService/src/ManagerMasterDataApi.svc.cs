@@ -490,7 +490,7 @@ namespace WMS.WebService
                 List<DocumentProofOfDelivery> documentProofOfDeliveryList = JsonConvert.DeserializeObject<List<DocumentProofOfDelivery>>(documentProofOfDeliveryListJson);
                 foreach (DocumentProofOfDelivery item in documentProofOfDeliveryList)
                 {
-                    result = DocumentHeadMethods.DeleteDocumentHeadProofOfDelivery(Convert.ToInt32(item.Id_route_plan), Convert.ToInt32(item.Id_document_head), this.header.user_id, this.header.connectionString).boolVal;
+                    result = DocumentHeadMethods.DeleteDocumentHeadProofOfDelivery(item.Id_route_plan, item.Id_document_head, this.header.user_id, this.header.connectionString).boolVal;
                 }
             }
             catch (Exception ex)

@@ -68,7 +68,7 @@ namespace WMS.WebService.Manager.BusinessLogic
                             // This command's transaction is already committed; later calls on
                             // myCommand run against the committed data on the same open
                             // connection.
-                            int pickingErpSettingId = exportDocumentKomunikator.getPickingErpSetting(null, myCommand, Convert.ToInt32(documentHeadId));
+                            int pickingErpSettingId = exportDocumentKomunikator.getPickingErpSetting(null, myCommand, documentHeadId);
 
                             // The order-link setting is read from the original document, not from
                             // the reversal.
@@ -96,7 +96,7 @@ namespace WMS.WebService.Manager.BusinessLogic
                                 Serilog.Log.Verbose("CreateDocumentReversal -> tik pred klicem za exportDocument");
                                 // Only the export itself uses the reversal id and a separate
                                 // connection string, not the already-open command.
-                                exportDocumentKomunikator.exportDocument(connectionString, Convert.ToInt32(documentReversalHeadId), workerId);
+                                exportDocumentKomunikator.exportDocument(connectionString, documentReversalHeadId, workerId);
                             }                        
                         }
                         else

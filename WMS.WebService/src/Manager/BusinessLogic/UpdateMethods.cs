@@ -211,7 +211,7 @@ namespace WMS.WebService.Manager.BusinessLogic
 
             // Returns the affected row count, which is 1 on success. A duplicate id fails in SQL
             // and throws rather than returning 0.
-            return Convert.ToInt32(command.ExecuteNonQuery());
+            return command.ExecuteNonQuery();
 
         }
     }

@@ -175,7 +175,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                                                 // The export receives the connection string rather
                                                                 // than this connection, so it runs outside the
                                                                 // committed transaction.
-                                                                exportDocument.exportDocument(connectionString, Convert.ToInt32(head.id), header.user_id);
+                                                                exportDocument.exportDocument(connectionString, head.id, header.user_id);
                                                             }
                                                             else
                                                             {

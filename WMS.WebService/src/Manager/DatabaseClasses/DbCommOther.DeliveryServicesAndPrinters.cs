@@ -136,7 +136,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
             try
             {
-                default_services = getDefaultDeliveryCarrierServices(command, getDocumentDeliveryCarrier(command, Convert.ToInt32(document_delivery_services.DocumentHeadId)));
+                default_services = getDefaultDeliveryCarrierServices(command, getDocumentDeliveryCarrier(command, document_delivery_services.DocumentHeadId));
 
                 //zapiši izbrane storitve
                 List<string> selectedServices = new List<string>(); // da se ne zapisujejo dvojni default link

@@ -417,7 +417,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
 			{
 				// NO_SPLIT_DOCUMENTS set to 1 means split documents are in use; a missing setting
 				// counts as 0, so only this document is updated.
-				bool noSplitDocuments = (CommonFunctions.GetDocumentSetting(command, null, null, Convert.ToInt32(documentHeadId), false, (int)ENUM_DOCUMENT_SETTING.NO_SPLIT_DOCUMENTS)?.Int_value ?? 0) != 1;
+				bool noSplitDocuments = (CommonFunctions.GetDocumentSetting(command, null, null, documentHeadId, false, (int)ENUM_DOCUMENT_SETTING.NO_SPLIT_DOCUMENTS)?.Int_value ?? 0) != 1;
 
 				if (noSplitDocuments)
 				{
