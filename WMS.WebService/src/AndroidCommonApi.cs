@@ -286,8 +286,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                ResponseBoolean result = DocumentHeadMethods.DeleteDocumentHead(header.user_id, Convert.ToInt32(document_head_id), Convert.ToInt32(id_document_erp_setting), header.connectionString);
-                return result;
+                return DocumentHeadMethods.DeleteDocumentHead(header.user_id, Convert.ToInt32(document_head_id), Convert.ToInt32(id_document_erp_setting), header.connectionString);
             }
             catch (Exception e)
             {

@@ -28,8 +28,7 @@ namespace WMS.WebService
                 new AuthHeader(header);
                 // move_by is passed on as an integer; empty or non-numeric text throws before the
                 // lookup runs.
-                ResponseDocumentPosition result = DocumentPositionMethods.GetNavigatedDocumentPosition(Convert.ToInt32(head_id), Convert.ToInt32(document_position_id), Convert.ToInt32(move_by), header.connectionString);
-                return result;
+                return DocumentPositionMethods.GetNavigatedDocumentPosition(Convert.ToInt32(head_id), Convert.ToInt32(document_position_id), Convert.ToInt32(move_by), header.connectionString);
             }
             catch (Exception ex)
             {
@@ -43,8 +42,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                ResponseDocumentPositionList result = DocumentPositionMethods.GetDocumentPositionList(Convert.ToInt32(document_head_id), query, header.connectionString);
-                return result;
+                return DocumentPositionMethods.GetDocumentPositionList(Convert.ToInt32(document_head_id), query, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -60,8 +58,7 @@ namespace WMS.WebService
                 new AuthHeader(header);
                 // An empty product_id is passed as null rather than 0, so the list is not filtered
                 // by product.
-                ResponseDocumentPositionList result = DocumentPositionMethods.GetDocumentPositionListByProductId(Convert.ToInt32(document_head_id), string.IsNullOrEmpty(product_id) ? null : Convert.ToInt32(product_id), header.connectionString);
-                return result;
+                return DocumentPositionMethods.GetDocumentPositionListByProductId(Convert.ToInt32(document_head_id), string.IsNullOrEmpty(product_id) ? null : Convert.ToInt32(product_id), header.connectionString);
             }
             catch (Exception ex)
             {
@@ -79,8 +76,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                ResponseDocumentPositionDetailList result = DocumentPositionDetailMethods.GetDocumentPositionDetailList(Convert.ToInt32(document_position_id), default, header.connectionString);
-                return result;
+                return DocumentPositionDetailMethods.GetDocumentPositionDetailList(Convert.ToInt32(document_position_id), default, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -96,8 +92,7 @@ namespace WMS.WebService
                 new AuthHeader(header);
                 // Deletes details by id only, unlike the picking variant, which calls
                 // DeletePickingDetails.
-                ResponseDocumentPositionDetail result = DocumentPositionDetailMethods.DeleteDetails(detail_id_list, header.connectionString);
-                return result;
+                return DocumentPositionDetailMethods.DeleteDetails(detail_id_list, header.connectionString);
             }
             catch (Exception ex)
             {

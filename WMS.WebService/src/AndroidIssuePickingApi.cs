@@ -38,8 +38,7 @@ namespace WMS.WebService
                 DateTime? packageDate = string.IsNullOrEmpty(package_date) ? null : DateTime.ParseExact(package_date, "yyyy-MM-dd",CultureInfo.InvariantCulture);
                 // Convert.ToInt32 turns a null id into 0 but throws on empty or non-numeric text,
                 // so the client must send every navigation id, using 0 where there is none.
-                ResponseDocumentPosition result = DocumentPositionMethods.GetNavigatedIssuePickingDocumentPosition(Convert.ToInt32(head_id), Convert.ToInt32(last_navigated_location_id), Convert.ToInt32(last_navigated_product_id), Convert.ToInt32(last_navigated_picking_position_id), Convert.ToInt32(last_navigated_document_position_id), Convert.ToInt32(move_by), Convert.ToInt32(worker_id), packageDate, header.connectionString);
-                return result;
+                return DocumentPositionMethods.GetNavigatedIssuePickingDocumentPosition(Convert.ToInt32(head_id), Convert.ToInt32(last_navigated_location_id), Convert.ToInt32(last_navigated_product_id), Convert.ToInt32(last_navigated_picking_position_id), Convert.ToInt32(last_navigated_document_position_id), Convert.ToInt32(move_by), Convert.ToInt32(worker_id), packageDate, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -59,8 +58,7 @@ namespace WMS.WebService
             {
                 new AuthHeader(header);
                 DateTime? packageDate = string.IsNullOrEmpty(package_date) ? null : DateTime.ParseExact(package_date, "yyyy-MM-dd", CultureInfo.InvariantCulture);
-                DocumentPositionViewLine result = DocumentPositionMethods.GetNavigatedIssuePickingDocumentPositionRefactored(Convert.ToInt32(head_id), Convert.ToInt32(last_navigated_location_id), Convert.ToInt32(last_navigated_product_id), Convert.ToInt32(last_navigated_picking_position_id), Convert.ToInt32(last_navigated_document_position_id), Convert.ToInt32(move_by), Convert.ToInt32(worker_id), packageDate, header.connectionString);
-                return result;
+                return DocumentPositionMethods.GetNavigatedIssuePickingDocumentPositionRefactored(Convert.ToInt32(head_id), Convert.ToInt32(last_navigated_location_id), Convert.ToInt32(last_navigated_product_id), Convert.ToInt32(last_navigated_picking_position_id), Convert.ToInt32(last_navigated_document_position_id), Convert.ToInt32(move_by), Convert.ToInt32(worker_id), packageDate, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -78,8 +76,7 @@ namespace WMS.WebService
                 // An empty product_id becomes null, not 0, so the list is not filtered by product.
                 // merge_by_product must be "true" or "false"; a null string converts to false and
                 // other text throws.
-                ResponseDocumentPositionList result = DocumentPositionMethods.GetIssuePickingDocumentPositionList(Convert.ToInt32(document_head_id), Convert.ToBoolean(merge_by_product), string.IsNullOrEmpty(product_id) ? null : Convert.ToInt32(product_id), EnumDocumentType.PickingIssue,packageDate, header.connectionString);
-                return result;
+                return DocumentPositionMethods.GetIssuePickingDocumentPositionList(Convert.ToInt32(document_head_id), Convert.ToBoolean(merge_by_product), string.IsNullOrEmpty(product_id) ? null : Convert.ToInt32(product_id), EnumDocumentType.PickingIssue,packageDate, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -97,8 +94,7 @@ namespace WMS.WebService
             {
                 new AuthHeader(header);
                 DateTime? packageDate = string.IsNullOrEmpty(package_date) ? null : DateTime.ParseExact(package_date, "yyyy-MM-dd", CultureInfo.InvariantCulture);
-                List<DocumentPositionViewLine> result = DocumentPositionMethods.GetIssuePickingDocumentPositionListRefactored(Convert.ToInt32(document_head_id), string.IsNullOrEmpty(product_id) ? null : Convert.ToInt32(product_id), EnumDocumentType.PickingIssue, packageDate, header.connectionString);
-                return result;
+                return DocumentPositionMethods.GetIssuePickingDocumentPositionListRefactored(Convert.ToInt32(document_head_id), string.IsNullOrEmpty(product_id) ? null : Convert.ToInt32(product_id), EnumDocumentType.PickingIssue, packageDate, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -112,8 +108,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                ResponseDocumentPositionDetail result = DocumentPositionDetailMethods.DeletePickingDetails(detail_id_list, header.connectionString);
-                return result;
+                return DocumentPositionDetailMethods.DeletePickingDetails(detail_id_list, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -129,8 +124,7 @@ namespace WMS.WebService
                 new AuthHeader(header);
                 // virtual_picking_position must parse as a boolean; a null string is treated as
                 // false.
-                ResponseInteger result = DocumentPositionDetailMethods.GetPlaceholderDocumentPositionId(Convert.ToInt32(head_id), Convert.ToInt32(picking_position_id), Convert.ToBoolean(virtual_picking_position), Convert.ToInt32(worker_id), header.connectionString);
-                return result;
+                return DocumentPositionDetailMethods.GetPlaceholderDocumentPositionId(Convert.ToInt32(head_id), Convert.ToInt32(picking_position_id), Convert.ToBoolean(virtual_picking_position), Convert.ToInt32(worker_id), header.connectionString);
             }
             catch (Exception ex)
             {
@@ -144,8 +138,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                ResponseNavigationPositionDetailList result = DocumentPositionDetailMethods.GetPlaceholderDocumentPositionIdIssue(placeholderInfo, header.connectionString);
-                return result;
+                return DocumentPositionDetailMethods.GetPlaceholderDocumentPositionIdIssue(placeholderInfo, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -159,8 +152,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                DocumentPositionViewLine result = DocumentPositionDetailMethods.GetPlaceholderDocumentPositionIdIssueRefactored(placeholderInfo, header.connectionString);
-                return result;
+                return DocumentPositionDetailMethods.GetPlaceholderDocumentPositionIdIssueRefactored(placeholderInfo, header.connectionString);
             }
             catch (Exception ex)
             {

@@ -80,8 +80,7 @@ namespace WMS.WebService
                 new AuthHeader(header);
                 // The location is buffered under the authenticated user from header, not under a
                 // worker id sent by the client.
-                ResponseBoolean result = StockTransferMethods.FillStockTransferLocationData(Convert.ToInt32(locationId), header.user_id, header.connectionString);
-                return result;
+                return StockTransferMethods.FillStockTransferLocationData(Convert.ToInt32(locationId), header.user_id, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -98,8 +97,7 @@ namespace WMS.WebService
                 // The buffer is cleared for the product before it is read, so the returned list
                 // reflects the state after clearing.
                 StockTransferMethods.ClearStockTransferBufferForUser(Convert.ToInt32(id_worker), Convert.ToInt32(id_product), header.connectionString);
-                ResponseStockTransferList result = StockTransferMethods.GetStockTransferDataForWorker(Convert.ToInt32(id_worker), header.connectionString);
-                return result;
+                return StockTransferMethods.GetStockTransferDataForWorker(Convert.ToInt32(id_worker), header.connectionString);
             }
             catch (Exception ex)
             {
@@ -113,8 +111,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                var result = StockMethods.InsertOrUpdateStockTransfer(position, header.connectionString);
-                return result;
+                return StockMethods.InsertOrUpdateStockTransfer(position, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -130,8 +127,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                var result = StockMethods.BatchInsertOrUpdateStockTransfer(responseStockTransferList, header.connectionString);
-                return result;
+                return StockMethods.BatchInsertOrUpdateStockTransfer(responseStockTransferList, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -145,8 +141,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                var result = StockMethods.DeleteSelectedStockTransfer(detail_id_list, header.connectionString);
-                return result;
+                return StockMethods.DeleteSelectedStockTransfer(detail_id_list, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -164,8 +159,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                ResponseBoolean result = StockTransferMethods.PurgeStockTransferDataForWorker(Convert.ToInt32(id_worker), header.connectionString);
-                return result;
+                return StockTransferMethods.PurgeStockTransferDataForWorker(Convert.ToInt32(id_worker), header.connectionString);
             }
             catch (Exception ex)
             {

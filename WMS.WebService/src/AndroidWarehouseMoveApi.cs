@@ -29,8 +29,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                ResponseDocumentPositionList result = DocumentPositionMethods.GetDocumentPositionList(Convert.ToInt32(document_head_id), query, header.connectionString);
-                return result;
+                return DocumentPositionMethods.GetDocumentPositionList(Convert.ToInt32(document_head_id), query, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -46,8 +45,7 @@ namespace WMS.WebService
                 new AuthHeader(header);
                 // An empty product_id is passed as null, so positions for all products are
                 // returned.
-                ResponseDocumentPositionList result = DocumentPositionMethods.GetDocumentPositionListByProductId(Convert.ToInt32(document_head_id), string.IsNullOrEmpty(product_id) ? null : Convert.ToInt32(product_id), header.connectionString);
-                return result;
+                return DocumentPositionMethods.GetDocumentPositionListByProductId(Convert.ToInt32(document_head_id), string.IsNullOrEmpty(product_id) ? null : Convert.ToInt32(product_id), header.connectionString);
             }
             catch (Exception ex)
             {
@@ -61,8 +59,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                ResponseDocumentPositionDetail result = DocumentPositionDetailMethods.DeleteDetails(detail_id_list, header.connectionString);
-                return result;
+                return DocumentPositionDetailMethods.DeleteDetails(detail_id_list, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -80,8 +77,7 @@ namespace WMS.WebService
             try
             {
                 new AuthHeader(header);
-                ResponseDocumentPositionDetailList result = DocumentPositionDetailMethods.GetDocumentPositionDetailList(Convert.ToInt32(document_position_id), default, header.connectionString);
-                return result;
+                return DocumentPositionDetailMethods.GetDocumentPositionDetailList(Convert.ToInt32(document_position_id), default, header.connectionString);
             }
             catch (Exception ex)
             {
@@ -97,8 +93,7 @@ namespace WMS.WebService
                 new AuthHeader(header);
                 // Navigates from document_position_id by move_by positions. All three ids must be
                 // numeric text or null; empty text throws.
-                ResponseDocumentPosition result = DocumentPositionMethods.GetNavigatedDocumentPosition(Convert.ToInt32(head_id), Convert.ToInt32(document_position_id), Convert.ToInt32(move_by), header.connectionString);
-                return result;
+                return DocumentPositionMethods.GetNavigatedDocumentPosition(Convert.ToInt32(head_id), Convert.ToInt32(document_position_id), Convert.ToInt32(move_by), header.connectionString);
             }
             catch (Exception ex)
             {

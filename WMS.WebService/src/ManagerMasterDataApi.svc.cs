@@ -28,8 +28,7 @@ namespace WMS.WebService
             {
                 AuthHeader authh = new AuthHeader(this.header);
 
-                List<Product> list = MasterDataMethods.GetFilteredProductList(productCode, productName, productSerial, barcode, product_type, rowCount, searchText, id_status, showInactiveProducts, this.header.connectionString);
-                return list;
+                return MasterDataMethods.GetFilteredProductList(productCode, productName, productSerial, barcode, product_type, rowCount, searchText, id_status, showInactiveProducts, this.header.connectionString);
 
             }
             catch (Exception ex)
@@ -83,8 +82,7 @@ namespace WMS.WebService
             {
                 AuthHeader authh = new AuthHeader(this.header);
 
-                List<ProductComponent> list = MasterDataMethods.GetProductComponents(int.Parse(productId), this.header.user_id, this.header.connectionString);
-                return list;
+                return MasterDataMethods.GetProductComponents(int.Parse(productId), this.header.user_id, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -156,8 +154,7 @@ namespace WMS.WebService
             {
                 AuthHeader authh = new AuthHeader(this.header);
 
-                List<Customer> list = MasterDataMethods.GetFilteredCustomerList(customerCode, customerName, customerTaxNumber, isSupplier, isBuyer, isDepartment, rowCount, searchText, id_status, this.header.connectionString);
-                return list;
+                return MasterDataMethods.GetFilteredCustomerList(customerCode, customerName, customerTaxNumber, isSupplier, isBuyer, isDepartment, rowCount, searchText, id_status, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -172,8 +169,7 @@ namespace WMS.WebService
             {
                 AuthHeader authh = new AuthHeader(this.header);
 
-                List<string> result = MasterDataMethods.ImportCustomerRange(customerList, this.header.user_id, this.header.connectionString);
-                return result;
+                return MasterDataMethods.ImportCustomerRange(customerList, this.header.user_id, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -188,8 +184,7 @@ namespace WMS.WebService
             {
                 AuthHeader authh = new AuthHeader(this.header);
 
-                List<string> result = MasterDataMethods.ImportProductRange(productList, this.header.user_id, this.header.connectionString);
-                return result;
+                return MasterDataMethods.ImportProductRange(productList, this.header.user_id, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -254,8 +249,7 @@ namespace WMS.WebService
             {
                 AuthHeader authh = new AuthHeader(this.header);
 
-                List<Analytics> list = MasterDataMethods.GetFilteredAnalyticsList(code, name, rowCount, this.header.connectionString);
-                return list;
+                return MasterDataMethods.GetFilteredAnalyticsList(code, name, rowCount, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -318,8 +312,7 @@ namespace WMS.WebService
             {
                 AuthHeader authh = new AuthHeader(this.header);
 
-                List<Truck> list = MasterDataMethods.GetFilteredTruckList(truckName, registryNumber, searchText, this.header.connectionString);
-                return list;
+                return MasterDataMethods.GetFilteredTruckList(truckName, registryNumber, searchText, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -333,8 +326,7 @@ namespace WMS.WebService
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                string result = MasterDataMethods.InsertToTruck(truck, this.header.connectionString);
-                return result;
+                return MasterDataMethods.InsertToTruck(truck, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -348,8 +340,7 @@ namespace WMS.WebService
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                string result = MasterDataMethods.EditTruck(truck, this.header.connectionString);
-                return result;
+                return MasterDataMethods.EditTruck(truck, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -363,8 +354,7 @@ namespace WMS.WebService
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                string result = MasterDataMethods.DeleteTruck(truck, this.header.connectionString);
-                return result;
+                return MasterDataMethods.DeleteTruck(truck, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -380,8 +370,7 @@ namespace WMS.WebService
                 AuthHeader authh = new AuthHeader(this.header);
 
                 Route route = JsonConvert.DeserializeObject<Route>(routeString);
-                Route route1 = MasterDataMethods.AddRoute(route, this.header.connectionString);
-                return route1;
+                return MasterDataMethods.AddRoute(route, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -396,8 +385,7 @@ namespace WMS.WebService
             {
                 AuthHeader authh = new AuthHeader(this.header);
                 Route route = JsonConvert.DeserializeObject<Route>(routeString);
-                string result = MasterDataMethods.EditRoute(route, this.header.connectionString);
-                return result;
+                return MasterDataMethods.EditRoute(route, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -412,8 +400,7 @@ namespace WMS.WebService
             {
                 AuthHeader authh = new AuthHeader(this.header);         
                 List<PickingProofOfDelivery> pickingProofOfDeliveryList = JsonConvert.DeserializeObject<List<PickingProofOfDelivery>>(pickingProofOfDeliveryListJson);
-                string result = MasterDataMethods.InsertToPickingProofOfDelivery(pickingProofOfDeliveryList, this.header.user_id, this.header.connectionString);
-                return result;
+                return MasterDataMethods.InsertToPickingProofOfDelivery(pickingProofOfDeliveryList, this.header.user_id, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -428,8 +415,7 @@ namespace WMS.WebService
             {
                 AuthHeader authh = new AuthHeader(this.header);
                 RouteData route = JsonConvert.DeserializeObject<RouteData>(routeDataJson);
-                string result = MasterDataMethods.UpdatePickingProofOfDelivery(route, this.header.connectionString);
-                return result;
+                return MasterDataMethods.UpdatePickingProofOfDelivery(route, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -444,8 +430,7 @@ namespace WMS.WebService
             {
                 AuthHeader authh = new AuthHeader(this.header);
                 List<PickingProofOfDelivery> pickingProofOfDeliveryList = JsonConvert.DeserializeObject<List<PickingProofOfDelivery>>(pickingProofOfDeliveryListJson);
-                string result = MasterDataMethods.DeleteFromPickingProofOfDelivery(pickingProofOfDeliveryList, this.header.user_id, this.header.connectionString);
-                return result;
+                return MasterDataMethods.DeleteFromPickingProofOfDelivery(pickingProofOfDeliveryList, this.header.user_id, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -508,8 +493,7 @@ namespace WMS.WebService
             {
                 AuthHeader authh = new AuthHeader(this.header);
                 Route route = JsonConvert.DeserializeObject<Route>(routePlanJson);
-                string result = MasterDataMethods.UpdateRoutePlanStatus(route, this.header.connectionString);
-                return result;
+                return MasterDataMethods.UpdateRoutePlanStatus(route, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -712,8 +696,7 @@ namespace WMS.WebService
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                Customer cust = MasterDataMethods.GetCustomerById(customerId, this.header.connectionString);
-                return cust;
+                return MasterDataMethods.GetCustomerById(customerId, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -727,8 +710,7 @@ namespace WMS.WebService
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                List<ProductType> list = MasterDataMethods.GetProductTypeList(this.header.connectionString);
-                return list;
+                return MasterDataMethods.GetProductTypeList(this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -756,8 +738,7 @@ namespace WMS.WebService
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                List<ProductCategory> list = MasterDataMethods.GetProductCategoryList(searchText, this.header.connectionString);
-                return list;
+                return MasterDataMethods.GetProductCategoryList(searchText, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -771,8 +752,7 @@ namespace WMS.WebService
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                List<ProductSerial> list = MasterDataMethods.GetProductSerialOrLotList(productId, onlyInStock, searchText, idLocationRoot, this.header.connectionString);
-                return list;
+                return MasterDataMethods.GetProductSerialOrLotList(productId, onlyInStock, searchText, idLocationRoot, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -786,8 +766,7 @@ namespace WMS.WebService
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                List<ProductAlternativeBarcode> list = MasterDataMethods.GetAlternativeBarcodesList(productId, this.header.connectionString);
-                return list;
+                return MasterDataMethods.GetAlternativeBarcodesList(productId, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -801,8 +780,7 @@ namespace WMS.WebService
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                List<DefaultLocationItem> list = MasterDataMethods.GetDefaultLocationList(productId, this.header.connectionString);
-                return list;
+                return MasterDataMethods.GetDefaultLocationList(productId, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -816,8 +794,7 @@ namespace WMS.WebService
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                bool succsess = MasterDataMethods.DeleteDefaultLocationList(productId, warehouseCode, locationCode, this.header.connectionString);
-                return succsess;
+                return MasterDataMethods.DeleteDefaultLocationList(productId, warehouseCode, locationCode, this.header.connectionString);
             }
             catch (Exception ex)
             {
@@ -831,8 +808,7 @@ namespace WMS.WebService
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                List<ProductDefaultZone> list = MasterDataMethods.GetProductDefaultZoneList(productId, this.header.connectionString);
-                return list; 
+                return MasterDataMethods.GetProductDefaultZoneList(productId, this.header.connectionString);
             }
             catch (Exception ex)
             {

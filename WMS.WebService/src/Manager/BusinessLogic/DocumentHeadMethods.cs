@@ -291,8 +291,7 @@ namespace WMS.WebService.Manager.BusinessLogic
                 using (SqlCommand cmd = new SqlCommand("", conn)) {
                     conn.Open();
                     DbCommDocumentHead documentHeadMethods = new DbCommDocumentHead();
-                    int count = documentHeadMethods.GetRejectedDocumentCount(cmd);
-                    return count;
+                    return documentHeadMethods.GetRejectedDocumentCount(cmd);
                 }
             }
         }

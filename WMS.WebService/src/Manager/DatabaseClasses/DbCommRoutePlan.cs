@@ -1176,8 +1176,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 string encoded_polyline_object = (string)command.ExecuteScalar();
                 if (!string.IsNullOrEmpty(encoded_polyline_object))
                 {
-                    ResponseOptimizeRoutePolyline optimizeRoutePolyline = JsonConvert.DeserializeObject<ResponseOptimizeRoutePolyline>(encoded_polyline_object);
-                    return optimizeRoutePolyline;
+                    return JsonConvert.DeserializeObject<ResponseOptimizeRoutePolyline>(encoded_polyline_object);
                 }
 
             }
