@@ -9,6 +9,7 @@ using Serilog;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.Android.DatabaseClasses;
 using WMS.WebService.SupportClasses;
+using WMS.Domain.Enumerators;
 
 namespace WMS.WebService.Komunikator
 {
@@ -69,7 +70,7 @@ namespace WMS.WebService.Komunikator
                     if (!string.IsNullOrEmpty(resultMessage))
                     {
                         mergeDocumentExportNote(command, documentHeadId, resultMessage);
-                        new ExportDocument().updateDocumentStatus(command, documentHeadId, 108);
+                        new ExportDocument().updateDocumentStatus(command, documentHeadId, EnumStatus.REJECTED_DOCUMENT);
                     }
                     else
                     {
@@ -84,7 +85,7 @@ namespace WMS.WebService.Komunikator
                 string errors = CommonFunctions.getAllExceptions(ex);
                 Log.Fatal($"exportDocument -> sendDocumentToOpal - DocumentHeadId: {documentHeadId}, workerId: {workerId}, error: {errors}");
                 mergeDocumentExportNote(command, documentHeadId, errors);
-                new ExportDocument().updateDocumentStatus(command, documentHeadId, 108);
+                new ExportDocument().updateDocumentStatus(command, documentHeadId, EnumStatus.REJECTED_DOCUMENT);
             }
         }
 

@@ -11,6 +11,7 @@ using WMS.Domain.Manager.Response;
 //using WMS.Domain.Manager.Response.Picking;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.SupportClasses;
+using WMS.Domain.Enumerators;
 
 namespace WMS.WebService.Manager.BusinessLogic
 {
@@ -36,7 +37,7 @@ namespace WMS.WebService.Manager.BusinessLogic
                     pdaConnection.Open();
 
                     var pickingFilterParameters = new DbCommPickingHead.PickingFilterParameters();
-                    pickingFilterParameters.documentStatus = 101;
+                    pickingFilterParameters.documentStatus = EnumStatus.ACTIVE_DOCUMENT;
                     // The ERP settings argument must be a JSON array of integers, for example
                     // "[3,5]". A parse failure is caught below and produces a null result.
                     pickingFilterParameters.document_erp_settings_list = Newtonsoft.Json.JsonConvert.DeserializeObject<List<int>>(documentErpSettingsList);
@@ -64,7 +65,7 @@ namespace WMS.WebService.Manager.BusinessLogic
                     // stockSumAmount: contains stock sums with warehouse and no pallet filter
                     // productSumAmount: contains stock sums with collected filter - to determain how many goods & where are they exactly located
                     stockSumAmountDict = MergeSumAmountDictionaries(new DbCommStock().GetStockSumAmountsForWarehouse(command, DbCommHelper.getIntValueFromString(id_warehouse)),
-                                                                    new DbCommStock().GetProductSumAmountsForDocuments(command, DbCommHelper.getIntValueFromString(id_warehouse), pickingFilterParameters.document_erp_settings_list, 101));
+                                                                    new DbCommStock().GetProductSumAmountsForDocuments(command, DbCommHelper.getIntValueFromString(id_warehouse), pickingFilterParameters.document_erp_settings_list, EnumStatus.ACTIVE_DOCUMENT));
 
                     // Update stockSumAmountDict
                     stockSumAmountDict = RemoveAlreadyAssignedAmounts(pickingOrderList, stockSumAmountDict);

@@ -11,6 +11,7 @@ using WMS.Domain.Manager.Request;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.Android.BusinessLogic;
 using WMS.WebService.SupportClasses;
+using WMS.Domain.Enumerators;
 using RequestDocumentHead = WMS.Domain.Manager.Request.RequestDocumentHead;
 using RequestDocumentPosition = WMS.Domain.Android.Request.RequestDocumentPosition;
 using ResponseDocumentHead = WMS.Domain.Manager.Response.ResponseDocumentHead;
@@ -36,7 +37,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.Parameters.Clear();
                 // 109 is the status this method gives a closed document; OpenDocument sets 101
                 // back.
-                command.Parameters.AddWithValue("@id_status", 109);
+                command.Parameters.AddWithValue("@id_status", EnumStatus.CLOSED_DOCUMENT);
                 command.Parameters.AddWithValue("@marked_exported", markExportedValue);
                 // The transaction id is stored only when the document is marked exported; for any
                 // other value the timestamp column is cleared.
@@ -137,7 +138,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             {
                 command.CommandText = "UPDATE document_head SET id_status = @id_status WHERE id = @id";
                 command.Parameters.Clear();
-                command.Parameters.AddWithValue("@id_status", 101);
+                command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_DOCUMENT);
                 command.Parameters.AddWithValue("@id", documentid);
                 int flag = command.ExecuteNonQuery();
                 if (flag >= 1)
@@ -249,7 +250,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.Parameters.AddWithValue("@id_customer_payer", !newDocument.customer_payer_id.HasValue ? (object)DBNull.Value : newDocument.customer_payer_id);
             // A missing status defaults to 101, the open status, but the response always reports
             // 101 even when another status was sent.
-            command.Parameters.AddWithValue("@id_status", newDocument.id_status ?? 101);
+            command.Parameters.AddWithValue("@id_status", newDocument.id_status ?? EnumStatus.ACTIVE_DOCUMENT);
             command.Parameters.AddWithValue("@idt", transactionId);
             command.Parameters.AddWithValue("@number_of_packages", !newDocument.number_of_packages.HasValue ? (object)DBNull.Value : newDocument.number_of_packages);
             // -1 means no delivery method and is stored as NULL, the same as no value.
@@ -301,7 +302,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             {
                 responseMethod.location_to_id = newDocument.id_location_to;
             }           
-            responseMethod.id_status = 101;
+            responseMethod.id_status = EnumStatus.ACTIVE_DOCUMENT;
             return responseMethod;
         }
 
@@ -652,7 +653,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.CommandText = @"SELECT document_head.id
                                         FROM document_head
                                         WHERE document_head.insert_date < DATEADD(DAY, -7, GETDATE()) AND document_head.id_status = @active_document";
-                command.Parameters.AddWithValue("@active_document", 101);
+                command.Parameters.AddWithValue("@active_document", EnumStatus.ACTIVE_DOCUMENT);
                 using (SqlDataReader sqlReader = command.ExecuteReader())
                 {
                     if (sqlReader.Read())

@@ -8,6 +8,7 @@ using WMS.Domain.Manager;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.SupportClasses;
+using WMS.Domain.Enumerators;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {
@@ -91,7 +92,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 // Because inventory_head_log is LEFT JOINed on @event_type, a head without a log
                 // row of that type gets NULL here and is filtered out. Rows are therefore kept
                 // only when they have that log entry and this status.
-                command.Parameters.AddWithValue("@status", 109);
+                command.Parameters.AddWithValue("@status", EnumStatus.CLOSED_DOCUMENT);
 
                 // commandList is never null, and in the stocktake query it always holds at least
                 // the status condition, so WHERE is always emitted there. In the location move

@@ -7,6 +7,7 @@ using System.Linq;
 using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.SupportClasses;
+using WMS.Domain.Enumerators;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {
@@ -255,7 +256,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                  WHERE dh.id_status = @id_status";
             // 108 is the status for rejected documents. It must be kept the same as in
             // GetRejectedDocumentCount so that the count matches the list.
-            command.Parameters.AddWithValue("@id_status", 108);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.REJECTED_DOCUMENT);
 
             using (SqlDataReader reader = command.ExecuteReader())
             {
@@ -341,7 +342,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.Parameters.Clear();
                 command.CommandText = @"SELECT COUNT(id) FROM document_head 
                                  WHERE id_status = @id_status";
-                command.Parameters.AddWithValue("@id_status", 108);
+                command.Parameters.AddWithValue("@id_status", EnumStatus.REJECTED_DOCUMENT);
 
                 object value = command.ExecuteScalar();
                 if (value != null && value != DBNull.Value)

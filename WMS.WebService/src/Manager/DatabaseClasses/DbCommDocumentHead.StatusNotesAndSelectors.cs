@@ -11,6 +11,7 @@ using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.Komunikator;
 using WMS.WebService.SupportClasses;
+using WMS.Domain.Enumerators;
 using DocumentHead = WMS.Domain.Manager.Internal.DocumentHead;
 
 namespace WMS.WebService.Manager.DatabaseClasses
@@ -339,7 +340,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 // The head is put into status 101 for the duration of the note write and then
                 // returned to its previous status. If the note update throws, the previous status
                 // is restored in the catch below.
-                updateHeadStatus(command, documentNote.id_document_head, 101);
+                updateHeadStatus(command, documentNote.id_document_head, EnumStatus.ACTIVE_DOCUMENT);
                 if (docSettingSaveTo == 1)
                     command.CommandText = @"UPDATE document_head SET internal_note = @note WHERE id = @id_document_head";
                 else
@@ -371,13 +372,13 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.CommandText = @" UPDATE document_head SET id_status = @status WHERE id = @id_document_head ";
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id_document_head", documentHead.document_head_id);
-                command.Parameters.AddWithValue("@status", 101);
+                command.Parameters.AddWithValue("@status", EnumStatus.ACTIVE_DOCUMENT);
                 command.ExecuteNonQuery();
                 command.CommandText = @" UPDATE document_head SET id_customer = @id_customer, id_status = @status WHERE id = @id_document_head ";
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id_document_head", documentHead.document_head_id);
                 command.Parameters.AddWithValue("@id_customer", documentHead.customer_receiver.customer_id);
-                command.Parameters.AddWithValue("@status", 108);
+                command.Parameters.AddWithValue("@status", EnumStatus.REJECTED_DOCUMENT);
                 command.ExecuteNonQuery();
                 return true;
             }

@@ -5,6 +5,7 @@ using WMS.WebService.SupportClasses;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using WMS.Domain.Enumerators;
 
 namespace WMS.WebService.Manager.DatabaseClasses
 {
@@ -116,7 +117,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 // therefore never empty, and every query returns only documents with this fixed
                 // status.
                 clauses.Add(" document_head.id_status = @document_head_id_status ");
-                command.Parameters.AddWithValue("@document_head_id_status", 101);
+                command.Parameters.AddWithValue("@document_head_id_status", EnumStatus.ACTIVE_DOCUMENT);
 
                 // Because of the status clause above, this branch always runs and a WHERE is
                 // always emitted.

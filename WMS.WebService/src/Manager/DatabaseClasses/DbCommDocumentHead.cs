@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Web;
 using WMS.Domain.Manager.Internal;
 using WMS.WebService.SupportClasses;
+using WMS.Domain.Enumerators;
 
 namespace WMS.WebService.Manager.DatabaseClasses {
     public partial class DbCommDocumentHead {
@@ -362,7 +363,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
                 // rewritten, and the status read just before is restored afterwards. The two
                 // status writes bracket the delivery method update, so moving the document_head
                 // UPDATE outside them changes which status is in place when the row changes.
-                updateHeadStatus(command, documentHeadDeliveryMethodUpdate.documentHead.document_head_id, 101);
+                updateHeadStatus(command, documentHeadDeliveryMethodUpdate.documentHead.document_head_id, EnumStatus.ACTIVE_DOCUMENT);
 
                 command.CommandText = @"UPDATE document_head SET id_delivery_method = @id_delivery_method WHERE id = @document_head_id";
                 command.Parameters.Clear();

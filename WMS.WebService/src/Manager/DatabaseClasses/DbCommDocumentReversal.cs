@@ -152,7 +152,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 return false;
 
             // Only status 109 (posted) can be reversed.
-            if (document.Status == 109)
+            if (document.Status == EnumStatus.CLOSED_DOCUMENT)
                 return true;
             else
                 return false;

@@ -1127,7 +1127,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.Parameters.Clear();
 
             sqlConditions.Add("location.id_status = @id_status");
-            command.Parameters.AddWithValue("@id_status", 801);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_LOCATION);
 
             if (warehouseOnly)
             {
@@ -1284,7 +1284,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             "ORDER BY l1.code";
 
             command.Parameters.AddWithValue("@id_product", productId);
-            command.Parameters.AddWithValue("@id_status", 801);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_LOCATION);
 
             using (SqlDataReader reader = command.ExecuteReader())
             {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using WMS.Domain.Manager.Internal;
 using WMS.WebService.SupportClasses;
+using WMS.Domain.Enumerators;
 
 namespace WMS.WebService.Manager.DatabaseClasses {
     public partial class DbCommOther {
@@ -125,7 +126,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
             command.Parameters.Clear();
             // Only delivery methods whose id_status is 1201 are returned; rows with any other
             // status are left out.
-            command.Parameters.AddWithValue("@id_status", 1201);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_DELIVERY_METHOD);
                 
             using (SqlDataReader reader = command.ExecuteReader()) {
                 while (reader.Read()) {

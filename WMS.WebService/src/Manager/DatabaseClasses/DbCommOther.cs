@@ -18,6 +18,7 @@ using System.Net.Http;
 using Newtonsoft.Json;
 using System.Drawing.Printing;
 using System.Linq;
+using WMS.Domain.Enumerators;
 
 namespace WMS.WebService.Manager.DatabaseClasses {
   public partial class DbCommOther {
@@ -33,7 +34,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
             command.Parameters.Clear();
             // NOLOCK reads uncommitted rows, so the count can be off by in-flight changes.
             command.CommandText = "SELECT COUNT(*) FROM document_head WITH (NOLOCK) WHERE id_status = @id_status";
-            int idStatusRejected = 108;
+            int idStatusRejected = EnumStatus.REJECTED_DOCUMENT;
             command.Parameters.AddWithValue("@id_status", idStatusRejected);
 
             object result = command.ExecuteScalar();
@@ -295,7 +296,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
             connection.Open();
             command.Parameters.Clear();
             command.CommandText = "SELECT COUNT(*) FROM log_event WHERE id_status = @id_status";
-            int idStatusUnprocessed = 901;
+            int idStatusUnprocessed = EnumStatus.UNPROCESSED_LOG_EVENT;
             command.Parameters.AddWithValue("@id_status", idStatusUnprocessed);
 
             object result = command.ExecuteScalar();
@@ -393,7 +394,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
             command.Parameters.Clear();
             command.CommandText = "SELECT COUNT(*) FROM log_event WHERE id_status = @id_status AND id > @id ";
             command.Parameters.AddWithValue("@id", lastReadEventId);
-            int idStatusUnprocessed = 901;
+            int idStatusUnprocessed = EnumStatus.UNPROCESSED_LOG_EVENT;
             command.Parameters.AddWithValue("@id_status", idStatusUnprocessed);
 
             object result = command.ExecuteScalar();
@@ -424,21 +425,21 @@ namespace WMS.WebService.Manager.DatabaseClasses {
           using (SqlCommand command = new SqlCommand("", connection)) {
             connection.Open();
             command.Parameters.Clear();
-            if (statusUnprocessed == 901 && statusProcessed == 909) {
+            if (statusUnprocessed == EnumStatus.UNPROCESSED_LOG_EVENT && statusProcessed == EnumStatus.PROCESSED_LOG_EVENT) {
               filters.Add(" (id_status = @id_statusUnprocessed OR id_status = @id_statusProcessed) ");
-              command.Parameters.AddWithValue("@id_statusUnprocessed", 901);
-              command.Parameters.AddWithValue("@id_statusProcessed", 909);
-            } else if (statusUnprocessed == 901) {
+              command.Parameters.AddWithValue("@id_statusUnprocessed", EnumStatus.UNPROCESSED_LOG_EVENT);
+              command.Parameters.AddWithValue("@id_statusProcessed", EnumStatus.PROCESSED_LOG_EVENT);
+            } else if (statusUnprocessed == EnumStatus.UNPROCESSED_LOG_EVENT) {
               filters.Add(" id_status = @id_status ");
-              command.Parameters.AddWithValue("@id_status", 901);
-            } else if (statusProcessed == 909) {
+              command.Parameters.AddWithValue("@id_status", EnumStatus.UNPROCESSED_LOG_EVENT);
+            } else if (statusProcessed == EnumStatus.PROCESSED_LOG_EVENT) {
               filters.Add(" id_status = @id_status ");
-              command.Parameters.AddWithValue("@id_status", 909);
+              command.Parameters.AddWithValue("@id_status", EnumStatus.PROCESSED_LOG_EVENT);
             }
 
-            if (typeIncomplete == 7) { // incomplete
+            if (typeIncomplete == EnumEventType.INCOMPLETE_PICKING_DOCUMENT) { // incomplete
               filters.Add(" id_type = @id_type ");
-              command.Parameters.AddWithValue("@id_type", 7);
+              command.Parameters.AddWithValue("@id_type", EnumEventType.INCOMPLETE_PICKING_DOCUMENT);
             }
 
             // rowCount null leaves rowCnt at -1, so no TOP is applied and all rows are returned. A
@@ -452,7 +453,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
               if (rowCnt <= 0) rowCnt = 1000;
             }
 
-            if ((statusUnprocessed == 901 || statusProcessed == 909) || typeIncomplete == 7) {
+            if ((statusUnprocessed == EnumStatus.UNPROCESSED_LOG_EVENT || statusProcessed == EnumStatus.PROCESSED_LOG_EVENT) || typeIncomplete == EnumEventType.INCOMPLETE_PICKING_DOCUMENT) {
               if (filters.Count > 0) {
                 query = " WHERE " + string.Join(" AND ", filters);
               }
@@ -554,7 +555,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
               command.Parameters.Clear();
               command.CommandText = "UPDATE log_event SET id_status = @id_status WHERE id = @id";
 
-              int idStatusProcessed = 909;
+              int idStatusProcessed = EnumStatus.PROCESSED_LOG_EVENT;
               command.Parameters.AddWithValue("@id_status", idStatusProcessed);
               command.Parameters.AddWithValue("@id", id);
 
@@ -591,7 +592,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
               command.Parameters.AddWithValue("@id", lastShownEventLogId);
             }
             filters.Add(" id_status = @id_status ");
-            command.Parameters.AddWithValue("@id_status", 901);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.UNPROCESSED_LOG_EVENT);
 
             // filters always holds the status filter, so this condition always holds.
             if (filters.Count > 0) query = " WHERE " + string.Join(" AND ", filters);

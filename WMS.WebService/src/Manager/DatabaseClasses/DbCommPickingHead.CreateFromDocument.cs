@@ -15,6 +15,7 @@ using WMS.WebService.Android.DatabaseClasses;
 using WMS.WebService.Manager.BusinessLogic;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.SupportClasses;
+using WMS.Domain.Enumerators;
 //using static WMS.Domain.Manager.Enums.EnumerationsDocumentHeadHelper;
 //using static WMS.Domain.Manager.Enums.EnumerationsMovementCommon;
 using DocumentHeadMethods = WMS.WebService.Android.BusinessLogic.DocumentHeadMethods;
@@ -242,7 +243,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.Parameters.AddWithValue("@confirmed", (pickingHead.confirmed) ? 1 : 0);
             command.Parameters.AddWithValue("@allow_partial", (pickingHead.allow_partial) ? 1 : 0);
             // Every return header starts in status 101.
-            command.Parameters.AddWithValue("@id_status", 101);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_DOCUMENT);
             command.Parameters.AddWithValue("@idt", transactionId);
             command.Parameters.AddWithValue("@analytic_id", pickingHead.analytic_id ?? (object)DBNull.Value);
             command.Parameters.AddWithValue("@blocked_in_erp", pickingHead.blocked_in_erp ?? (object)DBNull.Value);

@@ -19,6 +19,7 @@ using System.Transactions;
 //using WMS.Domain.Response.WMS_ResponeNormal;
 //using WMS.Domain.Response.Machine;
 using WMS.WebService.Manager.DatabaseClasses;
+using WMS.Domain.Enumerators;
 //using WMS.Domain.Manager.Helper;
 
 namespace WMS.WebService.Manager.DatabaseClasses
@@ -51,7 +52,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             // Parameters are cleared because the caller hands in a command that may still carry
             // parameters from earlier use.
             command.Parameters.Clear();
-            command.Parameters.AddWithValue("@id_status", 101);
+            command.Parameters.AddWithValue("@id_status", EnumStatus.ACTIVE_DOCUMENT);
 
             using (SqlDataReader reader = command.ExecuteReader())
             {

@@ -10,6 +10,7 @@ using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.WebService.Android.DatabaseClasses;
 using WMS.WebService.SupportClasses;
+using WMS.Domain.Enumerators;
 using ResponseProductList = WMS.Domain.Android.Response.ResponseProductList;
 
 namespace WMS.WebService.Manager.DatabaseClasses
@@ -43,7 +44,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 command.Parameters.AddWithValue("@custom_field_2_date", updatePickingHead.Custom_field_date_2 != null && updatePickingHead.Custom_field_date_2 > new DateTime(1900, 1, 1) ? updatePickingHead.Custom_field_date_2 : (object)DBNull.Value);
                 // A status of zero or less falls back to 105. Confirmed and allow_partial are
                 // always forced to 1 on this path.
-                command.Parameters.AddWithValue("@id_status", updatePickingHead.id_status > 0 ? updatePickingHead.id_status : 105);
+                command.Parameters.AddWithValue("@id_status", updatePickingHead.id_status > 0 ? updatePickingHead.id_status : EnumStatus.IN_MAKING_DOCUMENT);
                 command.Parameters.AddWithValue("@id", updatePickingHead.picking_head_id);
                 command.Parameters.AddWithValue("@id_payment_method", updatePickingHead.id_payment_method > 0 ? updatePickingHead.id_payment_method : (object)DBNull.Value);
                 command.Parameters.AddWithValue("@id_delivery_method", updatePickingHead.id_delivery_method > 0 ? updatePickingHead.id_delivery_method : (object)DBNull.Value);

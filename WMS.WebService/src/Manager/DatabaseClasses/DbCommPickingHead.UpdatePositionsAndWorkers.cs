@@ -23,6 +23,7 @@ using WMS.WebService.Android.DatabaseClasses;
 using WMS.WebService.Manager.BusinessLogic;
 using WMS.WebService.Manager.DatabaseClasses;
 using WMS.WebService.SupportClasses;
+using WMS.Domain.Enumerators;
 using ResponseProductList = WMS.Domain.Android.Response.ResponseProductList;
 
 namespace WMS.WebService.Manager.DatabaseClasses
@@ -85,7 +86,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                 updatePickingPosition.Product.product_type_id = 3;
                                 updatePickingPosition.Product.id_bookkeeping_type = 1;
                                 updatePickingPosition.Product.id_unit_of_measurement = 1;
-                                updatePickingPosition.Product.id_status = 701;
+                                updatePickingPosition.Product.id_status = EnumStatus.ACTIVE_PRODUCT;
 
                                 Product p = new DbCommProduct().MergeProduct(command, updatePickingPosition.Product, user_id);
 
@@ -400,7 +401,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 {
                     // Only status 1301 gets the stock and other order checks. Status 1309 goes to
                     // the reuse period check, and any other status is accepted as it is.
-                    if (ssccStatusId == 1301)
+                    if (ssccStatusId == EnumStatus.SSCC_ACTIVE)
                     {
                         command.CommandText = "SELECT COUNT(id) as stock_count FROM stock WHERE id_sscc = @id_sscc";
                         command.Parameters.AddWithValue("@id_sscc", ssccId);
@@ -442,8 +443,8 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                         command.Parameters.AddWithValue("@ssccId", ssccId);
                         command.Parameters.AddWithValue("@pickingHeadId", pickingHeadId);
-                        command.Parameters.AddWithValue("@id_status_active", 101);
-                        command.Parameters.AddWithValue("@id_status_in_making", 105);
+                        command.Parameters.AddWithValue("@id_status_active", EnumStatus.ACTIVE_DOCUMENT);
+                        command.Parameters.AddWithValue("@id_status_in_making", EnumStatus.IN_MAKING_DOCUMENT);
 
                         using (SqlDataReader ssccHeadReader = command.ExecuteReader())
                         {
@@ -460,7 +461,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                             return null;
                         }
                     }
-                    else if (ssccStatusId == 1309)
+                    else if (ssccStatusId == EnumStatus.SSCC_INACTIVE)
                     {
                         // The period is read as whole days. int.Parse throws if the setting is
                         // missing or not numeric, and the outer catch of the caller then fails the

@@ -207,7 +207,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 {
                     whereConditions.Add(" (product_barcode_2.barcode LIKE @barcode AND product_barcode_2.id_status = @product_barcode_2_id_status) ");
                     command.Parameters.AddWithValue("@barcode", string.Format("%{0}%", filterParameters.Barcode));
-                    command.Parameters.AddWithValue("@product_barcode_2_id_status", 401); // ID za active barcode
+                    command.Parameters.AddWithValue("@product_barcode_2_id_status", EnumStatus.ACTIVE_BARCODE); // ID za active barcode
                 }
 
                 // The same parameter is used for both code and name, so one term matches either
@@ -241,7 +241,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 if (filterParameters.ShowInactiveProducts != null)
                 {
                     whereConditions.Add(" product.id_status != @InactiveProductStatusId ");
-                    command.Parameters.AddWithValue("@InactiveProductStatusId", string.Format("{0}", 702));
+                    command.Parameters.AddWithValue("@InactiveProductStatusId", string.Format("{0}", EnumStatus.INACTIVE_PRODUCT));
                 }
             }
 

@@ -421,7 +421,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                         WHERE route_plan.id = @id AND picking_head.id_status = @status";
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id", routePlanId);
-                command.Parameters.AddWithValue("@status", 101);
+                command.Parameters.AddWithValue("@status", EnumStatus.ACTIVE_DOCUMENT);
                 using (SqlDataReader reader = command.ExecuteReader())
                 {
                     if (reader.Read())
@@ -1518,7 +1518,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 }
                 // @activeOrder is always added because the stock subquery uses it whether or not
                 // other filters are set.
-                command.Parameters.AddWithValue("@activeOrder", 101);
+                command.Parameters.AddWithValue("@activeOrder", EnumStatus.ACTIVE_DOCUMENT);
 
                 #endregion
 
@@ -1693,7 +1693,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 {
                     // 1109 is the status every listed route receives here. The change is logged
                     // once per route below rather than inside updateRoutePlanStatus.
-                    route.status = 1109;
+                    route.status = EnumStatus.CLOSED_ROUTE_PLAN;
                     this.updateRoutePlanStatus(route, command, false);
                     Log.Information(string.Format("closeRoute - User ID: {0}, Route plan ID: {1} - uspešno zaprto", userId, route.id));
                 }
