@@ -7,6 +7,7 @@ using System.Web;
 using WMS.Domain.Manager.Internal;
 using WMS.WebService.SupportClasses;
 using WMS.Domain.Enumerators;
+using WMS.Domain;
 
 namespace WMS.WebService.Manager.DatabaseClasses {
     public partial class DbCommDocumentHead {
@@ -176,8 +177,8 @@ namespace WMS.WebService.Manager.DatabaseClasses {
                 }
                 // The display names of the two custom fields come from document settings 1501 and
                 // 1511 for this document's ERP setting. A missing setting leaves the name null.
-                documentHead.custom_field_1_name = CommonFunctions.GetDocumentSetting(command, null, documentHead.document_erp_setting_id, null, false, 1501)?.String_value;
-                documentHead.custom_field_2_name = CommonFunctions.GetDocumentSetting(command, null, documentHead.document_erp_setting_id, null, false, 1511)?.String_value;
+                documentHead.custom_field_1_name = CommonFunctions.GetDocumentSetting(command, null, documentHead.document_erp_setting_id, null, false, IFC.DOCUMENT_SETTING.CUSTOM_FIELD_1_NAME)?.String_value;
+                documentHead.custom_field_2_name = CommonFunctions.GetDocumentSetting(command, null, documentHead.document_erp_setting_id, null, false, IFC.DOCUMENT_SETTING.CUSTOM_FIELD_2_NAME)?.String_value;
             }
             return documentHead;
         }

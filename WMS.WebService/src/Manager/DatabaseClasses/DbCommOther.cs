@@ -19,6 +19,7 @@ using Newtonsoft.Json;
 using System.Drawing.Printing;
 using System.Linq;
 using WMS.Domain.Enumerators;
+using WMS.Domain;
 
 namespace WMS.WebService.Manager.DatabaseClasses {
   public partial class DbCommOther {
@@ -322,7 +323,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
         using (SqlCommand command = connection.CreateCommand()) {
           connection.Open();
 
-          int shouldSaveNoteValue = CommonFunctions.GetDocumentSetting(command, null, null, Convert.ToInt32(document_head_id), false, 1039)?.Int_value ?? 0;
+          int shouldSaveNoteValue = CommonFunctions.GetDocumentSetting(command, null, null, Convert.ToInt32(document_head_id), false, IFC.DOCUMENT_SETTING.SET_DOCUMENT_NOTE_IF_POSITION_NOTE_FOR_SERIAL_OR_DATE_EXISTS)?.Int_value ?? 0;
 
           result = shouldSaveNoteValue == 1 || shouldSaveNoteValue == 2;
         }
@@ -353,7 +354,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
                 // The setting is loaded only if at least one position row carries a lot, lot-date
                 // or position note. Otherwise setting stays empty and nothing is merged.
                 if (DbCommHelper.GetStringFromReader(reader, "lot_note") != null || DbCommHelper.GetStringFromReader(reader, "lot_date_note") != null || DbCommHelper.GetStringFromReader(reader, "position_note") != null) {
-                  setting = CommonFunctions.GetDocumentSetting(null, connectionString, null, Convert.ToInt32(document_head_id), false, 1039);
+                  setting = CommonFunctions.GetDocumentSetting(null, connectionString, null, Convert.ToInt32(document_head_id), false, IFC.DOCUMENT_SETTING.SET_DOCUMENT_NOTE_IF_POSITION_NOTE_FOR_SERIAL_OR_DATE_EXISTS);
                 }
               }
             }

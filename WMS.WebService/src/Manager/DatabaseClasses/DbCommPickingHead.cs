@@ -179,7 +179,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                 }
 
                 // ČE JE NUJNO POSODOBIT VSE, KI NASTANEJO IZ RAZBITIJA NAROČILA
-                ResponseDocumentSetting split_picking = CommonFunctions.GetDocumentSetting(command, null, null, document_head.document_head_id, false, 2017);
+                ResponseDocumentSetting split_picking = CommonFunctions.GetDocumentSetting(command, null, null, document_head.document_head_id, false, IFC.DOCUMENT_SETTING.SPLIT_DOCUMENT_WITH_MULTIPLE_ORDERS_TO_MULTIPLE_DOCUMENTS);
 
                 List<int> document_head_ids = new List<int>();
                 // With setting 2017 equal to 1 the original order and every order split from it
