@@ -46,8 +46,8 @@ namespace WMS.WebService
         public bool ShowAllMessages = true;
         public WMS.Domain.AuthHeaderDomain header = new WMS.Domain.AuthHeaderDomain();
 
-        public static string connectionString = "Server=dbserver.example;Database=WMS_Development;Uid=<db-user>;Pwd=<db-password>";
-        public static string connectionStringSaopWSTEST = "Server=dbserver.example\\TESTINSTANCE;Database=WMS_SAOP_WS_TEST_05_2022;Uid=<db-user>;Pwd=<db-password>";
+        public static string connectionString = System.Web.Configuration.WebConfigurationManager.ConnectionStrings["ManagerApiDevelopment"]?.ConnectionString;
+        public static string connectionStringSaopWSTEST = System.Web.Configuration.WebConfigurationManager.ConnectionStrings["ManagerApiSaopWSTest"]?.ConnectionString;
 
 // OPERATIONAL METHODS ----------------------------------------------------------------------------------START---
 // Metode, ki vrnejo odgovor glede na izvedeno akcijo v WMS-u
