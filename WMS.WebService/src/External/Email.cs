@@ -101,7 +101,7 @@ namespace WMS.WebService.External
                 if (string.IsNullOrEmpty(sendEmailData.EmailList))
                 {
                     receiverAddress += getEmailParameters(connString);
-                    receiverAddress += getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
+                    receiverAddress += ';' + getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
                 }
                 else
                 {
@@ -218,7 +218,7 @@ namespace WMS.WebService.External
                 if (string.IsNullOrEmpty(sendEmailData.EmailList))
                 {
                     receiverAddress += getEmailParameters(connString);
-                    receiverAddress += getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
+                    receiverAddress += ';' + getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
                 }
                 else
                 {
@@ -336,7 +336,7 @@ namespace WMS.WebService.External
                 if (string.IsNullOrEmpty(sendEmailData.EmailList))
                 {
                     receiverAddress += getEmailParameters(connString);
-                    receiverAddress += getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
+                    receiverAddress += ';' + getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
                     // The POD contact, customer and picking delivery lookups each return either ""
                     // or a value that starts with ';'.
                     receiverAddress += getReceiverEmailFromPOD(connString, sendEmailData.HeadId);
@@ -503,7 +503,7 @@ namespace WMS.WebService.External
                 if (string.IsNullOrEmpty(sendEmailData.EmailList))
                 {
                     receiverAddress += getEmailParameters(connString);
-                    receiverAddress += getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
+                    receiverAddress += ';' + getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
                     receiverAddress += getCustomerEmail(connString, sendEmailData.HeadId);
                 }
                 else

@@ -1,14 +1,18 @@
 extern alias webservice;
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
+using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Request;
 using WMS.Tests.WebServiceHost;
 using Xunit;
 using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
 using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
+using Email = webservice::WMS.WebService.External.Email;
 using ExportDocument = webservice::WMS.WebService.Komunikator.ExportDocument;
 using MasterDataMethods = webservice::WMS.WebService.Manager.BusinessLogic.MasterDataMethods;
 
@@ -138,6 +142,51 @@ namespace WMS.Tests.Outside
             Assert.True(first > day.AddHours(6) && second > day.AddHours(6) && first != second);
             Assert.True(back > first.AddMinutes(10) && back > second.AddMinutes(10));
             Assert.Contains("\"address\":\"Titov trg 3, Koper\"", (string)db.Scalar("SELECT encoded_polyline_object FROM route_plan WHERE id = @p0", route));
+        }
+
+        // The general settings' receiver and the e-mail rule's address each get the new-document mail,
+        // from an SMTP server on a free port that answers 250 to each command and keeps each RCPT TO.
+        [Fact]
+        public void NewDocumentInQueueMail_GoesToTheGeneralReceiverAndTheRulesAddress()
+        {
+            var smtp = new TcpListener(IPAddress.Loopback, 0);
+            smtp.Start();
+            var recipients = new List<string>();
+            Task.Run(() =>
+            {
+                try
+                {
+                    while (true)
+                        using (var client = smtp.AcceptTcpClient())
+                        using (var reader = new StreamReader(client.GetStream()))
+                        using (var writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                        {
+                            writer.WriteLine("220 test");
+                            for (string line; (line = reader.ReadLine()) != null && !line.StartsWith("QUIT");)
+                            {
+                                if (line.StartsWith("RCPT TO:"))
+                                    recipients.Add(line.Substring(8).Trim('<', '>'));
+                                if (line == "DATA")
+                                {
+                                    writer.WriteLine("354 go on");
+                                    while (reader.ReadLine() is string data && data != ".") { }
+                                }
+                                writer.WriteLine("250 ok");
+                            }
+                            writer.WriteLine("221 bye");
+                        }
+                }
+                catch (Exception) { }
+            });
+            db.Scalar("UPDATE general_setting SET email_stmp_server = '127.0.0.1', email_stmp_server_port = @p0, email_sender_address = 'wms@example.test', email_receiver_address = 'office@example.test', email_smtp_authenticate_user = false", ((IPEndPoint)smtp.LocalEndpoint).Port);
+            db.Scalar("UPDATE email_event_setting SET enabled = true, email = 'stock@example.test', subject = 'Queue' WHERE event = 'NEW_DOCUMENT_IN_WAITING_QUEUE'");
+            int head = NewIssuePickingDocument("IZ-MAIL-1");
+
+            bool sent = new Email().SendEmail(new SendEmailData { EventType = "NEW_DOCUMENT_IN_WAITING_QUEUE", HeadId = head.ToString() }, db.ConnectionString);
+            smtp.Stop();
+
+            Assert.True(sent);
+            Assert.Equal(new[] { "office@example.test", "stock@example.test" }, recipients);
         }
     }
 }
