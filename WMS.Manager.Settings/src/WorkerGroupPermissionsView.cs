@@ -467,6 +467,7 @@ namespace WMS.Manager.Settings
 
                 if (workerGroupList.Count > 1) 
                 {
+                    menu.Items.Add(CreateSubMenuWorkerGroupsPermissionDelegation(workerGroupList));
                 }
             }
         }

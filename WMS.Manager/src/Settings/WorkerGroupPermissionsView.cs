@@ -571,7 +571,8 @@ namespace WMS.Manager.Settings
         }
 
         /// <summary>
-        /// Removes the default row menu items from the group grid.
+        /// Replaces the default row menu items of the group grid: with several groups selected, by
+        /// the permission delegation for them.
         /// </summary>
         private void gvWorkerGroups_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
         {
@@ -585,6 +586,8 @@ namespace WMS.Manager.Settings
                 {
                     workerGroup.Add((WorkerGroup)gvWorkerGroups.GetRow(selectedRows[i]));
                 }
+                if (workerGroup.Count > 1)
+                    gridViewMenu.Items.Add(CreateSubMenuWorkerGroupsPermissionDelegation(workerGroup));
             }
         }
 
