@@ -77,10 +77,9 @@ namespace WMS.Manager.Settings
             {
                 if (_workerGroupPermissionsList == null || _workerGroupPermissionsList.Count == 0)
                 {
-                    // The first group's permission objects are added as they are, so the merged
-                    // rows are those same objects. Blanking a mixed flag below writes null into
-                    // the first group's own permissions too.
-                    _workerGroupPermissionsList.AddRange(_selectedWorkerGroupList[j].WorkerGroupPermissions);
+                    // The merged rows start as copies of the first group's permissions, so
+                    // blanking a mixed flag below leaves the group's own permissions as they are.
+                    _workerGroupPermissionsList.AddRange(JsonConvert.DeserializeObject<List<WorkerGroupPermissions>>(JsonConvert.SerializeObject(_selectedWorkerGroupList[j].WorkerGroupPermissions)));
                 }
                 else
                 {
@@ -119,11 +118,10 @@ namespace WMS.Manager.Settings
             {
                 for (int i = 0; i < _selectedWorkerGroupList[j].WorkerGroupPermissions.Count; i++)
                 {
-                    // Only flags that are no longer mixed are copied back. A row left blank keeps
-                    // each group's own value, except for the first group, whose objects are the
-                    // merged rows.
+                    // Only flags that are no longer mixed are copied back, into each group's own
+                    // permission. A row left blank keeps each group's own value.
                     if (_workerGroupPermissionsList[i].Bit_value != null)
-                        _selectedWorkerGroupList[j].WorkerGroupPermissions[i] = _workerGroupPermissionsList[i];
+                        _selectedWorkerGroupList[j].WorkerGroupPermissions[i].Bit_value = _workerGroupPermissionsList[i].Bit_value;
                 }
             }
             foreach(var workerGroup in _selectedWorkerGroupList)

@@ -273,6 +273,52 @@ namespace WMS.Tests.Manager
             Assert.Equal("Moderatorji", service.Scalar("SELECT name FROM worker_group WHERE id = 2"));
         }
 
+        // Worker group permissions, as MainForm opens it: Admin and Moderator selected, their
+        // permissions delegated from the row menu and saved with a mixed flag left blank keep each
+        // group's own flag and values.
+        [Fact]
+        public void WorkerGroupPermissions_TwoGroupsDelegatedAndSaved_KeepEachGroupsOwnValues()
+        {
+            service.Scalar(@"DELETE FROM worker_group_permission WHERE id_worker_group = 2;
+                INSERT INTO worker_group_permission (id_worker_group, id_permission_type, int_value, string_value, decimal_value, bit_value)
+                SELECT 2, id_permission_type, CASE WHEN id_permission_type = 2 THEN 7 ELSE int_value END, string_value, decimal_value, bit_value AND id_permission_type <> 1 FROM worker_group_permission WHERE id_worker_group = 1");
+            string caption = new WMS.Manager.Common.Settings.LocalisedString(service.Settings.CInfo).GetString("WorkerGroupPermissionsView_FormTitle");
+            bool clicked = false, saved = false;
+            ManagerWebService.Run(() => new WMS.Manager.Settings.WorkerGroupPermissionsView(service.Settings, new RibbonControl()), f =>
+            {
+                var grid = Field<GridControl>(f, "gcWorkerGroups");
+                var list = grid.DataSource as List<WorkerGroup>;
+                if (!clicked && list != null && list.Count(g => g.group_id <= 2 && g.WorkerGroupPermissions?.Count > 0) == 2)
+                {
+                    clicked = true;
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvWorkerGroups");
+                        view.ClearSelection();
+                        view.SelectRow(list.FindIndex(g => g.group_id == 1));
+                        view.SelectRow(list.FindIndex(g => g.group_id == 2));
+                        DevExpress.Utils.Menu.DXMenuItem item = null;
+                        view.PopupMenuShowing += (s, e) => item = e.Menu.Items.Single(i => i.Caption == caption);
+                        DataGridView rows = grid.Controls.OfType<DataGridView>().First();
+                        var cell = rows.GetCellDisplayRectangle(0, list.FindIndex(g => g.group_id == 2), false);
+                        typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
+                        PerformClick(item);
+                    }));
+                }
+                var dialog = Application.OpenForms.OfType<WMS.Manager.Settings.SelectWorkerGroupPermissions>().FirstOrDefault();
+                if (!saved && dialog != null)
+                {
+                    saved = true;
+                    dialog.BeginInvoke((System.Action)(() => Field<SimpleButton>(dialog, "btnSave").PerformClick()));
+                }
+                return saved && dialog == null;
+            }, f => f.ShowDialog());
+
+            Assert.True(saved);
+            Assert.Equal("1:True 2:False", service.Scalar("SELECT string_agg(id_worker_group || ':' || initcap(bit_value::text), ' ' ORDER BY id_worker_group) FROM worker_group_permission WHERE id_permission_type = 1 AND id_worker_group <= 2"));
+            Assert.Equal("1:0 2:7", service.Scalar("SELECT string_agg(id_worker_group || ':' || int_value, ' ' ORDER BY id_worker_group) FROM worker_group_permission WHERE id_permission_type = 2 AND id_worker_group <= 2"));
+        }
+
         // Hidden settings > New, on a workstation in Slovenian: a decimal value typed with a point,
         // 1.5, is stored as 1.5.
         [Fact]
