@@ -26,7 +26,8 @@ namespace WMS.Manager {
 
         private void btnAdminLogin_Click(object sender, EventArgs e)
         {
-            if(textToMD5Hash(teAdminPassword.Text) == "a13dbdee367e8176242cc839eaf7e4f1")
+            // The admin password's MD5 is the setting AdminPasswordMD5 of Settings.config.
+            if(textToMD5Hash(teAdminPassword.Text) == _settings.GetProtectedSetting("AdminPasswordMD5"))
             {
                 this.success = true;
                 this.Close();
