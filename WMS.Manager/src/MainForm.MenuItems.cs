@@ -192,7 +192,7 @@ namespace WMS.Manager
                 siDialog.Location = new Point(this.Width - siDialog.Width - 50, 50);
                 if (siDialog.ShowDialog() == DialogResult.OK)
                 {
-                    if (siDialog.EditValue != null && (siDialog.EditValue.ToString() == "<ADMIN_USER>" || siDialog.EditValue.ToString() == "<ADMIN_PASSWORD>"))
+                    if (siDialog.EditValue != null && (siDialog.EditValue.ToString() == _settings.GetProtectedSetting("AdminUser") || siDialog.EditValue.ToString() == _settings.GetProtectedSetting("AdminPassword")))
                     {
                         ribbonSettingsPanel.Visible = true;
                         ribbonAdminPanel.Visible = true;
@@ -407,7 +407,7 @@ namespace WMS.Manager
             siDialog.Location = new Point(this.Width - siDialog.Width - 50, 50);
             if (siDialog.ShowDialog() == DialogResult.OK)
             {
-                if (siDialog.EditValue != null && (siDialog.EditValue.ToString() == "<ADMIN_USER>" || siDialog.EditValue.ToString() == "<ADMIN_PASSWORD>"))
+                if (siDialog.EditValue != null && (siDialog.EditValue.ToString() == _settings.GetProtectedSetting("AdminUser") || siDialog.EditValue.ToString() == _settings.GetProtectedSetting("AdminPassword")))
                 {
                     var f = new AdministrationTools(_settings, ribbon);
                     f.MdiParent = this;
