@@ -337,7 +337,7 @@ namespace WMS.Manager
                         GetShippingLabelsForSingleShipment getLabels = new GetShippingLabelsForSingleShipment()
                         {
                             ShipmentId = _shipmentResponse.CreatedShipmentId,
-                            ApiKey = "<OVERSEAS_EXPRESS_API_KEY>"
+                            ApiKey = _settings.GetProtectedSetting("OverseasExpressApiKey")
                         };
                         HttpResponseMessage response = await client2.PostAsync(apiBaseAddress + getLabelsUri,
                             new StringContent(JsonConvert.SerializeObject(getLabels), Encoding.UTF8, "application/json"));
@@ -395,7 +395,7 @@ namespace WMS.Manager
             res.RemarkPickup = "test opomba na pickup";
             res.IsCargo = false;
             res.ReturnDocument = false;
-            res.ApiKey = "<OVERSEAS_EXPRESS_API_KEY>";
+            res.ApiKey = _settings.GetProtectedSetting("OverseasExpressApiKey");
             return res;
         }
       
