@@ -989,12 +989,21 @@ namespace WMS.WebService
             }
         }
 
-        public PantheonSetting GetPantheonSettings(string connString)
+        /// <summary>
+        /// The Pantheon connection string holds its login, so the Manager sends it in the Conn-String
+        /// header, escaped as a URI data string, and not in the URL.
+        /// </summary>
+        private static string PantheonConnString()
+        {
+            return Uri.UnescapeDataString(System.ServiceModel.Web.WebOperationContext.Current.IncomingRequest.Headers["Conn-String"] ?? "");
+        }
+
+        public PantheonSetting GetPantheonSettings()
         {
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                return MasterDataMethods.GetPantheonSettings(connString);              
+                return MasterDataMethods.GetPantheonSettings(PantheonConnString());              
             }
             catch (Exception ex)
             {
@@ -1003,12 +1012,12 @@ namespace WMS.WebService
             }
         }
 
-        public bool UpdatePantheonSettings(string connString, PantheonSetting pantheonSetting)
+        public bool UpdatePantheonSettings(PantheonSetting pantheonSetting)
         {
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                return MasterDataMethods.UpdatePantheonSettings(connString, pantheonSetting);
+                return MasterDataMethods.UpdatePantheonSettings(PantheonConnString(), pantheonSetting);
             }
             catch (Exception ex)
             {
@@ -1017,12 +1026,12 @@ namespace WMS.WebService
             }
         }
 
-        public bool SyncDatabaseInsert(string connString, DatabaseSync dbSyncObject)
+        public bool SyncDatabaseInsert(DatabaseSync dbSyncObject)
         {
             try
             {
                 AuthHeader authh = new AuthHeader(this.header);
-                return MasterDataMethods.SyncDatabaseInsert(connString, dbSyncObject, this.header.user_id);
+                return MasterDataMethods.SyncDatabaseInsert(PantheonConnString(), dbSyncObject, this.header.user_id);
             }
             catch (Exception ex)
             {

@@ -65,15 +65,6 @@ namespace WMS.Manager.Settings
             if (setting.cIsNegStock == null) btnSave_Click(null, null);
         }
 
-        private string ParseFilterQueryForUrl()
-        {
-            Dictionary<string, string> printDimensions = new Dictionary<string, string>() { };
-
-            if (!string.IsNullOrEmpty(_pantheonDatabaseConnectionString)) printDimensions.Add("connString=", _pantheonDatabaseConnectionString);
-
-            return UriFriendly.getParameterString(printDimensions);
-        }
-
         private async System.Threading.Tasks.Task getPantheonDatabaseConnectionString()
         {
             try
@@ -91,7 +82,13 @@ namespace WMS.Manager.Settings
                         XtraMessageBox.Show(ls.GetString("EditPantheonSettings_pantheon_connection_error"));
                         Close();
                     } 
-                    else _pantheonDatabaseConnectionString = connectionString;
+                    else
+                    {
+                        _pantheonDatabaseConnectionString = connectionString;
+                        // It holds the Pantheon login, so this form's requests carry it in a header, not in their URL.
+                        apiService.Client.DefaultRequestHeaders.Remove("Conn-String");
+                        apiService.Client.DefaultRequestHeaders.Add("Conn-String", Uri.EscapeDataString(connectionString));
+                    }
                     
                     Cursor = Cursors.Default;
                 }
@@ -121,7 +118,7 @@ namespace WMS.Manager.Settings
 
                 if (!string.IsNullOrEmpty(_pantheonDatabaseConnectionString))
                 {
-                    HttpResponseMessage response = await apiService.Client.GetAsync("pantheon-settings/get"+ParseFilterQueryForUrl());
+                    HttpResponseMessage response = await apiService.Client.GetAsync("pantheon-settings/get");
 
                     if (response.IsSuccessStatusCode)
                     {
@@ -163,7 +160,7 @@ namespace WMS.Manager.Settings
 
                 if (!string.IsNullOrEmpty(_pantheonDatabaseConnectionString))
                 {
-                    var response = await apiService.Client.PostAsJsonAsync<PantheonSetting>("pantheon-settings/update" + ParseFilterQueryForUrl(), pantheonSetting);
+                    var response = await apiService.Client.PostAsJsonAsync<PantheonSetting>("pantheon-settings/update", pantheonSetting);
 
                     if (response.IsSuccessStatusCode)
                     {

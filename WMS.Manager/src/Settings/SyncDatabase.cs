@@ -47,18 +47,6 @@ namespace WMS.Manager.Settings
         }
 
         /// <summary>
-        /// This builds the query string for sync-database/insert. When the connection string is
-        /// empty nothing is added, so the request goes out without connString.
-        /// </summary>
-        private string ParseFilterQueryForUrl()
-        {
-            System.Collections.Generic.Dictionary<string, string> urlParams = new System.Collections.Generic.Dictionary<string, string>();
-            if (!string.IsNullOrEmpty(_pantheonDatabaseConnectionString)) urlParams.Add("connString=", _pantheonDatabaseConnectionString);
-
-            return UriFriendly.getParameterString(urlParams);
-        }
-
-        /// <summary>
         /// This fetches the accounting connection string from the server on every call. On an error
         /// response, an exception or the empty-credential value, the field keeps its previous
         /// value. Callers check that field, not a return value.
@@ -88,6 +76,9 @@ namespace WMS.Manager.Settings
                     else
                     {
                         _pantheonDatabaseConnectionString = connectionString;
+                        // It holds the Pantheon login, so this form's requests carry it in a header, not in their URL.
+                        apiService.Client.DefaultRequestHeaders.Remove("Conn-String");
+                        apiService.Client.DefaultRequestHeaders.Add("Conn-String", Uri.EscapeDataString(connectionString));
                     }
 
                     Cursor = Cursors.Default;
@@ -126,7 +117,7 @@ namespace WMS.Manager.Settings
                 // already told. Nothing is posted.
                 if (!string.IsNullOrEmpty(_pantheonDatabaseConnectionString))
                 {
-                    HttpResponseMessage response = await apiService.Client.PostAsJsonAsync("sync-database/insert" + ParseFilterQueryForUrl(), dbSyncObject);
+                    HttpResponseMessage response = await apiService.Client.PostAsJsonAsync("sync-database/insert", dbSyncObject);
                     if (response.IsSuccessStatusCode)
                     {
                         string responseData = response.Content.ReadAsStringAsync().Result;

@@ -837,16 +837,16 @@ namespace WMS.WebService.Interfaces
 		#region Sync Database
 
 		/// <summary>
-		/// Servis za umetanje u sync bazu.
+		/// Servis za umetanje u sync bazu. Connection string ka pantheon bazi ide u headeru
+		/// Conn-String (URI-escaped), ne u URL-u.
 		/// </summary>
-		/// <param name="connString">Connection string ka pantheon bazi.</param>
 		/// <param name="dbSyncObject">DatabaseSync object koji ide u bazu.</param>
 		[OperationContract]
 		[WebInvoke(Method = "POST",
-		   UriTemplate = "sync-database/insert?connString={connString}",
+		   UriTemplate = "sync-database/insert",
 		   ResponseFormat = WebMessageFormat.Json,
 		   RequestFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Bare)]
-		bool SyncDatabaseInsert(string connString, DatabaseSync dbSyncObject);
+		bool SyncDatabaseInsert(DatabaseSync dbSyncObject);
 
 		#endregion Sync Database
 
@@ -868,30 +868,31 @@ namespace WMS.WebService.Interfaces
 		#region GetPantheonSettings
 
 		/// <summary>
-		/// Getter pantheonSettings by connString proveren i checkiran.
+		/// Getter pantheonSettings by connString proveren i checkiran. connString ide u headeru
+		/// Conn-String (URI-escaped), ne u URL-u.
 		/// </summary>
 		[OperationContract]
-		[WebGet(UriTemplate = "pantheon-settings/get?connString={connString}",
+		[WebGet(UriTemplate = "pantheon-settings/get",
 		   ResponseFormat = WebMessageFormat.Json,
 		   RequestFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Bare)]
-		PantheonSetting GetPantheonSettings(string connString);
+		PantheonSetting GetPantheonSettings();
 
 		#endregion GetPantheonSettings
 
 		#region UpdatePantheonSettings
 
 		/// <summary>
-		/// Amdin može da ažuira pantheon setting proveren i checkiran.
+		/// Amdin može da ažuira pantheon setting proveren i checkiran. Proveren connString ide u
+		/// headeru Conn-String (URI-escaped), ne u URL-u.
 		/// </summary>
-		/// <param name="connString">Proveren connString.</param>
 		/// <param name="pantheonSetting">Novi pantheon setting koji ide u bazu.</param>
 		/// <returns>True/False</returns>
 		[OperationContract]
 		[WebInvoke(Method = "POST",
-		   UriTemplate = "pantheon-settings/update?connString={connString}",
+		   UriTemplate = "pantheon-settings/update",
 		   ResponseFormat = WebMessageFormat.Json,
 		   RequestFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Bare)]
-		bool UpdatePantheonSettings(string connString, PantheonSetting pantheonSetting);
+		bool UpdatePantheonSettings(PantheonSetting pantheonSetting);
 		#endregion UpdatePantheonSettings
 
 		#endregion Pantheon Settings

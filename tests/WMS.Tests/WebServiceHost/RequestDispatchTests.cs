@@ -43,15 +43,13 @@ namespace WMS.Tests.WebServiceHost
             Assert.Equal("true", body);
         }
 
-        // EditPantheonSettings sends the connection string escaped; GetPantheonSettings opens it: here the
-        // host's own database, which has no Pantheon table (a cut "Server" would not parse).
+        // MergeCustomer reads its customer as JSON from the query, escaped (a value cut at = or & would not parse).
         [Fact]
         public void QueryValue_WithEncodedEquals_ArrivesWhole()
         {
             string body;
-            string connString = "Server=127.0.0.1;Database=" + RunningWebService.Database + ";Uid=postgres;Pwd=postgres";
-            Assert.Equal(HttpStatusCode.InternalServerError, service.Send("ManagerMasterDataApi.svc/pantheon-settings/get?connString=" + Uri.EscapeDataString(connString), true, out body));
-            Assert.Contains("relation \\\"_wms_pa_import_settings\\\" does not exist", body);
+            Assert.Equal(HttpStatusCode.OK, service.Send("ManagerMasterDataApi.svc/customer/merge?customer=" + Uri.EscapeDataString("{\"name\":\"A=B&C\"}"), true, out body));
+            Assert.Equal("A=B&C", service.Sql("SELECT name FROM customer WHERE name LIKE 'A=%'"));
         }
     }
 }
