@@ -280,8 +280,8 @@ namespace WMS.Manager.Warehouse
                         loc.GroupName = _group.GroupName;
                 }
 
-                // The response body is read as a boolean, but that value is not checked. Any
-                // success status closes the form with OK.
+                // The response body is read as a boolean: only true closes the form with OK, on
+                // false it stays open.
                 HttpResponseMessage response = await apiService.Client.PostAsJsonAsync("location_group/add", _locationsList);
 
                 if (response.IsSuccessStatusCode)
@@ -293,8 +293,11 @@ namespace WMS.Manager.Warehouse
                         var success = JsonConvert.DeserializeObject<Boolean>(responseData);
                         this.Cursor = Cursors.Default;
 
-                        this.DialogResult = DialogResult.OK;
-                        this.Close();
+                        if (success)
+                        {
+                            this.DialogResult = DialogResult.OK;
+                            this.Close();
+                        }
                     }
                     catch (Exception exx)
                     {
@@ -346,8 +349,11 @@ namespace WMS.Manager.Warehouse
                         var success = JsonConvert.DeserializeObject<Boolean>(responseData);
                         this.Cursor = Cursors.Default;
 
-                        this.DialogResult = DialogResult.OK;
-                        this.Close();
+                        if (success)
+                        {
+                            this.DialogResult = DialogResult.OK;
+                            this.Close();
+                        }
                     }
                     catch (Exception exx)
                     {
