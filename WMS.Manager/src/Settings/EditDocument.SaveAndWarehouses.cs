@@ -480,7 +480,7 @@ namespace WMS.Manager.Settings
                             _document.allow_connecting_multiple_documents = ceAllowConnectingMultipleDocuments.Checked;
                             _document.export_position_note_to_saop_work_order = ceExportPositionNoteToSaopWorkOrder.Checked;
                             _document.export_document_note_to_saop_work_order = ceExportDocumentNoteToSaopWorkOrder.Checked;
-                            _document.export_document_note_to_saop_work_order = ceExportDocumentAsIssueWithConsignmentWarehouse.Checked;
+                            _document.export_document_as_issue_with_consignment_warehouse = ceExportDocumentAsIssueWithConsignmentWarehouse.Checked;
                             _document.automatic_product_confirm = this.ceAutomaticProductConfirm.Checked;
                             _document.block_document_close_if_not_100_completed = this.ceBlockDocumentCloseIfNot100Completed.Checked;
                             _document.allow_negative_amount_on_position = ceAllowNegativeAmountOnPosition.Checked;
