@@ -383,6 +383,21 @@ namespace WMS.Tests.WebServiceHost
                 Assert.Contains("\"product_id\":" + product + ",", body);
             }
         }
+
+        // A batch of stock taken into the scanner's transfer buffer is answered as done once it is saved.
+        [Fact]
+        public void BatchStockTransfer_OfStockOnHand_IsAnsweredAsDone()
+        {
+            int product = Convert.ToInt32(service.Sql("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('BATCH-MOVE', 'BATCH-MOVE', 1, 1, 701)"));
+            int location = Convert.ToInt32(service.Sql("INSERT INTO location (code, name, barcode, id_location_type, id_status, blockade, id_location_root) OUTPUT INSERTED.id VALUES ('BATCH-MOVE', 'BATCH-MOVE', 'BATCH-MOVE', 1, 801, false, 1)"));
+            service.Sql("INSERT INTO stock (id_product, id_location, amount) VALUES (@p0, @p1, 5)", product, location);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidStockTransferApi.svc/CreateNewBatchStockTransfer", out body, method: "POST",
+                json: "{\"requestStockTransferList\":[{\"id_product\":" + product + ",\"id_location\":" + location + ",\"new_amount\":2,\"id_worker\":1}]}"));
+
+            Assert.Equal(1, Convert.ToInt32(service.Sql("SELECT COUNT(*) FROM stock_transfer WHERE id_product = @p0", product)));
+            Assert.True(JsonConvert.DeserializeObject<ResponseBoolean>(body).boolVal);
+        }
     }
 
     public class TerminalLicenceTests : IClassFixture<TerminalLicenceWebService>

@@ -209,6 +209,7 @@ namespace WMS.WebService.Android.BusinessLogic
                                 }
                             }
                             sqlTran.Commit();
+                            result.boolVal = true;
                         }
                     }
                 }
