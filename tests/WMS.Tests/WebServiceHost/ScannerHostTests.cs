@@ -398,6 +398,29 @@ namespace WMS.Tests.WebServiceHost
             Assert.Equal(1, Convert.ToInt32(service.Sql("SELECT COUNT(*) FROM stock_transfer WHERE id_product = @p0", product)));
             Assert.True(JsonConvert.DeserializeObject<ResponseBoolean>(body).boolVal);
         }
+
+        // The scanner's positions of an order each carry the last booking of the document positions picked from
+        // them (the second position's picked first).
+        [Fact]
+        public void OrderPositions_CarryTheLastBookingPickedFromThem()
+        {
+            int order = Convert.ToInt32(service.Sql("INSERT INTO picking_head (erp_head, id_status) OUTPUT INSERTED.id VALUES ('ORDER-LAST', 1)"));
+            int first = Convert.ToInt32(service.Sql("INSERT INTO picking_position (id_picking_head, id_product) OUTPUT INSERTED.id VALUES (@p0, 1)", order));
+            int second = Convert.ToInt32(service.Sql("INSERT INTO picking_position (id_picking_head, id_product) OUTPUT INSERTED.id VALUES (@p0, 1)", order));
+            int head = Convert.ToInt32(service.Sql("INSERT INTO document_head (wms_head_number, id_status) OUTPUT INSERTED.id VALUES ('ORDER-LAST', 101)"));
+            foreach (int position in new[] { second, first })
+            {
+                int picked = Convert.ToInt32(service.Sql("INSERT INTO document_position (id_document_head, id_product, id_picking_position) OUTPUT INSERTED.id VALUES (@p0, 1, @p1)", head, position));
+                service.Sql("INSERT INTO document_position_detail (id_document_position, amount, idt) VALUES (@p0, 2, @p1)", picked, 90000 + position);
+            }
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/order/" + order + "/document-positions-by-product-id?productId=", out body));
+
+            var positions = JsonConvert.DeserializeObject<ResponsePickingPositionList>(body).pickingPositionList;
+            Assert.Equal(2, positions.Count);
+            foreach (var position in positions)
+                Assert.Equal(90000 + position.id, position.document_position_detail_idt);
+        }
     }
 
     public class TerminalLicenceTests : IClassFixture<TerminalLicenceWebService>
