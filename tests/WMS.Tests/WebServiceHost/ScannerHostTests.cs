@@ -399,10 +399,10 @@ namespace WMS.Tests.WebServiceHost
             Assert.True(JsonConvert.DeserializeObject<ResponseBoolean>(body).boolVal);
         }
 
-        // The scanner's positions of an order each carry the last booking of the document positions picked from
-        // them (the second position's picked first).
+        // The scanner's positions of an order each carry the order as their head and the last booking of the
+        // document positions picked from them (the second position's picked first).
         [Fact]
-        public void OrderPositions_CarryTheLastBookingPickedFromThem()
+        public void OrderPositions_CarryTheirOrderAndTheLastBookingPickedFromThem()
         {
             int order = Convert.ToInt32(service.Sql("INSERT INTO picking_head (erp_head, id_status) OUTPUT INSERTED.id VALUES ('ORDER-LAST', 1)"));
             int first = Convert.ToInt32(service.Sql("INSERT INTO picking_position (id_picking_head, id_product) OUTPUT INSERTED.id VALUES (@p0, 1)", order));
@@ -419,7 +419,10 @@ namespace WMS.Tests.WebServiceHost
             var positions = JsonConvert.DeserializeObject<ResponsePickingPositionList>(body).pickingPositionList;
             Assert.Equal(2, positions.Count);
             foreach (var position in positions)
+            {
+                Assert.Equal(order, position.document_head_id);
                 Assert.Equal(90000 + position.id, position.document_position_detail_idt);
+            }
         }
     }
 

@@ -298,7 +298,8 @@ public partial class DbCommPosition
 				ResponsePickingPosition item = new ResponsePickingPosition
 				{
 					id = DbCommHelper.GetIntFromReader(sqlDataReader, "id"),
-					document_head_id = DbCommHelper.GetIntFromReader(sqlDataReader, "id_document_head"),
+					// The order is the head its positions are booked on (CreateNewOrderPosition).
+					document_head_id = DbCommHelper.GetIntFromReader(sqlDataReader, "id_picking_head"),
 					product_id = DbCommHelper.GetIntFromReader(sqlDataReader, "id_product"),
 					sum_amount = DbCommHelper.GetDecimalFromReader(sqlDataReader, "expected_amount"),
 					product_code = DbCommHelper.GetStringFromReader(sqlDataReader, "product_code"),
