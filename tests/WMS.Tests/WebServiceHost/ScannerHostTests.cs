@@ -399,6 +399,21 @@ namespace WMS.Tests.WebServiceHost
             Assert.True(JsonConvert.DeserializeObject<ResponseBoolean>(body).boolVal);
         }
 
+        // The scanner's list of a document type's documents gives each document the amount booked on it.
+        [Fact]
+        public void DocumentList_GivesTheAmountBookedOnEachDocument()
+        {
+            int product, location, head = NewReceive("LIST-SUM", out product, out location);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, Book(head, product, location, 2, out body));
+            Assert.Equal(HttpStatusCode.OK, Book(head, product, location, 3, out body));
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/document_heads/1/" + service.Sql("SELECT id_document_erp_setting FROM document_head WHERE id = @p0", head) + "?document_head_id=", out body));
+
+            var documents = JsonConvert.DeserializeObject<ResponseDocumentHeadList>(body).documentHeadList;
+            Assert.Single(documents);
+            Assert.Equal(5m, documents[0].document_sum_amount);
+        }
+
         // The scanner's positions of an order each carry the order as their head and the last booking of the
         // document positions picked from them (the second position's picked first).
         [Fact]

@@ -86,7 +86,8 @@ namespace WMS.WebService.Android.BusinessLogic
                                         document_head.insert_date, document_head.close_date, location_to.blockade location_to_blockade, location_from.blockade location_from_blockade,
                                         ph.note, ph.internal_note, document_head.custom_field_1, document_head.custom_field_2, document_erp_setting.id_document_type, document_head.custom_field_1_date, document_head.custom_field_2_date, 
                                         phd.name delivery_customer_name, phd.city delivery_customer_city, phd.postal_code delivery_customer_postal_code, phd.country delivery_customer_country, 
-                                        phd.country_code delivery_customer_country_code, phd.delivery_note, phd.address delivery_customer_address, route_plan.id route_plan_id, route_plan.id_worker route_plan_id_worker, pickingLink.id_document_type AS pickingDocumentType
+                                        phd.country_code delivery_customer_country_code, phd.delivery_note, phd.address delivery_customer_address, route_plan.id route_plan_id, route_plan.id_worker route_plan_id_worker, pickingLink.id_document_type AS pickingDocumentType,
+                                        (SELECT SUM(document_position_detail.amount) FROM document_position JOIN document_position_detail ON document_position_detail.id_document_position = document_position.id WHERE document_position.id_document_head = document_head.id) AS document_sum_amount
                                         FROM document_head WITH (NOLOCK)
                                         LEFT JOIN customer WITH (NOLOCK) ON customer.id = document_head.id_customer 
                                         LEFT JOIN document_erp_setting  WITH (NOLOCK) ON document_erp_setting.id = document_head.id_document_erp_setting 
