@@ -90,8 +90,9 @@ namespace WMS.WebService.Android.DatabaseClasses
 
 
         /// <summary>
-        /// Saves the position note and, when the document's setting value is 1, also appends that
-        /// note to the document head note. Only the first row of the joined lookup is read.
+        /// Saves the position note and, when the document's setting
+        /// SET_DOCUMENT_NOTE_IF_POSITION_NOTE_FOR_SERIAL_OR_DATE_EXISTS is 1, also appends that note to
+        /// the document head note. Only the first row of the joined lookup is read.
         /// </summary>
         internal static bool InsertDocumentPositionNote(SqlCommand command, int document_position_id, string document_position_note, int worker_id)
         {
@@ -103,11 +104,12 @@ namespace WMS.WebService.Android.DatabaseClasses
                 command.CommandText = @"SELECT document_setting.int_value, document_note.message, document_head.id FROM document_position
                                         LEFT JOIN document_head ON document_head.id = document_position.id_document_head
                                         LEFT JOIN document_erp_setting ON document_erp_setting.id = document_head.id_document_erp_setting  
-                                        LEFT JOIN document_setting ON document_setting.id_document_erp_setting = document_erp_setting.id
+                                        LEFT JOIN document_setting ON document_setting.id_document_erp_setting = document_erp_setting.id AND document_setting.id_setting_type = @id_setting_type
                                         LEFT JOIN document_note on document_note.id_document_head = document_head.id
                                         WHERE document_position.id = @id_document_position";
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id_document_position", document_position_id);
+                command.Parameters.AddWithValue("@id_setting_type", WMS.Domain.IFC.DOCUMENT_SETTING.SET_DOCUMENT_NOTE_IF_POSITION_NOTE_FOR_SERIAL_OR_DATE_EXISTS);
                 using (var reader = command.ExecuteReader())
                 {
                     if (reader.Read())
