@@ -988,8 +988,8 @@ namespace WMS.Manager.Documents
                             requestPosition.serial = _currentPositionDetail.serial;
                         }
 
-                        // Casting a null due date throws, and the catch below reports it.
-                        requestPosition.serial_due_date_dt = (DateTime)_currentPositionDetail?.serial_due_date;
+                        // A serial without a due date (S rows, whose due date is hidden) is sent with none.
+                        requestPosition.serial_due_date_dt = _currentPositionDetail?.serial_due_date;
                         requestPosition.is_sample = _currentPositionDetail.is_sample;
                         requestPosition.production_line = _currentPositionDetail.production_line;
                     }
