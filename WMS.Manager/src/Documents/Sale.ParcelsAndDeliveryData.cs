@@ -298,9 +298,9 @@ namespace WMS.Manager.Documents
         private void saveData()
         {
             // When the carrier is 14 (GLS Austria) and the order is cash on delivery, only one
-            // package is allowed. Int32.Parse throws if the package-count field is empty or not a
-            // number, and the same holds for Decimal.Parse on the weight below.
-            if (_documentHead.id_delivery_carrier == 14 && _documentHead.cash_on_delivery == true && Int32.Parse(teNumberOfPackages.Text) > 1)
+            // package is allowed. An empty package-count field (its mask takes digits only) is
+            // not more than one.
+            if (_documentHead.id_delivery_carrier == 14 && _documentHead.cash_on_delivery == true && !String.IsNullOrEmpty(teNumberOfPackages.Text) && Int32.Parse(teNumberOfPackages.Text) > 1)
             {
                 XtraMessageBox.Show(ls.GetString("Sale_onlyOnePackageIfCodAndGlsAustria"));
             }

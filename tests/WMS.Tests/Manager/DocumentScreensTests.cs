@@ -133,6 +133,41 @@ namespace WMS.Tests.Manager
             Assert.Equal(109, service.Scalar("SELECT id_status FROM document_head WHERE id = 11"));
         }
 
+        // An issue for a cash-on-delivery order sent by GLS Austria, its package count left empty: the
+        // delivery address changed on its Delivery tab and Save is stored.
+        [Fact]
+        public void Sale_DeliveryDataOfACodGlsAustriaIssueWithNoPackageCountSaved_IsStored()
+        {
+            service.Scalar(@"INSERT INTO payment_method (id, code, name, cash_on_delivery) VALUES (71, 'POV', 'Povzetje', true);
+                INSERT INTO delivery_carrier_setting (id, id_delivery_carrier, name) VALUES (71, 14, 'GLS Avstrija');
+                INSERT INTO delivery_method (id, code, name, id_delivery_carrier_setting, id_status) VALUES (71, 'GLSAT', 'GLS Avstrija', 71, 1);
+                INSERT INTO picking_head (id, id_document_erp_setting, id_status, id_payment_method, id_delivery_method, id_customer) VALUES (71, 2, 101, 71, 71, 1);
+                INSERT INTO picking_head_delivery (id_picking_head, name) VALUES (71, 'Stari naslov');
+                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, id_customer, id_location_from, id_delivery_method, insert_date) VALUES (13, 2, 101, 'IZD00000013', 1, 1, 71, now());
+                INSERT INTO picking_head_link (id_document_head, id_picking_head) VALUES (13, 71)");
+            var sale = new Sale(service.Settings, new RibbonControl());
+            sale.showSpecificHeadId(2, 13);
+
+            bool saved = false;
+            ManagerWebService.Run(() => sale, f =>
+            {
+                if (!saved && Field<DocumentHead>(f, "_documentHead")?.document_head_id == 13 && Field<TextEdit>(f, "teDeliveryName").Text == "Stari naslov")
+                {
+                    saved = true;
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        Field<DevExpress.XtraTab.XtraTabControl>(f, "xtcPayerAndReceiver").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "xtpDelivery");
+                        Field<TextEdit>(f, "teDeliveryName").Text = "Novi naslov";
+                        Field<SimpleButton>(f, "btnSaveDeliveryData").PerformClick();
+                    }));
+                }
+                return saved && (string)service.Scalar("SELECT name FROM picking_head_delivery WHERE id_picking_head = 71") == "Novi naslov";
+            }, f => f.ShowDialog());
+
+            Assert.Equal("", Field<TextEdit>(sale, "teNumberOfPackages").Text);
+            Assert.Equal("Novi naslov", service.Scalar("SELECT name FROM picking_head_delivery WHERE id_picking_head = 71"));
+        }
+
         // The move of P-100 x2 from W1 to W1-A is closed on the Warehouse move screen.
         [Fact]
         public void WarehouseMove_ClosedAfterItsYesConfirmation_IsClosed()
