@@ -101,7 +101,7 @@ namespace WMS.WebService.External
                 if (string.IsNullOrEmpty(sendEmailData.EmailList))
                 {
                     receiverAddress += getEmailParameters(connString);
-                    receiverAddress += ';' + getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
+                    receiverAddress += getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
                 }
                 else
                 {
@@ -218,7 +218,7 @@ namespace WMS.WebService.External
                 if (string.IsNullOrEmpty(sendEmailData.EmailList))
                 {
                     receiverAddress += getEmailParameters(connString);
-                    receiverAddress += ';' + getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
+                    receiverAddress += getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
                 }
                 else
                 {
@@ -336,7 +336,7 @@ namespace WMS.WebService.External
                 if (string.IsNullOrEmpty(sendEmailData.EmailList))
                 {
                     receiverAddress += getEmailParameters(connString);
-                    receiverAddress += ';' + getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
+                    receiverAddress += getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
                     // The POD contact, customer and picking delivery lookups each return either ""
                     // or a value that starts with ';'.
                     receiverAddress += getReceiverEmailFromPOD(connString, sendEmailData.HeadId);
@@ -503,7 +503,7 @@ namespace WMS.WebService.External
                 if (string.IsNullOrEmpty(sendEmailData.EmailList))
                 {
                     receiverAddress += getEmailParameters(connString);
-                    receiverAddress += ';' + getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
+                    receiverAddress += getReceiverEmailFromEmailEventSetting(connString, sendEmailData.EventType);
                     receiverAddress += getCustomerEmail(connString, sendEmailData.HeadId);
                 }
                 else
@@ -761,8 +761,8 @@ namespace WMS.WebService.External
             return receiverAddress;
         }
         /// <summary>
-        /// Returns the email of the first enabled row for the event, or "" when there is none or
-        /// the event is disabled.
+        /// Returns the email of the first enabled row for the event after a ';', as it follows the
+        /// general settings' receivers, or "" when there is none or the event is disabled.
         /// </summary>
         public string getReceiverEmailFromEmailEventSetting(string connString, string emailEventSetting)
         {
@@ -786,14 +786,7 @@ namespace WMS.WebService.External
                         {
                             if (reader.Read())
                             {
-                                if (string.IsNullOrEmpty(receiverAddress))
-                                {
-                                    receiverAddress += reader["email"].ToString();
-                                }
-                                else
-                                {
-                                    receiverAddress += ';' + reader["email"].ToString();
-                                }
+                                receiverAddress += ';' + reader["email"].ToString();
                             }
                         }
                     }
