@@ -592,6 +592,7 @@ namespace WMS.WebService.External
         /// </summary>
         public async Task<bool> sendEmailForProcedure(EmailProcedureSetting emailProcedureSetting, string connString, string filePath)
         {
+            FileStream fileStream = null;
             try
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
@@ -615,7 +616,7 @@ namespace WMS.WebService.External
 
                 var builder = new BodyBuilder();
                 builder.TextBody = _body;
-                FileStream fileStream = File.OpenRead(filePath);
+                fileStream = File.OpenRead(filePath);
                 // Always attached as "result.xlsx" with the spreadsheet MIME type, whatever the
                 // file at filePath is named.
                 var attachment = new MimePart("application", "vnd.openxmlformats-officedocument.spreadsheetml.sheet")
@@ -679,6 +680,7 @@ namespace WMS.WebService.External
             }
             catch (Exception exc)
             {
+                fileStream?.Close();
                 Log.Error($"Email - sendEmailForProcedure - procedure {emailProcedureSetting.ProcedureName} (ID: {emailProcedureSetting.Id}). ERROR: {exc.Message}");
                 return false;
             }

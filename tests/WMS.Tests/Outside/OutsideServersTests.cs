@@ -188,5 +188,18 @@ namespace WMS.Tests.Outside
             Assert.True(sent);
             Assert.Equal(new[] { "office@example.test", "stock@example.test" }, recipients);
         }
+
+        // A procedure's result mail to an SMTP port where nothing listens is not sent, and its result file is closed.
+        [Fact]
+        public void ProcedureMailThatFailsToSend_ClosesItsResultFile()
+        {
+            db.Scalar("UPDATE general_setting SET email_stmp_server = '127.0.0.1', email_stmp_server_port = @p0, email_sender_address = 'wms@example.test', email_smtp_authenticate_user = false", RunningWebService.FreePort());
+            string file = Path.GetTempFileName();
+
+            Assert.False(new Email().sendEmailForProcedure(new EmailProcedureSetting { Event = "Report", Email = "report@example.test" }, db.ConnectionString, file).Result);
+
+            using (File.OpenWrite(file)) { }
+            File.Delete(file);
+        }
     }
 }
