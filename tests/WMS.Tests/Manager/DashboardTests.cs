@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
+using WMS.Domain.Manager.Internal;
 using WMS.Domain.Manager.Response;
 using WMS.Manager;
 using WMS.Manager.Documents;
@@ -59,6 +60,20 @@ namespace WMS.Tests.Manager
             Assert.Equal(new[] { "- P-200 P-200", "- P-100 P-100" }, bars);
             Assert.Equal("P-100", code);
             Assert.Equal(2, rows);
+        }
+
+        // Documents closed at noon on the first day of last month and of last year: the Dashboard's
+        // Last month bar counts the first, its Last year bar the second (and the first in January).
+        [Fact]
+        public void Dashboard_DocumentsClosedOnTheFirstOfLastMonthAndYear_CountInTheirBars()
+        {
+            service.Scalar(@"INSERT INTO document_head (id_status, close_date) VALUES (101, date_trunc('month', now()) - interval '1 month' + interval '12 hours'),
+                (101, date_trunc('year', now()) - interval '1 year' + interval '12 hours')");
+            DashboardDocumentIntervalStatistics statistics = null;
+            ManagerWebService.Run(() => new Dashboard(service.Settings, new RibbonControl(), null),
+                f => (statistics = Field<DashboardDocumentIntervalStatistics>(f, "_dashboardDocumentIntervalStatistics")) != null, f => f.ShowDialog());
+            Assert.Equal(1, statistics.NumberAverageMonthly);
+            Assert.Equal(DateTime.Today.Month == 1 ? 2 : 1, statistics.NumberAverageYearly);
         }
     }
 }

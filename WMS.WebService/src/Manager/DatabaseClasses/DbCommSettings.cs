@@ -2034,7 +2034,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.Parameters.Clear();
             command.CommandText =
                 @"SELECT COUNT(id) average_month
-                                    FROM document_head WHERE MONTH(DATEADD(Y, -1, close_date)) = MONTH(GETDATE()) - 1";
+                                    FROM document_head WHERE MONTH(close_date) = MONTH(DATEADD(M, -1, GETDATE())) AND YEAR(close_date) = YEAR(DATEADD(M, -1, GETDATE()))";
 
             using (SqlDataReader reader = command.ExecuteReader())
             {
@@ -2060,7 +2060,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             command.Parameters.Clear();
             command.CommandText =
                 @"SELECT COUNT(id) average_year
-                                    FROM document_head WHERE YEAR(DATEADD(Y, -1, close_date)) = YEAR(GETDATE()) - 1";
+                                    FROM document_head WHERE YEAR(close_date) = YEAR(GETDATE()) - 1";
 
             using (SqlDataReader reader = command.ExecuteReader())
             {
