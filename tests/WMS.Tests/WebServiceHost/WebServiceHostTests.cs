@@ -211,5 +211,18 @@ namespace WMS.Tests.WebServiceHost
             Assert.Equal("true", body);
             Assert.Equal(new[] { 20, 10 }, new[] { a, b }.Select(id => Convert.ToInt32(service.Sql("SELECT sort_order FROM picking_head WHERE id = @p0", id))));
         }
+
+        // A route with two documents of 3 and 2 packages, as the scanner's route list shows it: 5 packages.
+        [Fact]
+        public void ScannerRouteList_RouteWithTwoDocuments_ShowsTheSumOfTheirPackages()
+        {
+            int route = Convert.ToInt32(service.Sql("INSERT INTO route_plan (name, id_status) OUTPUT INSERTED.id VALUES ('Ruta paketi', 1105)"));
+            foreach (int packages in new[] { 3, 2 })
+                service.Sql("INSERT INTO document_head_proof_of_delivery (id_document_head, id_route_plan) VALUES (@p0, @p1)",
+                    Convert.ToInt32(service.Sql("INSERT INTO document_head (id_status, number_of_packages) OUTPUT INSERTED.id VALUES (101, @p0)", packages)), route);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/route-plan/search/0/10?content=Ruta%20paketi", out body));
+            Assert.Equal(5, (int)Newtonsoft.Json.Linq.JArray.Parse(body).Single()["number_of_packages"]);
+        }
     }
 }

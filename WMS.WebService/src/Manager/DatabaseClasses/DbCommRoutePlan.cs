@@ -1935,9 +1935,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
                     if (whereClauseList.Count > 0)
                         whereClause += " WHERE " + String.Join(" AND ", whereClauseList);
                     
-                    // number_of_packages is a COUNT of non-null values, not their sum.
+                    // number_of_packages is the sum of the route's documents' packages, 0 without any.
                     command.Append(@"SELECT route_plan.id route_plan_id, route_plan.id_status route_plan_id_status, route_plan.id_truck, route_plan.name route_plan_name, 
-                                        route_plan.route_date, truck.name truck_name, truck.registry_number, route_plan.id_worker, COUNT(document_head.number_of_packages) number_of_packages, 
+                                        route_plan.route_date, truck.name truck_name, truck.registry_number, route_plan.id_worker, ISNULL(SUM(document_head.number_of_packages), 0) number_of_packages, 
                                         COUNT(document_head_proof_of_delivery.id_route_plan) number_of_documents_on_route, worker.full_name worker_name
                                         FROM route_plan
                                         LEFT JOIN truck ON truck.id = route_plan.id_truck
@@ -2020,7 +2020,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
             try
             {
                 command.CommandText = @"SELECT route_plan.id route_plan_id, route_plan.id_truck, route_plan.name route_plan_name, route_plan.route_date, truck.name truck_name,
-                                                truck.registry_number, route_plan.id_worker, COUNT(document_head.number_of_packages) number_of_packages, 
+                                                truck.registry_number, route_plan.id_worker, ISNULL(SUM(document_head.number_of_packages), 0) number_of_packages, 
                                                 COUNT(document_head_proof_of_delivery.id_route_plan) number_of_documents_on_route, worker.full_name worker_name, route_plan.id_status
                                                 FROM route_plan
                                                 LEFT JOIN truck ON truck.id = route_plan.id_truck
@@ -2148,7 +2148,7 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                 truck_name = DbCommHelper.GetStringFromReader(reader, "truck_name"),
                                 truck_registry_number = DbCommHelper.GetStringFromReader(reader, "registry_number")
                             };
-                            // Unlike the other lists, this one sums package counts. -1 from the
+                            // Package counts are summed. -1 from the
                             // reader is shown as 0.
                             routePlan.number_of_packages = DbCommHelper.GetIntFromReader(reader, "number_of_packages") == -1 ? 0 : DbCommHelper.GetIntFromReader(reader, "number_of_packages");
                             routePlan.is_empty = DbCommHelper.GetIntFromReader(reader, "number_of_documents_on_route") == 0 ? true : false;
