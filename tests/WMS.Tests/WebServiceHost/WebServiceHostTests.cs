@@ -224,5 +224,21 @@ namespace WMS.Tests.WebServiceHost
             Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidCommonApi.svc/route-plan/search/0/10?content=Ruta%20paketi", out body));
             Assert.Equal(5, (int)Newtonsoft.Json.Linq.JArray.Parse(body).Single()["number_of_packages"]);
         }
+
+        // A document with two positions, listed with its positions with a limit of one document: both positions come.
+        [Fact]
+        public void DocumentListWithPositions_LimitOfOneDocument_GivesAllItsPositions()
+        {
+            int head = Convert.ToInt32(service.Sql("INSERT INTO document_head (id_status, courier_package_number) OUTPUT INSERTED.id VALUES (101, 'LIMIT-40')"));
+            service.Sql("INSERT INTO document_position (id_document_head) VALUES (@p0), (@p0)", head);
+            using (var connection = new SqlConnection(service.ConnectionString))
+            using (var command = new SqlCommand("", connection))
+            {
+                connection.Open();
+                var heads = new webservice::WMS.WebService.Manager.DatabaseClasses.DbCommDocumentHead().GetResponseViewDocumentListWithPositions(
+                    new webservice::WMS.WebService.Manager.DatabaseClasses.DbCommDocumentHead.DocumentFilterParameters { courierPackageNumber = "LIMIT-40", numberOfRows = 1 }, command, connection);
+                Assert.Equal(2, heads.Single().documentPositionList.Count);
+            }
+        }
     }
 }

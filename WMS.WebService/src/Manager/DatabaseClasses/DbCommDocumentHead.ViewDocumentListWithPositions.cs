@@ -70,7 +70,7 @@ namespace WMS.WebService.Manager.DatabaseClasses {
                     }
 
                     // Each product condition sets productFilters, which switches the query to the
-                    // two-pass id lookup below.
+                    // two-pass id lookup below; so does a row limit, further down.
                     if (!string.IsNullOrEmpty(parameters.productCategory1)) {
                         productFilters = true;
                         // The same parameter is used for code and name, so one text matches either
@@ -137,7 +137,8 @@ namespace WMS.WebService.Manager.DatabaseClasses {
                 }
 
                 // For example numberOfRows 50 gives " TOP 50"; null, 0 and negative values give an
-                // empty string.
+                // empty string. A limit counts documents, so it takes the two-pass id lookup as well.
+                if (numberOfRows > 0) productFilters = true;
                 string topString = (numberOfRows > 0 ? " TOP " + numberOfRows : "");
                 string listString = "document_head.id document_head_id, document_head.wms_head_number document_head_wms_head_number, document_head.erp_head_number erp_head_number, " +
                                     "document_head.id_document_erp_setting id_document_erp_setting, document_head.id_delivery_method document_head_id_delivery_method, " +
@@ -166,11 +167,9 @@ namespace WMS.WebService.Manager.DatabaseClasses {
                                     "document_position.decimal_value_custom document_position_decimal_value_custom, document_position.decimal_value_custom_2 document_position_decimal_value_custom_2, document_position.decimal_value_custom_3 document_position_decimal_value_custom_3," +
                                     "document_position.string_value_custom document_position_string_value_custom, document_position.string_value_custom_2 document_position_string_value_custom_2, document_position.string_value_custom_3 document_position_string_value_custom_3," +
                                     "document_position.datetime_value_custom document_position_datetime_value_custom, document_position.datetime_value_custom_2 document_position_datetime_value_custom_2, document_position.datetime_value_custom_3 document_position_datetime_value_custom_3\r\n";
-                // With product filters only distinct head ids (plus close_dt, which ORDER BY needs
+                // With product filters or a row limit only distinct head ids (plus close_dt, which ORDER BY needs
                 // under DISTINCT) are selected, because joins to details, serials and barcodes
-                // repeat a head once per matching row. TOP then limits the number of documents;
-                // without product filters it limits joined rows instead, so fewer documents than
-                // numberOfRows may come back.
+                // repeat a head once per matching row. TOP then limits the number of documents.
                 command.CommandText = "SELECT " + (productFilters ? " DISTINCT " + topString + " document_head.id AS document_head_id, stIdt.event_time AS close_dt  " : topString + " " + listString) + " \r\n" +
                                     "                                    FROM document_head  \r\n" +
                                     "                                    LEFT JOIN document_erp_setting document_head_erp_settings ON document_head.id_document_erp_setting = document_head_erp_settings.id  \r\n" +
