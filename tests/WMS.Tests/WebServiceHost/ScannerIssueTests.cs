@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Threading;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace WMS.Tests.WebServiceHost
@@ -69,6 +70,19 @@ namespace WMS.Tests.WebServiceHost
                 Assert.Contains("\"Qty_Allocated_Now\":4,", body);
             }
             finally { service.Sql("UPDATE general_setting SET issue_picking_use_hard_reservations = false"); }
+        }
+
+        // An issue's position of an order position planned in two details is listed once.
+        [Fact]
+        public void IssuePositionsByProduct_OfAnOrderPositionWithTwoDetails_ListItOnce()
+        {
+            int setting, head = NewIssue("TWODETAILS", DBNull.Value, out setting);
+            int order = Id("SELECT pp.id FROM picking_position pp JOIN picking_head_link phl ON phl.id_picking_head = pp.id_picking_head WHERE phl.id_document_head = @p0", head);
+            service.Sql("INSERT INTO picking_position_detail (id_picking_position, expected_amount) VALUES (@p0, 3)", order);
+            service.Sql("INSERT INTO document_position (id_document_head, id_product, id_picking_position) SELECT @p0, id_product, id FROM picking_position WHERE id = @p1", head, order);
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidIssueApi.svc/document_head/" + head + "/document_positions_by_product_id?productId=", out body));
+            Assert.Single(JObject.Parse(body)["documentPositionList"]);
         }
 
         [Fact]
