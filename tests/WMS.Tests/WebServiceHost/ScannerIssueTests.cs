@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using Newtonsoft.Json;
@@ -83,6 +84,24 @@ namespace WMS.Tests.WebServiceHost
             string body;
             Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidIssueApi.svc/document_head/" + head + "/document_positions_by_product_id?productId=", out body));
             Assert.Single(JObject.Parse(body)["documentPositionList"]);
+        }
+
+        // An order of 3 picked one piece from each of three pallets on its location still expects 3.
+        [Fact]
+        public void IssueList_OfAnOrderPickedFromThreePallets_ExpectsTheOrderedAmount()
+        {
+            int setting, head = NewIssue("PALLETS", DBNull.Value, out setting);
+            int product = Id("SELECT id FROM product WHERE code = 'PALLETS'"), location = Id("SELECT id FROM location WHERE code = 'PALLETS'");
+            int detail = Id("SELECT d.id FROM picking_position_detail d JOIN picking_position pp ON pp.id = d.id_picking_position WHERE pp.id_product = @p0", product);
+            service.Sql("UPDATE picking_position_detail SET expected_amount = 3 WHERE id = @p0", detail);
+            service.Sql("DELETE FROM stock WHERE id_product = @p0", product);
+            int position = Id("INSERT INTO document_position (id_document_head, id_product, id_picking_position) OUTPUT INSERTED.id SELECT @p0, @p1, id_picking_position FROM picking_position_detail WHERE id = @p2", head, product, detail);
+            for (int i = 1; i <= 3; i++)
+                service.Sql("INSERT INTO document_position_detail (id_document_position, amount, id_picking_position_detail, id_stock_from) VALUES (@p0, 1, @p1, @p2)", position, detail,
+                    Id("INSERT INTO stock (id_product, id_location, amount, id_sscc) OUTPUT INSERTED.id VALUES (@p0, @p1, 5, @p2)", product, location, Id("INSERT INTO sscc (code) OUTPUT INSERTED.id VALUES (@p0)", "PALLETS-" + i)));
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidIssuePickingApi.svc/picking_document_head/" + head + "/false/document_positions?product_id=&package_date=", out body));
+            Assert.Equal(3m, (decimal)JObject.Parse(body)["documentPositionList"].Single()["expected_amount"]);
         }
 
         [Fact]

@@ -79,10 +79,11 @@ namespace WMS.WebService.Android.DatabaseClasses
                     //Če je trenutna vsota negativna - potem jo pretvorimo v pozitivno (logika primerjave spodaj)
                     decimal sumAbs = Math.Abs(sum);
                     // Maksimalna količina, ki jo lahko odštejemo ali odštejemo
-                    decimal maxAdjustment = Math.Min(sumAbs, Math.Abs(difference));
-                    // A row whose expected amount is already zero can absorb nothing, so it is
-                    // skipped. When every row in a group is zero and the original sum is higher,
-                    // the shortfall is never added to any row.
+                    // A shortfall against the original sum is added to the row whole; an excess
+                    // is taken off at most the row's own value, so no row changes sign.
+                    decimal maxAdjustment = difference * definedSum < 0 ? Math.Abs(difference) : Math.Min(sumAbs, Math.Abs(difference));
+                    // A row whose expected amount is already zero can give up nothing, so it is
+                    // skipped when the rows hold more than the original; a shortfall still goes to it.
                     if (maxAdjustment > 0)
                     {
                         // The sign of the difference sets the direction. A positive difference,
