@@ -104,6 +104,20 @@ namespace WMS.Tests.WebServiceHost
             Assert.Equal(3m, (decimal)JObject.Parse(body)["documentPositionList"].Single()["expected_amount"]);
         }
 
+        // An order of a lot, its picking position navigated to the lot's location, is offered that lot.
+        [Fact]
+        public void IssuePlaceholder_OfALotOnItsLocation_OffersTheLot()
+        {
+            int setting, head = NewIssue("LOTPICK", DBNull.Value, out setting);
+            int product = Id("SELECT id FROM product WHERE code = 'LOTPICK'"), location = Id("SELECT id FROM location WHERE code = 'LOTPICK'");
+            service.Sql("UPDATE product SET id_product_type = 2 WHERE id = @p0", product);
+            service.Sql("UPDATE stock SET id_product_serial = @p1 WHERE id_product = @p0", product, Id("INSERT INTO product_serial (id_product, serial) OUTPUT INSERTED.id VALUES (@p0, 'LOTPICK-1')", product));
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidIssuePickingApi.svc/picking_position/get_placeholder", out body, method: "POST",
+                json: "{\"id_document_head\":" + head + ",\"id_product\":" + product + ",\"expected_amount\":5,\"id_picking_position\":" + Id("SELECT id FROM picking_position WHERE id_product = @p0", product) + ",\"sum_amount\":0,\"id_product_type\":2,\"id_location_navigated\":" + location + ",\"id_worker\":1}"));
+            Assert.Contains("\"serial\":\"LOTPICK-1\"", body);
+        }
+
         [Fact]
         public void LotDueDate_IsAnsweredAsTheDate()
         {

@@ -17,7 +17,7 @@ namespace WMS.WebService.Android.DatabaseClasses {
             // Sign multiplier used to turn a negative expected amount positive for the allocation
             // below, and to turn the placed amount negative again afterwards.
             int productNotYetNavigatedSign = -1;
-            ResponseNavigationPositionDetailList responseNavigationPositionDetailList = new ResponseNavigationPositionDetailList();
+            ResponseNavigationPositionDetailList responseNavigationPositionDetailList = new ResponseNavigationPositionDetailList { responseNavigationPositionDetailList = new List<ResponseNavigationPositionDetail>() };
             responseNavigationPositionDetailList.id_document_position = documentPositionId;
 
             //load all document positions for same workorder & product OUT
