@@ -125,6 +125,27 @@ namespace WMS.Tests.WebServiceHost
                 Assert.Equal(Convert.ToInt32(service.Sql("SELECT MAX(idt) FROM document_position_detail WHERE id_document_position = @p0", position.id)), position.document_position_detail_idt);
         }
 
+        // An order of 10 received on two receipts, 4 and 2: the second receipt's list expects the 10 once.
+        [Fact]
+        public void ReceiveList_OfAnOrderOnTwoReceipts_ExpectsItsAmountOnce()
+        {
+            int setting = Id("INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, title, wms_mask) OUTPUT INSERTED.id VALUES ('TWORECEIPTS', 2, 601, 'TWORECEIPTS', 'XXXX')");
+            int product = Id("INSERT INTO product (code, name, id_product_type, id_bookkeeping_type, id_status) OUTPUT INSERTED.id VALUES ('TWORECEIPTS', 'TWORECEIPTS', 1, 1, 701)");
+            int order = Id("INSERT INTO picking_head (erp_head, id_document_erp_setting, id_status) OUTPUT INSERTED.id VALUES ('TWORECEIPTS', @p0, 1)", setting);
+            int position = Id("INSERT INTO picking_position (id_picking_head, id_product) OUTPUT INSERTED.id VALUES (@p0, @p1)", order, product);
+            service.Sql("INSERT INTO picking_position_detail (id_picking_position, expected_amount) VALUES (@p0, 10)", position);
+            int head = 0;
+            foreach (int amount in new[] { 4, 2 })
+            {
+                head = Id("INSERT INTO document_head (wms_head_number, id_document_erp_setting, id_status, id_location_to) OUTPUT INSERTED.id VALUES ('TWORECEIPTS', @p0, 101, 1)", setting);
+                service.Sql("INSERT INTO picking_head_link (id_document_head, id_picking_head) VALUES (@p0, @p1)", head, order);
+                service.Sql("INSERT INTO document_position_detail (id_document_position, amount) VALUES (@p0, @p1)", Id("INSERT INTO document_position (id_document_head, id_product, id_picking_position) OUTPUT INSERTED.id VALUES (@p0, @p1, @p2)", head, product, position), amount);
+            }
+            string body;
+            Assert.Equal(HttpStatusCode.OK, service.Scan("AndroidReceivePickingApi.svc/picking_document_head/" + head + "/false/false/document_positions?product_id=", out body));
+            Assert.Equal(10m, (decimal)Assert.Single(JObject.Parse(body)["documentPositionList"])["expected_amount"]);
+        }
+
         // The scanner's note on a document is written once and then changed in the same row.
         [Fact]
         public void DocumentNote_FromTheScanner_IsWrittenOnceAndThenChanged()

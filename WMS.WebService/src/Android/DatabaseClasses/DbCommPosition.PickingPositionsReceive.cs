@@ -265,7 +265,7 @@ namespace WMS.WebService.Android.DatabaseClasses
                                     JOIN picking_head ph ON ph.id = phl.id_picking_head 
                                     JOIN picking_position pp ON pp.id_picking_head = ph.id 
                                     JOIN product prod ON pp.id_product = prod.id  
-                                    LEFT JOIN document_position dp ON dp.id_picking_position = pp.id
+                                    LEFT JOIN document_position dp ON dp.id_picking_position = pp.id AND dp.id_document_head = phl.id_document_head
                                     OUTER APPLY (
                                         SELECT MAX(idt) as max_idt
                                         FROM document_position_detail WHERE document_position_detail.id_document_position = dp.id
