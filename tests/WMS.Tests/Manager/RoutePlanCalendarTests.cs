@@ -137,5 +137,38 @@ namespace WMS.Tests.Manager
             Assert.Equal("Ruta Ljubljana\r\n---\r\n" + description, text);
             Assert.Matches(@"^Teža [\d.,]+%; Volumen [\d.,]+%$", description);
         }
+
+        // A route two months back with one order of 10 kg, issued in two documents: the calendar, filtered
+        // to that day, shows the route's weight as 10 kg.
+        [Fact]
+        public void Calendar_OrderIssuedInTwoDocuments_CountsItsWeightOnce()
+        {
+            DateTime day = DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(-2);
+            service.Scalar(@"INSERT INTO product (id, code, name, id_product_type, id_status, id_bookkeeping_type, weight) VALUES (1, 'P-1', 'Vijak', 1, 701, 1, 2);
+                INSERT INTO picking_head (id, erp_head, id_status) VALUES (1, 'NAR-1', 101);
+                INSERT INTO picking_position (id, id_picking_head, id_product) VALUES (1, 1, 1);
+                INSERT INTO picking_position_detail (id_picking_position, expected_amount) VALUES (1, 5);
+                INSERT INTO document_head (id, id_status) VALUES (1, 101), (2, 101);
+                INSERT INTO picking_head_link (id_document_head, id_picking_head) VALUES (1, 1), (2, 1);
+                INSERT INTO route_plan (name, id_truck, id_worker, route_date) VALUES ('Ruta Koper', 1, 2, '" + day.ToString("yyyy-MM-dd") + @"');
+                INSERT INTO picking_head_proof_of_delivery (id_picking_head, id_route_plan) SELECT 1, id FROM route_plan WHERE name = 'Ruta Koper'");
+            RouteData shown = null;
+            bool filtered = false;
+            ManagerWebService.Run(() => new RoutePlanCalendar(service.Settings, new RibbonControl()), f =>
+            {
+                // Once the first load is in, filtered to that day.
+                var routes = Field<List<RouteData>>(f, "_routeData");
+                if (!filtered && routes != null)
+                {
+                    filtered = true;
+                    Field<DateEdit>(f, "dateRoutePlanDateFrom").DateTime = day;
+                    Field<DateEdit>(f, "dateRoutePlanDateTo").DateTime = day;
+                    Field<SimpleButton>(f, "btnFilterAnalytics").PerformClick();
+                }
+                shown = routes?.SingleOrDefault(r => r.route.name == "Ruta Koper");
+                return shown != null;
+            }, f => f.ShowDialog());
+            Assert.Equal(10m, shown.route.total_weight);
+        }
     }
 }

@@ -1513,7 +1513,9 @@ namespace WMS.WebService.Manager.DatabaseClasses
 
                 if (!String.IsNullOrEmpty(wmsHead))
                 {
-                    whereClauseList.Add(" document_head.wms_head_number LIKE @document_head_wms_head_number ");
+                    // The order's documents are looked up here rather than joined, so an order issued in
+                    // several documents counts its weight and volume once.
+                    whereClauseList.Add(" EXISTS (SELECT 1 FROM picking_head_link JOIN document_head ON document_head.id = picking_head_link.id_document_head WHERE picking_head_link.id_picking_head = picking_head.id AND document_head.wms_head_number LIKE @document_head_wms_head_number) ");
                     command.Parameters.AddWithValue("@document_head_wms_head_number", String.Format("%{0}%", wmsHead));
                 }
                 // @activeOrder is always added because the stock subquery uses it whether or not
@@ -1537,8 +1539,6 @@ namespace WMS.WebService.Manager.DatabaseClasses
                                         LEFT JOIN truck ON truck.id = route_plan.id_truck
                                         LEFT JOIN picking_head_proof_of_delivery ON picking_head_proof_of_delivery.id_route_plan = route_plan.id
                                         LEFT JOIN picking_head ON picking_head.id = picking_head_proof_of_delivery.id_picking_head
-                                        LEFT JOIN picking_head_link ON picking_head_link.id_picking_head = picking_head.id 
-                                        LEFT JOIN document_head ON document_head.id = picking_head_link.id_document_head
                                         OUTER APPLY (
 	                                        SELECT SUM((COALESCE(product.weight, 0) * COALESCE(ppd.expected_amount, 0))) as weightcol
 	                                        FROM picking_head ph
