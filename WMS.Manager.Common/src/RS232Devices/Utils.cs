@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 namespace WMS.Manager.Common.RS232Devices
 {
     /// <summary>
@@ -31,21 +32,23 @@ namespace WMS.Manager.Common.RS232Devices
             strWeight.TrimStart();
             strWeight.TrimEnd();
             Debug.WriteLine(strWeight);
-            // float.Parse uses the given culture (else the current one), so the dot is swapped for a
-            // comma to suit comma-decimal cultures. Example: "1500.0g" becomes "1500,0" and returns 1.5.
-            strWeight = strWeight.Replace(".", ",");
+            // float.Parse uses the given culture (else the current one), so the dot is swapped for
+            // that culture's decimal separator. Example: "1500.0g" becomes "1500,0" in sl-SI and
+            // returns 1.5.
+            strWeight = strWeight.Replace(".", NumberFormatInfo.GetInstance(provider).NumberDecimalSeparator);
             Debug.WriteLine(strWeight);
             return float.Parse(strWeight, provider) / 1000;
         }
 
         public float ConvertKgToG(string strWeight)
         {
-            // Only a lowercase "kg" is matched. Example: "1.2kg" becomes "1,2" and returns 1200.
+            // Only a lowercase "kg" is matched. The dot is swapped for the current culture's decimal
+            // separator. Example: "1.2kg" becomes "1,2" in sl-SI and returns 1200.
             int iIndex = strWeight.IndexOf("kg", 0, strWeight.Length);
             strWeight = strWeight.Substring(0, iIndex);
             strWeight.TrimStart();
             strWeight.TrimEnd();
-            strWeight = strWeight.Replace(".", ",");
+            strWeight = strWeight.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
             return float.Parse(strWeight) * 1000;
         }
 

@@ -143,5 +143,21 @@ namespace WMS.Tests.Devices
             Assert.Equal(HttpStatusCode.InternalServerError, Weigh(silent, out body));
             Assert.Contains("\"eCode\":\"" + EnumErrorMsg.EXTERNAL_SCALE_MALFUNCTION + "\"", body);
         }
+
+        // The RS-232 scale's readings on a workstation whose culture has a decimal point:
+        // 1.2 kg is 1200 g and 1500.0 g is 1.5 kg, not ten times as much.
+        [Fact]
+        public void ScaleReadingsWithADecimalPoint_ConvertInADecimalPointCulture()
+        {
+            var utils = new WMS.Manager.Common.RS232Devices.Utils();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(1200f, utils.ConvertKgToG("1.2kg"), 2);
+                Assert.Equal(1.5f, utils.ConvertGToKg("1500.0G", System.Globalization.CultureInfo.GetCultureInfo("en-GB")), 4);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
     }
 }
