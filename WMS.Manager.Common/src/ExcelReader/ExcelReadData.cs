@@ -245,6 +245,10 @@ namespace WMS.Manager.Common.ExcelReader
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.Message);
+                // The preview, reloaded on every change of its settings, shows an unreadable file
+                // as an empty table; an import gets the error, which its caller shows, instead of
+                // importing an empty list.
+                if (!isPreview) throw;
                 return new DataTable();
             }
         }

@@ -46,6 +46,18 @@ namespace WMS.Tests.ManagerCommon
             Assert.Equal(2, named.Rows.Count);
         }
 
+        // A file that is not a workbook: the import gets the read error instead of an empty table,
+        // the preview an empty table.
+        [Fact]
+        public void UnreadableWorkbookFailsTheImportAndPreviewsEmpty()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            File.WriteAllText(path, "not a workbook");
+
+            Assert.ThrowsAny<Exception>(() => new ExcelReadData().GetDataTable(path, 1, null, false));
+            Assert.Equal(0, new ExcelReadData().GetDataTable(path, 1, null, true).Rows.Count);
+        }
+
         private static string NewXmlSpreadsheet(params string[] rows)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
