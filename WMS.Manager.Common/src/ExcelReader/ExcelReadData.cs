@@ -227,7 +227,9 @@ namespace WMS.Manager.Common.ExcelReader
                     {
                         var initTable = ds.Tables[0].Clone();
 
-                        for (int x = startwithRow - 1; x < ds.Tables[0].Rows.Count; x++)
+                        // A start row of 0, like 1, skips no rows, as the XML import above and
+                        // the text files take it.
+                        for (int x = Math.Max(startwithRow - 1, 0); x < ds.Tables[0].Rows.Count; x++)
                         {
                             initTable.Rows.Add(ds.Tables[0].Rows[x].ItemArray);
                             if (isPreview && initTable.Rows.Count >= 10) { return initTable; }

@@ -46,6 +46,16 @@ namespace WMS.Tests.ManagerCommon
             Assert.Equal(2, named.Rows.Count);
         }
 
+        // A start row of 0 in the import settings, as for text files, skips no rows.
+        [Fact]
+        public void ImportFromStartRowZeroReadsEveryRow()
+        {
+            DataTable rows = new ExcelReadData().GetDataTable(NewWorkbook(), 0, null, false);
+
+            Assert.Equal(3, rows.Rows.Count);
+            Assert.Equal("code", rows.Rows[0][0]);
+        }
+
         // A file that is not a workbook: the import gets the read error instead of an empty table,
         // the preview an empty table.
         [Fact]
