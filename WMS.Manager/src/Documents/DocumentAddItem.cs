@@ -167,11 +167,11 @@ namespace WMS.Manager.Documents
             if (strWeight.IndexOf(".") > -1)
                 strWeight = strWeight.Replace(".", ",");
 
-            // The weight arrives on the scale's thread. It is handed to InvokeFunction via
-            // BeginInvoke, so the handling runs on a thread-pool thread, not the UI thread.
+            // The weight arrives on the scale's thread. It is handed to InvokeFunction via the
+            // form's BeginInvoke, so the handling runs on the UI thread.
             Action<string, bool, bool> del = new Action<string, bool, bool>(InvokeFunction);
-            // Call BeginInvoke on the delegate
-            del.BeginInvoke(strWeight, false, false, null, null);
+            // Call BeginInvoke on the form
+            BeginInvoke(del, strWeight, false, false);
         }
 
         /// <summary>
@@ -1042,8 +1042,8 @@ namespace WMS.Manager.Documents
         private void btnPrintSample_Click(object sender, EventArgs e)
         {
             Action<string, bool, bool> del = new Action<string, bool, bool>(InvokeFunction);
-            // Call BeginInvoke on the delegate
-            del.BeginInvoke("gross          0,0 kg", true, false, null, null);
+            // Call BeginInvoke on the form
+            BeginInvoke(del, "gross          0,0 kg", true, false);
         }
 
         private void btnRepeatPrint_Click(object sender, EventArgs e)
@@ -1051,7 +1051,7 @@ namespace WMS.Manager.Documents
             Action<string, bool, bool> del = new Action<string, bool, bool>(InvokeFunction);
 
             // On reprint, the weight string is replaced by the selected row's amount.
-            del.BeginInvoke("0,0 kg", true, true, null, null);
+            BeginInvoke(del, "0,0 kg", true, true);
         }
 
         private void gvDetails_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
@@ -1107,8 +1107,8 @@ namespace WMS.Manager.Documents
                 strDummyWeight = strDummyWeight.Replace(".", ",");
 
             Action<string, bool, bool> del = new Action<string, bool, bool>(InvokeFunction);
-            // Call BeginInvoke on the delegate
-            del.BeginInvoke(strDummyWeight, false, false, null, null);
+            // Call BeginInvoke on the form
+            BeginInvoke(del, strDummyWeight, false, false);
         }
     }
 }

@@ -4,10 +4,12 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Documents;
 using Xunit;
+using static WMS.Tests.Manager.ManagerWebService;
 using SqlCommand = webservice::System.Data.SqlClient.SqlCommand;
 using SqlConnection = webservice::System.Data.SqlClient.SqlConnection;
 
@@ -48,18 +50,8 @@ namespace WMS.Tests.Manager
                 INSERT INTO product (code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES ('M100', 'Meso', 2, 701, 1, 1);
                 INSERT INTO document_erp_setting (erp_document_type, id_document_type, id_status, title, wms_mask) VALUES ('PRE', 2, 601, 'Prevzem', 'PREXXXXXXXX');
                 INSERT INTO document_head (id_document_erp_setting, id_status, wms_head_number, custom_field_1, id_location_to, insert_date) VALUES (1, 101, 'PRE00000001', '77', 1, now())");
-            string folder = Path.Combine(Path.GetTempPath(), "scale" + Process.GetCurrentProcess().Id);
-            Directory.CreateDirectory(folder);
-            foreach (string cable in new[] { "scale", "printer" })
-                Process.Start("timeout", $"60 socat pty,raw,echo=0,link={folder}/{cable}A pty,raw,echo=0,link={folder}/{cable}B");
-            for (int i = 0; i < 50 && !(File.Exists(folder + "/scaleB") && File.Exists(folder + "/printerB")); i++) Thread.Sleep(100);
-            FileStream scale = new FileStream(folder + "/scaleB", FileMode.Open), printer = new FileStream(folder + "/printerB", FileMode.Open);
             string label = "";
-            new Thread(() => { var b = new byte[4096]; int n; while ((n = printer.Read(b, 0, b.Length)) > 0) label += System.Text.Encoding.ASCII.GetString(b, 0, n); }) { IsBackground = true }.Start();
-            service.Settings.RS232ScaleCOM = folder + "/scaleA";
-            service.Settings.RS232PrinterCOM = folder + "/printerA";
-            service.Settings.RS232ScaleBaudRate = service.Settings.RS232PrinterBaudRate = "9600";
-            service.Settings.RS232ScaleEnabled = service.Settings.RS232PrinterEnabled = true;
+            FileStream scale = Cables("a", s => label += s);
 
             var position = new DocumentPosition { id_document_head = 1, positionDetailsDataList = new BindingList<DocumentPositionDetail>(), product = new Product { product_id = 1, product_type_id = 2, code = "M100", name = "Meso" } };
             var head = new DocumentHead { document_head_id = 1, document_erp_setting_id = 1, Status = 101, custom_field_1 = "77", location_to = new Location { location_id = 1 }, documentPositionList = new BindingList<DocumentPosition>() };
@@ -80,6 +72,59 @@ namespace WMS.Tests.Manager
             Assert.Equal("12.34 000177;8.5 000277", ScaleWebService.Rows("SELECT d.amount, s.serial FROM document_position_detail d JOIN product_serial s ON s.id = d.id_product_serial ORDER BY d.id"));
             Assert.Contains("12,34 kg", label);
             Assert.Contains("(3102)001234", label);
+        }
+
+        // The scale's and the printer's cables as pseudo-terminal pairs, set in Settings > RS-232: the scale's
+        // end, to write weighings to, is returned, and what the printer receives goes to printed.
+        private FileStream Cables(string name, System.Action<string> printed)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "scale" + Process.GetCurrentProcess().Id + name);
+            Directory.CreateDirectory(folder);
+            foreach (string cable in new[] { "scale", "printer" })
+                Process.Start("timeout", $"60 socat pty,raw,echo=0,link={folder}/{cable}A pty,raw,echo=0,link={folder}/{cable}B");
+            for (int i = 0; i < 50 && !(File.Exists(folder + "/scaleB") && File.Exists(folder + "/printerB")); i++) Thread.Sleep(100);
+            FileStream scale = new FileStream(folder + "/scaleB", FileMode.Open), printer = new FileStream(folder + "/printerB", FileMode.Open);
+            new Thread(() => { var b = new byte[4096]; int n; while ((n = printer.Read(b, 0, b.Length)) > 0) printed(System.Text.Encoding.ASCII.GetString(b, 0, n)); }) { IsBackground = true }.Start();
+            service.Settings.RS232ScaleCOM = folder + "/scaleA";
+            service.Settings.RS232PrinterCOM = folder + "/printerA";
+            service.Settings.RS232ScaleBaudRate = service.Settings.RS232PrinterBaudRate = "9600";
+            service.Settings.RS232ScaleEnabled = service.Settings.RS232PrinterEnabled = true;
+            return scale;
+        }
+
+        // A weighing of 0.3 kg from the scale on a lot product's item dialog: its confirmation comes up on the
+        // dialog's own (UI) thread and, answered Yes, the weighing is stored and labelled.
+        [Fact]
+        public void DocumentAddItem_LightWeighingConfirmed_IsStoredAndLabelled()
+        {
+            Assert.Contains("ptyshim", System.Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "");
+            ScaleWebService.Rows(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (30, 1, 'kilogram', 'KG3');
+                INSERT INTO product (id, code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES (30, 'M300', 'Pasteta', 2, 701, 30, 1);
+                INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES (30, 'PRL', 2, 601, 'Prevzem L', 'PRLXXXXXXXX');
+                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, custom_field_1, id_location_to, insert_date) VALUES (30, 30, 101, 'PRL00000030', '79', 1, now())");
+            string label = "";
+            FileStream scale = Cables("c", s => label += s);
+
+            var position = new DocumentPosition { id_document_head = 30, positionDetailsDataList = new BindingList<DocumentPositionDetail>(), product = new Product { product_id = 30, product_type_id = 2, code = "M300", name = "Pasteta" } };
+            var head = new DocumentHead { document_head_id = 30, document_erp_setting_id = 30, Status = 101, custom_field_1 = "79", location_to = new Location { location_id = 1 }, documentPositionList = new BindingList<DocumentPosition>() };
+            bool fed = false, confirmed = false, onUiThread = false;
+            ManagerWebService.Run(() => new DocumentAddItem(service.Settings, new RibbonControl(), position, head), f =>
+            {
+                Button yes = All(Application.OpenForms.Cast<Form>().Last()).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+                if (yes != null && !confirmed) { confirmed = true; onUiThread = !yes.InvokeRequired; yes.PerformClick(); }
+                if (!fed)
+                {
+                    fed = true;
+                    scale.Write(System.Text.Encoding.ASCII.GetBytes("0.3 kg\r\n"), 0, 8);
+                    scale.Flush();
+                }
+                return position.positionDetailsDataList.Count(d => d.document_position_detail_id != null) == 1;
+            }, f => f.ShowDialog());
+            Thread.Sleep(500);
+            ScaleWebService.Rows("DELETE FROM document_position_detail WHERE id_document_position IN (SELECT id FROM document_position WHERE id_document_head = 30)");
+
+            Assert.True(onUiThread);
+            Assert.Contains("(3101)000003", label);
         }
     }
 }
