@@ -375,10 +375,9 @@ namespace WMS.Manager.Documents
                     bBarCode[strEAN.Length + 2] = Convert.ToByte(6);
 
                     // Writes the same fields as the readable text, without parentheses, starting
-                    // just after the separator. Unlike the text, this uses strWorkOrder untrimmed.
-                    // If the two strings differ in length, the buffer sized from the trimmed text
-                    // may not fit the copy.
-                    myUtils.CopyToArray(ref bBarCode, myUtils.StringToByte("11" + dtNow.Year.ToString().Substring(2, 2) + myUtils.AddLeadingZeros(dtNow.Month.ToString(), 2) + myUtils.AddLeadingZeros(dtNow.Day.ToString(), 2) + "310" + (strWeight.Trim().Replace(",", "").Length - (strWeight.Trim().IndexOf(",") == -1 ? strWeight.Trim().Replace(",", "").Length : strWeight.Trim().IndexOf(","))).ToString() + processedWeight + "21" + strPrintParams[9] + strWorkOrder), 2 + strEAN.Length + 1);
+                    // just after the separator. As in the text, the work order is trimmed, so the
+                    // copy fits the buffer sized from the text.
+                    myUtils.CopyToArray(ref bBarCode, myUtils.StringToByte("11" + dtNow.Year.ToString().Substring(2, 2) + myUtils.AddLeadingZeros(dtNow.Month.ToString(), 2) + myUtils.AddLeadingZeros(dtNow.Day.ToString(), 2) + "310" + (strWeight.Trim().Replace(",", "").Length - (strWeight.Trim().IndexOf(",") == -1 ? strWeight.Trim().Replace(",", "").Length : strWeight.Trim().IndexOf(","))).ToString() + processedWeight + "21" + strPrintParams[9] + strWorkOrder.Trim()), 2 + strEAN.Length + 1);
 
                     for (int iParam = 0; iParam < 11; iParam++)
                     {

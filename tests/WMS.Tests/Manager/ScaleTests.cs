@@ -92,6 +92,39 @@ namespace WMS.Tests.Manager
             return scale;
         }
 
+        // A weighing on a receive whose work order was typed with a space before and after it: its label is
+        // printed, its serial with the work order trimmed.
+        [Fact]
+        public void DocumentAddItem_WeighingOnAWorkOrderWithSpaces_IsLabelled()
+        {
+            Assert.Contains("ptyshim", System.Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "");
+            ScaleWebService.Rows(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (20, 1, 'kilogram', 'KG2');
+                INSERT INTO product (id, code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES (20, 'M200', 'Salama', 2, 701, 20, 1);
+                INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES (20, 'PRS', 2, 601, 'Prevzem S', 'PRSXXXXXXXX');
+                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, custom_field_1, id_location_to, insert_date) VALUES (20, 20, 101, 'PRS00000020', ' 78 ', 1, now())");
+            string label = "";
+            FileStream scale = Cables("b", s => label += s);
+
+            var position = new DocumentPosition { id_document_head = 20, positionDetailsDataList = new BindingList<DocumentPositionDetail>(), product = new Product { product_id = 20, product_type_id = 2, code = "M200", name = "Salama" } };
+            var head = new DocumentHead { document_head_id = 20, document_erp_setting_id = 20, Status = 101, custom_field_1 = " 78 ", location_to = new Location { location_id = 1 }, documentPositionList = new BindingList<DocumentPosition>() };
+            bool fed = false;
+            ManagerWebService.Run(() => new DocumentAddItem(service.Settings, new RibbonControl(), position, head), f =>
+            {
+                if (!fed)
+                {
+                    fed = true;
+                    scale.Write(System.Text.Encoding.ASCII.GetBytes("3.5 kg\r\n"), 0, 8);
+                    scale.Flush();
+                }
+                return position.positionDetailsDataList.Count(d => d.document_position_detail_id != null) == 1;
+            }, f => f.ShowDialog());
+            Thread.Sleep(500);
+            // The other test reads every stored weighing.
+            ScaleWebService.Rows("DELETE FROM document_position_detail WHERE id_document_position IN (SELECT id FROM document_position WHERE id_document_head = 20)");
+
+            Assert.Contains("(21)000178", label);
+        }
+
         // A weighing of 0.3 kg from the scale on a lot product's item dialog: its confirmation comes up on the
         // dialog's own (UI) thread and, answered Yes, the weighing is stored and labelled.
         [Fact]
