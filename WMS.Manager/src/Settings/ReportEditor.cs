@@ -104,8 +104,10 @@ namespace WMS.Manager.Settings
         {
             try
             {
-                // Resets to a blank type 0 template. The designer's current report is left open.
+                // Resets to a blank type 0 template and opens a blank report for it, whose design
+                // panel gets a save handler holding the new template.
                 _selectedTemplate = new PrintTemplate { print_template_type_id = 0 };
+                reportDesigner1.OpenReport(new XtraReport());
             }
             catch (Exception ex)
             {

@@ -114,6 +114,41 @@ namespace WMS.Tests.Manager
             Assert.Equal("Dobavnica B layout-A", service.Scalar($"SELECT name || ' ' || report_layout FROM print_template WHERE id = {id}"));
         }
 
+        // The report designer with a stored template open from New's menu: New clicked, then Save, and in
+        // the save dialog a name and a type and Save; a new template is stored, the open one keeps its name.
+        [Fact]
+        public void ReportEditor_NewAfterATemplateWasOpened_SavesANewTemplate()
+        {
+            int id = (int)service.Scalar("INSERT INTO print_template (name, report_layout, print_template_type_id, is_default) OUTPUT INSERTED.id VALUES ('Dobavnica C', 'layout-C', 2, 0)");
+            int step = 0;
+            ManagerWebService.Run(() => new ReportEditor(service.Settings, null), f =>
+            {
+                var dialog = Application.OpenForms.OfType<SaveReportTemplate>().FirstOrDefault();
+                if (step == 0)
+                {
+                    BarItem template = Items(Field<PopupMenu>(f, "popupMenuNewReport").ItemLinks).FirstOrDefault(i => (i.Tag as PrintTemplate)?.id == id);
+                    if (template != null) { step = 1; PerformClick(template); }
+                }
+                else if (step == 1 && Field<XRDesignMdiController>(f, "reportDesigner1").ActiveDesignPanel != null)
+                {
+                    step = 2;
+                    PerformClick(Field<BarButtonItem>(f, "btnNewReport"));
+                    f.BeginInvoke((System.Action)(() => PerformClick(Field<BarButtonItem>(f, "btnSaveReport"))));
+                }
+                else if (step == 2 && dialog != null)
+                {
+                    step = 3;
+                    Field<TextEdit>(dialog, "tePrinterTemplateName").Text = "Dobavnica nova";
+                    Field<LookUpEdit>(dialog, "cbPrinterTemplate").EditValue = 2;
+                    dialog.BeginInvoke((System.Action)(() => Field<SimpleButton>(dialog, "btnSave").PerformClick()));
+                }
+                return step == 3 && dialog == null;
+            }, f => f.ShowDialog());
+
+            Assert.Equal("Dobavnica C", service.Scalar($"SELECT name FROM print_template WHERE id = {id}"));
+            Assert.Equal(1, service.Scalar("SELECT COUNT(*) FROM print_template WHERE name = 'Dobavnica nova'"));
+        }
+
         // A menu's items and the items of its drop-downs.
         private static IEnumerable<BarItem> Items(IEnumerable<BarItemLink> links) => links.SelectMany(l => new[] { l.Item }.Concat(l.Item is BarLinkContainerItem c
             ? Items((IEnumerable<BarItemLink>)typeof(BarLinkContainerItem).GetProperty("ItemLinks", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c))
