@@ -166,9 +166,9 @@ namespace WMS.Manager.Documents
                 strWeight = strWeight.Replace(".", ",");
 
             Action<string, bool, bool> action = new Action<string, bool, bool>(InvokeFunction);
-            // BeginInvoke runs InvokeFunction on a thread-pool thread, so the serial read does not
+            // The form's BeginInvoke runs InvokeFunction on the UI thread, so the serial read does not
             // block the event. Grid updates inside it go back through Invoke.
-            action.BeginInvoke(strWeight, false, false, null, null);
+            BeginInvoke(action, strWeight, false, false);
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace WMS.Manager.Documents
                     barcode2D[strEAN.Length + 2] = System.Convert.ToByte(6);
                     // The same elements as the readable text, without brackets, starting right
                     // after the separator.
-                    ut.CopyToArray(ref barcode2D, ut.StringToByte("11" + datum_tehtanja.Year.ToString().Substring(2, 2) + ut.AddLeadingZeros(datum_tehtanja.Month.ToString(), 2) + ut.AddLeadingZeros(datum_tehtanja.Day.ToString(), 2) + "310" + (strWeight.Trim().Replace(",", "").Length - (strWeight.Trim().IndexOf(",") == -1 ? strWeight.Trim().Replace(",", "").Length : strWeight.Trim().IndexOf(","))) + ut.AddLeadingZeros(strWeight.Replace(",", ""), 6) + "21" + arrTisk[9] + strWorkOrder), 2 + strEAN.Length + 1);
+                    ut.CopyToArray(ref barcode2D, ut.StringToByte("11" + datum_tehtanja.Year.ToString().Substring(2, 2) + ut.AddLeadingZeros(datum_tehtanja.Month.ToString(), 2) + ut.AddLeadingZeros(datum_tehtanja.Day.ToString(), 2) + "310" + (strWeight.Trim().Replace(",", "").Length - (strWeight.Trim().IndexOf(",") == -1 ? strWeight.Trim().Replace(",", "").Length : strWeight.Trim().IndexOf(","))) + ut.AddLeadingZeros(strWeight.Replace(",", ""), 6) + "21" + arrTisk[9] + strWorkOrder.Trim()), 2 + strEAN.Length + 1);
 
                     // Omejitev stevila znakov pri tiskanju
                     for (int i = 0; i < 11; i++)
@@ -1024,7 +1024,7 @@ namespace WMS.Manager.Documents
         private void btnPrintSample_Click(object sender, EventArgs e) // tiskanje vzorca
         {
             Action<string, bool, bool> action = new Action<string, bool, bool>(InvokeFunction);
-            action.BeginInvoke("gross          0,0 kg", true, false, null, null);
+            BeginInvoke(action, "gross          0,0 kg", true, false);
         }
 
         /// <summary>
@@ -1033,7 +1033,7 @@ namespace WMS.Manager.Documents
         private void btnRepeatPrint_Click(object sender, EventArgs e) // ponovni tisk
         {
             Action<string, bool, bool> action = new Action<string, bool, bool>(InvokeFunction);
-            action.BeginInvoke("0,0 kg", true, true, null, null);
+            BeginInvoke(action, "0,0 kg", true, true);
         }
 
         /// <summary>
@@ -1091,7 +1091,7 @@ namespace WMS.Manager.Documents
                 strWeight = strWeight.Replace(".", ",");
 
             Action<string, bool, bool> action = new Action<string, bool, bool>(InvokeFunction);
-            action.BeginInvoke(strWeight, false, false, null, null);
+            BeginInvoke(action, strWeight, false, false);
         }
 
         protected override void Dispose(bool disposing)
