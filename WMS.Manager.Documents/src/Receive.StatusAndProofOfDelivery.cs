@@ -113,18 +113,18 @@ namespace WMS.Manager.Documents {
         }
 
         /// <summary>
-        /// Each bookmark or note edit is written to the service straight away. The whole triple of
-        /// id, bookmark and note is sent, so the note travels with a bookmark toggle and the flag
-        /// travels with a note edit.
+        /// Each bookmark or note edit is written to the service once the cell takes it, not at each
+        /// keystroke. The whole triple of id, bookmark and note is sent, so the note travels with a
+        /// bookmark toggle and the flag travels with a note edit.
         /// </summary>
-        private async void gvPositionDocumentLink_CellValueChanging(object sender, CellValueChangedEventArgs e) {
+        private async void gvPositionDocumentLink_CellValueChanged(object sender, CellValueChangedEventArgs e) {
             // Negative handles are group or special rows with no PositionDocumentLink behind them.
             if (e.RowHandle >= 0) {
                 PositionDocumentLink pdl = (gvPositionDocumentLink.GetRow(e.RowHandle)) as PositionDocumentLink;
                 String fieldName = e.Column.FieldName;
                 if (fieldName == "bookmark") {
-                    // e.Value carries the value being typed, which has not reached the row object
-                    // yet. That is why it is copied onto pdl by hand before sending.
+                    // e.Value carries the cell's new value; copying it onto pdl keeps the row in step
+                    // with what is sent.
                     Boolean cellValue = (Boolean)e.Value;
                     pdl.bookmark = cellValue; // set the new value to the actually edited property
                     PositionDocumentLink updateDocument = new PositionDocumentLink { document_position_id = pdl.document_position_id, bookmark = pdl.bookmark, bookmark_note = pdl.bookmark_note };

@@ -510,7 +510,7 @@ namespace WMS.Manager.Documents
 			}
 		}
 
-		private async void gvPositionDocumentLink_CellValueChanging(object sender, CellValueChangedEventArgs e)
+		private async void gvPositionDocumentLink_CellValueChanged(object sender, CellValueChangedEventArgs e)
 		{
 			if (e.RowHandle >= 0)
 			{

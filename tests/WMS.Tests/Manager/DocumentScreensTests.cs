@@ -168,6 +168,50 @@ namespace WMS.Tests.Manager
             Assert.Equal("Novi naslov", service.Scalar("SELECT name FROM picking_head_delivery WHERE id_picking_head = 71"));
         }
 
+        // A document screen on its head: "Not" typed into its first linked position's bookmark note,
+        // key by key, and the cell left. Returns the notes then written to that head's bookmarks.
+        private string TypeBookmarkNote(Form screen, int head)
+        {
+            // Each write of a bookmark is kept in bookmark_write (straight through Npgsql: the SqlClient stand-in reads T-SQL).
+            using (var connection = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=wms_document_screens_test;Username=postgres;Password=postgres"))
+            {
+                connection.Open();
+                new Npgsql.NpgsqlCommand(@"CREATE TABLE IF NOT EXISTS bookmark_write (id_document_position int, note text);
+                    CREATE OR REPLACE FUNCTION bookmark_written() RETURNS trigger AS $$ BEGIN INSERT INTO bookmark_write VALUES (NEW.id_document_position, NEW.bookmark_note); RETURN NEW; END $$ LANGUAGE plpgsql;
+                    CREATE OR REPLACE TRIGGER bookmark_written AFTER INSERT OR UPDATE ON document_position_bookmark FOR EACH ROW EXECUTE FUNCTION bookmark_written()", connection).ExecuteNonQuery();
+            }
+            string written = $"SELECT string_agg(note, ',') FROM bookmark_write WHERE id_document_position IN (SELECT id FROM document_position WHERE id_document_head = {head})";
+            bool typed = false;
+            ManagerWebService.Run(() => screen, f =>
+            {
+                if (!typed && (Field<GridControl>(f, "gcPositionDocumentLink").DataSource as List<PositionDocumentLink>)?.Count > 0)
+                {
+                    typed = true;
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        Field<DevExpress.XtraTab.XtraTabControl>(f, "tcDocument").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "tpPositionDocumentLink");
+                        DataGridView table = Field<GridControl>(f, "gcPositionDocumentLink").Controls.OfType<DataGridView>().First();
+                        table.CurrentCell = table[table.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "bookmark_note").Index, 0];
+                        table.BeginEdit(true);
+                        foreach (string text in new[] { "N", "No", "Not" }) table.EditingControl.Text = text;
+                        table.EndEdit();
+                    }));
+                }
+                return typed && (service.Scalar(written) as string)?.EndsWith("Not") == true;
+            }, f => f.ShowDialog());
+            return service.Scalar(written) as string;
+        }
+
+        // The receipt (head 1) on the Receive screen: a bookmark note typed is written once, as typed.
+        [Fact]
+        public void Receive_BookmarkNoteTyped_IsWrittenOnceWhenTheCellIsLeft()
+        {
+            var receive = new Receive(service.Settings, new RibbonControl());
+            receive.showSpecificHeadId(1, 1);
+
+            Assert.Equal("Not", TypeBookmarkNote(receive, 1));
+        }
+
         // The move of P-100 x2 from W1 to W1-A is closed on the Warehouse move screen.
         [Fact]
         public void WarehouseMove_ClosedAfterItsYesConfirmation_IsClosed()
