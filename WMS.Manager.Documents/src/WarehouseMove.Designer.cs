@@ -1704,7 +1704,7 @@ namespace WMS.Manager.Documents
             this.gvPositionDocumentLink.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
             this.gvPositionDocumentLink.OptionsView.ColumnAutoWidth = false;
             this.gvPositionDocumentLink.OptionsView.ShowGroupPanel = false;
-            this.gvPositionDocumentLink.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvPositionDocumentLink_CellValueChanging);
+            this.gvPositionDocumentLink.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvPositionDocumentLink_CellValueChanged);
             this.gvPositionDocumentLink.DoubleClick += new System.EventHandler(this.gvPositionDocumentLink_DoubleClick);
             // 
             // tpDeliveryCarrierServices

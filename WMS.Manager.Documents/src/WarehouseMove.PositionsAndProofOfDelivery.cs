@@ -341,7 +341,7 @@ namespace WMS.Manager.Documents
            
         }
 
-        private async void gvPositionDocumentLink_CellValueChanging(object sender, CellValueChangedEventArgs e)
+        private async void gvPositionDocumentLink_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
             // Negative handles, such as the new item or filter rows, are ignored so that only real
             // link rows are saved.
@@ -352,8 +352,8 @@ namespace WMS.Manager.Documents
                 var fieldName = e.Column.FieldName;
                 if (fieldName == "bookmark")
                 {
-                    // The edited value is written to the row before posting, because the grid's
-                    // own value is not committed while the change is in progress.
+                    // The edited value is written to the row before posting, so the row and the
+                    // request agree.
                     bool myBool = (bool)e.Value;
                     pdl.bookmark = myBool;
                     // Only the id, flag and note are sent, so the request carries both bookmark

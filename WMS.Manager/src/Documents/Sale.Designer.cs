@@ -2216,7 +2216,7 @@ namespace WMS.Manager.Documents
             this.gvPositionDocumentLink.OptionsSelection.MultiSelect = true;
             this.gvPositionDocumentLink.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
             this.gvPositionDocumentLink.OptionsView.ShowGroupPanel = false;
-            this.gvPositionDocumentLink.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvPositionDocumentLink_CellValueChanging);
+            this.gvPositionDocumentLink.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvPositionDocumentLink_CellValueChanged);
             this.gvPositionDocumentLink.DoubleClick += new System.EventHandler(this.gvPositionDocumentLink_DoubleClick);
             // 
             // tpDeliveryCarrierServices

@@ -413,10 +413,11 @@ namespace WMS.Manager.Documents
         }
 
         /// <summary>
-        /// Each change to a bookmark or note is sent at once. The request carries both the flag and
-        /// the note, so the server always receives the complete bookmark state for the position.
+        /// Each change to a bookmark or note is sent once the cell takes it. The request carries both
+        /// the flag and the note, so the server always receives the complete bookmark state for the
+        /// position.
         /// </summary>
-        private async void gvPositionDocumentLink_CellValueChanging(object sender, CellValueChangedEventArgs e)
+        private async void gvPositionDocumentLink_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
             if (e.RowHandle >= 0)
             {

@@ -1668,7 +1668,7 @@ namespace WMS.Manager.Documents
             gvPositionDocumentLink.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
             gvPositionDocumentLink.OptionsView.ColumnAutoWidth = false;
             gvPositionDocumentLink.OptionsView.ShowGroupPanel = false;
-            gvPositionDocumentLink.CellValueChanging += gvPositionDocumentLink_CellValueChanging;
+            gvPositionDocumentLink.CellValueChanged += gvPositionDocumentLink_CellValueChanged;
             gvPositionDocumentLink.DoubleClick += gvPositionDocumentLink_DoubleClick;
             // 
             // tpDeliveryCarrierServices

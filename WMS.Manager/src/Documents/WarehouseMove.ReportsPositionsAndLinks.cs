@@ -594,7 +594,7 @@ namespace WMS.Manager.Documents
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private async void gvPositionDocumentLink_CellValueChanging(object sender, CellValueChangedEventArgs e)
+        private async void gvPositionDocumentLink_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
             // Negative row handles, such as the new-item or filter row, have no
             // PositionDocumentLink behind them and are skipped.

@@ -212,6 +212,16 @@ namespace WMS.Tests.Manager
             Assert.Equal("Not", TypeBookmarkNote(receive, 1));
         }
 
+        // The move (head 20) on the Warehouse move screen: a bookmark note typed is written once, as typed.
+        [Fact]
+        public void WarehouseMove_BookmarkNoteTyped_IsWrittenOnceWhenTheCellIsLeft()
+        {
+            var move = new WarehouseMove(service.Settings, new RibbonControl());
+            move.showSpecificHeadId(3, 20);
+
+            Assert.Equal("Not", TypeBookmarkNote(move, 20));
+        }
+
         // The move of P-100 x2 from W1 to W1-A is closed on the Warehouse move screen.
         [Fact]
         public void WarehouseMove_ClosedAfterItsYesConfirmation_IsClosed()
