@@ -477,6 +477,9 @@ namespace WMS.Manager.Documents
             {
                 removeLookUpColumn(Convert.ToString(e.Value), e.Column.AbsoluteIndex);
             }
+
+            // Kept in the setting, as the other options are, so a rebuild of the grid restores them.
+            this._importSettings.bindColumnList = this.loadValuesToELFV();
         }
 
         /// <summary>
@@ -800,7 +803,8 @@ namespace WMS.Manager.Documents
                 }
             }
 
-            // Restores saved bindings onto the new grid. A binding whose index is past the current
+            // Restores the setting's bindings (those loaded, or the user's as each bind cell
+            // change keeps them) onto the new grid. A binding whose index is past the current
             // file's column count is skipped. For example, a saved index 7 with a 5-column file is
             // dropped rather than throwing.
             if (this._importSettings.bindColumnList != null)
@@ -1673,9 +1677,9 @@ namespace WMS.Manager.Documents
                     }
                     else
                     {
-                        // The decimal separator, XML table, encoding and column bindings are read
-                        // from the controls only at save time; the change handlers do not store
-                        // them.
+                        // The decimal separator, XML table and encoding are read from the controls
+                        // only at save time; their change handlers do not store them. The column
+                        // bindings are read again here.
                         this._importSettings.decimalDelimiter = (String)cbDecimalDelimiter.SelectedItem;
 
                         if (cbXmlTables.Visible)

@@ -10,6 +10,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using WMS.Domain.Android.Request;
+using WMS.Domain.Enumerators;
 using WMS.Domain.Manager.Internal;
 using WMS.Manager.Common;
 using WMS.Manager.Common.Settings;
@@ -220,6 +221,54 @@ namespace WMS.Tests.Manager
             move.showSpecificHeadId(3, 20);
 
             Assert.Equal("Not", TypeBookmarkNote(move, 20));
+        }
+
+        // The picking import preview, as MainForm opens it, on a file of two columns split by ';':
+        // its first column bound to the product code, then the encoding changed to UTF-8: the
+        // rebuilt binding row still binds the first column to the product code.
+        [Fact]
+        public void ImportPickingPreview_ColumnBoundThenEncodingChanged_KeepsTheBinding()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "P-100;5\r\nP-200;3\r\n");
+            int step = 0;
+            object bound = null, kept = null;
+            ManagerWebService.Run(() => new ImportPickingPreview(service.Settings, new RibbonControl(), null, EnumDocumentType.CargoList), f =>
+            {
+                var view = Field<GridView>(f, "gvImportBindColumn");
+                if (step == 0)
+                {
+                    // The file as Load file takes it, read with the separator ';'.
+                    step = 1;
+                    typeof(ImportPickingPreview).GetField("_currFilePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, file);
+                    f.BeginInvoke((System.Action)(() => Field<RadioGroup>(f, "rgCsvSeparator").EditValue = "char"));
+                }
+                else if (step == 1 && view.Columns.Count == 2)
+                {
+                    step = 2;
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        DataGridView table = Field<GridControl>(f, "gcImportBindColumn").Controls.OfType<DataGridView>().First();
+                        table.CurrentCell = table[0, 0];
+                        table.BeginEdit(false);
+                        view.ActiveEditor.EditValue = "PRODUCT_CODE";
+                    }));
+                }
+                else if (step == 2 && view.ActiveEditor == null && (bound = Field<GridControl>(f, "gcImportBindColumn").DataSource) != null && Equals(view.GetRowCellValue(0, view.Columns[0]), "PRODUCT_CODE"))
+                {
+                    step = 3;
+                    f.BeginInvoke((System.Action)(() => Field<ComboBoxEdit>(f, "cbEncoding").SelectedItem = WMS.Domain.Manager.Internal.PickingImportSetting.IMPORT_FILE_ENCODING.UTF8));
+                }
+                else if (step == 3 && Field<GridControl>(f, "gcImportBindColumn").DataSource != bound && view.Columns.Count == 2)
+                {
+                    step = 4;
+                    kept = view.GetRowCellValue(0, view.Columns[0]);
+                }
+                return step == 4;
+            }, f => f.ShowDialog());
+            System.IO.File.Delete(file);
+
+            Assert.Equal("PRODUCT_CODE", kept);
         }
 
         // The move of P-100 x2 from W1 to W1-A is closed on the Warehouse move screen.
