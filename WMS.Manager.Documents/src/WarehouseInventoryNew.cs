@@ -240,8 +240,9 @@ namespace WMS.Manager.Documents
                     }
                     else
                     {
-                        // Cancelling the picker clears the Tag but keeps the old text, so the
-                        // editor can still show a name that will not be used.
+                        // Cancelling the picker clears the category, its text as well as its Tag,
+                        // so the editor shows no name that will not be used.
+                        categoryEdit.Text = "";
                         categoryEdit.Tag = null;
                     }
                 }

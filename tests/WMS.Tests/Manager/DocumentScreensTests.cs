@@ -223,6 +223,51 @@ namespace WMS.Tests.Manager
             Assert.Equal("Not", TypeBookmarkNote(move, 20));
         }
 
+        // The new count dialog, as the inventory screen opens it: category K1 picked as its first
+        // category, the category picker opened again and cancelled, then W1 and a count setting and
+        // Full count, confirmed: the count takes no category, and the editor shows none.
+        [Fact]
+        public void WarehouseInventoryNew_CategoryPickerReopenedAndCancelled_ClearsTheCategoryItShows()
+        {
+            service.Scalar("INSERT INTO product_category (id, code, name) VALUES (81, 'K1', 'Kategorija 1')");
+            var dialog = new WarehouseInventoryNew(service.Settings);
+            int step = 0;
+            string shown = null;
+            ManagerWebService.Run(() => dialog, f =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().Last();
+                var rows = top is SearchProductCategory ? Field<GridControl>(top, "gcSearchProductCategory").DataSource as List<ProductCategory> : null;
+                if (top == f && (step == 0 || step == 2))
+                {
+                    step++;
+                    f.BeginInvoke((System.Action)(() => All(Field<ButtonEdit>(f, "txtCategory1")).OfType<Button>().First().PerformClick()));
+                }
+                else if ((step == 1 || step == 3) && rows?.Count > 0)
+                {
+                    // Picked the first time, cancelled the second.
+                    top.BeginInvoke(step++ == 1 ? (System.Action)(() => Field<SimpleButton>(top, "btnSelect").PerformClick()) : top.Close);
+                }
+                else if (top == f && step == 4)
+                {
+                    step = 5;
+                    typeof(WarehouseInventoryNew).GetField("warehouse", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, new Location { location_id = 1 });
+                    typeof(WarehouseInventoryNew).GetField("document", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, new Document { erp_setting_id = 1 });
+                    f.BeginInvoke((System.Action)(() => Field<SimpleButton>(f, "btnNewInventoryFull").PerformClick()));
+                }
+                else if (step == 5 && top != f && All(top).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes) is Button yes)
+                {
+                    step = 6;
+                    shown = Field<ButtonEdit>(f, "txtCategory1").Text;
+                    yes.PerformClick();
+                }
+                return step == 6;
+            }, f => f.ShowDialog());
+
+            Assert.Equal("", shown);
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.Null(dialog.ProductCategory1);
+        }
+
         // The picking import preview, as MainForm opens it, on a file of two columns split by ';':
         // its first column bound to the product code, then the encoding changed to UTF-8: the
         // rebuilt binding row still binds the first column to the product code.
