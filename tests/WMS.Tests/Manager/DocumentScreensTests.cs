@@ -419,7 +419,8 @@ namespace WMS.Tests.Manager
             {
                 var grid = Field<GridControl>(f, "gcViewDocuments");
                 int row = (grid.DataSource as List<DocumentHead>)?.FindIndex(h => h.document_head_id == 12) ?? -1;
-                if (!clicked && row >= 0 && Field<List<Printer>>(f, "printerList")?.Count == 1)
+                // The row menu is built from the printers and the print templates, both loaded after the screen opens.
+                if (!clicked && row >= 0 && Field<List<Printer>>(f, "printerList")?.Count == 1 && Field<List<PrintTemplateTypes>>(f, "_templateTypes") != null)
                 {
                     clicked = true;
                     f.BeginInvoke((System.Action)(() =>
