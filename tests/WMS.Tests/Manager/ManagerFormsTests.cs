@@ -87,29 +87,7 @@ namespace WMS.Tests.Manager
         public void ReportEditor_TemplateOpenedThenSaved_IsStoredUnderItsNewName()
         {
             int id = (int)service.Scalar("INSERT INTO print_template (name, report_layout, print_template_type_id, is_default) OUTPUT INSERTED.id VALUES ('Dobavnica A', 'layout-A', 2, 0)");
-            int step = 0;
-            ManagerWebService.Run(() => new ReportEditor(service.Settings, null), f =>
-            {
-                var dialog = Application.OpenForms.OfType<SaveReportTemplate>().FirstOrDefault();
-                if (step == 0)
-                {
-                    BarItem template = Items(Field<PopupMenu>(f, "popupMenuNewReport").ItemLinks).FirstOrDefault(i => (i.Tag as PrintTemplate)?.id == id);
-                    if (template != null) { step = 1; PerformClick(template); }
-                }
-                else if (step == 1 && Field<XRDesignMdiController>(f, "reportDesigner1").ActiveDesignPanel != null)
-                {
-                    // Outside the timer's tick, whose handler the save dialog would otherwise hold.
-                    step = 2;
-                    f.BeginInvoke((System.Action)(() => PerformClick(Field<BarButtonItem>(f, "btnSaveReport"))));
-                }
-                else if (step == 2 && dialog != null)
-                {
-                    step = 3;
-                    Field<TextEdit>(dialog, "tePrinterTemplateName").Text = "Dobavnica B";
-                    dialog.BeginInvoke((System.Action)(() => Field<SimpleButton>(dialog, "btnSave").PerformClick()));
-                }
-                return step == 3 && dialog == null;
-            }, f => f.ShowDialog());
+            OpenTemplateAndSave(id, f => { }, dialog => Field<TextEdit>(dialog, "tePrinterTemplateName").Text = "Dobavnica B");
 
             Assert.Equal("Dobavnica B layout-A", service.Scalar($"SELECT name || ' ' || report_layout FROM print_template WHERE id = {id}"));
         }
@@ -120,6 +98,20 @@ namespace WMS.Tests.Manager
         public void ReportEditor_NewAfterATemplateWasOpened_SavesANewTemplate()
         {
             int id = (int)service.Scalar("INSERT INTO print_template (name, report_layout, print_template_type_id, is_default) OUTPUT INSERTED.id VALUES ('Dobavnica C', 'layout-C', 2, 0)");
+            OpenTemplateAndSave(id, f => PerformClick(Field<BarButtonItem>(f, "btnNewReport")), dialog =>
+            {
+                Field<TextEdit>(dialog, "tePrinterTemplateName").Text = "Dobavnica nova";
+                Field<LookUpEdit>(dialog, "cbPrinterTemplate").EditValue = 2;
+            });
+
+            Assert.Equal("Dobavnica C", service.Scalar($"SELECT name FROM print_template WHERE id = {id}"));
+            Assert.Equal(1, service.Scalar("SELECT COUNT(*) FROM print_template WHERE name = 'Dobavnica nova'"));
+        }
+
+        // The report designer as MainForm opens it, the stored template id opened from New's menu; then
+        // beforeSave, Save, and in the save dialog fill and Save.
+        private void OpenTemplateAndSave(int id, System.Action<Form> beforeSave, System.Action<SaveReportTemplate> fill)
+        {
             int step = 0;
             ManagerWebService.Run(() => new ReportEditor(service.Settings, null), f =>
             {
@@ -132,21 +124,18 @@ namespace WMS.Tests.Manager
                 else if (step == 1 && Field<XRDesignMdiController>(f, "reportDesigner1").ActiveDesignPanel != null)
                 {
                     step = 2;
-                    PerformClick(Field<BarButtonItem>(f, "btnNewReport"));
+                    beforeSave(f);
+                    // Outside the timer's tick, whose handler the save dialog would otherwise hold.
                     f.BeginInvoke((System.Action)(() => PerformClick(Field<BarButtonItem>(f, "btnSaveReport"))));
                 }
                 else if (step == 2 && dialog != null)
                 {
                     step = 3;
-                    Field<TextEdit>(dialog, "tePrinterTemplateName").Text = "Dobavnica nova";
-                    Field<LookUpEdit>(dialog, "cbPrinterTemplate").EditValue = 2;
+                    fill(dialog);
                     dialog.BeginInvoke((System.Action)(() => Field<SimpleButton>(dialog, "btnSave").PerformClick()));
                 }
                 return step == 3 && dialog == null;
             }, f => f.ShowDialog());
-
-            Assert.Equal("Dobavnica C", service.Scalar($"SELECT name FROM print_template WHERE id = {id}"));
-            Assert.Equal(1, service.Scalar("SELECT COUNT(*) FROM print_template WHERE name = 'Dobavnica nova'"));
         }
 
         // A menu's items and the items of its drop-downs.

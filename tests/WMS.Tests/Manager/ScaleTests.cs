@@ -97,32 +97,7 @@ namespace WMS.Tests.Manager
         [Fact]
         public void DocumentAddItem_WeighingOnAWorkOrderWithSpaces_IsLabelled()
         {
-            Assert.Contains("ptyshim", System.Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "");
-            ScaleWebService.Rows(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (20, 1, 'kilogram', 'KG2');
-                INSERT INTO product (id, code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES (20, 'M200', 'Salama', 2, 701, 20, 1);
-                INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES (20, 'PRS', 2, 601, 'Prevzem S', 'PRSXXXXXXXX');
-                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, custom_field_1, id_location_to, insert_date) VALUES (20, 20, 101, 'PRS00000020', ' 78 ', 1, now())");
-            string label = "";
-            FileStream scale = Cables("b", s => label += s);
-
-            var position = new DocumentPosition { id_document_head = 20, positionDetailsDataList = new BindingList<DocumentPositionDetail>(), product = new Product { product_id = 20, product_type_id = 2, code = "M200", name = "Salama" } };
-            var head = new DocumentHead { document_head_id = 20, document_erp_setting_id = 20, Status = 101, custom_field_1 = " 78 ", location_to = new Location { location_id = 1 }, documentPositionList = new BindingList<DocumentPosition>() };
-            bool fed = false;
-            ManagerWebService.Run(() => new DocumentAddItem(service.Settings, new RibbonControl(), position, head), f =>
-            {
-                if (!fed)
-                {
-                    fed = true;
-                    scale.Write(System.Text.Encoding.ASCII.GetBytes("3.5 kg\r\n"), 0, 8);
-                    scale.Flush();
-                }
-                return position.positionDetailsDataList.Count(d => d.document_position_detail_id != null) == 1;
-            }, f => f.ShowDialog());
-            Thread.Sleep(500);
-            // The other test reads every stored weighing.
-            ScaleWebService.Rows("DELETE FROM document_position_detail WHERE id_document_position IN (SELECT id FROM document_position WHERE id_document_head = 20)");
-
-            Assert.Contains("(21)000178", label);
+            Assert.Contains("(21)000178", WeighOnce(20, " 78 ", "3.5 kg", f => { }));
         }
 
         // A weighing of 0.3 kg from the scale on a lot product's item dialog: its confirmation comes up on the
@@ -130,34 +105,49 @@ namespace WMS.Tests.Manager
         [Fact]
         public void DocumentAddItem_LightWeighingConfirmed_IsStoredAndLabelled()
         {
-            Assert.Contains("ptyshim", System.Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "");
-            ScaleWebService.Rows(@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES (30, 1, 'kilogram', 'KG3');
-                INSERT INTO product (id, code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES (30, 'M300', 'Pasteta', 2, 701, 30, 1);
-                INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES (30, 'PRL', 2, 601, 'Prevzem L', 'PRLXXXXXXXX');
-                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, custom_field_1, id_location_to, insert_date) VALUES (30, 30, 101, 'PRL00000030', '79', 1, now())");
-            string label = "";
-            FileStream scale = Cables("c", s => label += s);
-
-            var position = new DocumentPosition { id_document_head = 30, positionDetailsDataList = new BindingList<DocumentPositionDetail>(), product = new Product { product_id = 30, product_type_id = 2, code = "M300", name = "Pasteta" } };
-            var head = new DocumentHead { document_head_id = 30, document_erp_setting_id = 30, Status = 101, custom_field_1 = "79", location_to = new Location { location_id = 1 }, documentPositionList = new BindingList<DocumentPosition>() };
-            bool fed = false, confirmed = false, onUiThread = false;
-            ManagerWebService.Run(() => new DocumentAddItem(service.Settings, new RibbonControl(), position, head), f =>
+            bool confirmed = false, onUiThread = false;
+            string label = WeighOnce(30, "79", "0.3 kg", f =>
             {
                 Button yes = All(Application.OpenForms.Cast<Form>().Last()).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
                 if (yes != null && !confirmed) { confirmed = true; onUiThread = !yes.InvokeRequired; yes.PerformClick(); }
+            });
+
+            Assert.True(onUiThread);
+            Assert.Contains("(3101)000003", label);
+        }
+
+        // A lot product of its own (its rows take the id given) on a receive with the given work order, its item
+        // dialog open and one reading sent by the scale; tick runs at each look at the dialog until the weighing
+        // is stored. The weighing is deleted again (the first test reads every stored weighing), and what the
+        // printer received is returned.
+        private string WeighOnce(int id, string workOrder, string reading, System.Action<Form> tick)
+        {
+            Assert.Contains("ptyshim", System.Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "");
+            ScaleWebService.Rows($@"INSERT INTO unit_of_measure (id, allow_decimal, description, short_code) VALUES ({id}, 1, 'kilogram', 'KG{id}');
+                INSERT INTO product (id, code, name, id_product_type, id_status, id_unit_of_measure, id_bookkeeping_type) VALUES ({id}, 'M{id}', 'Meso {id}', 2, 701, {id}, 1);
+                INSERT INTO document_erp_setting (id, erp_document_type, id_document_type, id_status, title, wms_mask) VALUES ({id}, 'PR{id}', 2, 601, 'Prevzem {id}', 'PR{id}XXXXXXXX');
+                INSERT INTO document_head (id, id_document_erp_setting, id_status, wms_head_number, custom_field_1, id_location_to, insert_date) VALUES ({id}, {id}, 101, 'PR{id}00000001', '{workOrder}', 1, now())");
+            string label = "";
+            FileStream scale = Cables(id.ToString(), s => label += s);
+
+            var position = new DocumentPosition { id_document_head = id, positionDetailsDataList = new BindingList<DocumentPositionDetail>(), product = new Product { product_id = id, product_type_id = 2, code = "M" + id, name = "Meso " + id } };
+            var head = new DocumentHead { document_head_id = id, document_erp_setting_id = id, Status = 101, custom_field_1 = workOrder, location_to = new Location { location_id = 1 }, documentPositionList = new BindingList<DocumentPosition>() };
+            bool fed = false;
+            ManagerWebService.Run(() => new DocumentAddItem(service.Settings, new RibbonControl(), position, head), f =>
+            {
+                tick(f);
                 if (!fed)
                 {
                     fed = true;
-                    scale.Write(System.Text.Encoding.ASCII.GetBytes("0.3 kg\r\n"), 0, 8);
+                    byte[] weighing = System.Text.Encoding.ASCII.GetBytes(reading + "\r\n");
+                    scale.Write(weighing, 0, weighing.Length);
                     scale.Flush();
                 }
                 return position.positionDetailsDataList.Count(d => d.document_position_detail_id != null) == 1;
             }, f => f.ShowDialog());
             Thread.Sleep(500);
-            ScaleWebService.Rows("DELETE FROM document_position_detail WHERE id_document_position IN (SELECT id FROM document_position WHERE id_document_head = 30)");
-
-            Assert.True(onUiThread);
-            Assert.Contains("(3101)000003", label);
+            ScaleWebService.Rows($"DELETE FROM document_position_detail WHERE id_document_position IN (SELECT id FROM document_position WHERE id_document_head = {id})");
+            return label;
         }
     }
 }
